@@ -1,0 +1,365 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// First-person camera. eye is the position, and at is a look direction added to eye to get the
+/// target. angle is the yaw and phiAngle the pitch, both in degrees.
+/// </summary>
+internal class Camera : IDisposable
+{
+    private float angle;
+    private int screen_width;
+    private int screen_height;
+    private float oldMouseX;
+    private float oldMouseY;
+    private float oldMouseZ;
+    private float oldPhiAngle;
+    private bool mousing;
+    private float thetaAngle;
+    private float phiAngle;
+    private float atX;
+    private float atY;
+    private float atZ;
+    private float eyeX;
+    private float eyeY;
+    private float eyeZ;
+    private float upX;
+    private float upY;
+    private float upZ;
+    private double angleX;
+    private double angleY;
+    private float Vtri;
+    /// <summary>
+    /// One int flag per key code: 1 while the key is held, 0 after release.
+    /// </summary>
+    private unsafe int* keys;
+
+    [DllImport("glu32.dll")]
+    private static extern void gluLookAt(double eyeX, double eyeY, double eyeZ, double centerX, double centerY, double centerZ, double upX, double upY, double upZ);
+
+    public unsafe Camera()
+    {
+        this.angle = 0f;
+        this.thetaAngle = 0f;
+        this.phiAngle = 0f;
+        this.atX = 0f;
+        this.atY = 0f;
+        this.atZ = 1f;
+        this.eyeX = 0f;
+        this.eyeY = 0f;
+        // Starts 100 units back on Z, facing +Z toward the origin.
+        this.eyeZ = -100f;
+        this.upX = 0f;
+        this.upY = 1f;
+        this.upZ = 0f;
+        this.angleX = 0.0;
+        this.angleY = 0.0;
+        this.Vtri = 0f;
+        // 0x400 bytes hold 256 ints, so key codes must stay in 0 to 255.
+        this.keys = (int*)Marshal.AllocHGlobal(0x400);
+        this.screen_width = 640;
+        this.screen_height = 480;
+        this.mousing = false;
+    }
+
+    /// <summary>
+    /// Camera idle function
+    /// Camera keys
+    /// </summary>
+    public unsafe void idle()
+    {
+        int* numPtr1 = this.keys;
+        // Only one movement runs per call. The first held key in this order wins, so two keys held
+        // together never move diagonally.
+        if (numPtr1[0x57] == 1)
+        {
+            this.move_forward();
+        }
+        else if (numPtr1[0x41] == 1)
+        {
+            this.strafe_left();
+        }
+        else if (numPtr1[0x53] == 1)
+        {
+            this.move_backward();
+        }
+        else if (numPtr1[0x44] == 1)
+        {
+            this.strafe_right();
+        }
+    }
+
+    /// <summary>
+    /// Orient the camera to the degree of 'angle'
+    /// </summary>
+
+    public void orientXZ(float angle)
+    {
+        double num = angle * 0.017453292519943295;
+        this.atX = (float)Math.Sin(num);
+        this.atZ = (float)Math.Cos(num);
+    }
+
+    public void orientXY(float R, float phi)
+    {
+        // Degrees become radians here, and Asin then needs |phi| <= R or it yields NaN. At R = 1
+        // and 45 degrees, 0.785 rad gives about 51.8 degrees of pitch.
+        phi *= 0.017453292f;
+        phi = (float)Math.Asin(phi / R);
+        float num = 0f;
+        float num2 = 0f;
+        // Both arguments are scaled by the same factor, so the yaw taken from atX and atZ is
+        // unchanged.
+        double num4 = Math.Atan2(this.atZ * 0.017453292519943295, this.atX * 0.017453292519943295);
+        num2 = (float)Math.Cos((double)phi);
+        num = num2;
+        float num5 = num;
+        num = num2;
+        // The result has length R: a horizontal part R·cos(phi) split by yaw, and a vertical part
+        // R·sin(phi).
+        this.atX = (float)(Math.Cos(num4) * ((double)num5 * R));
+        this.atY = ((float)Math.Sin((double)phi)) * R;
+        this.atZ = (float)(Math.Sin(num4) * ((double)num * R));
+    }
+
+    public void move_forward()
+    {
+        // Steps 4 times the look vector, so a tilted view also moves along Y.
+        this.eyeZ = ((float)(this.atZ * 4.0)) + this.eyeZ;
+        this.eyeX = ((float)(this.atX * 4.0)) + this.eyeX;
+        this.eyeY = ((float)(this.atY * 4.0)) + this.eyeY;
+    }
+
+    public void move_backward()
+    {
+        this.eyeZ -= (float)(this.atZ * 4.0);
+        this.eyeX -= (float)(this.atX * 4.0);
+        this.eyeY -= (float)(this.atY * 4.0);
+    }
+
+    public void move_up()
+    {
+        this.eyeY += 1.1f;
+    }
+
+    public void move_down()
+    {
+        this.eyeY -= 1.1f;
+    }
+
+    public void strafe_left()
+    {
+        // Moves along (atZ, -atX), perpendicular to the look direction in the XZ plane. Y never
+        // changes.
+        this.eyeX = (float)(this.atZ + this.eyeX);
+        this.eyeZ = (float)(this.eyeZ - ((double)this.atX));
+    }
+
+    public void strafe_right()
+    {
+        this.eyeX = (float)(this.eyeX - ((double)this.atZ));
+        this.eyeZ = (float)(this.eyeZ - ((double)(-this.atX)));
+    }
+
+    /// <summary>
+    /// Head turning left/right
+    /// </summary>
+    public void pan_left()
+    {
+        float num2;
+        float num = this.angle + 0.6f;
+        this.angle = num2 = num;
+        float num3 = num2;
+        // Only atX and atZ are reset, so the current tilt held in atY is kept.
+        double num4 = num3 * 0.017453292519943295;
+        this.atX = (float)Math.Sin(num4);
+        this.atZ = (float)Math.Cos(num4);
+    }
+
+    public void pan_right()
+    {
+
+        float num2;
+        float num = (float)(this.angle - 0.10000000149011612);
+        this.angle = num2 = num;
+        float num3 = num2;
+        double num4 = num3 * 0.017453292519943295;
+        this.atX = (float)Math.Sin(num4);
+        this.atZ = (float)Math.Cos(num4);
+    }
+
+    public void look_up()
+    {
+        // The limit is tested before the step, so the pitch can pass 45 by one 0.1 increment.
+        if (this.phiAngle < 45f)
+        {
+            float num;
+            this.orientXY(1f, (float)(this.phiAngle = num = (float)(this.phiAngle + 0.10000000149011612)));
+        }
+    }
+
+    public void look_down()
+    {
+        if (this.phiAngle > -45f)
+        {
+            float num;
+            this.orientXY(1f, (float)(this.phiAngle = num = (float)(this.phiAngle - 0.10000000149011612)));
+        }
+    }
+    public void mouseScrollUpCallback()
+    {
+        this.eyeY += 1.1f;
+    }
+
+    public void mouseScrollDownCallback()
+    {
+        this.eyeY -= 1.1f;
+    }
+
+    /// <summary>
+    /// key * 4 is the byte offset of that key's flag, so the same 0 to 255 range applies here.
+    /// </summary>
+    public unsafe void keyboardUpCallback(int key)
+    {
+        *((int*)(key * 4 + ((int)this.keys))) = 0;
+    }
+
+    public unsafe void keyboardDownCallback(int key)
+    {
+        *((int*)(key * 4 + ((int)this.keys))) = 1;
+    }
+
+    /// <summary>
+    /// Mouse motion
+    /// </summary>       
+    public void motion(int x, int y)
+    {
+        float num2;
+        float num5 = y;
+        // Ten pixels of travel make one degree. Dragging up raises the pitch.
+        float num = (float)(((double)this.oldMouseY - num5) / 10.0);
+        if (this.mousing)
+        {
+            float num7;
+            this.angle = (float)((float)(((double)this.oldMouseX - (float)x) / 10.0) + this.angle);
+            // Past ±360 the yaw goes back to 0 rather than wrapping. For example, 360.5 becomes 0.
+            if ((this.angle > 360f) || (this.angle < -360f))
+            {
+                this.angle = 0f;
+            }
+            double num6 = (num7 = this.angle) * 0.017453292519943295;
+            this.atX = (float)Math.Sin(num6);
+            this.atZ = (float)Math.Cos(num6);
+            // Pitch from the mouse is not held to ±45 as it is in look_up and look_down.
+            this.orientXY(1f, (float)(this.phiAngle = num2 = (float)(this.phiAngle + num)));
+        }
+        // Stored on every call, so the next drag measures from the last motion event and does not
+        // jump.
+        this.oldMouseX = (float)x;
+        this.oldMouseY = num5;
+    }
+
+    public void look_at()
+    {
+        // Up is always +Y, whatever the pitch.
+        gluLookAt(this.eyeX, this.eyeY, this.eyeZ, this.atX + ((double)this.eyeX), this.atY + ((double)this.eyeY), this.atZ + ((double)this.eyeZ), 0.0, 1.0, 0.0);
+    }
+    public float get_front_eyeX()
+    {
+        return (float)(this.atX + ((double)this.eyeX));
+    }
+
+    public float get_front_eyeY()
+    {
+        return (float)(this.atY + ((double)this.eyeY));
+    }
+
+    public float get_front_eyeZ()
+    {
+        return (float)(this.atZ + ((double)this.eyeZ));
+    }
+
+    public float get_back_eyeX()
+    {
+        return (float)(this.eyeX - ((double)this.atX));
+    }
+
+    public float get_back_eyeY()
+    {
+        return (float)(this.eyeY - ((double)this.atY));
+    }
+
+    public float get_back_eyeZ()
+    {
+        return (float)(this.eyeZ - ((double)this.atZ));
+    }
+
+    /// <summary>
+    /// Left and right points lie one horizontal look-length to the side, at the front point's
+    /// height.
+    /// </summary>
+    public float get_left_eyeX()
+    {
+        return (float)(this.atZ + ((double)this.eyeX));
+    }
+
+    public float get_left_eyeY()
+    {
+        return (float)(this.atY + ((double)this.eyeY));
+    }
+
+    public float get_left_eyeZ()
+    {
+        return (float)(this.eyeZ - ((double)this.atX));
+    }
+
+    public float get_right_eyeX()
+    {
+        return (float)(this.eyeX - ((double)this.atZ));
+    }
+
+    public float get_right_eyeY()
+    {
+        return (float)(this.atY + ((double)this.eyeY));
+    }
+
+    public float get_right_eyeZ()
+    {
+        return (float)(this.atX + ((double)this.eyeZ));
+    }
+
+    public float get_eyeX()
+    {
+        return this.eyeX;
+    }
+
+    public float get_eyeY()
+    {
+        return this.eyeY;
+    }
+
+    public float get_eyeZ()
+    {
+        return this.eyeZ;
+    }
+
+    public float get_angle()
+    {
+        return this.angle;
+    }
+
+    public float get_up_angle()
+    {
+        return this.phiAngle;
+    }
+
+    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    {
+    }
+
+    public void Dispose()
+    {
+        this.Dispose(true);
+        GC.SuppressFinalize(this);
+    }
+}

@@ -1,0 +1,1142 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Copy-constructs one backbone record in place at _Pdest. A null _Pdest means no storage, so
+    /// nothing is built and the flag is set to skip cleanup.
+    /// </summary>
+    internal static unsafe void eov(std.ih* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
+    {
+        ELNBackboneData* ptr = _Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+                return;
+            }
+            eft(_Pdest, _Src);
+            flag = true;
+        }
+        finally
+        {
+            // The flag stays false only if eft throws. Then the matching placement delete runs for
+            // the half-built slot, and the exception keeps propagating.
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Pdest);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Same as eov, but it keeps the untyped destination pointer taken before the try and hands
+    /// that to the cleanup call.
+    /// </summary>
+    internal static unsafe void eow(std.ih* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
+    {
+        ELNBackboneData* ptr;
+        void* pointer = (void*) _Pdest;
+        ptr = _Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+                return;
+            }
+            eft(_Pdest, _Src);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Forwards to ews using the allocator that sits 12 bytes into the container a. The tag selects
+    /// the element-by-element copy path.
+    /// </summary>
+    internal static unsafe std.hq* eox(std.gt* a, std.rd _First, std.rd _Last, std.hq* _Ptr) =>
+        ews(_First, _Last, _Ptr, (std.hr*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe std.hq* eoy(std.hq* _Val) => _Val;
+
+    internal static unsafe void eoz(std.hr* _Alval, std.hq* _Pdest, std.hq* _Src)
+    {
+        std.hq* ptr = _Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+                return;
+            }
+            egg(_Pdest, _Src);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Pdest);
+            }
+        }
+    }
+
+    internal static unsafe void epa(std.hr* _Alval, std.hq* _Pdest, std.hq* _Src)
+    {
+        std.hq* ptr;
+        void* pointer = (void*) _Pdest;
+        ptr = _Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+                return;
+            }
+            egg(_Pdest, _Src);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Same forwarding pattern as eox, for string elements and the allocator at offset 12.
+    /// </summary>
+    internal static unsafe std.o* epb(std.gu* a, std.go _First, std.go _Last, std.o* _Ptr) =>
+        ewu(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe std.gu* epc(std.gu* _Arg) => _Arg;
+
+    /// <summary>
+    /// Copy-assigns each string of [_First, _Last) onto the already-built strings at _Dest. Each
+    /// element is 28 bytes wide. An empty range copies nothing and returns _Dest unchanged;
+    /// otherwise it returns one past the last written element.
+    /// </summary>
+    internal static unsafe std.o* epd(std.o* _First, std.o* _Last, std.o* _Dest)
+    {
+        std.o* ptr = _Dest;
+        std.o* ptr2 = _First;
+        if ((IntPtr) _First != (IntPtr) _Last)
+        {
+            do
+            {
+                cgk(ptr, ptr2, 0, uint.MaxValue);
+                ptr = (std.o*) ((IntPtr) ptr + 28);
+                ptr2 = (std.o*) ((IntPtr) ptr2 + 28);
+            }
+            while ((IntPtr) ptr2 != (IntPtr) _Last);
+        }
+        return ptr;
+    }
+
+    internal static unsafe std.o* epe(std.gu* a, std.o* _First, std.o* _Last, std.o* _Ptr) =>
+        ewv(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe std.o* epf(std.o* _Val) => _Val;
+
+    internal static unsafe void epg(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
+    {
+        std.o* ptr = _Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+                return;
+            }
+            *(int*) ((IntPtr) _Pdest + 20) = 15;
+            *(int*) ((IntPtr) _Pdest + 16) = 0;
+            *(sbyte*) _Pdest = 0;
+            // Copies all of _Src: start offset 0, and uint.MaxValue as the count means "to the
+            // end".
+            cgk(_Pdest, _Src, 0, uint.MaxValue);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Pdest);
+            }
+        }
+    }
+
+    internal static unsafe void eph(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
+    {
+        std.o* ptr;
+        void* pointer = (void*) _Pdest;
+        ptr = _Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+                return;
+            }
+            *(int*) ((IntPtr) _Pdest + 20) = 15;
+            *(int*) ((IntPtr) _Pdest + 16) = 0;
+            *(sbyte*) _Pdest = 0;
+            cgk(_Pdest, _Src, 0, uint.MaxValue);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    internal static unsafe Vector3d* epi(std.gw* a, std.gp _First, std.gp _Last, Vector3d* _Ptr) =>
+        ewx(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe Vector3d* epj(Vector3d* _Val) => _Val;
+
+    internal static unsafe Vector3d* epm(std.gw* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
+        ewy(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe Vector3d* epn(Vector3d* _Val) => _Val;
+
+    internal static unsafe FileHandle.CoordData* epq(FileHandle.CoordData* _Val) => _Val;
+
+    /// <summary>
+    /// Copies a CoordData in place: the three doubles at offsets 0, 8 and 16 first, then the member
+    /// at 24 through cdf. If cdf throws, the placement delete in finally runs.
+    /// </summary>
+    internal static unsafe void epr(std.hy* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
+    {
+        FileHandle.CoordData* ptr = _Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+                return;
+            }
+            *(double*) _Pdest = *(double*) _Src;
+            *(double*) ((IntPtr) _Pdest + 8) = *(double*) ((IntPtr) _Src + 8);
+            *(double*) ((IntPtr) _Pdest + 16) = *(double*) ((IntPtr) _Src + 16);
+            cdf((std.br*) ((IntPtr) _Pdest + 24), (std.br*) ((IntPtr) _Src + 24));
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Pdest);
+            }
+        }
+    }
+
+    internal static unsafe void eps(std.hy* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
+    {
+        FileHandle.CoordData* ptr;
+        void* pointer = (void*) _Pdest;
+        ptr = _Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+                return;
+            }
+            *(double*) _Pdest = *(double*) _Src;
+            *(double*) ((IntPtr) _Pdest + 8) = *(double*) ((IntPtr) _Src + 8);
+            *(double*) ((IntPtr) _Pdest + 16) = *(double*) ((IntPtr) _Src + 16);
+            cdf((std.br*) ((IntPtr) _Pdest + 24), (std.br*) ((IntPtr) _Src + 24));
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    internal static unsafe std.rn* ept(std.rn* _Arg) => _Arg;
+
+    /// <summary>
+    /// Returns the string stored at offset 80 inside f, the same one eqs writes through.
+    /// </summary>
+    internal static unsafe std.o* epu(boost.rq* f) => (std.o*) ((IntPtr) f + 80);
+
+    /// <summary>
+    /// Re-evaluates eqs on the fields at offsets 68 and 72 and the string at 80, and caches the
+    /// boolean result at offset 76.
+    /// </summary>
+    internal static unsafe void epv(boost.rq* f) =>
+        *(bool*) ((IntPtr) f + 76) = eqs((boost.ie*) f, (std.u*) ((IntPtr) f + 68), *(std.u*) ((IntPtr) f + 72),
+            (std.o*) ((IntPtr) f + 80));
+
+    internal static unsafe std.o* epw(std.od* _Val) => (std.o*) _Val;
+
+    internal static unsafe std.o* epx(std.of* _Val) => (std.o*) _Val;
+
+    /// <summary>
+    /// Always false regardless of the arguments.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool epy(std.hh* _Left, std.hh* _Right) => false;
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool epz(std.ry* _Left, std.ry* _Right) => false;
+
+    internal static unsafe boost.ru* eqa(boost.ru* _Arg) => _Arg;
+
+    /// <summary>
+    /// Copies a float range byte-wise. memmove is used so the source and destination may overlap.
+    /// </summary>
+    internal static unsafe float* eqb(std.bs* a, float* _First, float* _Last, float* _Ptr)
+    {
+        // The byte count is the element count times 4, e.g. 3 floats give 12 bytes, and the result
+        // points 12 bytes past _Ptr.
+        uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
+        return (float*) ((IntPtr) memmove(_Ptr, _First, num) + (int) num);
+    }
+
+    /// <summary>
+    /// Forwards to exc with the allocator at offset 12 of a. The extra 0 argument is passed through
+    /// unchanged.
+    /// </summary>
+    internal static unsafe ELNBackboneData* eqc(std.hq* a, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr) =>
+        exc(_First, _Last, _Ptr, (std.ih*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe std.hq* eqd(std.gt* a, std.hq* _First, std.hq* _Last, std.hq* _Ptr) =>
+        exe(_First, _Last, _Ptr, (std.hr*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe std.o* eqf(std.o* _Val) => _Val;
+
+    /// <summary>
+    /// Like epg, but it fills the reset string with gtm instead of a full-range cgk.
+    /// </summary>
+    internal static unsafe void eqg(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
+    {
+        std.o* ptr = _Pdest;
+        bool flag = false;
+        try
+        {
+            if (_Pdest == null)
+            {
+                flag = true;
+                return;
+            }
+            *(int*) ((IntPtr) _Pdest + 20) = 15;
+            *(int*) ((IntPtr) _Pdest + 16) = 0;
+            *(sbyte*) _Pdest = 0;
+            gtm(_Pdest, _Src);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Pdest);
+            }
+        }
+    }
+
+    internal static unsafe std.o* eqh(std.gu* a, std.o* _First, std.o* _Last, std.o* _Ptr) =>
+        exg(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    /// <summary>
+    /// Same loop as epd, but each element is filled with gtm. It returns one past the last
+    /// destination element, or _Dest when the range is empty.
+    /// </summary>
+    internal static unsafe std.o* eqi(std.o* _First, std.o* _Last, std.o* _Dest)
+    {
+        std.o* ptr = _Dest;
+        std.o* ptr2 = _First;
+        if ((IntPtr) _First != (IntPtr) _Last)
+        {
+            do
+            {
+                gtm(ptr, ptr2);
+                ptr = (std.o*) ((IntPtr) ptr + 28);
+                ptr2 = (std.o*) ((IntPtr) ptr2 + 28);
+            }
+            while ((IntPtr) ptr2 != (IntPtr) _Last);
+        }
+        return ptr;
+    }
+
+    internal static unsafe Vector3d* eqk(std.gw* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
+        exi(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe FileHandle.CoordData* eqn(std.hc* a, FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Ptr) =>
+        exk(_First, _Last, _Ptr, (std.hy*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe boost.ru* eqo(boost.ru* _Val) => _Val;
+
+    internal static unsafe void eqq(boost.ru* _First, boost.ru* _Last, std.ry* _Al)
+    {
+    }
+
+    internal static unsafe boost.ru* eqw(std.rn* a, boost.ru* _First, boost.ru* _Last, boost.ru* _Ptr) =>
+        exo(_First, _Last, _Ptr, (std.ry*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    /// <summary>
+    /// Releases storage only in the heap case (length over 8), mirroring ery. A zero address is
+    /// skipped.
+    /// </summary>
+    internal static unsafe void eqy(boost.algorithm.detail.sc* a)
+    {
+        // Lengths of 8 or less were stored inline and must not be freed.
+        if ((uint) *(int*) ((IntPtr) a + 8) > 8U)
+        {
+            uint num = (uint) *(int*) a;
+            if (num != 0U)
+                gnx(num);
+        }
+    }
+
+    /// <summary>
+    /// Assignment: copies the single int at b into a, then passes that value to gni before
+    /// returning a, so a and b hold the same value afterwards.
+    /// </summary>
+    [SpecialName]
+    internal static unsafe boost.algorithm.is_iequal* erc(boost.algorithm.is_iequal* a, boost.algorithm.is_iequal* b)
+    {
+        int num = *(int*) b;
+        *(int*) a = num;
+        gni(num);
+        return a;
+    }
+
+    /// <summary>
+    /// Writes the begin address of the string's characters into the iterator b and returns b.
+    /// </summary>
+    internal static unsafe std.u* crw(std.o* a, std.u* b)
+    {
+        // A capacity word (offset 20) of 16 or more means the characters live on the heap and
+        // offset 0 holds their address. Below 16 they sit inline at offset 0. Every reader of the
+        // string must make this same test.
+        sbyte* numPtr = 16U <= (uint) *(int*) ((IntPtr) a + 20) ? (sbyte*) *(int*) a : (sbyte*) a;
+        *(int*) b = (int) numPtr;
+        return b;
+    }
+
+    /// <summary>
+    /// Writes the end address, begin plus the size word at offset 16, into b. For example, a
+    /// 5-character inline string at address A gives A+5.
+    /// </summary>
+    internal static unsafe std.u* crg(std.o* a, std.u* b)
+    {
+        sbyte* numPtr = 16U <= (uint) *(int*) ((IntPtr) a + 20) ? (sbyte*) *(int*) a : (sbyte*) a;
+        *(int*) b = *(int*) ((IntPtr) a + 16) + (int) numPtr;
+        return b;
+    }
+
+    /// <summary>
+    /// Stores one float at _Ptr. A null _Ptr stores nothing.
+    /// </summary>
+    internal static unsafe void gty(std.ce* a, float* _Ptr, float* _Val)
+    {
+        float* ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            *_Ptr = *_Val;
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Ptr);
+            }
+        }
+    }
+
+    internal static unsafe void ere(std.ih* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
+    {
+        ELNBackboneData* ptr;
+        void* pointer = (void*) _Ptr;
+        ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            eft(_Ptr, _Val);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    internal static unsafe void erf(std.hr* a, std.hq* _Ptr, std.hq* _Val)
+    {
+        std.hq* ptr;
+        void* pointer = (void*) _Ptr;
+        ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            egg(_Ptr, _Val);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    internal static unsafe void erg(std.hh* a, std.o* _Ptr, std.o* _Val)
+    {
+        std.o* ptr;
+        void* pointer = (void*) _Ptr;
+        ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            *(int*) ((IntPtr) _Ptr + 20) = 15;
+            *(int*) ((IntPtr) _Ptr + 16) = 0;
+            *(sbyte*) _Ptr = 0;
+            cgk(_Ptr, _Val, 0, uint.MaxValue);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    internal static unsafe void gui(std.hh* a, std.o* _Ptr, std.o* _Val)
+    {
+        std.o* ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            *(int*) ((IntPtr) _Ptr + 20) = 15;
+            *(int*) ((IntPtr) _Ptr + 16) = 0;
+            *(sbyte*) _Ptr = 0;
+            gtm(_Ptr, _Val);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Ptr);
+            }
+        }
+    }
+
+    internal static unsafe void eri(std.hy* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
+    {
+        FileHandle.CoordData* ptr;
+        void* pointer = (void*) _Ptr;
+        ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            *(double*) _Ptr = *(double*) _Val;
+            *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
+            *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
+            cdf((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Same as epv: refreshes the cached boolean at offset 76 from eqs.
+    /// </summary>
+    internal static unsafe void ero(boost.rq* a) =>
+        *(bool*) ((IntPtr) a + 76) = eqs((boost.ie*) a, (std.u*) ((IntPtr) a + 68), *(std.u*) ((IntPtr) a + 72),
+            (std.o*) ((IntPtr) a + 80));
+
+    /// <summary>
+    /// Same accessor as epu, for the string at offset 80.
+    /// </summary>
+    internal static unsafe std.o* erp(boost.rq* a) => (std.o*) ((IntPtr) a + 80);
+
+    internal static void erq()
+    {
+    }
+
+    /// <summary>
+    /// Classifies one byte with the C library isspace and turns its nonzero result into true.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool err(sbyte c) => isspace(c) != 0;
+
+    /// <summary>
+    /// Same as err, using ispunct.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ers(sbyte c) => ispunct(c) != 0;
+
+    internal static unsafe std.o* ert(std.o* _Arg) => _Arg;
+
+    /// <summary>
+    /// Builds a [begin, end) range over a zero-terminated byte string. The terminator is not
+    /// included, and an empty string yields begin == end.
+    /// </summary>
+    internal static unsafe boost.sh* erx(boost.sh* a, j.am* arr)
+    {
+        j.am* ptr1 = arr;
+        if (*(sbyte*) arr != 0)
+        {
+            do
+            {
+                ptr1 = (j.am*) ((IntPtr) ptr1 + 1);
+            }
+            while (*(sbyte*) ptr1 != 0);
+        }
+        // num is the length without the terminator. For example, "abc" at address P gives begin P
+        // and end P+3.
+        int num = (int) ((byte*) ptr1 - (byte*) arr);
+        *(int*) a = (int) arr;
+        *(int*) ((IntPtr) a + 4) = (int) ((long) num + (long) arr);
+        return a;
+    }
+
+    /// <summary>
+    /// Copies the bytes of Range into a buffer owned by a, then passes them to ezl. The length is
+    /// stored at offset 8 before the copy, because the storage choice and eqy's release test both
+    /// read it.
+    /// </summary>
+    internal static unsafe boost.algorithm.detail.rl* ery(boost.algorithm.detail.rl* a, boost.sh* Range)
+    {
+        *(int*) ((IntPtr) a + 8) = 0;
+        *(int*) a = 0;
+        uint num = (uint) (*(int*) ((IntPtr) Range + 4) - *(int*) Range);
+        *(int*) ((IntPtr) a + 8) = (int) num;
+        sbyte* numPtr;
+        // Up to 8 bytes are stored inline in a itself. Longer input gets a heap block whose
+        // address goes to offset 0. For example, a 5-byte range stays inline and a 12-byte one is
+        // allocated.
+        if (num <= 8U)
+        {
+            numPtr = (sbyte*) a;
+        }
+        else
+        {
+            void* pointer = gng(num);
+            *(int*) a = (int) pointer;
+            numPtr = (sbyte*) pointer;
+        }
+        sbyte* numPtr2 = (sbyte*) *(int*) Range;
+        // The count is recomputed from the range ends, so it equals num.
+        memmove(numPtr, numPtr2, (uint) (*(int*) ((IntPtr) Range + 4) - (int) numPtr2));
+        sbyte* numPtr3 = numPtr + *(int*) ((IntPtr) a + 8);
+        ezl(numPtr, numPtr3, (int) (numPtr3 - numPtr));
+        return a;
+    }
+
+    /// <summary>
+    /// Linear search for the first 28-byte string in [_First, _Last) equal to _Val. It returns
+    /// _Last when none matches or the range is empty.
+    /// </summary>
+    internal static unsafe std.o* esi(std.o* _First, std.o* _Last, std.o* _Val)
+    {
+        if ((IntPtr) _First != (IntPtr) _Last)
+        {
+            std.o* ptr1 = (std.o*) ((IntPtr) _Val + 16);
+            std.o* ptr2 = (std.o*) ((IntPtr) _Val + 20);
+            do
+            {
+                // _Val's size and storage are read on every pass using the same inline-or-heap
+                // test as crw.
+                uint num = (uint) *(int*) ptr1;
+                sbyte* numPtr = 16U <= (uint) *(int*) ptr2 ? (sbyte*) *(int*) _Val : (sbyte*) _Val;
+                // csc returns 0 on a full match of _First's whole content against _Val's
+                // characters.
+                if (csc(_First, 0U, (uint) *(int*) ((IntPtr) _First + 16), numPtr, num) == 0)
+                    break;
+                _First = (std.o*) ((IntPtr) _First + 28);
+            }
+            while ((IntPtr) _First != (IntPtr) _Last);
+        }
+        return _First;
+    }
+
+    /// <summary>
+    /// Stores the address of _Right in the iterator and returns it.
+    /// </summary>
+    internal static unsafe std.ht* esj(std.ht* _Iter, std.o* _Right)
+    {
+        *(int*) _Iter = (int) _Right;
+        return _Iter;
+    }
+
+    /// <summary>
+    /// The third argument is only an overload selector; the comparison is entirely ewo's.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool esm(boost.rq* f1, boost.rq* f2, boost.mpl.rg __unnamed002)
+    {
+        return ewo(f1, f2);
+    }
+
+    /// <summary>
+    /// Same byte-count rule as eqb. The scalar tag marks that a raw memmove copy is valid for
+    /// floats.
+    /// </summary>
+    internal static unsafe float* eoq(
+      float* _First,
+      float* _Last,
+      float* _Dest,
+      std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
+        memmove(_Dest, _First, num);
+        return (float*) ((IntPtr) _Dest + (int) num);
+    }
+
+    internal static unsafe float* eso(float* _First, float* _Last, float* _Dest, std.ce* _Al)
+    {
+        uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
+        return (float*) ((IntPtr) memmove(_Dest, _First, num) + (int) num);
+    }
+
+    internal static unsafe void esp(std.ce* a, float* _Ptr, float* _Val)
+    {
+        float* ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            *_Ptr = *_Val;
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Ptr);
+            }
+        }
+    }
+
+    internal static unsafe ELNBackboneData* esq(ELNBackboneData* _Arg) => _Arg;
+
+    internal static unsafe void esr(std.ih* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
+    {
+        ELNBackboneData* ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            eft(_Ptr, _Val);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Ptr);
+            }
+        }
+    }
+
+    internal static unsafe ELNBackboneData* ess(ELNBackboneData* _Arg) => _Arg;
+
+    internal static unsafe std.hq* est(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al) =>
+        ews(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe std.hq* esu(std.hq* _Arg) => _Arg;
+
+    internal static unsafe void esv(std.hr* a, std.hq* _Ptr, std.hq* _Val)
+    {
+        std.hq* ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            egg(_Ptr, _Val);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Ptr);
+            }
+        }
+    }
+
+    internal static unsafe std.hq* esw(std.hq* _Arg) => _Arg;
+
+    internal static unsafe std.o* esx(std.go _First, std.go _Last, std.o* _Dest, std.hh* _Al) =>
+        ewu(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    /// <summary>
+    /// Tag-dispatched form of epd. It advances _Dest and _First directly and returns the new _Dest.
+    /// </summary>
+    internal static unsafe std.o* epd(
+      std.o* _First,
+      std.o* _Last,
+      std.o* _Dest,
+      std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+        if ((IntPtr) _First != (IntPtr) _Last)
+        {
+            do
+            {
+                cgk(_Dest, _First, 0, uint.MaxValue);
+                _Dest = (std.o*) ((IntPtr) _Dest + 28);
+                _First = (std.o*) ((IntPtr) _First + 28);
+            }
+            while ((IntPtr) _First != (IntPtr) _Last);
+        }
+        return _Dest;
+    }
+
+    internal static unsafe std.o* esy(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al) =>
+        ewv(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe std.o* esz(std.o* _Arg) => _Arg;
+
+    internal static unsafe void eta(std.hh* a, std.o* _Ptr, std.o* _Val)
+    {
+        std.o* ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            *(int*) ((IntPtr) _Ptr + 20) = 15;
+            *(int*) ((IntPtr) _Ptr + 16) = 0;
+            *(sbyte*) _Ptr = 0;
+            cgk(_Ptr, _Val, 0, uint.MaxValue);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Ptr);
+            }
+        }
+    }
+
+    internal static unsafe Vector3d* etb(std.gp _First, std.gp _Last, Vector3d* _Dest, std.hk* _Al) =>
+        ewx(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe Vector3d* etc(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al) =>
+        ewy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe Vector3d* etd(Vector3d* _Arg) => _Arg;
+
+    internal static unsafe Vector3d* etf(Vector3d* _Arg) => _Arg;
+
+    internal static unsafe FileHandle.CoordData* etg(FileHandle.CoordData* _Arg) => _Arg;
+
+    internal static unsafe void eth(std.hy* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
+    {
+        FileHandle.CoordData* ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            *(double*) _Ptr = *(double*) _Val;
+            *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
+            *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
+            cdf((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, (void*) _Ptr);
+            }
+        }
+    }
+
+    internal static unsafe FileHandle.CoordData* eti(FileHandle.CoordData* _Arg) => _Arg;
+
+    /// <summary>
+    /// Always true regardless of the arguments.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool etj(std.hh* a, std.hh* b) => true;
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool etk(std.ry* a, std.ry* b) => true;
+
+    internal static unsafe float* etl(float* _First, float* _Last, float* _Dest, std.ce* _Al)
+    {
+        uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
+        return (float*) ((IntPtr) memmove(_Dest, _First, num) + (int) num);
+    }
+
+    internal static unsafe ELNBackboneData* etm(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al) =>
+        exc(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe std.hq* etn(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al) =>
+        exe(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe std.o* eto(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al) =>
+        exg(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    /// <summary>
+    /// Tag-dispatched form of eqi, with the same 28-byte stride and empty-range result.
+    /// </summary>
+    internal static unsafe std.o* eqi(
+      std.o* _First,
+      std.o* _Last,
+      std.o* _Dest,
+      std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+        if ((IntPtr) _First != (IntPtr) _Last)
+        {
+            do
+            {
+                gtm(_Dest, _First);
+                _Dest = (std.o*) ((IntPtr) _Dest + 28);
+                _First = (std.o*) ((IntPtr) _First + 28);
+            }
+            while ((IntPtr) _First != (IntPtr) _Last);
+        }
+        return _Dest;
+    }
+
+    internal static unsafe Vector3d* etp(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al) =>
+        exi(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    internal static unsafe FileHandle.CoordData* etq(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.hy* _Al) =>
+        exk(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    /// <summary>
+    /// Only the iterator category matters; a and b are not read.
+    /// </summary>
+    internal static unsafe std._Nonscalar_ptr_iterator_tag etr(boost.ru* a, boost.ru* b)
+    {
+        return new std._Nonscalar_ptr_iterator_tag();
+    }
+
+    internal static unsafe void eqq(
+      boost.ru* _First,
+      boost.ru* _Last,
+      std.ry* _Al,
+      std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+    }
+
+    internal static unsafe void ets(std.o* a)
+    {
+    }
+
+    internal static unsafe void ett(std.o* a, sbyte* b)
+    {
+    }
+
+    /// <summary>
+    /// Assigns the characters [b, e) to the string t.
+    /// </summary>
+    internal static unsafe void etu(std.u b, std.u e, std.o* t) => cgk(t, b, e);
+
+    internal static unsafe boost.ru* etv(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al) =>
+        exo(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+
+    /// <summary>
+    /// In-place copy of a backbone record with no allocator argument. The null and throw handling
+    /// matches eow.
+    /// </summary>
+    internal static unsafe void etw(ELNBackboneData* _Ptr, ELNBackboneData* _Val)
+    {
+        ELNBackboneData* ptr;
+        void* pointer = (void*) _Ptr;
+        ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            eft(_Ptr, _Val);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    internal static unsafe void etx(std.hq* _Ptr, std.hq* _Val)
+    {
+        std.hq* ptr;
+        void* pointer = (void*) _Ptr;
+        ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            egg(_Ptr, _Val);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Builds an empty inline string at _Ptr, then copies all of _Val into it, as erg does.
+    /// </summary>
+    internal static unsafe void ety(std.o* _Ptr, std.o* _Val)
+    {
+        std.o* ptr;
+        void* pointer = (void*) _Ptr;
+        ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            *(int*) ((IntPtr) _Ptr + 20) = 15;
+            *(int*) ((IntPtr) _Ptr + 16) = 0;
+            *(sbyte*) _Ptr = 0;
+            cgk(_Ptr, _Val, 0, uint.MaxValue);
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Copies a CoordData in place without an allocator argument, in the same field order as eri:
+    /// three doubles, then cdf at offset 24.
+    /// </summary>
+    internal static unsafe void eua(FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
+    {
+        FileHandle.CoordData* ptr;
+        void* pointer = (void*) _Ptr;
+        ptr = _Ptr;
+        bool flag = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                flag = true;
+                return;
+            }
+            *(double*) _Ptr = *(double*) _Val;
+            *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
+            *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
+            cdf((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*) ptr, pointer);
+            }
+        }
+    }
+}

@@ -1,0 +1,1087 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using boost;
+using j;
+using k;
+using std;
+
+internal partial class Module1
+{
+	internal unsafe static void PushBackVector3dPointer(xb* vector, Vector3d** _Val)
+	{
+		// The list is three 32-bit words: offset 0 is the first element, offset 4 is one past the
+		// last element and offset 8 is the end of storage. Size and capacity are the byte
+		// distances divided by 4.
+		uint last = *(uint*)((byte*)vector + 4);
+		// The value may point into this same list. If growing reallocates the storage, the old
+		// address goes stale, so the value is saved as an index before the storage can move.
+		if ((uint)_Val < last && *(uint*)vector <= (uint)_Val)
+		{
+			// Element index of the value. For example, if the storage starts at 0x1000 and the
+			// value is at 0x100C, then (0x100C - 0x1000) >> 2 = 3.
+			int index = ((int)_Val - *(int*)vector) >> 2;
+			// A full list (last equals end of storage) has to grow by one slot before the append
+			// can write.
+			if (last == *(uint*)((byte*)vector + 8))
+			{
+				ggg(vector, 1u);
+			}
+			// The source address is rebuilt from the index against the base, which may have
+			// changed if the list just grew.
+			Vector3d** source = (Vector3d**)(index * 4 + *(int*)vector);
+			Vector3d** target = (Vector3d**)(*(int*)((byte*)vector + 4));
+			// The flag is set only after the copy completes. If the copy throws, the finally block
+			// releases the slot placement.
+			bool constructed = false;
+			try
+			{
+				// A null slot skips the copy but still counts as constructed, so the size grows
+				// anyway.
+				if (target != null)
+				{
+					*(uint*)target = *(uint*)source;
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					delete((void*)target, (void*)target);
+				}
+			}
+			*(uint*)((byte*)vector + 4) += 4u;
+		}
+		else
+		{
+			// This path runs when the value lies outside the list, so growing cannot invalidate it
+			// and the value is read straight from the pointer.
+			if (last == *(uint*)((byte*)vector + 8))
+			{
+				ggg(vector, 1u);
+			}
+			void* target = (void*)(*(int*)((byte*)vector + 4));
+			bool constructed = false;
+			try
+			{
+				if (target != null)
+				{
+					*(uint*)target = *(uint*)_Val;
+				}
+				constructed = true;
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					delete(target, target);
+				}
+			}
+			*(uint*)((byte*)vector + 4) += 4u;
+		}
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal unsafe static gv* CreateGcRoot(gv* root)
+	{
+		// The handle is allocated with a null target and stored as a raw 32-bit int in the first
+		// word of the root. Each root must later be freed exactly once by DestroyGcRoot.
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+		*(int*)root = (int)intPtr.ToPointer();
+		return root;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void DestroyGcRoot(gv* root)
+	{
+		// The handle is rebuilt from the stored int. The word is zeroed after Free so the root no
+		// longer holds a freed handle.
+		IntPtr handle = new IntPtr(*(int*)root);
+		GCHandle gCHandle = (GCHandle)handle;
+		gCHandle.Free();
+		*(int*)root = 0;
+	}
+
+	internal unsafe static xc* InitVector(xc* vector)
+	{
+		*(int*)vector = 0;
+		*(int*)((byte*)(IntPtr)vector + 4) = 0;
+		*(int*)((byte*)(IntPtr)vector + 8) = 0;
+		return vector;
+	}
+
+	/// <summary>
+	/// Frees the storage only when the first word is nonzero, then resets all three words. An empty
+	/// list is left as three zeros, so calling this twice does nothing the second time.
+	/// </summary>
+	internal unsafe static void TidyVector(xc* vector)
+	{
+		if (*(int*)vector != 0)
+		{
+			gmy((_Container_base0*)vector);
+			delete((void*)(*(int*)vector));
+		}
+		*(int*)vector = 0;
+		*(int*)((byte*)(IntPtr)vector + 4) = 0;
+		*(int*)((byte*)(IntPtr)vector + 8) = 0;
+	}
+
+	internal unsafe static Vector3d* GetVector3dAt(gw* vector, uint _Pos)
+	{
+		// Elements are 12 bytes each. For example, position 5 is at base + 60. There is no bounds
+		// check, so the caller must keep _Pos below the size.
+		return (Vector3d*)((int)(_Pos * 12u) + *(int*)vector);
+	}
+
+	internal unsafe static hq* Dereference(xa* iterator)
+	{
+		return (hq*)(int)(*(uint*)iterator);
+	}
+
+	internal unsafe static hq* MemberAccess(xa* iterator)
+	{
+		return (hq*)(int)(*(uint*)iterator);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IteratorLess(rd* iterator, rd* _Right)
+	{
+		// Comparison is by unsigned address, so it is meaningful only for iterators into the same
+		// storage.
+		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
+	}
+
+	internal unsafe static ELNBackboneData* Dereference(sy* iterator)
+	{
+		return (ELNBackboneData*)(int)(*(uint*)iterator);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IteratorLess(rj* iterator, rj* _Right)
+	{
+		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
+	}
+
+	/// <summary>
+	/// Computes C = A × B for row-major arrays. bRow must equal aCol, and C needs at least aRow
+	/// rows of cCol columns with cCol ≥ bCol. For example, 2×3 times 3×4 fills a 2×4 C. cRow and
+	/// bRow are not checked against the other sizes.
+	/// </summary>
+	internal unsafe static void MultiplyMatrices(double* A, double* B, double* C, int aRow, int aCol, int bRow, int bCol, int cRow, int cCol)
+	{
+		for (int row = 0; row < aRow; row++)
+		{
+			for (int col = 0; col < bCol; col++)
+			{
+				double* target = C + row * cCol + col;
+				*target = 0.0;
+				for (int inner = 0; inner < bRow; inner++)
+				{
+					*target = B[inner * bCol + col] * A[row * aCol + inner] + *target;
+				}
+			}
+		}
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IteratorLess(go* iterator, go* _Right)
+	{
+		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** Dereference(wz* iterator)
+	{
+		return (ELNBackboneRenderingModel**)(int)(*(uint*)iterator);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IteratorLess(xd* iterator, xd* _Right)
+	{
+		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IsInside(wy* vector, ELNBackboneRenderingModel** _Ptr)
+	{
+		// The range check is half-open [first, last), using unsigned addresses. A pointer into
+		// reserved but unused capacity counts as outside.
+		return (uint)_Ptr < *(uint*)((byte*)vector + 4) && *(uint*)vector <= (uint)_Ptr;
+	}
+
+	internal unsafe static void TidyVector(wy* vector)
+	{
+		if (*(int*)vector != 0)
+		{
+			gmy((_Container_base0*)vector);
+			delete((void*)(*(int*)vector));
+		}
+		*(int*)vector = 0;
+		*(int*)((byte*)(IntPtr)vector + 4) = 0;
+		*(int*)((byte*)(IntPtr)vector + 8) = 0;
+	}
+
+	internal unsafe static void DestroyRange(wy* vector, ELNBackboneRenderingModel** first, ELNBackboneRenderingModel** last)
+	{
+	}
+
+	internal unsafe static xk* InitVectorValue(xk* value, xe* _Al)
+	{
+		*(int*)value = 0;
+		*(int*)((byte*)(IntPtr)value + 4) = 0;
+		*(int*)((byte*)(IntPtr)value + 8) = 0;
+		return value;
+	}
+
+	internal unsafe static void DestroyVectorValue(xk* value)
+	{
+	}
+
+	internal unsafe static xe* InitAllocator(xe* allocator)
+	{
+		return allocator;
+	}
+
+	[SpecialName]
+	internal unsafe static xe* CopyAllocator(xe* allocator, xe* other)
+	{
+		return allocator;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool IsInside(xb* vector, Vector3d** _Ptr)
+	{
+		return (uint)_Ptr < *(uint*)((byte*)vector + 4) && *(uint*)vector <= (uint)_Ptr;
+	}
+
+	internal unsafe static void TidyVector(xb* vector)
+	{
+		if (*(int*)vector != 0)
+		{
+			gmy((_Container_base0*)vector);
+			delete((void*)(*(int*)vector));
+		}
+		*(int*)vector = 0;
+		*(int*)((byte*)(IntPtr)vector + 4) = 0;
+		*(int*)((byte*)(IntPtr)vector + 8) = 0;
+	}
+
+	internal unsafe static void DestroyRange(xb* vector, Vector3d** first, Vector3d** last)
+	{
+	}
+
+	internal unsafe static xl* InitVectorValue(xl* value, xg* _Al)
+	{
+		*(int*)value = 0;
+		*(int*)((byte*)(IntPtr)value + 4) = 0;
+		*(int*)((byte*)(IntPtr)value + 8) = 0;
+		return value;
+	}
+
+	internal unsafe static void DestroyVectorValue(xl* value)
+	{
+	}
+
+	internal unsafe static xg* InitAllocator(xg* allocator)
+	{
+		return allocator;
+	}
+
+	[SpecialName]
+	internal unsafe static xg* CopyAllocator(xg* allocator, xg* other)
+	{
+		return allocator;
+	}
+
+	internal unsafe static void DestroyVector(xc* vector)
+	{
+		if (*(int*)vector != 0)
+		{
+			gmy((_Container_base0*)vector);
+			delete((void*)(*(int*)vector));
+		}
+		*(int*)vector = 0;
+		*(int*)((byte*)(IntPtr)vector + 4) = 0;
+		*(int*)((byte*)(IntPtr)vector + 8) = 0;
+	}
+
+	internal unsafe static xm* InitVectorValue(xm* value, xi* _Al)
+	{
+		*(int*)value = 0;
+		*(int*)((byte*)(IntPtr)value + 4) = 0;
+		*(int*)((byte*)(IntPtr)value + 8) = 0;
+		return value;
+	}
+
+	internal unsafe static void DestroyVectorValue(xm* value)
+	{
+	}
+
+	internal unsafe static xi* InitAllocator(xi* allocator)
+	{
+		return allocator;
+	}
+
+	[SpecialName]
+	internal unsafe static xi* CopyAllocator(xi* allocator, xi* other)
+	{
+		return allocator;
+	}
+
+	internal unsafe static xa* InitIterator(xa* iterator, hq* _Parg, _Container_base0* _Pvector)
+	{
+		*(int*)iterator = (int)_Parg;
+		return iterator;
+	}
+
+	internal unsafe static xa* Increment(xa* iterator)
+	{
+		*(int*)iterator += 16;
+		return iterator;
+	}
+
+	internal unsafe static sy* Advance(sy* iterator, int _Off)
+	{
+		*(uint*)iterator += (uint)(int)(120 * _Off);
+		return iterator;
+	}
+
+	internal unsafe static sy* Retreat(sy* iterator, int _Off)
+	{
+		*(uint*)iterator += (uint)(int)(-120 * _Off);
+		return iterator;
+	}
+
+	internal unsafe static wz* InitIterator(wz* iterator, ELNBackboneRenderingModel** _Parg, _Container_base0* _Pvector)
+	{
+		*(int*)iterator = (int)_Parg;
+		return iterator;
+	}
+
+	internal unsafe static wz* Increment(wz* iterator)
+	{
+		*(int*)iterator += 4;
+		return iterator;
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** Dereference(xd* iterator)
+	{
+		return (ELNBackboneRenderingModel**)(int)(*(uint*)iterator);
+	}
+
+	internal unsafe static void CheckCompatible(xd* iterator, xd* other)
+	{
+	}
+
+	internal unsafe static dv* Increment(dv* iterator)
+	{
+		*(int*)iterator += 4;
+		return iterator;
+	}
+
+	internal unsafe static uint Capacity(wy* vector)
+	{
+		// Capacity counts 4-byte pointer slots. For example, a span of 40 bytes gives 10.
+		return (uint)((int)(*(uint*)((byte*)(IntPtr)vector + 8) - *(uint*)vector) >> 2);
+	}
+
+	internal unsafe static uint Size(wy* vector)
+	{
+		return (uint)((int)(*(uint*)((byte*)(IntPtr)vector + 4) - *(uint*)vector) >> 2);
+	}
+
+	internal unsafe static uint MaxSize(wy* vector)
+	{
+		// 0x3FFFFFFF pointer slots, so the byte count of 4 bytes each still fits in 32 bits.
+		return 1073741823u;
+	}
+
+	internal unsafe static void DestroyElements(wy* vector, ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last)
+	{
+	}
+
+	/// <summary>
+	/// Grows capacity by half. For example, capacity 10 gives 15. If adding the half would pass the
+	/// 0x3FFFFFFF limit, the result drops to 0 and the requested count is used instead. A result
+	/// below _Count is raised to _Count.
+	/// </summary>
+	internal unsafe static uint GrowTo(wy* vector, uint _Count)
+	{
+		uint capacity = (uint)((int)(*(uint*)((byte*)(IntPtr)vector + 8) - *(uint*)vector) >> 2);
+		uint half = capacity >> 1;
+		uint grown = (1073741823 - half >= capacity) ? (half + capacity) : 0u;
+		uint result = grown;
+		if (grown < _Count)
+		{
+			result = _Count;
+		}
+		return result;
+	}
+
+	internal unsafe static void Deallocate(xe* allocator, ELNBackboneRenderingModel** _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+
+	internal unsafe static uint Capacity(xb* vector)
+	{
+		return (uint)((int)(*(uint*)((byte*)(IntPtr)vector + 8) - *(uint*)vector) >> 2);
+	}
+
+	internal unsafe static uint MaxSize(xb* vector)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static void DestroyElements(xb* vector, Vector3d** _First, Vector3d** _Last)
+	{
+	}
+
+	internal unsafe static uint GrowTo(xb* vector, uint _Count)
+	{
+		uint capacity = (uint)((int)(*(uint*)((byte*)(IntPtr)vector + 8) - *(uint*)vector) >> 2);
+		uint half = capacity >> 1;
+		uint grown = (1073741823 - half >= capacity) ? (half + capacity) : 0u;
+		uint result = grown;
+		if (grown < _Count)
+		{
+			result = _Count;
+		}
+		return result;
+	}
+
+	internal unsafe static void Deallocate(xg* allocator, Vector3d** _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+
+	internal unsafe static void DestroyElements(xc* vector, Atom*** _First, Atom*** _Last)
+	{
+	}
+
+	internal unsafe static void Deallocate(xi* allocator, Atom*** _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+
+	internal unsafe static rj* Advance(rj* iterator, int _Off)
+	{
+		*(uint*)iterator += (uint)(int)(120 * _Off);
+		return iterator;
+	}
+
+	internal unsafe static xd* InitIterator(xd* iterator, ELNBackboneRenderingModel** _Parg, _Container_base0* _Pvector)
+	{
+		*(int*)iterator = (int)_Parg;
+		return iterator;
+	}
+
+	internal unsafe static xd* Increment(xd* iterator)
+	{
+		*(int*)iterator += 4;
+		return iterator;
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** Allocate(xe* allocator, uint _Count)
+	{
+		return gip(_Count, null);
+	}
+
+	internal unsafe static uint MaxSize(xe* allocator)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static Vector3d** Allocate(xg* allocator, uint _Count)
+	{
+		return giq(_Count, null);
+	}
+
+	internal unsafe static uint MaxSize(xg* allocator)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static void FreeArray2D(double** Array)
+	{
+		// Frees the block held in the first row pointer before freeing the row table itself.
+		// Calling this assumes all rows share that one block, and the reverse order would read
+		// freed memory.
+		gnx((void*)(*(int*)Array));
+		gnx(Array);
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** MoveValue(ELNBackboneRenderingModel** _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void ConstructElement(xe* _Alval, ELNBackboneRenderingModel** _Pdest, ELNBackboneRenderingModel** _Src)
+	{
+		ELNBackboneRenderingModel** target = _Pdest;
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*(uint*)_Pdest = *(uint*)_Src;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, (void*)_Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void ConstructElementCopy(xe* _Alval, ELNBackboneRenderingModel** _Pdest, ELNBackboneRenderingModel** _Src)
+	{
+		void* place = (void*)_Pdest;
+		ELNBackboneRenderingModel** target = _Pdest;
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*(uint*)_Pdest = *(uint*)_Src;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static hq* MoveBackward(hq* _First, hq* _Last, hq* _Dest)
+	{
+		return gie(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
+	}
+
+	internal unsafe static hq* UninitializedMove(gt* vector, hq* _First, hq* _Last, hq* _Ptr)
+	{
+		return gjq(_First, _Last, _Ptr, (hr*)((byte*)(IntPtr)vector + 12), default(_Nonscalar_ptr_iterator_tag));
+	}
+
+	internal unsafe static Vector3d** MoveValue(Vector3d** _Val)
+	{
+		return _Val;
+	}
+
+	internal unsafe static void ConstructElement(xg* _Alval, Vector3d** _Pdest, Vector3d** _Src)
+	{
+		Vector3d** target = _Pdest;
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*(uint*)_Pdest = *(uint*)_Src;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, (void*)_Pdest);
+			}
+		}
+	}
+
+	internal unsafe static void ConstructElementCopy(xg* _Alval, Vector3d** _Pdest, Vector3d** _Src)
+	{
+		void* place = (void*)_Pdest;
+		Vector3d** target = _Pdest;
+		bool constructed = false;
+		try
+		{
+			if (_Pdest != null)
+			{
+				*(uint*)_Pdest = *(uint*)_Src;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** CopyPointerRange(wy* vector, ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, ELNBackboneRenderingModel** _Ptr)
+	{
+		// The shift and multiply round the span down to whole 4-byte pointers. memmove allows the
+		// source and destination to overlap, and the return value is one past the last pointer
+		// written.
+		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
+		return (ELNBackboneRenderingModel**)((int)memmove(_Ptr, _First, byteCount) + (int)byteCount);
+	}
+
+	internal unsafe static void DestroyRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, xe* _Al)
+	{
+	}
+
+	internal unsafe static hq* MoveForward(hq* _First, hq* _Last, hq* _Dest)
+	{
+		return MoveForward(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
+	}
+
+	internal unsafe static Vector3d** CopyPointerRange(xb* vector, Vector3d** _First, Vector3d** _Last, Vector3d** _Ptr)
+	{
+		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
+		return (Vector3d**)((int)memmove(_Ptr, _First, byteCount) + (int)byteCount);
+	}
+
+	internal unsafe static void DestroyRange(Vector3d** _First, Vector3d** _Last, xg* _Al)
+	{
+	}
+
+	internal unsafe static void DestroyRange(Atom*** _First, Atom*** _Last, xi* _Al)
+	{
+	}
+
+	internal unsafe static o* InsertString(o* str, uint _Off, o* _Right)
+	{
+		return gir(str, _Off, _Right, 0u, uint.MaxValue);
+	}
+
+	internal unsafe static uint StringCapacity(o* str)
+	{
+		return (uint)(int)(*(uint*)((byte*)(IntPtr)str + 20));
+	}
+
+	internal unsafe static void ConstructAt(xe* allocator, ELNBackboneRenderingModel** _Ptr, ELNBackboneRenderingModel** _Val)
+	{
+		void* place = (void*)_Ptr;
+		ELNBackboneRenderingModel** target = _Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*(uint*)_Ptr = *(uint*)_Val;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static void ConstructAt(xg* allocator, Vector3d** _Ptr, Vector3d** _Val)
+	{
+		void* place = (void*)_Ptr;
+		Vector3d** target = _Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*(uint*)_Ptr = *(uint*)_Val;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** ForwardArgument(ELNBackboneRenderingModel** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void ConstructAtMoved(xe* allocator, ELNBackboneRenderingModel** _Ptr, ELNBackboneRenderingModel** _Val)
+	{
+		ELNBackboneRenderingModel** target = _Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*(uint*)_Ptr = *(uint*)_Val;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, (void*)_Ptr);
+			}
+		}
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** UncheckedArgument(ELNBackboneRenderingModel** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static hq* UninitializedMove(hq* _First, hq* _Last, hq* _Dest, hr* _Al)
+	{
+		return gjq(_First, _Last, _Dest, _Al, default(_Nonscalar_ptr_iterator_tag));
+	}
+
+	internal unsafe static Vector3d** ForwardArgument(Vector3d** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void ConstructAtMoved(xg* allocator, Vector3d** _Ptr, Vector3d** _Val)
+	{
+		Vector3d** target = _Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*(uint*)_Ptr = *(uint*)_Val;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, (void*)_Ptr);
+			}
+		}
+	}
+
+	internal unsafe static Vector3d** UncheckedArgument(Vector3d** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** CopyPointerRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, ELNBackboneRenderingModel** _Dest, xe* _Al)
+	{
+		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
+		return (ELNBackboneRenderingModel**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
+	}
+
+	internal unsafe static _Scalar_ptr_iterator_tag PointerCategory(ELNBackboneRenderingModel** first, ELNBackboneRenderingModel** last)
+	{
+		_Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static void DestroyRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, xe* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+	{
+	}
+
+	/// <summary>
+	/// Moves each 16-byte element by stealing its three words and then zeroing the source, so the
+	/// source is left empty rather than sharing storage. The destination is released first so its
+	/// old storage is not lost. An element that is already in place is skipped, because releasing
+	/// it first would destroy the data.
+	/// </summary>
+	internal unsafe static hq* MoveForward(hq* _First, hq* _Last, hq* _Dest, _Nonscalar_ptr_iterator_tag __unnamed003)
+	{
+		if (_First != _Last)
+		{
+			do
+			{
+				if (_Dest != _First)
+				{
+					dkw(_Dest);
+					gpm((_Container_base0*)_Dest, (_Container_base0*)_First);
+					*(int*)_Dest = *(int*)_First;
+					*(int*)((byte*)_Dest + 4) = *(int*)((byte*)_First + 4);
+					*(int*)((byte*)_Dest + 8) = *(int*)((byte*)_First + 8);
+					*(int*)_First = 0;
+					*(int*)((byte*)_First + 4) = 0;
+					*(int*)((byte*)_First + 8) = 0;
+				}
+				// Both pointers step by 16 bytes whether or not the element was moved.
+				_Dest = (hq*)((byte*)_Dest + 16);
+				_First = (hq*)((byte*)_First + 16);
+			}
+			while (_First != _Last);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static Vector3d** CopyPointerRange(Vector3d** _First, Vector3d** _Last, Vector3d** _Dest, xg* _Al)
+	{
+		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
+		return (Vector3d**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
+	}
+
+	internal unsafe static _Scalar_ptr_iterator_tag PointerCategory(Vector3d** first, Vector3d** last)
+	{
+		_Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static void DestroyRange(Vector3d** _First, Vector3d** _Last, xg* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+	{
+	}
+
+	internal unsafe static _Scalar_ptr_iterator_tag PointerCategory(Atom*** first, Atom*** last)
+	{
+		_Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static void DestroyRange(Atom*** _First, Atom*** _Last, xi* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+	{
+	}
+
+	internal unsafe static void ConstructPointer(ELNBackboneRenderingModel** _Ptr, ELNBackboneRenderingModel** _Val)
+	{
+		void* place = (void*)_Ptr;
+		ELNBackboneRenderingModel** target = _Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*(uint*)_Ptr = *(uint*)_Val;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static void ConstructPointer(Vector3d** _Ptr, Vector3d** _Val)
+	{
+		void* place = (void*)_Ptr;
+		Vector3d** target = _Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr != null)
+			{
+				*(uint*)_Ptr = *(uint*)_Val;
+			}
+			constructed = true;
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static hq* MoveAssign(hq* vector, hq* _Right)
+	{
+		// Self-assignment is skipped, because releasing the destination would also free the
+		// source.
+		if (vector != _Right)
+		{
+			dkw(vector);
+			gpm((_Container_base0*)vector, (_Container_base0*)_Right);
+			*(int*)vector = *(int*)_Right;
+			*(int*)((byte*)(IntPtr)vector + 4) = *(int*)((byte*)(IntPtr)_Right + 4);
+			*(int*)((byte*)(IntPtr)vector + 8) = *(int*)((byte*)(IntPtr)_Right + 8);
+			*(int*)_Right = 0;
+			*(int*)((byte*)(IntPtr)_Right + 4) = 0;
+			*(int*)((byte*)(IntPtr)_Right + 8) = 0;
+		}
+		return vector;
+	}
+
+	/// <summary>
+	/// Builds a [begin, end) range over a zero-terminated byte string, excluding the terminator. An
+	/// empty string gives begin equal to end.
+	/// </summary>
+	internal unsafe static sh* ConstructLiteralRange(sh* range, av* arr)
+	{
+		av* end = arr;
+		if (*(sbyte*)arr != 0)
+		{
+			do
+			{
+				end = (av*)((byte*)end + 1);
+			}
+			while (*(sbyte*)end != 0);
+		}
+		int length = (int)end - (int)arr;
+		*(int*)range = (int)arr;
+		*(int*)((byte*)(IntPtr)range + 4) = length + (int)arr;
+		return range;
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** ValueTypeOf(ELNBackboneRenderingModel** iterator)
+	{
+		return null;
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** CopyPointerRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, ELNBackboneRenderingModel** _Dest, xe* __unnamed003, ELNBackboneRenderingModel** __unnamed004, _Scalar_ptr_iterator_tag __unnamed005)
+	{
+		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
+		return (ELNBackboneRenderingModel**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
+	}
+
+	internal unsafe static hq* ForwardArgument(hq* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static Vector3d** ValueTypeOf(Vector3d** iterator)
+	{
+		return null;
+	}
+
+	internal unsafe static Vector3d** CopyPointerRange(Vector3d** _First, Vector3d** _Last, Vector3d** _Dest, xg* __unnamed003, Vector3d** __unnamed004, _Scalar_ptr_iterator_tag __unnamed005)
+	{
+		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
+		return (Vector3d**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
+	}
+
+	internal unsafe static ELNBackboneData* MoveBackward(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest)
+	{
+		return gjw(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
+	}
+
+	internal unsafe static ELNBackboneData* UninitializedMove(hq* vector, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr)
+	{
+		return gkd(_First, _Last, _Ptr, (ih*)((byte*)(IntPtr)vector + 12), default(_Nonscalar_ptr_iterator_tag));
+	}
+
+	internal unsafe static void SetStreamPrecision(ios_base* stream, int* __unnamed001)
+	{
+		// The precision is 6 for int and 9 for float. Nine significant digits let a float read
+		// back to the same value.
+		gps(stream, 6L);
+	}
+
+	internal unsafe static void SetStreamPrecision(ios_base* stream, float* __unnamed001)
+	{
+		gps(stream, 9L);
+	}
+
+	internal unsafe static ELNBackboneData* UninitializedMove(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, ih* _Al)
+	{
+		return gkd(_First, _Last, _Dest, _Al, default(_Nonscalar_ptr_iterator_tag));
+	}
+
+	internal unsafe static long GetStreamPrecision(int* value)
+	{
+		return 6L;
+	}
+
+	internal unsafe static long GetStreamPrecision(float* value)
+	{
+		return 9L;
+	}
+
+	internal unsafe static o* CopyAssignString(o* str, o* _Right)
+	{
+		return dlw(str, _Right, 0u, uint.MaxValue);
+	}
+
+	internal unsafe static o* ConstructString(o* str, sbyte* _Ptr, uint _Count)
+	{
+		*(int*)((byte*)(IntPtr)str + 20) = 15;
+		*(int*)((byte*)(IntPtr)str + 16) = 0;
+		*(sbyte*)str = 0;
+		cgk(str, _Ptr, _Count);
+		return str;
+	}
+
+	internal unsafe static o* AssignString(o* str, o* _Right)
+	{
+		return dlw(str, _Right, 0u, uint.MaxValue);
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsInDllMain()
+	{
+		// The value 0xFFFFFFFF means the loader is not currently running DllMain. Reason 1 is
+		// process attach and 0 is process detach.
+		return __native_dllmain_reason != uint.MaxValue;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsProcessAttach()
+	{
+		return __native_dllmain_reason == 1;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsProcessDetach()
+	{
+		return __native_dllmain_reason == 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsInVcclrit()
+	{
+		return __native_vcclrit_reason != uint.MaxValue;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool IsSafeForManagedCode()
+	{
+		// Managed code is unsafe to run only during attach or detach under the loader lock. Other
+		// DllMain reasons, and any time outside DllMain, are treated as usable.
+		if (__native_dllmain_reason == uint.MaxValue)
+		{
+			return true;
+		}
+		if (__native_vcclrit_reason != uint.MaxValue)
+		{
+			return true;
+		}
+		return __native_dllmain_reason != 1 && __native_dllmain_reason != 0;
+	}
+
+	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
+	{
+		throw new ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+	}
+
+	internal static void ThrowModuleLoadException(string errorMessage)
+	{
+		throw new ModuleLoadException(errorMessage);
+	}
+
+	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
+	{
+		throw new ModuleLoadException(errorMessage, innerException);
+	}
+
+	internal static void RegisterModuleUninitializer(EventHandler handler)
+	{
+		ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static Guid ToGuid(_GUID* guid)
+	{
+		// Builds the GUID from the 16-byte layout: a 32-bit Data1 at 0, 16-bit Data2 and Data3 at
+		// 4 and 6, then eight single bytes from 8 to 15.
+		Guid result = new Guid((uint)(int)(*(uint*)guid), *(ushort*)((byte*)(IntPtr)guid + 4), *(ushort*)((byte*)(IntPtr)guid + 6), *(byte*)((byte*)(IntPtr)guid + 8), *(byte*)((byte*)(IntPtr)guid + 9), *(byte*)((byte*)(IntPtr)guid + 10), *(byte*)((byte*)(IntPtr)guid + 11), *(byte*)((byte*)(IntPtr)guid + 12), *(byte*)((byte*)(IntPtr)guid + 13), *(byte*)((byte*)(IntPtr)guid + 14), *(byte*)((byte*)(IntPtr)guid + 15));
+		return result;
+	}
+}

@@ -1,0 +1,1317 @@
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	internal unsafe static int ccy(SuperAtom* self)
+	{
+		return *(int*)((byte*)self + 384);
+	}
+
+	internal unsafe static AtomListNode* ccz(AtomListNode* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		return self;
+	}
+
+	/// <summary>
+	/// Empty list: null head, with the flag at byte 4 set and the other flag bytes cleared.
+	/// </summary>
+	internal unsafe static AtomLinkedList* cda(AtomLinkedList* self)
+	{
+		*(int*)self = 0;
+		*(sbyte*)((byte*)self + 4) = 1;
+		*(sbyte*)((byte*)self + 5) = 0;
+		*(sbyte*)((byte*)self + 6) = 0;
+		*(sbyte*)((byte*)self + 7) = 0;
+		return self;
+	}
+
+	/// <summary>
+	/// Walks the singly linked list from its head and frees each node. The next pointer is read
+	/// before the node is deleted. The head field itself is left unchanged.
+	/// </summary>
+	internal unsafe static void cdb(AtomLinkedList* self)
+	{
+		uint head = (uint)(*(int*)self);
+		AtomListNode* node;
+		if (head != 0u)
+		{
+			node = (AtomListNode*)head;
+			do
+			{
+				AtomListNode* current = node;
+				node = (AtomListNode*)(*(int*)((byte*)node + 4));
+				delete((void*)current);
+			}
+			while (node != null);
+		}
+	}
+
+	/// <summary>
+	/// Element count of a 4-byte-element vector: (end - begin) / 4.
+	/// </summary>
+	internal unsafe static uint cdg(std.br* self)
+	{
+		return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 2);
+	}
+
+	internal unsafe static uint cdi(std.bu* self)
+	{
+		return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 2);
+	}
+
+	internal unsafe static std.bp* cdj(std.br* self, std.bp* result)
+	{
+		*(int*)result = *(int*)self;
+		return result;
+	}
+
+	internal unsafe static std.bp* cdk(std.br* self, std.bp* result)
+	{
+		*(int*)result = *(int*)((byte*)self + 4);
+		return result;
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	internal unsafe static std.bw* cdl(std.bw* self, std.bw* other)
+	{
+		return self;
+	}
+
+	internal unsafe static std.bq* cdm(std.bu* self, std.bq* result)
+	{
+		*(int*)result = *(int*)self;
+		return result;
+	}
+
+	internal unsafe static std.bq* cdn(std.bu* self, std.bq* result)
+	{
+		*(int*)result = *(int*)((byte*)self + 4);
+		return result;
+	}
+
+	/// <summary>
+	/// Releases the buffer if one exists, then nulls begin, end and capacity so a second call does
+	/// nothing.
+	/// </summary>
+	internal unsafe static void cdp(std.bu* self)
+	{
+		if (*(int*)self != 0)
+		{
+			gmy((std._Container_base0*)self);
+			delete(*(void**)self);
+		}
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+	}
+
+	internal unsafe static std.ch* cdq(std.ch* self, std.ca* _Al)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		return self;
+	}
+
+	internal unsafe static void cdr(std.ch* self)
+	{
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	internal unsafe static std.ca* cds(std.ca* self, std.ca* other)
+	{
+		return self;
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	internal unsafe static std.cc* cdt(std.cc* self, std.cc* other)
+	{
+		return self;
+	}
+
+	/// <summary>
+	/// Max element count for 4-byte elements on a 32-bit heap: 2^32/4 - 1.
+	/// </summary>
+	internal unsafe static uint cdu(std.bu* self)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static void cdv(std.bu* self, SpringDirect** _First, SpringDirect** _Last)
+	{
+	}
+
+	internal unsafe static void cdx(std.ca* self, SpringDirect** _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+
+	internal unsafe static SpringDirect** cdy(std.ca* self, uint _Count)
+	{
+		return cef(_Count, 0);
+	}
+
+	internal unsafe static std.bp* cdz(std.bp* self, int* _Parg, std._Container_base0* _Pvector)
+	{
+		*(int*)self = (int)_Parg;
+		return self;
+	}
+
+	internal unsafe static std.bq* cea(std.bq* self, SpringDirect** _Parg, std._Container_base0* _Pvector)
+	{
+		*(int*)self = (int)_Parg;
+		return self;
+	}
+
+	internal unsafe static uint ceb(std.ca* self)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static int* cec(std.br* self, std.bp _First, std.bp _Last, int* _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+		return cek(_First, _Last, _Ptr, (std.cj*)((byte*)self + 12), category);
+	}
+
+	internal unsafe static SpringDirect** ced(std.bu* self, std.bq _First, std.bq _Last, SpringDirect** _Ptr)
+	{
+		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+		return cem(_First, _Last, _Ptr, (std.ca*)((byte*)self + 12), category);
+	}
+
+	internal unsafe static void cee(SpringDirect** _First, SpringDirect** _Last, std.ca* _Al)
+	{
+	}
+
+	internal unsafe static int* ceg(std.bp _First, std.bp _Last, int* _Dest, std.cj* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+		return cek(_First, _Last, _Dest, _Al, category);
+	}
+
+	internal unsafe static SpringDirect** ceh(std.bq _First, std.bq _Last, SpringDirect** _Dest, std.ca* _Al)
+	{
+		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+		return cem(_First, _Last, _Dest, _Al, category);
+	}
+
+	internal unsafe static std._Scalar_ptr_iterator_tag cei(SpringDirect** first, SpringDirect** last)
+	{
+		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static void cee(SpringDirect** _First, SpringDirect** _Last, std.ca* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	{
+	}
+
+	internal unsafe static std._Nonscalar_ptr_iterator_tag cej(std.bp* iterator, int** pointer)
+	{
+		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static std._Nonscalar_ptr_iterator_tag cel(std.bq* iterator, SpringDirect*** pointer)
+	{
+		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static int* cen(std.bp* self)
+	{
+		return (int*)(*(int*)self);
+	}
+
+	internal unsafe static std.bp* ceo(std.bp* self)
+	{
+		*(int*)self = *(int*)self + 4;
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool cep(std.bp* self, std.bp* _Right)
+	{
+		return ((!(*(int*)self == *(int*)_Right)) ? 1 : 0) != 0;
+	}
+
+	internal unsafe static SpringDirect** ceq(std.bq* self)
+	{
+		return (SpringDirect**)(*(int*)self);
+	}
+
+	internal unsafe static std.bq* cer(std.bq* self)
+	{
+		*(int*)self = *(int*)self + 4;
+		return self;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ces(std.bq* self, std.bq* _Right)
+	{
+		return ((!(*(int*)self == *(int*)_Right)) ? 1 : 0) != 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool cet(std.bp* self, std.bp* _Right)
+	{
+		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ceu(std.bq* self, std.bq* _Right)
+	{
+		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
+	}
+
+	internal unsafe static void cev(std.bp* self, std.bp* other)
+	{
+	}
+
+	internal unsafe static void cew(std.bq* self, std.bq* other)
+	{
+	}
+
+	/// <summary>
+	/// Copy-constructs one int in place. A null destination is skipped, and the guard only deletes
+	/// if the copy throws.
+	/// </summary>
+	internal unsafe static void cex(std.cj* _Alval, int* _Pdest, int* _Src)
+	{
+		int* target = _Pdest;
+		void* place = (void*)_Pdest;
+		bool constructed = false;
+		try
+		{
+			if (_Pdest == (int*)null)
+			{
+				constructed = true;
+			}
+			else
+			{
+				*_Pdest = *_Src;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static void cey(std.cj* _Alval, int* _Pdest)
+	{
+	}
+
+	internal unsafe static void cez(std.ca* _Alval, SpringDirect** _Pdest, SpringDirect** _Src)
+	{
+		SpringDirect** target = _Pdest;
+		void* place = (void*)_Pdest;
+		bool constructed = false;
+		try
+		{
+			if (_Pdest == (SpringDirect**)null)
+			{
+				constructed = true;
+			}
+			else
+			{
+				*(int*)_Pdest = *(int*)_Src;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static void cfa(std.ca* _Alval, SpringDirect** _Pdest)
+	{
+	}
+
+	internal unsafe static void cfb(std.cj* self, int* _Ptr, int* _Val)
+	{
+		int* target = _Ptr;
+		void* place = (void*)_Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr == null)
+			{
+				constructed = true;
+			}
+			else
+			{
+				*_Ptr = *_Val;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static void cfc(std.cj* self, int* _Ptr)
+	{
+	}
+
+	internal unsafe static void cfd(std.ca* self, SpringDirect** _Ptr, SpringDirect** _Val)
+	{
+		SpringDirect** target = _Ptr;
+		void* place = (void*)_Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr == null)
+			{
+				constructed = true;
+			}
+			else
+			{
+				*(int*)_Ptr = *(int*)_Val;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static void cfe(std.ca* self, SpringDirect** _Ptr)
+	{
+	}
+
+	internal unsafe static int* cff(int* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static SpringDirect** cfg(SpringDirect** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void cfh(int* _Ptr, int* _Val)
+	{
+		int* target = _Ptr;
+		void* place = (void*)_Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr == null)
+			{
+				constructed = true;
+			}
+			else
+			{
+				*_Ptr = *_Val;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static void cfi(int* _Ptr)
+	{
+	}
+
+	internal unsafe static void cfj(SpringDirect** _Ptr, SpringDirect** _Val)
+	{
+		SpringDirect** target = _Ptr;
+		void* place = (void*)_Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr == null)
+			{
+				constructed = true;
+			}
+			else
+			{
+				*(int*)_Ptr = *(int*)_Val;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static void cfk(SpringDirect** _Ptr)
+	{
+	}
+
+	internal unsafe static void delete(void* pointer, void* place)
+	{
+	}
+
+	internal unsafe static void* @new(uint __unnamed000, void* _Where)
+	{
+		return _Where;
+	}
+
+	internal unsafe static void cfl(std._Iterator_base0* self, void* other)
+	{
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	internal unsafe static std.ce* cfm(std.ce* self, std.ce* other)
+	{
+		return self;
+	}
+
+	internal unsafe static uint cfn(std.cj* self)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static uint cfo(std.br* self)
+	{
+		return 1073741823u;
+	}
+
+	internal unsafe static int* cfr(std.cj* self, uint _Count)
+	{
+		return cfq(_Count, 0);
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	internal unsafe static std.cj* cft(std.cj* self, std.cj* other)
+	{
+		return self;
+	}
+
+	internal unsafe static std.co* cfu(std.co* self, std.cj* _Al)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		return self;
+	}
+
+	internal unsafe static uint cfv(std.o* self)
+	{
+		return (uint)(*(int*)((byte*)self + 16));
+	}
+
+	internal unsafe static sbyte* cfx(sbyte* _First1, sbyte* _First2, uint _Count)
+	{
+		return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
+	}
+
+	internal unsafe static uint cga(std.cl* self)
+	{
+		return 4294967295u;
+	}
+
+	internal unsafe static uint cgb(std.o* self)
+	{
+		return 4294967294u;
+	}
+
+	/// <summary>
+	/// Resets to an empty short string (capacity 15, length 0, terminator at 0) before copying, so
+	/// cgk starts from a known state.
+	/// </summary>
+	[System.Runtime.CompilerServices.SpecialName]
+	internal unsafe static std.o* cgl(std.o* self, std.o* _Right)
+	{
+		*(int*)((byte*)self + 20) = 15;
+		*(int*)((byte*)self + 16) = 0;
+		*(sbyte*)self = 0;
+		cgk(self, _Right, 0u, 4294967295u);
+		return self;
+	}
+
+	internal unsafe static void cgm(std.co* self)
+	{
+	}
+
+	internal unsafe static void cgn(int* _First, int* _Last, std.cj* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	{
+	}
+
+	internal unsafe static std._Scalar_ptr_iterator_tag cgo(int* first, int* last)
+	{
+		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static void cgn(int* _First, int* _Last, std.cj* _Al)
+	{
+	}
+
+	internal unsafe static void cgp(std.br* self, int* _First, int* _Last)
+	{
+	}
+
+	internal unsafe static void cgq(std.cj* self, int* _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+
+	/// <summary>
+	/// Same release-and-reset as the other vector teardown.
+	/// </summary>
+	internal unsafe static void cgr(std.br* self)
+	{
+		if (*(int*)self != 0)
+		{
+			gmy((std._Container_base0*)self);
+			delete(*(void**)self);
+		}
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	internal unsafe static std.cl* cgs(std.cl* self, std.cl* other)
+	{
+		return self;
+	}
+
+	internal unsafe static std.da* cgt(std.da* self, std.cl* _Al)
+	{
+		return self;
+	}
+
+	internal unsafe static void cgu(std.da* self)
+	{
+	}
+
+	internal unsafe static void cgw(std.cl* self, sbyte* _Ptr, uint __unnamed001)
+	{
+		delete((void*)_Ptr);
+	}
+
+	internal unsafe static void cgx(sbyte* _Left, sbyte* _Right)
+	{
+		*(sbyte*)_Left = *(sbyte*)_Right;
+	}
+
+	internal unsafe static float chc(SuperAtom* self)
+	{
+		return *(float*)((byte*)self + 300);
+	}
+
+	internal unsafe static Mass* che(SuperAtom* self)
+	{
+		return (Mass*)(*(int*)((byte*)self + 8444));
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool chf(SuperAtom* self)
+	{
+		return *(byte*)self != 0;
+	}
+
+	internal unsafe static Cone* chh(Cone* self)
+	{
+		return (Cone*)(*(int*)self);
+	}
+
+	internal unsafe static Atom* chi(Cone* self)
+	{
+		return (Atom*)(*(int*)((byte*)self + 4));
+	}
+
+	internal unsafe static void chj(Cone* self, Cone* neighbour)
+	{
+		*(int*)self = (int)neighbour;
+	}
+
+	internal unsafe static float chl(Cone* self)
+	{
+		return *(float*)((byte*)self + 32);
+	}
+
+	internal unsafe static Vector3d* chn(Mass* self)
+	{
+		return (Vector3d*)(*(int*)((byte*)self + 84));
+	}
+
+	internal unsafe static Vector3d* chq(SuperAtom* self)
+	{
+		return (Vector3d*)((byte*)self + 252);
+	}
+
+	internal unsafe static void chs(SuperAtom* self)
+	{
+		*(int*)((byte*)self + 8552) = *(int*)((byte*)self + 8548);
+	}
+
+	/// <summary>
+	/// Integer HSV to RGB with h in degrees and s and v on a 0..255 scale. Each 60 degree sector
+	/// picks which channel gets v, p, q or t. s of zero gives grey with all three channels equal to
+	/// v.
+	/// </summary>
+	internal unsafe static void chx(SuperAtom* self, int* r, int* g, int* b, int h, int s, int v)
+	{
+		int p;
+		int q;
+		int t;
+		int fraction;
+		if (s == 0)
+		{
+			*b = v;
+			*g = v;
+			*r = v;
+		}
+		else
+		{
+			int sector = h / 60;
+			// Position within the sector scaled to 0..255, e.g. h 90 gives sector 1 and fraction
+			// (90-60)*255/60 = 127.
+			fraction = (h - sector * 60) * 255 / 60;
+			// Division by 256 rather than 255 keeps this in shifts-friendly integer math, so full
+			// saturation still leaves p slightly above zero: s 255, v 200 gives p = 1*200/256 = 0.
+			p = (256 - s) * v / 256;
+			q = (256 - fraction * s / 256) * v / 256;
+			t = (256 - (256 - fraction) * s / 256) * v / 256;
+			switch (sector)
+			{
+			case 0:
+				*r = v;
+				*g = t;
+				*b = p;
+				return;
+			case 1:
+				*r = q;
+				*g = v;
+				*b = p;
+				return;
+			case 2:
+				*r = p;
+				*g = v;
+				*b = t;
+				return;
+			case 3:
+				*r = p;
+				*g = q;
+				*b = v;
+				return;
+			case 4:
+				*r = t;
+				*g = p;
+				*b = v;
+				return;
+			}
+			*r = v;
+			*g = p;
+			*b = q;
+		}
+	}
+
+	/// <summary>
+	/// Stores the count at offset 40 and copies howMany ints into the array at offset 44. A count
+	/// of zero or less copies nothing. Nothing here bounds howMany against the space after offset
+	/// 44.
+	/// </summary>
+	internal unsafe static void cia(SuperAtom* self, int* newValues, int howMany)
+	{
+		*(int*)((byte*)self + 40) = howMany;
+		int limit = howMany + 2;
+		if (2 < limit)
+		{
+			int* target = (int*)((byte*)self + 44);
+			int* source = newValues;
+			int remaining = limit - 2;
+			do
+			{
+				*target = *source;
+				source++;
+				target++;
+				remaining--;
+			}
+			while (remaining != 0);
+		}
+	}
+
+	/// <summary>
+	/// Runs the cone teardown, and frees the memory only when bit 0 of flags is set. This lets the
+	/// same path serve both in-place and heap destruction.
+	/// </summary>
+	internal unsafe static void* cif(Cone* self, uint flags)
+	{
+		fqk(self);
+		if ((flags & 1u) != 0u)
+		{
+			delete((void*)self);
+		}
+		return self;
+	}
+
+	/// <summary>
+	/// Returns the first cone in the list at offset 8548 that fqo matches against HIP within the
+	/// tolerance at offset 8668, or null when the list is empty or nothing matches.
+	/// </summary>
+	internal unsafe static Cone* cio(SuperAtom* self, Vector3d HIP)
+	{
+		SuperAtom.Node* node = (SuperAtom.Node*)(*(int*)((byte*)self + 8548));
+		if (node != null)
+		{
+			float* tolerance = (float*)((byte*)self + 8668);
+			do
+			{
+				if (fqo((Cone*)(*(int*)node), HIP, *tolerance))
+				{
+					return (Cone*)(*(int*)node);
+				}
+				node = (SuperAtom.Node*)(*(int*)((byte*)node + 4));
+			}
+			while (node != null);
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// True if any stored intersection point, checked by fro against this atom's id at offset 384,
+	/// refers to the given atom pair.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool cir(SuperAtom* self, int possibleAtom1, int possibleAtom2)
+	{
+		int count = *(int*)((byte*)self + 8424);
+		int index = 0;
+		if (0 < count)
+		{
+			int* atomId = (int*)((byte*)self + 384);
+			int* entry = (int*)((byte*)self + 4424);
+			do
+			{
+				if (fro((IntersectionPoint*)(*entry), *atomId, possibleAtom1, possibleAtom2))
+				{
+					return true;
+				}
+				index++;
+				entry++;
+			}
+			while (index < count);
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// First intersection point that fre accepts for SCP, using the stored tolerance and
+	/// subtractionAmount, or null when none match or the count is zero.
+	/// </summary>
+	internal unsafe static IntersectionPoint* cjh(SuperAtom* self, Vector3d SCP, float subtractionAmount)
+	{
+		int count = *(int*)((byte*)self + 8424);
+		int index = 0;
+		if (0 < count)
+		{
+			float* tolerance = (float*)((byte*)self + 8668);
+			int* entry = (int*)((byte*)self + 4424);
+			do
+			{
+				IntersectionPoint* point = (IntersectionPoint*)(*entry);
+				if (fre(point, SCP, *tolerance, subtractionAmount))
+				{
+					return point;
+				}
+				index++;
+				entry++;
+			}
+			while (index < count);
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// Same search as above, but the match test is frf, which takes no tolerance.
+	/// </summary>
+	internal unsafe static IntersectionPoint* cji(SuperAtom* self, Vector3d SCP)
+	{
+		int count = *(int*)((byte*)self + 8424);
+		int index = 0;
+		if (0 < count)
+		{
+			int* entry = (int*)((byte*)self + 4424);
+			do
+			{
+				IntersectionPoint* point = (IntersectionPoint*)(*entry);
+				if (frf(point, SCP))
+				{
+					return point;
+				}
+				index++;
+				entry++;
+			}
+			while (index < count);
+		}
+		return null;
+	}
+
+	/// <summary>
+	/// Frees every cone in the list and reduces the counter at offset 208 by one per node. It then
+	/// zeroes the counts at 4388 and 8424. The list head at 8548 is advanced before each node is
+	/// processed, so it ends as null.
+	/// </summary>
+	internal unsafe static void cjl(SuperAtom* self)
+	{
+		SuperAtom.Node* node = (SuperAtom.Node*)(*(int*)((byte*)self + 8548));
+		if (node != null)
+		{
+			do
+			{
+				*(int*)((byte*)self + 8548) = *(int*)((byte*)node + 4);
+				Cone* cone = (Cone*)(*(int*)node);
+				if (cone != null)
+				{
+					fqk(cone);
+					delete((void*)cone);
+				}
+				*(int*)node = 0;
+				*(int*)((byte*)self + 208) = *(int*)((byte*)self + 208) - 1;
+				// The next pointer is read from the node after the cone is freed; the node itself
+				// is not freed here.
+				node = (SuperAtom.Node*)(*(int*)((byte*)node + 4));
+			}
+			while (node != null);
+		}
+		*(int*)((byte*)self + 4388) = 0;
+		*(int*)((byte*)self + 8424) = 0;
+	}
+
+	/// <summary>
+	/// Draws every intersection point in this atom's RGB colour. The count is read again on each
+	/// pass, so frp is expected not to change it.
+	/// </summary>
+	internal unsafe static void cjy(SuperAtom* self)
+	{
+		int index = 0;
+		if (0 < *(int*)((byte*)self + 8424))
+		{
+			float* blue = (float*)((byte*)self + 248);
+			float* green = (float*)((byte*)self + 244);
+			float* red = (float*)((byte*)self + 240);
+			int* entry = (int*)((byte*)self + 4424);
+			do
+			{
+				glColor3f(*red, *green, *blue);
+				frp((IntersectionPoint*)(*entry));
+				index++;
+				entry++;
+			}
+			while (index < *(int*)((byte*)self + 8424));
+		}
+	}
+
+	internal unsafe static void cjz(SuperAtom* self)
+	{
+		Module1.acc = 0f;
+		Module1.acb = 0f;
+		Module1.aca = 0f;
+		Module1.abz = 0f;
+		Module1.aby = 0f;
+		Module1.abx = 0f;
+		Module1.abw = 0f;
+		Module1.abv = 0f;
+		Module1.abu = 0f;
+	}
+
+	/// <summary>
+	/// Builds display lists: seven spheres of radius 6 with detail falling from 18 down to 6, a
+	/// radius-1 sphere at detail 66, and then two quadric shapes. The order matters, because ckc
+	/// fills the shared vertex arrays that ckb draws when it records each list. 4864 is GL_COMPILE.
+	/// </summary>
+	internal unsafe static void cka()
+	{
+		Module1.ckc(0f, 0f, 0f, 6f, 18);
+		Module1.abl = glGenLists(1);
+		glNewList(Module1.abl, 4864u);
+		Module1.ckb();
+		glEndList();
+		Module1.ckc(0f, 0f, 0f, 6f, 16);
+		Module1.abe = glGenLists(1);
+		glNewList(Module1.abe, 4864u);
+		Module1.ckb();
+		glEndList();
+		Module1.ckc(0f, 0f, 0f, 6f, 14);
+		Module1.abf = glGenLists(1);
+		glNewList(Module1.abf, 4864u);
+		Module1.ckb();
+		glEndList();
+		Module1.ckc(0f, 0f, 0f, 6f, 12);
+		Module1.abg = glGenLists(1);
+		glNewList(Module1.abg, 4864u);
+		Module1.ckb();
+		glEndList();
+		Module1.ckc(0f, 0f, 0f, 6f, 10);
+		Module1.abh = glGenLists(1);
+		glNewList(Module1.abh, 4864u);
+		Module1.ckb();
+		glEndList();
+		Module1.ckc(0f, 0f, 0f, 6f, 8);
+		Module1.abi = glGenLists(1);
+		glNewList(Module1.abi, 4864u);
+		Module1.ckb();
+		glEndList();
+		Module1.ckc(0f, 0f, 0f, 6f, 6);
+		Module1.abj = glGenLists(1);
+		glNewList(Module1.abj, 4864u);
+		Module1.ckb();
+		glEndList();
+		Module1.ckc(0f, 0f, 0f, 1f, 66);
+		Module1.abk = glGenLists(1);
+		glNewList(Module1.abk, 4864u);
+		Module1.ckb();
+		glEndList();
+		Module1.abb = gluNewQuadric();
+		Module1.abd = glGenLists(1);
+		glNewList(Module1.abd, 4864u);
+		// A disk of radius 2.5 capped by a cone of height 2, which forms an arrow head.
+		gluDisk(Module1.abb, 0.0, 2.5, 20, 20);
+		gluCylinder(Module1.abb, 2.5, 0.0, 2.0, 20, 20);
+		glEndList();
+		Module1.abc = glGenLists(1);
+		glNewList(Module1.abc, 4864u);
+		// A 0.8-radius cylinder of length 1, used as a shaft that can be scaled.
+		gluCylinder(Module1.abb, 0.8, 0.8, 1.0, 20, 20);
+		glEndList();
+	}
+
+	/// <summary>
+	/// Draws the shared indexed mesh as GL_TRIANGLE_STRIP with uint indices and float normals and
+	/// vertices. The client states are turned off again so later immediate-mode drawing is not
+	/// affected.
+	/// </summary>
+	internal unsafe static void ckb()
+	{
+		glEnableClientState(32885u);
+		glEnableClientState(32884u);
+		glNormalPointer(5126u, 0, (void*)Module1.abt);
+		glVertexPointer(3, 5126u, 0, (void*)Module1.abr);
+		glDrawElements(5u, Module1.abp, 5125u, (void*)Module1.abq);
+		glDisableClientState(32884u);
+		glDisableClientState(32885u);
+	}
+
+	internal unsafe static void ckd(SuperAtom* self, int newX, int newY, int newZ)
+	{
+		*(int*)((byte*)self + 368) = newX;
+		*(int*)((byte*)self + 372) = newY;
+		*(int*)((byte*)self + 376) = newZ;
+	}
+
+	/// <summary>
+	/// Adds to the position; despite the parameter names, these are offsets.
+	/// </summary>
+	internal unsafe static void cke(SuperAtom* self, float newX, float newY, float newZ)
+	{
+		*(float*)((byte*)self + 252) = newX + *(float*)((byte*)self + 252);
+		*(float*)((byte*)self + 256) = *(float*)((byte*)self + 256) + newY;
+		*(float*)((byte*)self + 260) = *(float*)((byte*)self + 260) + newZ;
+	}
+
+	internal unsafe static void ckf(SuperAtom* self, int* readX, int* readY, int* readZ)
+	{
+		*readX = *(int*)((byte*)self + 368);
+		*readY = *(int*)((byte*)self + 372);
+		*readZ = *(int*)((byte*)self + 376);
+	}
+
+	internal unsafe static void ckg(SuperAtom* self)
+	{
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ckh(SuperAtom* self)
+	{
+		return *(byte*)((byte*)self + 309) != 0;
+	}
+
+	/// <summary>
+	/// Draws a sphere of radius r at (cx,cy,cz) as p/2 latitude strips of p+1 slices each. Latitude
+	/// runs from -pi/2 upward in steps of 2*pi/p, so p/2 stacks cover exactly pi. A p below 2 draws
+	/// nothing.
+	/// </summary>
+	internal static void cki(float cx, float cy, float cz, float r, int p)
+	{
+		int stack = 0;
+		int stackCount = p / 2;
+		if (0 < stackCount)
+		{
+			float segments = (float)p;
+			do
+			{
+				Module1.acc = (float)((float)stack * 6.2831854820251465 / segments - 1.5707963705062866);
+				int nextStack = stack + 1;
+				Module1.acb = (float)((float)nextStack * 6.2831854820251465 / segments - 1.5707963705062866);
+				glBegin(5u);
+				int slice = 0;
+				// A slice count of p+1 repeats the first column, so each strip closes without a
+				// gap.
+				if (0 <= p)
+				{
+					do
+					{
+						Module1.aca = (float)((float)slice * 6.2831854820251465 / segments);
+						float cosLower = (float)System.Math.Cos((double)Module1.acc);
+						Module1.abz = (float)((double)(float)System.Math.Cos((double)Module1.aca) * (double)cosLower);
+						Module1.aby = (float)System.Math.Sin((double)Module1.acc);
+						Module1.abx = (float)((double)(float)System.Math.Sin((double)Module1.aca) * (double)cosLower);
+						Module1.abw = (float)((double)Module1.abz * (double)r + cx);
+						Module1.abv = (float)((double)Module1.aby * (double)r + cy);
+						Module1.abu = (float)((double)Module1.abx * (double)r + cz);
+						glNormal3f(Module1.abz, Module1.aby, Module1.abx);
+						glVertex3f(Module1.abw, Module1.abv, Module1.abu);
+						float cosUpper = (float)System.Math.Cos((double)Module1.acb);
+						Module1.abz = (float)((double)(float)System.Math.Cos((double)Module1.aca) * (double)cosUpper);
+						Module1.aby = (float)System.Math.Sin((double)Module1.acb);
+						Module1.abx = (float)((double)(float)System.Math.Sin((double)Module1.aca) * (double)cosUpper);
+						Module1.abw = (float)((double)Module1.abz * (double)r + cx);
+						Module1.abv = (float)((double)Module1.aby * (double)r + cy);
+						Module1.abu = (float)((double)Module1.abx * (double)r + cz);
+						glNormal3f(Module1.abz, Module1.aby, Module1.abx);
+						glVertex3f(Module1.abw, Module1.abv, Module1.abu);
+						slice++;
+					}
+					while (slice <= p);
+				}
+				glEnd();
+				stack = nextStack;
+			}
+			while (stack < stackCount);
+		}
+	}
+
+	/// <summary>
+	/// Spheres overlap when the squared centre distance is below the square of the summed radii.
+	/// Squaring avoids a sqrt. Touching spheres, where the distance equals the sum, do not count.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ckj(SuperAtom* self, Vector3d* toTestPos, float toTestRad)
+	{
+		double dy = (double)(*(float*)((byte*)self + 256)) - (double)(*(float*)((byte*)toTestPos + 4));
+		double dx = (double)(*(float*)((byte*)self + 252)) - (double)(*(float*)toTestPos);
+		double dz = (double)(*(float*)((byte*)self + 260)) - (double)(*(float*)((byte*)toTestPos + 8));
+		double reach = (double)(*(float*)((byte*)self + 300)) + (double)toTestRad;
+		return dx * dx + dy * dy + dz * dz < reach * reach;
+	}
+
+	/// <summary>
+	/// The same strict overlap test, applied between two circles given as centre and radius. The
+	/// atom's own fields are not used.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ckj(SuperAtom* self, Vector3d* circlePoint, float newCircleRadius, Vector3d* currentCircleMiddle, float currentCircleRadius)
+	{
+		double dy = (double)(*(float*)((byte*)circlePoint + 4)) - (double)(*(float*)((byte*)currentCircleMiddle + 4));
+		double dx = (double)(*(float*)circlePoint) - (double)(*(float*)currentCircleMiddle);
+		double dz = (double)(*(float*)((byte*)circlePoint + 8)) - (double)(*(float*)((byte*)currentCircleMiddle + 8));
+		double reach = (double)newCircleRadius + (double)currentCircleRadius;
+		return dx * dx + dy * dy + dz * dz < reach * reach;
+	}
+
+	/// <summary>
+	/// Adds newPosition to the list at offset 388 only if it is not already there, so the list
+	/// holds no duplicates. There is no capacity check before the store.
+	/// </summary>
+	internal unsafe static void ckk(SuperAtom* self, int newPosition)
+	{
+		int index = 0;
+		int count = *(int*)((byte*)self + 4388);
+		if (0 < count)
+		{
+			int* position = (int*)((byte*)self + 388);
+			do
+			{
+				if (*position == newPosition)
+				{
+					return;
+				}
+				index++;
+				position++;
+			}
+			while (index < *(int*)((byte*)self + 4388));
+		}
+		*(int*)((byte*)self + 4 * count + 388) = newPosition;
+		*(int*)((byte*)self + 4388) = *(int*)((byte*)self + 4388) + 1;
+	}
+
+	/// <summary>
+	/// Linear membership test on the same list; an empty list returns false.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool ckl(SuperAtom* self, int newPosition)
+	{
+		int index = 0;
+		int count = *(int*)((byte*)self + 4388);
+		if (0 < count)
+		{
+			int* position = (int*)((byte*)self + 388);
+			do
+			{
+				if (*position == newPosition)
+				{
+					return true;
+				}
+				index++;
+				position++;
+			}
+			while (index < count);
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// Same pattern for Mass: tear down first, then free only if bit 0 is set.
+	/// </summary>
+	internal unsafe static void* ckq(Mass* self, uint flags)
+	{
+		fzh(self);
+		if ((flags & 1u) != 0u)
+		{
+			delete((void*)self);
+		}
+		return self;
+	}
+
+	internal unsafe static std.br* cdf(std.br* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		return self;
+	}
+
+	/// <summary>
+	/// No bounds check; _Pos must be below the count.
+	/// </summary>
+	internal unsafe static int* ckr(std.br* self, uint _Pos)
+	{
+		return (int*)((int)(_Pos * 4u) + *(int*)self);
+	}
+
+	/// <summary>
+	/// Appends a copy of *_Val at the end, growing the buffer first when full (end equals
+	/// capacity). If _Val points inside the buffer, its index is saved before growing, because
+	/// growing can move the storage and leave _Val dangling; the value is then read again from the
+	/// new buffer at that index.
+	/// </summary>
+	internal unsafe static void cks(std.br* self, int* _Val)
+	{
+		int end = *(int*)((byte*)self + 4);
+		bool inside;
+		if (!((uint)_Val >= (uint)end) && !((uint)(*(int*)self) > (uint)_Val))
+		{
+			inside = true;
+		}
+		else
+		{
+			inside = false;
+		}
+		if (inside)
+		{
+			// Element index of _Val taken from the old base, e.g. base 1000 and _Val 1012 give
+			// index 3.
+			int index = (int)_Val - *(int*)self >> 2;
+			if (end == *(int*)((byte*)self + 8))
+			{
+				clo(self, 1u);
+			}
+			// Re-derived from the current base, since clo may have reallocated the storage.
+			int* source = (int*)(index * 4 + *(int*)self);
+			int* slot = (int*)(*(int*)((byte*)self + 4));
+			int* slotCopy = slot;
+			bool constructed = false;
+			try
+			{
+				if (slot == (int*)null)
+				{
+					constructed = true;
+				}
+				else
+				{
+					*slot = *source;
+					constructed = true;
+				}
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					delete((void*)slotCopy, (void*)slot);
+				}
+			}
+			*(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + 4;
+		}
+		else
+		{
+			if (end == *(int*)((byte*)self + 8))
+			{
+				clo(self, 1u);
+			}
+			void* place = (void*)(*(int*)((byte*)self + 4));
+			int* slot = (int*)place;
+			bool constructed = false;
+			try
+			{
+				if (place == null)
+				{
+					constructed = true;
+				}
+				else
+				{
+					*slot = *_Val;
+					constructed = true;
+				}
+			}
+			finally
+			{
+				if (!constructed)
+				{
+					delete((void*)slot, place);
+				}
+			}
+			*(int*)((byte*)self + 4) = *(int*)((byte*)self + 4) + 4;
+		}
+	}
+
+	internal unsafe static std.bs* cku(std.bs* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		return self;
+	}
+
+	internal unsafe static std.bt* ckw(std.bt* self)
+	{
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		return self;
+	}
+}

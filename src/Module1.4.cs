@@ -1,0 +1,1281 @@
+internal partial class Module1
+{
+    /// <summary>
+    /// All offsets in these helpers assume 4-byte pointers, as in a 32-bit process. In std.o, bytes
+    /// 0 to 15 hold the text inline, or the first 4 of them hold a heap pointer once the capacity
+    /// at 20 is 16 or more. The size is at 16. This method returns true when the string and the C
+    /// string _Right have equal contents.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cxa(std.o* _Left, sbyte* _Right)
+    {
+        // Counts the bytes before the terminator. An empty C string leaves ii at _Right, which
+        // gives a length of 0.
+        sbyte* ii = _Right;
+        if (*_Right != 0)
+        {
+            do
+            {
+                ii = ii + 1;
+            }
+            while (*ii != 0);
+        }
+        int n = (int)(ii - _Right);
+        return csc(_Left, 0U, (uint)(*(int*)((byte*)_Left + 16)), _Right, (uint)(n)) == 0;
+    }
+    
+    /// <summary>
+    /// Computes in double and narrows the result to float.
+    /// </summary>
+    internal static float sin(float _X)
+    {
+        return (float)global::System.Math.Sin((double)(_X));
+    }
+    
+    internal static float cos(float _X)
+    {
+        return (float)global::System.Math.Cos((double)(_X));
+    }
+    
+    internal static float asinf(float _X)
+    {
+        return (float)global::System.Math.Asin((double)(_X));
+    }
+    
+    internal static float asin(float _X)
+    {
+        return (float)global::System.Math.Asin((double)(_X));
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cxb(std.o* a, sbyte* _Ptr)
+    {
+        // True only when _Ptr lies inside the string's current text, from its start up to but not
+        // including start plus size. A null pointer is always false.
+        if (_Ptr != null)
+        {
+            sbyte* a1;
+            sbyte* a2;
+            uint n1 = (uint)(*(int*)((byte*)a + 20));
+            // A capacity of 16 or more means the text is on the heap, so the first 4 bytes are a
+            // pointer. Otherwise the object itself holds the text.
+            if (16U <= n1)
+            {
+                a2 = (sbyte*)(*(int*)a);
+            }
+            else
+            {
+                a2 = (sbyte*)a;
+            }
+            if ((uint)_Ptr >= (uint)a2)
+            {
+                if (16U <= n1)
+                {
+                    a1 = (sbyte*)(*(int*)a);
+                }
+                else
+                {
+                    a1 = (sbyte*)a;
+                }
+                if ((uint)(*(int*)((byte*)a + 16) + (int)a1) > (uint)_Ptr)
+                {
+                    return true;
+                }
+            }
+        }
+        return false;
+    }
+    
+    internal static unsafe std.o* cgk(std.o* a, sbyte* _Ptr)
+    {
+        sbyte* ii = _Ptr;
+        if (*_Ptr != 0)
+        {
+            do
+            {
+                ii = ii + 1;
+            }
+            while (*ii != 0);
+        }
+        int n = (int)(ii - _Ptr);
+        return cgk(a, _Ptr, ((uint)(n)));
+    }
+    
+    /// <summary>
+    /// Writes capacity 15, size 0 and a terminator before anything is read, so a may point at
+    /// uninitialized storage.
+    /// </summary>
+    internal static unsafe std.o* cgl(std.o* a, sbyte* _Ptr)
+    {
+        *(int*)((byte*)a + 20) = 15;
+        *(int*)((byte*)a + 16) = 0;
+        *((sbyte*)a) = 0;
+        sbyte* ii = _Ptr;
+        if (*_Ptr != 0)
+        {
+            do
+            {
+                ii = ii + 1;
+            }
+            while (*ii != 0);
+        }
+        int n = (int)(ii - _Ptr);
+        cgk(a, _Ptr, ((uint)(n)));
+        return a;
+    }
+    
+    internal static unsafe std.o* csg(std.o* a, sbyte* _Ptr)
+    {
+        sbyte* ii = _Ptr;
+        if (*_Ptr != 0)
+        {
+            do
+            {
+                ii = ii + 1;
+            }
+            while (*ii != 0);
+        }
+        int n = (int)(ii - _Ptr);
+        return cgk(a, _Ptr, ((uint)(n)));
+    }
+    
+    /// <summary>
+    /// The three words are the first, last and end pointers of the double vector. All zero means
+    /// empty with no storage.
+    /// </summary>
+    internal static unsafe std.fx* cxc(std.fx* a)
+    {
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+        return a;
+    }
+    
+    internal static unsafe void cxd(std.fx* a)
+    {
+        // The delete runs only when storage exists. All three pointers are reset either way, so
+        // calling this twice is harmless.
+        if (*(int*)a != 0)
+        {
+            gmy((std._Container_base0*)a);
+            delete((void*)(*(int*)a));
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+    
+    internal static unsafe uint cxe(std.fx* a)
+    {
+        // Element count is the byte distance divided by 8. Example: first 1000 and last 1024 give
+        // 3.
+        return (uint)((*(int*)((byte*)a + 4) - *(int*)a) >> 3);
+    }
+    
+    internal static unsafe double* cxf(std.fx* a, uint _Pos)
+    {
+        // No bounds check. _Pos must be less than the count from cxe.
+        return (double*)((int)(_Pos * 8U) + *(int*)a);
+    }
+    
+    /// <summary>
+    /// Appends *_Val to the double vector, growing it first when last equals end. When _Val points
+    /// into this vector's own storage, the growth call cxi may move the storage and leave _Val
+    /// dangling, so this path saves the element index before growing.
+    /// </summary>
+    internal static unsafe void cxg(std.fx* a, double* _Val)
+    {
+        uint last = (uint)(*(int*)((byte*)a + 4));
+        if (!((uint)_Val >= last) && !((uint)(*(int*)a) > (uint)_Val))
+        {
+            int i = ((int)_Val - *(int*)a) >> 3;
+            if ((int)last == *(int*)((byte*)a + 8))
+            {
+                cxi(a, 1U);
+            }
+            // Re-derives the source pointer from the index and the current base, because the base
+            // read before cxi may no longer be valid. Example: index 2 on a base of 4000 gives
+            // 4016.
+            double* p = (double*)(i * 8 + *(int*)a);
+            double* p1 = (double*)(*(int*)((byte*)a + 4));
+            double* p2 = p1;
+            bool flag = false;
+            try
+            {
+                if (p1 != null)
+                {
+                    *p1 = *p;
+                }
+                // The flag stays false only if the copy above throws. The finally block then runs
+                // the paired delete for the slot, and the end pointer is left unchanged.
+                flag = true;
+            }
+            finally
+            {
+                if (!flag)
+                {
+                    delete((void*)p2, (void*)p1);
+                }
+            }
+            *(int*)((byte*)a + 4) = *(int*)((byte*)a + 4) + 8;
+            return;
+        }
+        if ((int)last == *(int*)((byte*)a + 8))
+        {
+            cxi(a, 1U);
+        }
+        double* p3 = (double*)(*(int*)((byte*)a + 4));
+        double* p4 = p3;
+        bool flag1 = false;
+        try
+        {
+            if (p3 != null)
+            {
+                *p3 = *_Val;
+            }
+            flag1 = true;
+        }
+        finally
+        {
+            if (!flag1)
+            {
+                delete((void*)p4, (void*)p3);
+            }
+        }
+        *(int*)((byte*)a + 4) = *(int*)((byte*)a + 4) + 8;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cxh(std.fx* a, double* _Ptr)
+    {
+        // True when _Ptr lies in [first, last) of this vector. cxg uses the same test.
+        return !((uint)_Ptr >= (uint)(*(int*)((byte*)a + 4))) && !((uint)(*(int*)a) > (uint)_Ptr);
+    }
+    
+    internal static unsafe void cxj(std.fx* a)
+    {
+        if (*(int*)a != 0)
+        {
+            gmy((std._Container_base0*)a);
+            delete((void*)(*(int*)a));
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+    
+    internal static unsafe void cxk(std.fx* a, double* b, double* c)
+    {
+    }
+    
+    internal static unsafe std.ga* cxl(std.ga* a, std.fy* _Al)
+    {
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+        return a;
+    }
+    
+    internal static unsafe void cxm(std.ga* a)
+    {
+    }
+    
+    internal static unsafe std.fy* cxn(std.fy* a)
+    {
+        return a;
+    }
+    
+    [global::System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.fy* cxn(std.fy* a, std.fy* b)
+    {
+        return a;
+    }
+    
+    internal static unsafe uint cxp(std.fx* a)
+    {
+        // Capacity in doubles: the distance from first to end, divided by 8.
+        return (uint)((*(int*)((byte*)a + 8) - *(int*)a) >> 3);
+    }
+    
+    internal static unsafe uint cxq(std.fx* a)
+    {
+        // 0x1FFFFFFF is the largest element count whose size in 8-byte doubles, 0xFFFFFFF8 bytes,
+        // still fits in 32 bits.
+        return 0x1FFFFFFF;
+    }
+    
+    internal static unsafe void cxr(std.fx* a, double* _First, double* _Last)
+    {
+    }
+    
+    /// <summary>
+    /// Returns the capacity to grow to: the current capacity plus half of it, but never less than
+    /// _Count. Example: capacity 10 with _Count 11 gives 15; with _Count 20 gives 20.
+    /// </summary>
+    internal static unsafe uint cxs(std.fx* a, uint _Count)
+    {
+        uint cch = (uint)((*(int*)((byte*)a + 8) - *(int*)a) >> 3);
+        uint n = cch >> 1;
+        uint a1;
+        // If adding half the capacity would pass the limit of 0x1FFFFFFF elements, the growth step
+        // becomes 0 and _Count alone is returned.
+        if ((uint)(0x1FFFFFFF - n) < cch)
+        {
+            a1 = 0;
+        }
+        else
+        {
+            a1 = n + cch;
+        }
+        uint a2 = a1;
+        if (a1 < _Count)
+        {
+            a2 = _Count;
+        }
+        return a2;
+    }
+    
+    internal static unsafe void cxu(std.fy* a, double* _Ptr, uint 
+         __unnamed001)
+    {
+        delete((void*)(double*)(_Ptr));
+    }
+    
+    internal static unsafe double* cxv(std.fy* a, uint _Count)
+    {
+        return (double*)(cyc(_Count, 0));
+    }
+    
+    internal static unsafe uint cxw(std.fy* a)
+    {
+        return 0x1FFFFFFF;
+    }
+    
+    internal static unsafe double* cxx(double* _Val)
+    {
+        return _Val;
+    }
+    
+    internal static unsafe void cxy(std.fy* _Alval, double* _Pdest, double* _Src)
+    {
+        double* p = ((double*)(_Pdest));
+        bool flag = false;
+        try
+        {
+            if (_Pdest != null)
+            {
+                *((double*)(_Pdest)) = *((double*)(_Src));
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)p, (void*)_Pdest);
+            }
+        }
+    }
+    
+    internal static unsafe void cxz(std.fy* _Alval, double* _Pdest, double* _Src)
+    {
+        double* p1 = _Pdest;
+        double* p = p1;
+        bool flag = false;
+        try
+        {
+            if (_Pdest != null)
+            {
+                *((double*)(_Pdest)) = *((double*)(_Src));
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)p, (void*)p1);
+            }
+        }
+    }
+    
+    internal static unsafe double* cya(std.fx* a, double* _First, double* _Last, 
+                double* _Ptr)
+    {
+        // Byte count is the number of doubles times 8. memmove allows the source and destination
+        // ranges to overlap. The result points just past the last double written. Example: 3
+        // doubles copy 24 bytes and return _Ptr + 3.
+        uint n = (uint)((int)(_Last - _First) * 8);
+        return (double*)((byte*)memmove((void*)_Ptr, (void*)_First, n) + (int)(n));
+    }
+    
+    internal static unsafe void cyb(double* _First, double* _Last, std.fy* _Al)
+    {
+    }
+    
+    internal static unsafe void cyd(std.fy* a, double* _Ptr, double* _Val)
+    {
+        double* p1 = ((double*)(_Ptr));
+        double* p = p1;
+        bool flag = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                *((double*)(_Ptr)) = *((double*)(_Val));
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)p, (void*)p1);
+            }
+        }
+    }
+    
+    internal static unsafe double* cye(double* _Arg)
+    {
+        return (double*)(_Arg);
+    }
+    
+    internal static unsafe void cyf(std.fy* a, double* _Ptr, double* _Val)
+    {
+        double* p = ((double*)(_Ptr));
+        bool flag = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                *((double*)(_Ptr)) = *((double*)(_Val));
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)p, (void*)_Ptr);
+            }
+        }
+    }
+    
+    internal static unsafe double* cyg(double* _Arg)
+    {
+        return (double*)(_Arg);
+    }
+    
+    internal static unsafe double* cyh(double* _First, double* _Last, 
+                double* _Dest, std.fy* _Al)
+    {
+        uint n = (uint)((int)(_Last - _First) * 8);
+        return (double*)((byte*)memmove((void*)_Dest, (void*)_First, n) + (int)(n));
+    }
+    
+    internal static unsafe std._Scalar_ptr_iterator_tag cyi(double* a, double* b)
+    {
+        std._Scalar_ptr_iterator_tag __result0 = new std._Scalar_ptr_iterator_tag();
+        return __result0;
+    }
+    
+    internal static unsafe void cyb(double* _First, double* _Last, std.fy* _Al, 
+                std._Scalar_ptr_iterator_tag 
+         __unnamed003)
+    {
+    }
+    
+    internal static unsafe void cyj(double* _Ptr, double* _Val)
+    {
+        double* p = ((double*)(_Ptr));
+        bool flag = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                *((double*)(_Ptr)) = *((double*)(_Val));
+            }
+            flag = true;
+        }
+        finally
+        {
+            if (!flag)
+            {
+                delete((void*)p, (void*)_Ptr);
+            }
+        }
+    }
+    
+    internal static unsafe double* cyk(double* a)
+    {
+        return (double*)(0);
+    }
+    
+    internal static unsafe double* cyl(double* _First, double* _Last, 
+                double* _Dest, std.fy* 
+         __unnamed003, double* 
+         __unnamed004, 
+                std._Scalar_ptr_iterator_tag 
+         __unnamed005)
+    {
+        uint n = (uint)((int)(_Last - _First) * 8);
+        return (double*)((byte*)memmove((void*)_Dest, (void*)_First, n) + (int)(n));
+    }
+    
+    internal static unsafe std.cl* cym(std.cl* _Arg)
+    {
+        return _Arg;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cyn(std.cl* a, std.cl* b)
+    {
+        return true;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool cyo(std.cl* _Left, std.cl* _Right)
+    {
+        return false;
+    }
+    
+    internal static unsafe std.cl* cyp(std.o* a, std.cl* b)
+    {
+        return b;
+    }
+    
+    /// <summary>
+    /// Move assignment between strings. It does nothing when both are the same object, because
+    /// freeing a's buffer first would destroy the source.
+    /// </summary>
+    internal static unsafe std.o* gtm(std.o* a, std.o* _Right)
+    {
+        if (_Right != a)
+        {
+            // Frees a's old buffer only when it is on the heap. Inline text needs no freeing.
+            if (16U <= (uint)(*(int*)((byte*)a + 20)))
+            {
+                delete((void*)(*(int*)a));
+            }
+            *(int*)((byte*)a + 20) = 15;
+            *(int*)((byte*)a + 16) = 0;
+            *((sbyte*)a) = 0;
+            // Inline source text is copied with size + 1 bytes, so the terminator comes along.
+            // Heap text is taken by copying the pointer, and the source pointer is set to null so
+            // the buffer has a single owner.
+            if ((uint)(*(int*)((byte*)_Right + 20)) < 16U)
+            {
+                memmove((void*)a, (void*)_Right, 
+                    (uint)(*(int*)((byte*)_Right + 16) + 1));
+            }
+            else
+            {
+                *(int*)a = *(int*)_Right;
+                *(int*)_Right = 0;
+            }
+            *(int*)((byte*)a + 16) = *(int*)((byte*)_Right + 16);
+            *(int*)((byte*)a + 20) = *(int*)((byte*)_Right + 20);
+            *(int*)((byte*)_Right + 16) = 0;
+            *(int*)((byte*)_Right + 20) = 0;
+        }
+        return a;
+    }
+    
+    internal static unsafe std.o* cyq(std.o* _Arg)
+    {
+        return (std.o*)(_Arg);
+    }
+    
+    /// <summary>
+    /// Puts a into the empty inline state first, because gtm reads a's capacity to decide whether
+    /// to free.
+    /// </summary>
+    internal static unsafe std.o* gtj(std.o* a, std.o* _Right)
+    {
+        *(int*)((byte*)a + 20) = 15;
+        *(int*)((byte*)a + 16) = 0;
+        *((sbyte*)a) = 0;
+        gtm((std.o*)(a), (std.o*)(_Right));
+        return a;
+    }
+    
+    internal static unsafe void cza(Haptics* a)
+    {
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool czb(Haptics* a)
+    {
+        return false;
+    }
+    
+    internal static unsafe void czc(Haptics* a)
+    {
+    }
+    
+    internal static unsafe void czd(Haptics* a, Vector3d* tempSCP, 
+                Vector3d* HIP)
+    {
+    }
+    
+    internal static unsafe void cze(Haptics* a)
+    {
+    }
+    
+    internal static unsafe void czf(Haptics* a, 
+         global::System.Windows.Forms.ProgressBar statusBarProgressBar)
+    {
+        // The int at offset 8 is a GCHandle that must already be allocated. A zero handle fails
+        // the conversion. Only the handle's target is replaced, so no new handle is created.
+        global::System.IntPtr target = new global::System.IntPtr(*(int*)((byte*)a + 8));
+        global::System.Runtime.InteropServices.GCHandle __target = ((global::System.Runtime.InteropServices.GCHandle)(target));
+        __target.Target = ((global::System.Object)(statusBarProgressBar));
+    }
+    
+    internal static unsafe void czg(Haptics* a, int r)
+    {
+        *(int*)((byte*)a + 252) = r;
+    }
+    
+    internal static unsafe Atom* czh(Haptics* a)
+    {
+        return (Atom*)(*(int*)((byte*)a + 416));
+    }
+    
+    internal static unsafe void czi(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 484) = newState;
+    }
+    
+    internal static unsafe int czj(Haptics* a)
+    {
+        return *(int*)((byte*)a + 252);
+    }
+    
+    internal static unsafe void czk(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         state)
+    {
+    }
+    
+    internal static unsafe void czm(Haptics* a, int newX, int newY)
+    {
+    }
+    
+    internal static unsafe void czn(Haptics* a, int newX, int newY)
+    {
+    }
+    
+    internal static unsafe void czo(Haptics* a, int newX, int newY)
+    {
+    }
+    
+    internal static unsafe void czp(Haptics* a, int newX, int newY)
+    {
+    }
+    
+    internal static unsafe void czq(Haptics* a, int newX, int newY)
+    {
+    }
+    
+    internal static unsafe void czr(Haptics* a, float updateVal)
+    {
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool czs(Haptics* a, float* force, 
+                float* hapticPoint, float* 
+         centre)
+    {
+        return false;
+    }
+    
+    internal static unsafe float* czt(Haptics* a)
+    {
+        return (float*)(0);
+    }
+    
+    internal static unsafe void czu(Haptics* a)
+    {
+    }
+    
+    internal static unsafe void czv(Haptics* a)
+    {
+    }
+    
+    internal static unsafe void czw(Haptics* a)
+    {
+    }
+    
+    internal static unsafe void czx(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 238) = newState;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool czy(Haptics* a)
+    {
+        return *((byte*)a + 238) != 0;
+    }
+    
+    internal static unsafe void daa(Haptics* a, std.bt* theList)
+    {
+    }
+    
+    internal static unsafe void dab(Haptics* a)
+    {
+    }
+    
+    internal static unsafe void dac(Haptics* a)
+    {
+    }
+    
+    internal static unsafe void dad(Haptics* a)
+    {
+    }
+    
+    internal static unsafe void dae(Haptics* a, Vector3d HIP, 
+                [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         holding)
+    {
+    }
+    
+    internal static unsafe float* daf(Haptics* a)
+    {
+        return (float*)(0);
+    }
+    
+    internal static unsafe float* dag(Haptics* a)
+    {
+        return (float*)(0);
+    }
+    
+    internal static unsafe float* dah(Haptics* a)
+    {
+        return (float*)(0);
+    }
+    
+    internal static unsafe void dai(Haptics* a, float* newMat)
+    {
+    }
+    
+    internal static unsafe void daj(Haptics* a, float* newMat)
+    {
+    }
+    
+    internal static unsafe void dak(Haptics* a, float* newMat)
+    {
+    }
+    
+    internal static unsafe float dal(Haptics* a)
+    {
+        return 0F;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool dam(Haptics* a)
+    {
+        return *((byte*)a + 239) != 0;
+    }
+    
+    /// <summary>
+    /// Writes each coordinate to two triples, 556 to 564 and 568 to 576, so both hold the same
+    /// point after this call.
+    /// </summary>
+    internal static unsafe void dao(Haptics* a, float x, float y, float z)
+    {
+        *(float*)((byte*)a + 568) = x;
+        *(float*)((byte*)a + 556) = x;
+        *(float*)((byte*)a + 572) = y;
+        *(float*)((byte*)a + 560) = y;
+        *(float*)((byte*)a + 576) = z;
+        *(float*)((byte*)a + 564) = z;
+    }
+    
+    internal static unsafe void dap(Haptics* a, float scale, float darklight)
+    {
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool daq(Haptics* a)
+    {
+        return false;
+    }
+    
+    internal static unsafe void dar(Haptics* a, 
+                [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 348) = newState;
+    }
+    
+    internal static unsafe void das(Haptics* a)
+    {
+    }
+    
+    internal static unsafe void dat(Haptics* a, float newAmount)
+    {
+        *(float*)((byte*)a + 264) = newAmount;
+    }
+    
+    internal static unsafe void dau(Haptics* a, Vector3d translationVector)
+    {
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool dav(Haptics* a)
+    {
+        return false;
+    }
+    /// <summary>
+    /// Flips the flag at offset 238 and returns its new value. czx and czy set and read the same
+    /// flag.
+    /// </summary>
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool daw(Haptics* a)
+    {
+        byte b = (byte)(*((byte*)a + 238) == 0 ? 1 : 0);
+        *((byte*)a + 238) = b;
+        return b != 0;
+    }
+    
+    internal static unsafe Errors* dax(Haptics* a)
+    {
+        return (Errors*)((byte*)a + 148);
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool daz(Haptics* a)
+    {
+        return false;
+    }
+    
+    internal static unsafe void dba(Haptics* a)
+    {
+    }
+    
+    internal static unsafe int dbb(Haptics* a)
+    {
+        return 0;
+    }
+    
+    internal static unsafe float dbc(Haptics* a)
+    {
+        return *(float*)((byte*)a + 116);
+    }
+    
+    internal static unsafe void dbd(Haptics* a, float newRAD)
+    {
+    }
+    
+    internal static unsafe void dbe(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 784) = newState;
+    }
+    
+    internal static unsafe void dbf(Haptics* a)
+    {
+    }
+    
+    /// <summary>
+    /// Stores the pointer as a 32-bit int, which dbz and similar readers depend on.
+    /// </summary>
+    internal static unsafe void dbg(Haptics* a, ElasticNetworkModel* newData)
+    {
+        *(int*)((byte*)a + 16) = (int)newData;
+    }
+    
+    internal static unsafe void dbh(Haptics* a)
+    {
+    }
+    
+    internal static unsafe void dbi(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 236) = newState;
+    }
+    
+    internal static unsafe void dbj(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 30) = newState;
+    }
+    
+    internal static unsafe void dbk(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 31) = newState;
+    }
+    
+    internal static unsafe void dbl(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 61) = newState;
+    }
+    
+    internal static unsafe void dbn(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 63) = newState;
+    }
+    
+    internal static unsafe void dbo(Haptics* a, float newForce)
+    {
+        *(float*)((byte*)a + 12) = newForce;
+    }
+    
+    internal static unsafe void dbp(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 64) = newState;
+    }
+    
+    internal static unsafe float dbq(Haptics* a)
+    {
+        return *(float*)((byte*)a + 144);
+    }
+    
+    internal static unsafe void dbr(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+         newState)
+    {
+        *(bool*)((byte*)a + 44) = newState;
+    }
+    
+    internal static unsafe void dbs(Haptics* a)
+    {
+    }
+    
+    /// <summary>
+    /// Sets the value at offset 24 to the zoom divided by 266, with a minimum of 1. Example: a zoom
+    /// of 532 gives 2, and a zoom of 100 gives about 0.38, which is raised to 1.
+    /// </summary>
+    internal static unsafe void dbt(Haptics* a, float currentZoom)
+    {
+        float z = currentZoom / 266;
+        *(float*)((byte*)a + 24) = z;
+        if (z < 1)
+        {
+            *(float*)((byte*)a + 24) = 1F;
+        }
+    }
+    
+    internal static unsafe void dbu(Haptics* a, 
+         global::System.Windows.Forms.TabPage newT)
+    {
+        // Same pattern as czf, using the handle stored at offset 20.
+        global::System.IntPtr target = new global::System.IntPtr(*(int*)((byte*)a + 20));
+        global::System.Runtime.InteropServices.GCHandle __target = ((global::System.Runtime.InteropServices.GCHandle)(target));
+        __target.Target = ((global::System.Object)(newT));
+    }
+    
+    internal static unsafe int dbv(Haptics* a)
+    {
+        return 0;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool dbw(Haptics* a, Vector3d pointOnPlane, 
+                Vector3d planeNormal, Vector3d 
+         pointToTest)
+    {
+        return false;
+    }
+    
+    internal static unsafe void dbx(Haptics* a)
+    {
+    }
+    
+    internal static unsafe ElasticNetworkModel* dbz(FileHandle* a)
+    {
+        return (ElasticNetworkModel*)(*(int*)((byte*)a + 336));
+    }
+    
+    /// <summary>
+    /// Copies the four leading words directly and then copies the sub-object at offset 16 with ctx.
+    /// </summary>
+    [global::System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe Backbone* ctm(Backbone* a, Backbone* b)
+    {
+        *(int*)a = *(int*)b;
+        *(int*)((byte*)a + 4) = *(int*)((byte*)b + 4);
+        *(int*)((byte*)a + 8) = *(int*)((byte*)b + 8);
+        *(int*)((byte*)a + 12) = *(int*)((byte*)b + 12);
+        ctx((std.fh*)((byte*)a + 16), 
+            (std.fh*)((byte*)b + 16));
+        return a;
+    }
+    
+    internal static unsafe int dca(StandardFileLoader* a)
+    {
+        return *(int*)a;
+    }
+    /// <summary>
+    /// Windows Forms needs a single-threaded apartment on the UI thread.
+    /// </summary>
+    [global::System.STAThread]
+    internal static int main(string[] args)
+    {
+        global::System.Windows.Forms.Application.EnableVisualStyles();
+        // Must run before any window is created, or Windows Forms throws.
+        global::System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(
+            false);
+        // Blocks until the main form closes. Only then does the method return 0.
+        global::System.Windows.Forms.Application.Run(new global::DORNEMEX.Form1());
+        return 0;
+    }
+    
+    internal static unsafe void dcg(std.br* a)
+    {
+        // Removes the last 4-byte element by moving the end pointer back 4 bytes. An empty list,
+        // where first equals last, is left as it is.
+        uint n = (uint)(*(int*)((byte*)a + 4));
+        if (*(int*)a != (int)n)
+        {
+            *(int*)((byte*)a + 4) = (int)n - 4;
+        }
+    }
+    
+    internal static unsafe std.gs* dch(std.bt* a, std.gs* b)
+    {
+        *(int*)b = *(int*)a;
+        return b;
+    }
+    
+    internal static unsafe std.gs* dci(std.bt* a, std.gs* b)
+    {
+        *(int*)b = *(int*)((byte*)a + 4);
+        return b;
+    }
+    
+    internal static unsafe void dcj(std.gt* a)
+    {
+        // Elements are destroyed over [first, last) before the storage is freed. The pointers are
+        // then zeroed so a repeated call does nothing.
+        if (*(int*)a != 0)
+        {
+            gmy((std._Container_base0*)a);
+            std._Nonscalar_ptr_iterator_tag __formal = new std._Nonscalar_ptr_iterator_tag();
+            dhb((Axis*)(*(int*)a), (Axis*)(*(int*)((byte*)a + 4)), 
+                (std.hr*)((byte*)a + 12), __formal);
+            delete((void*)(*(int*)a));
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool dcm(std.gq* a)
+    {
+        return *(int*)((byte*)a + 100) != 0;
+    }
+    
+    internal static unsafe void dcq(std.dq* a)
+    {
+        // Locks only when a file is attached at offset 84. dcr must be called on the same object
+        // to release the lock.
+        uint n = (uint)(*(int*)((byte*)a + 84));
+        if (n != 0U)
+        {
+            _lock_file((_iobuf*)n);
+        }
+    }
+    
+    internal static unsafe void dcr(std.dq* a)
+    {
+        uint n = (uint)(*(int*)((byte*)a + 84));
+        if (n != 0U)
+        {
+            _unlock_file((_iobuf*)n);
+        }
+    }
+    
+    /// <summary>
+    /// Puts _Meta back into the stream, where -1 means end of file. It first tries to step back
+    /// over a matching character already in the buffer. With -1 it steps back without a match and
+    /// returns 0.
+    /// </summary>
+    internal static unsafe int dct(std.dq* a, int _Meta)
+    {
+        if (gpb((std.ds*)a) != null && (uint)goc((std.ds*)a) < (uint)gpb((std.ds*)a))
+        {
+            if (-1 == _Meta || (byte)(*((sbyte*)gpb((std.ds*)a) - 1)) == _Meta)
+            {
+                gof((std.ds*)a);
+                return -1 != _Meta ? _Meta : 0;
+            }
+        }
+        uint n = (uint)(*(int*)((byte*)a + 84));
+        if (n != 0U && -1 != _Meta)
+        {
+            // Offset 68 is zero when no conversion facet is in use, as dda sets it. Only then is
+            // the character pushed back into the C file with ungetc.
+            if (*(int*)((byte*)a + 68) == 0 && ungetc((byte)(_Meta), (_iobuf*)n) != -1)
+            {
+                return _Meta;
+            }
+            // Otherwise the character goes into the one-byte slot at offset 72. If the current
+            // position already points at that slot, a character is already pushed back there and
+            // the call fails with -1.
+            sbyte* p = (sbyte*)a + 72;
+            if ((int)gpb((std.ds*)a) != (int)p)
+            {
+                *p = (sbyte)(_Meta);
+                dem(a);
+                return _Meta;
+            }
+            return -1;
+        }
+        return -1;
+    }
+    
+    internal static unsafe std.ds* dcy(std.dq* a, sbyte* _Buffer, long _Count)
+    {
+        // Uses mode 0, full buffering, when a buffer or a nonzero count is given, and mode 4, no
+        // buffering, otherwise. Returns null when no file is attached or setvbuf fails.
+        uint n = (uint)(*(int*)((byte*)a + 84));
+        if (n != 0U && setvbuf((_iobuf*)n, 
+            _Buffer, 
+            _Buffer != null || _Count != 0 ? 0 : 4, 
+            (uint)(_Count)) == 0)
+        {
+            dei(a, (_iobuf*)(*(int*)((byte*)a + 84)), std.dq._Initfl._Openfl);
+            return (std.ds*)(a);
+        }
+        return null;
+    }
+    
+    internal static unsafe void dda(std.dq* a, std.locale* _Loc)
+    {
+        std.dt* ptr = dgu(_Loc);
+        // If the facet needs no conversion, offset 68 is cleared so later reads and writes pass
+        // bytes straight through. Otherwise the facet pointer is kept there.
+        if (got((std.codecvt_base*)ptr))
+        {
+            *(int*)((byte*)a + 68) = 0;
+            return;
+        }
+        *(int*)((byte*)a + 68) = (int)ptr;
+        gon((std.ds*)a);
+    }
+    
+    internal static unsafe void ddb(std.gu* a)
+    {
+        deo((std.gu*)(a));
+    }
+    
+    internal static unsafe void ddc(std.gw* a)
+    {
+        if (*(int*)a != 0)
+        {
+            gmy((std._Container_base0*)a);
+            delete((void*)(*(int*)a));
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+    
+    internal static unsafe void dde(std.dm* a)
+    {
+        if (*(int*)a != 0)
+        {
+            gmy((std._Container_base0*)a);
+            delete((void*)(*(int*)a));
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+    [global::System.Security.SecurityCritical]
+    [global::System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe gx* ddf(gx* a, 
+         global::System.Windows.Forms.ProgressBar t)
+    {
+        // Replaces the target of the GCHandle stored in the first word. The handle must already be
+        // allocated.
+        global::System.IntPtr target = new global::System.IntPtr(*(int*)a);
+        global::System.Runtime.InteropServices.GCHandle __target = ((global::System.Runtime.InteropServices.GCHandle)(target));
+        __target.Target = ((global::System.Object)(t));
+        return a;
+    }
+    [global::System.Security.SecurityCritical]
+    [global::System.Diagnostics.DebuggerStepThrough]
+    internal static unsafe gy* ddg(gy* a, 
+         global::System.Windows.Forms.TabPage t)
+    {
+        global::System.IntPtr target = new global::System.IntPtr(*(int*)a);
+        global::System.Runtime.InteropServices.GCHandle __target = ((global::System.Runtime.InteropServices.GCHandle)(target));
+        __target.Target = ((global::System.Object)(t));
+        return a;
+    }
+    
+    internal static unsafe int* ddh(std.dv* a)
+    {
+        return (int*)(*(int*)a);
+    }
+    
+    internal static unsafe void ddj(std.hb* a)
+    {
+        dfg((std.hb*)(a));
+    }
+    
+    internal static unsafe void ddk(std.hc* a)
+    {
+        if (*(int*)a != 0)
+        {
+            gmy((std._Container_base0*)a);
+            std._Nonscalar_ptr_iterator_tag __formal = new std._Nonscalar_ptr_iterator_tag();
+            dhd((Bond*)(*(int*)a), (Bond*)(*(int*)((byte*)a + 4)), 
+                (std.hy*)((byte*)a + 12), __formal);
+            delete((void*)(*(int*)a));
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+    
+    internal static unsafe void ddm(std.gb* a)
+    {
+        if (*(int*)a != 0)
+        {
+            gmy((std._Container_base0*)a);
+            // Each element owns its own storage, so dgf runs over the range before the outer block
+            // is freed.
+            dgf(a, (std.fx*)(*(int*)a), 
+                (std.fx*)(*(int*)((byte*)a + 4)));
+            delete((void*)(*(int*)a));
+        }
+        *(int*)a = 0;
+        *(int*)((byte*)a + 4) = 0;
+        *(int*)((byte*)a + 8) = 0;
+    }
+    
+    internal static unsafe uint ddn(std.gb* a)
+    {
+        // Elements here are 16 bytes each. Example: a 64-byte span gives 4.
+        return (uint)((*(int*)((byte*)a + 4) - *(int*)a) >> 4);
+    }
+    
+    internal static unsafe std.fx* ddo(std.gb* a, uint _Pos)
+    {
+        // No bounds check. _Pos must be less than the count from ddn.
+        return (std.fx*)((int)(_Pos * 16U) + *(int*)a);
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ddr(std.dl* a)
+    {
+        return *(int*)((byte*)a + 88) != 0;
+    }
+    
+    internal static unsafe Atom** ddu(std.gs* a)
+    {
+        return (Atom**)(*(int*)a);
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool ddw(std.gj* a, std.gj* _Right)
+    {
+        // Iterator order is decided by comparing raw addresses as unsigned values.
+        return (uint)(*(int*)a) < (uint)(*(int*)_Right);
+    }
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe bool dea(std.br* a)
+    {
+        return *(int*)a == *(int*)((byte*)a + 4);
+    }
+    
+    internal static unsafe std.gj* dch(std.bt* a, std.gj* b)
+    {
+        *(int*)b = *(int*)a;
+        return b;
+    }
+}

@@ -1,0 +1,1113 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Windows.Forms;
+using Microsoft.VisualC;
+
+internal partial class Module1
+{
+/// <summary>
+/// Iterators compare by the pointer held in their first word. This helper is the inequality form,
+/// and djq to dju are the equality forms.
+/// </summary>
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool djj(std.gl* self, std.gl* _Right)
+{
+  int* pointer = (int*) _Right;
+  return *(int*) self != *pointer;
+}
+
+internal unsafe static double* djk(std.gm* self)
+{
+  return (double*) *(int*) self;
+}
+
+/// <summary>
+/// Advances the stored pointer by one double (8 bytes), matching djk's double* view of the same
+/// word.
+/// </summary>
+internal unsafe static std.gm* djl(std.gm* self)
+{
+  *(int*) self += 8;
+  return self;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool djm(std.gm* self, std.gm* _Right)
+{
+  int* pointer = (int*) _Right;
+  return *(int*) self != *pointer;
+}
+
+internal unsafe static std.fx* djn(std.gn* self)
+{
+  return (std.fx*) *(int*) self;
+}
+
+/// <summary>
+/// Advances the stored pointer by 16 bytes per element.
+/// </summary>
+internal unsafe static std.gn* djo(std.gn* self)
+{
+  *(int*) self += 16;
+  return self;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool djp(std.gn* self, std.gn* _Right)
+{
+  int* pointer = (int*) _Right;
+  return *(int*) self != *pointer;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool djq(std.gj* self, std.gj* _Right)
+{
+  int* pointer = (int*) _Right;
+  return *(int*) self == *pointer;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool djr(std.gk* self, std.gk* _Right)
+{
+  int* pointer = (int*) _Right;
+  return *(int*) self == *pointer;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool djs(std.gl* self, std.gl* _Right)
+{
+  int* pointer = (int*) _Right;
+  return *(int*) self == *pointer;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool djt(std.gm* self, std.gm* _Right)
+{
+  int* pointer = (int*) _Right;
+  return *(int*) self == *pointer;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool dju(std.gn* self, std.gn* _Right)
+{
+  int* pointer = (int*) _Right;
+  return *(int*) self == *pointer;
+}
+
+internal unsafe static void djv(std.gk* self, std.gk* other)
+{
+}
+
+internal unsafe static void djw(std.gl* self, std.gl* other)
+{
+}
+
+internal unsafe static void djx(std.gm* self, std.gm* other)
+{
+}
+
+internal unsafe static void djy(std.gn* self, std.gn* other)
+{
+}
+
+internal unsafe static void djz(std.bw* _Alval, Atom** _Pdest)
+{
+}
+
+internal unsafe static void dka(std.dx* _Alval, Mass** _Pdest)
+{
+}
+
+internal unsafe static void dkb(std.fy* _Alval, double* _Pdest)
+{
+}
+
+/// <summary>
+/// flag is set on both normal paths, so the finally block calls delete only when cxc throws. A null
+/// destination skips construction altogether.
+/// </summary>
+internal unsafe static void dkc(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
+{
+  std.fx* pointer = _Pdest;
+  void* place = (void*) _Pdest;
+  bool flag = false;
+  try
+  {
+    if (_Pdest == null)
+    {
+      flag = true;
+    }
+    else
+    {
+      Module1.cxc(_Pdest, _Src);
+      flag = true;
+    }
+  }
+  finally
+  {
+    if (!flag)
+    {
+      Module1.delete((void*) pointer, place);
+    }
+  }
+}
+
+internal unsafe static void dkd(std.hq* _Ptr)
+{
+  Module1.dkw(_Ptr);
+}
+
+/// <summary>
+/// The heap buffer is freed only when the capacity word is 16 or more. The object is then reset to
+/// capacity 15, length 0 and a zero first byte, so it stays usable as an empty value and a second
+/// call frees nothing.
+/// </summary>
+internal unsafe static void dke(std.o* _Ptr)
+{
+  int num = *(int*) ((sbyte*) _Ptr + 20);
+  if (16U <= (uint) num)
+  {
+    Module1.delete((void*) *(int*) _Ptr);
+  }
+  *(int*) ((sbyte*) _Ptr + 20) = 15;
+  *(int*) ((sbyte*) _Ptr + 16) = 0;
+  *(sbyte*) _Ptr = (sbyte) 0;
+}
+
+internal unsafe static void dkf(Vector3d* _Ptr)
+{
+}
+
+internal unsafe static void dkg(boost.hv* _Ptr)
+{
+  Module1.dkq((boost.ie*) ((sbyte*) _Ptr + 8));
+}
+
+/// <summary>
+/// The container sits at offset 24 of CoordData and is released the same way as in dki.
+/// </summary>
+internal unsafe static void dkh(FileHandle.CoordData* _Ptr)
+{
+  std.br* pointer = (std.br*) ((sbyte*) _Ptr + 24);
+  if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
+  {
+    Module1.gmy((std._Container_base0*) pointer);
+    int num = *(int*) pointer;
+    Module1.delete((void*) num);
+  }
+  *(int*) pointer = 0;
+  *(int*) ((sbyte*) pointer + 4) = 0;
+  *(int*) ((sbyte*) pointer + 8) = 0;
+}
+
+/// <summary>
+/// Frees the buffer without any per-element cleanup, unlike dkw. Zeroing all three words afterwards
+/// makes a repeated call a no-op.
+/// </summary>
+internal unsafe static void dki(std.fx* _Ptr)
+{
+  if ((IntPtr) (*(int*) _Ptr) != (IntPtr) 0)
+  {
+    Module1.gmy((std._Container_base0*) _Ptr);
+    int num = *(int*) _Ptr;
+    Module1.delete((void*) num);
+  }
+  *(int*) _Ptr = 0;
+  *(int*) ((sbyte*) _Ptr + 4) = 0;
+  *(int*) ((sbyte*) _Ptr + 8) = 0;
+}
+
+/// <summary>
+/// Cleans the container through dkw, then frees self too when bit 0 of flags is set.
+/// </summary>
+internal unsafe static void* dkj(std.hq* self, uint flags)
+{
+  Module1.dkw(self);
+  if (((int) flags & 1) != 0)
+  {
+    Module1.delete((void*) self);
+  }
+  return (void*) self;
+}
+
+/// <summary>
+/// Same reset as dke. Bit 0 of flags also frees self. The returned pointer must not be dereferenced
+/// when that bit is set.
+/// </summary>
+internal unsafe static void* dkk(std.o* self, uint flags)
+{
+  int num = *(int*) ((sbyte*) self + 20);
+  if (16U <= (uint) num)
+  {
+    Module1.delete((void*) *(int*) self);
+  }
+  *(int*) ((sbyte*) self + 20) = 15;
+  *(int*) ((sbyte*) self + 16) = 0;
+  *(sbyte*) self = (sbyte) 0;
+  if (((int) flags & 1) != 0)
+  {
+    Module1.delete((void*) self);
+  }
+  return (void*) self;
+}
+
+internal unsafe static void* dkl(boost.hv* self, uint flags)
+{
+  Module1.dkq((boost.ie*) ((sbyte*) self + 8));
+  if (((int) flags & 1) != 0)
+  {
+    Module1.delete((void*) self);
+  }
+  return (void*) self;
+}
+
+internal unsafe static void* dkm(FileHandle.CoordData* self, uint flags)
+{
+  std.br* pointer = (std.br*) ((sbyte*) self + 24);
+  if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
+  {
+    Module1.gmy((std._Container_base0*) pointer);
+    int num = *(int*) pointer;
+    Module1.delete((void*) num);
+  }
+  *(int*) pointer = 0;
+  *(int*) ((sbyte*) pointer + 4) = 0;
+  *(int*) ((sbyte*) pointer + 8) = 0;
+  if (((int) flags & 1) != 0)
+  {
+    Module1.delete((void*) self);
+  }
+  return (void*) self;
+}
+
+internal unsafe static void* dkn(std.fx* self, uint flags)
+{
+  if ((IntPtr) (*(int*) self) != (IntPtr) 0)
+  {
+    Module1.gmy((std._Container_base0*) self);
+    int num = *(int*) self;
+    Module1.delete((void*) num);
+  }
+  *(int*) self = 0;
+  *(int*) ((sbyte*) self + 4) = 0;
+  *(int*) ((sbyte*) self + 8) = 0;
+  if (((int) flags & 1) != 0)
+  {
+    Module1.delete((void*) self);
+  }
+  return (void*) self;
+}
+
+internal unsafe static void dko(boost.hv* self)
+{
+  Module1.dkq((boost.ie*) ((sbyte*) self + 8));
+}
+
+internal unsafe static void dkp(FileHandle.CoordData* self)
+{
+  std.br* pointer = (std.br*) ((sbyte*) self + 24);
+  if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
+  {
+    Module1.gmy((std._Container_base0*) pointer);
+    int num = *(int*) pointer;
+    Module1.delete((void*) num);
+  }
+  *(int*) pointer = 0;
+  *(int*) ((sbyte*) pointer + 4) = 0;
+  *(int*) ((sbyte*) pointer + 8) = 0;
+}
+
+internal unsafe static void dkr(std.bw* self, Atom** _Ptr)
+{
+}
+
+internal unsafe static void dks(std.hq* self)
+{
+  Module1.dkw(self);
+}
+
+internal unsafe static void dkt(std.dx* self, Mass** _Ptr)
+{
+}
+
+internal unsafe static void dku(std.fy* self, double* _Ptr)
+{
+}
+
+internal unsafe static void dkv(std.hd* self, std.fx* _Ptr, std.fx* _Val)
+{
+  std.fx* pointer = _Ptr;
+  void* place = (void*) _Ptr;
+  bool flag = false;
+  try
+  {
+    if (_Ptr == null)
+    {
+      flag = true;
+    }
+    else
+    {
+      Module1.cxc(_Ptr, _Val);
+      flag = true;
+    }
+  }
+  finally
+  {
+    if (!flag)
+    {
+      Module1.delete((void*) pointer, place);
+    }
+  }
+}
+
+/// <summary>
+/// Runs dll on every 120-byte ELNBackboneData from the first word up to the second. Only after that
+/// is the block freed, so elements are cleaned while their storage is still valid. With a null
+/// first word, only the three words are zeroed.
+/// </summary>
+internal unsafe static void dkw(std.hq* self)
+{
+  if ((IntPtr) (*(int*) self) != (IntPtr) 0)
+  {
+    Module1.gmy((std._Container_base0*) self);
+    ELNBackboneData* elnBackboneDataPtr = (ELNBackboneData*) *(int*) ((sbyte*) self + 4);
+    for (ELNBackboneData* pNode = (ELNBackboneData*) *(int*) self; (IntPtr) pNode != (IntPtr) elnBackboneDataPtr; pNode = (ELNBackboneData*) ((sbyte*) pNode + 120))
+    {
+      Module1.dll(pNode);
+    }
+    ELNBackboneData* ptr = (ELNBackboneData*) *(int*) self;
+    Module1.delete(ptr);
+  }
+  *(int*) self = 0;
+  *(int*) ((sbyte*) self + 4) = 0;
+  *(int*) ((sbyte*) self + 8) = 0;
+}
+
+internal unsafe static void dkx(std.ig* self)
+{
+}
+
+/// <summary>
+/// Walks the half-open range [_First, _Last) in 120-byte steps. Equal pointers do nothing. The
+/// distance must be a whole multiple of 120, otherwise the loop steps past _Last and never stops
+/// there.
+/// </summary>
+internal unsafe static void dky(std.hq* self, ELNBackboneData* _First, ELNBackboneData* _Last)
+{
+  ELNBackboneData* pNode = _First;
+  if ((IntPtr) _First != (IntPtr) _Last)
+  {
+    do
+    {
+      Module1.dll(pNode);
+      pNode = (ELNBackboneData*) ((sbyte*) pNode + 120);
+    }
+    while ((IntPtr) pNode != (IntPtr) _Last);
+  }
+}
+
+internal unsafe static void dkz(std.ih* self, ELNBackboneData* _Ptr, uint __unnamed001)
+{
+  Module1.delete((void*) _Ptr);
+}
+
+internal unsafe static std.fx* dla(std.fx* _Arg)
+{
+  return _Arg;
+}
+
+internal unsafe static void dlb(Atom** _Ptr)
+{
+}
+
+internal unsafe static void dlc(Mass** _Ptr)
+{
+}
+
+internal unsafe static void dld(double* _Ptr)
+{
+}
+
+internal unsafe static void dle(std.fx* _Ptr, std.fx* _Val)
+{
+  std.fx* pointer = _Ptr;
+  void* place = (void*) _Ptr;
+  bool flag = false;
+  try
+  {
+    if (_Ptr == null)
+    {
+      flag = true;
+    }
+    else
+    {
+      Module1.cxc(_Ptr, _Val);
+      flag = true;
+    }
+  }
+  finally
+  {
+    if (!flag)
+    {
+      Module1.delete((void*) pointer, place);
+    }
+  }
+}
+
+internal unsafe static void dlf(ELNBackboneData* _First, ELNBackboneData* _Last, std.ih* _Al)
+{
+  ELNBackboneData* pNode = _First;
+  if ((IntPtr) _First != (IntPtr) _Last)
+  {
+    do
+    {
+      Module1.dll(pNode);
+      pNode = (ELNBackboneData*) ((sbyte*) pNode + 120);
+    }
+    while ((IntPtr) pNode != (IntPtr) _Last);
+  }
+}
+
+internal unsafe static std._Nonscalar_ptr_iterator_tag dlg(ELNBackboneData* _First, ELNBackboneData* _Last)
+{
+  return default(std._Nonscalar_ptr_iterator_tag);
+}
+
+internal unsafe static void dlf(ELNBackboneData* _First, ELNBackboneData* _Last, std.ih* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+{
+  if ((IntPtr) _First != (IntPtr) _Last)
+  {
+    do
+    {
+      Module1.dll(_First);
+      _First = (ELNBackboneData*) ((sbyte*) _First + 120);
+    }
+    while ((IntPtr) _First != (IntPtr) _Last);
+  }
+}
+
+internal unsafe static void dlh(std.ih* _Alval, ELNBackboneData* _Pdest)
+{
+  Module1.dll(_Pdest);
+}
+
+internal unsafe static void dli(std.ih* self, ELNBackboneData* _Ptr)
+{
+  Module1.dll(_Ptr);
+}
+
+internal unsafe static void dlj(ELNBackboneData* _Ptr)
+{
+  Module1.dll(_Ptr);
+}
+
+/// <summary>
+/// Runs dll on the element, then frees its storage when bit 0 of flags is set.
+/// </summary>
+internal unsafe static void* dlk(ELNBackboneData* self, uint flags)
+{
+  Module1.dll(self);
+  if (((int) flags & 1) != 0)
+  {
+    Module1.delete((void*) self);
+  }
+  return (void*) self;
+}
+
+internal unsafe static std.o* dln(std.o* self, sbyte _Ch)
+{
+  return Module1.dlw(self, 1U, _Ch);
+}
+
+/// <summary>
+/// Puts the object into the empty state before cgk runs, so cgk never sees stale capacity, length
+/// or buffer fields.
+/// </summary>
+internal unsafe static std.o* cgl(std.o* self, uint _Count, sbyte _Ch)
+{
+  *(int*) ((sbyte*) self + 20) = 15;
+  *(int*) ((sbyte*) self + 16) = 0;
+  *(sbyte*) self = (sbyte) 0;
+  Module1.cgk(self, _Count, _Ch);
+  return self;
+}
+
+internal unsafe static sbyte dls(int* _Meta)
+{
+  return (sbyte) *_Meta;
+}
+
+internal unsafe static std.ios_base* dlu(std.ios_base* _Iosbase)
+{
+  Module1.gpg(_Iosbase, 512, 3584);
+  return _Iosbase;
+}
+
+/// <summary>
+/// Going through byte zero-extends the char, so a high byte such as 0xE9 yields 233 rather than a
+/// negative value.
+/// </summary>
+internal unsafe static int dly(sbyte* _Ch)
+{
+  return (int) (byte) *_Ch;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool dlz(SuperAtom* self)
+{
+  return *((sbyte*) self + 308) != (sbyte) 0;
+}
+
+internal unsafe static void dma(SuperAtom* self, [MarshalAs(UnmanagedType.U1)] bool newState)
+{
+  *((sbyte*) self + 308) = newState ? (sbyte) 1 : (sbyte) 0;
+}
+
+/// <summary>
+/// Clearing this flag also zeroes the six floats at offsets 124 to 144. Setting it leaves them as
+/// they were.
+/// </summary>
+internal unsafe static void dmb(SuperAtom* self, [MarshalAs(UnmanagedType.U1)] bool newState)
+{
+  *((sbyte*) self + 1) = newState ? (sbyte) 1 : (sbyte) 0;
+  if (newState)
+    return;
+  *(float*) ((sbyte*) self + 132) = 0.0f;
+  *(float*) ((sbyte*) self + 128) = 0.0f;
+  *(float*) ((sbyte*) self + 124) = 0.0f;
+  *(float*) ((sbyte*) self + 144) = 0.0f;
+  *(float*) ((sbyte*) self + 140) = 0.0f;
+  *(float*) ((sbyte*) self + 136) = 0.0f;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool dmc(SuperAtom* self)
+{
+  return *((sbyte*) self + 1) != (sbyte) 0;
+}
+
+internal unsafe static void dmd(SuperAtom* self, int state)
+{
+  *(int*) ((sbyte*) self + 4) = state;
+}
+
+internal unsafe static int dme(SuperAtom* self)
+{
+  return *(int*) ((sbyte*) self + 4);
+}
+
+internal unsafe static void dmh(SuperAtom* self, float currentScale)
+{
+  *(float*) ((sbyte*) self + 8512) = currentScale;
+}
+
+/// <summary>
+/// Writes the int at byte offset 36 + 4*i (i = 2 gives offset 44). i is not checked here, so the
+/// caller must keep it inside the array.
+/// </summary>
+internal unsafe static void dmj(SuperAtom* self, int i, int val)
+{
+  *((int*) self + i + 9) = val;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool dmk(ElasticNetworkModel* self)
+{
+  return *((sbyte*) self + 336) != (sbyte) 0;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool dml(ElasticNetworkModel* self)
+{
+  return *((sbyte*) self + 856) != (sbyte) 0;
+}
+
+internal unsafe static int dmm(ElasticNetworkModel* self)
+{
+  return *(int*) ((sbyte*) self + 332);
+}
+
+internal unsafe static int dmn(ElasticNetworkModel* self)
+{
+  return *(int*) ((sbyte*) self + 764);
+}
+
+internal unsafe static void dmo(ElasticNetworkModel* self, [MarshalAs(UnmanagedType.U1)] bool newState)
+{
+  *((sbyte*) self + 1244) = newState ? (sbyte) 1 : (sbyte) 0;
+}
+
+internal unsafe static void dmp(ElasticNetworkModel* self, [MarshalAs(UnmanagedType.U1)] bool newState)
+{
+  *((sbyte*) self + 896) = newState ? (sbyte) 1 : (sbyte) 0;
+}
+
+internal unsafe static void dmq(ElasticNetworkModel* self, [MarshalAs(UnmanagedType.U1)] bool newState)
+{
+  *((sbyte*) self + 960) = newState ? (sbyte) 1 : (sbyte) 0;
+}
+
+/// <summary>
+/// Replaces the target of the GCHandle already stored at offset 892. That handle must have been
+/// allocated first, because a zero word cannot be cast to a GCHandle.
+/// </summary>
+internal unsafe static void dmr(ElasticNetworkModel* self, Label newCurrentELNContactInfo)
+{
+  IntPtr ns = new IntPtr(*(int*) ((sbyte*) self + 892));
+  GCHandle gcHandle = (GCHandle) ns;
+  gcHandle.Target = (object) newCurrentELNContactInfo;
+}
+
+/// <summary>
+/// dmt and dmu are the setter and getter for the same byte at offset 769.
+/// </summary>
+internal unsafe static void dmt(ElasticNetworkModel* self, [MarshalAs(UnmanagedType.U1)] bool newState)
+{
+  *((sbyte*) self + 769) = newState ? (sbyte) 1 : (sbyte) 0;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool dmu(ElasticNetworkModel* self)
+{
+  return *((sbyte*) self + 769) != (sbyte) 0;
+}
+
+internal unsafe static int dmv(ElasticNetworkModel* self)
+{
+  return *(int*) ((sbyte*) self + 968);
+}
+
+internal unsafe static double dmw(ElasticNetworkModel* self)
+{
+  return *(double*) ((sbyte*) self + 1080);
+}
+
+/// <summary>
+/// dmx and dnc both read the int at offset 648.
+/// </summary>
+internal unsafe static int dmx(ElasticNetworkModel* self)
+{
+  return *(int*) ((sbyte*) self + 648);
+}
+
+internal unsafe static void dmy(ElasticNetworkModel* self, float Rc)
+{
+  *(float*) ((sbyte*) self + 328) = Rc;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool dmz(ElasticNetworkModel* self)
+{
+  return *((sbyte*) self + 1109) != (sbyte) 0;
+}
+
+/// <summary>
+/// dmy stores Rc unscaled at offset 328, and this returns it divided by 10. For example, dmy(12)
+/// followed by dna gives 1.2.
+/// </summary>
+internal unsafe static float dna(ElasticNetworkModel* self)
+{
+  return *(float*) ((sbyte*) self + 328) / 10f;
+}
+
+internal unsafe static void dnb(ElasticNetworkModel* self, [MarshalAs(UnmanagedType.U1)] bool state)
+{
+  *((sbyte*) self + 324) = state ? (sbyte) 1 : (sbyte) 0;
+}
+
+internal unsafe static int dnc(ElasticNetworkModel* self)
+{
+  return *(int*) ((sbyte*) self + 648);
+}
+
+/// <summary>
+/// Refuses the change while the byte at offset 517 is set: it returns false and the byte at 516
+/// keeps its old value.
+/// </summary>
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool dnd(ElasticNetworkModel* self, [MarshalAs(UnmanagedType.U1)] bool newState)
+{
+  if (*((sbyte*) self + 517) != (sbyte) 0)
+    return false;
+  *((sbyte*) self + 516) = newState ? (sbyte) 1 : (sbyte) 0;
+  return true;
+}
+
+internal unsafe static uint processGrid(void* param)
+{
+  return 0U;
+}
+
+/// <summary>
+/// Retargets the existing handle in self's first word without allocating. The handle must already
+/// have been set up by one of the allocating helpers.
+/// </summary>
+[DebuggerStepThrough]
+[SecurityCritical]
+internal unsafe static gv* dnt(gv* self, Label t)
+{
+  IntPtr ns = new IntPtr(*(int*) self);
+  GCHandle gcHandle = (GCHandle) ns;
+  gcHandle.Target = (object) t;
+  return self;
+}
+
+/// <summary>
+/// Allocates a normal GCHandle with a null target and stores it in a 32-bit word. This layout
+/// assumes 32-bit pointers. Each allocation must be released exactly once by its paired free
+/// helper.
+/// </summary>
+[SecuritySafeCritical]
+[DebuggerStepThrough]
+internal unsafe static gx* dnu(gx* self)
+{
+  IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
+  *(int*) self = (int) ns.ToPointer();
+  return self;
+}
+
+/// <summary>
+/// Frees the handle and zeroes the word. A second call would then try to cast zero to a GCHandle
+/// and throw.
+/// </summary>
+[SecurityCritical]
+[DebuggerStepThrough]
+internal unsafe static void dnv(gx* self)
+{
+  IntPtr ns = new IntPtr(*(int*) self);
+  GCHandle gcHandle = (GCHandle) ns;
+  gcHandle.Free();
+  *(int*) self = 0;
+}
+
+[SecuritySafeCritical]
+[DebuggerStepThrough]
+internal unsafe static gy* dnw(gy* self)
+{
+  IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
+  *(int*) self = (int) ns.ToPointer();
+  return self;
+}
+
+[SecurityCritical]
+[DebuggerStepThrough]
+internal unsafe static void dnx(gy* self)
+{
+  IntPtr ns = new IntPtr(*(int*) self);
+  GCHandle gcHandle = (GCHandle) ns;
+  gcHandle.Free();
+  *(int*) self = 0;
+}
+
+[DebuggerStepThrough]
+[SecuritySafeCritical]
+internal unsafe static gz* dny(gz* self)
+{
+  IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
+  *(int*) self = (int) ns.ToPointer();
+  return self;
+}
+
+[SecurityCritical]
+[DebuggerStepThrough]
+internal unsafe static void dnz(gz* self)
+{
+  IntPtr ns = new IntPtr(*(int*) self);
+  GCHandle gcHandle = (GCHandle) ns;
+  gcHandle.Free();
+  *(int*) self = 0;
+}
+
+[SecuritySafeCritical]
+[DebuggerStepThrough]
+internal unsafe static ha* doa(ha* self)
+{
+  IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
+  *(int*) self = (int) ns.ToPointer();
+  return self;
+}
+
+[DebuggerStepThrough]
+[SecurityCritical]
+internal unsafe static void dob(ha* self)
+{
+  IntPtr ns = new IntPtr(*(int*) self);
+  GCHandle gcHandle = (GCHandle) ns;
+  gcHandle.Free();
+  *(int*) self = 0;
+}
+
+/// <summary>
+/// The value part of a node starts 12 bytes after the node address held in self's first word. dol,
+/// dop and doj use the same offset.
+/// </summary>
+internal unsafe static std.fq* doc(std.fn* self)
+{
+  return (std.fq*) (*(int*) self + 12);
+}
+
+/// <summary>
+/// Computes C = A * B for column-major 4x4 affine matrices. Row 3 of both inputs is taken as
+/// (0,0,0,1): A[3], A[7], A[11], A[15] and the same slots of B are never read, and C's bottom row
+/// is written as 0,0,0,1. Each sum is built in double and rounded to float once. Example: a
+/// translation of (1,0,0) times a translation of (0,2,0) gives C[12..14] = (1,2,0).
+/// </summary>
+internal unsafe static void doe(float* A, float* B, float* C)
+{
+  C[0] = (float) ((double) A[0] * B[0] + (double) A[4] * B[1] + (double) A[8] * B[2]);
+  C[1] = (float) ((double) A[5] * B[1] + (double) A[1] * B[0] + (double) B[2] * A[9]);
+  C[2] = (float) ((double) A[6] * B[1] + (double) A[2] * B[0] + (double) B[2] * A[10]);
+  C[3] = 0.0f;
+  C[4] = (float) ((double) B[5] * A[4] + (double) A[0] * B[4] + (double) B[6] * A[8]);
+  C[5] = (float) ((double) A[1] * B[4] + (double) B[5] * A[5] + (double) B[6] * A[9]);
+  C[6] = (float) ((double) A[2] * B[4] + (double) B[5] * A[6] + (double) B[6] * A[10]);
+  C[7] = 0.0f;
+  C[8] = (float) ((double) B[9] * A[4] + (double) B[8] * A[0] + (double) A[8] * B[10]);
+  C[9] = (float) ((double) A[5] * B[9] + (double) B[8] * A[1] + (double) A[9] * B[10]);
+  C[10] = (float) ((double) A[6] * B[9] + (double) B[8] * A[2] + (double) A[10] * B[10]);
+  C[11] = 0.0f;
+  C[12] = (float) ((double) B[13] * A[4] + (double) A[0] * B[12] + (double) B[14] * A[8] + A[12]);
+  C[13] = (float) ((double) A[1] * B[12] + (double) B[13] * A[5] + (double) B[14] * A[9] + A[13]);
+  C[14] = (float) ((double) A[2] * B[12] + (double) B[13] * A[6] + (double) B[14] * A[10] + A[14]);
+  C[15] = 1f;
+}
+
+/// <summary>
+/// Maps p into the frame of the column-major 4x4 matrix by applying the inverse of its rotation and
+/// translation: newP[i] = column i of the upper 3x3 dotted with (p - t), where t = matrix[12..14].
+/// The result is the inverse only while the 3x3 part is orthonormal. Example: identity rotation, t
+/// = (1,2,3), p = (4,4,4) gives (3,2,1).
+/// </summary>
+internal unsafe static void dof(float* p, float* matrix, float* newP)
+{
+  double m0 = matrix[0];
+  double m1 = matrix[1];
+  double m2 = matrix[2];
+  double m4 = matrix[4];
+  double m5 = matrix[5];
+  double m6 = matrix[6];
+  double m8 = matrix[8];
+  double m9 = matrix[9];
+  double m10 = matrix[10];
+  double tx = matrix[12];
+  double ty = matrix[13];
+  double negTz = -matrix[14];
+  newP[0] = (float) (negTz * m2 - (ty * m1 + tx * m0) + (p[0] * m0 + m1 * p[1] + p[2] * m2));
+  newP[1] = (float) (negTz * m6 - (ty * m5 + tx * m4) + (p[0] * m4 + m5 * p[1] + p[2] * m6));
+  newP[2] = (float) (negTz * m10 - (ty * m9 + tx * m8) + (p[0] * m8 + m9 * p[1] + p[2] * m10));
+}
+
+/// <summary>
+/// Returns true only when _Left orders strictly before _Right. Equal values give false, so this is
+/// usable as a strict ordering for keys.
+/// </summary>
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool dog(std.ah* self, std.o* _Left, std.o* _Right)
+{
+  int num = *(int*) ((sbyte*) _Right + 16);
+  byte* rightData;
+  // A capacity word of 16 or more at offset 20 means the bytes live at the address stored in the
+  // first word. Below 16 they are held inside the object itself.
+  if (16U <= (uint) *(int*) ((sbyte*) _Right + 20))
+  {
+    rightData = (byte*) *(int*) _Right;
+  }
+  else
+  {
+    rightData = (byte*) _Right;
+  }
+  IntPtr ns = new IntPtr(0);
+  uint _First = (uint) ns.ToInt32();
+  IntPtr ns1 = new IntPtr(*(int*) ((sbyte*) _Left + 16));
+  uint _count = (uint) ns1.ToInt32();
+  int num1 = Module1.csc(_Left, _First, _count, (sbyte*) rightData, (uint) num);
+  // Only a negative result from csc counts as "less"; zero and positive both map to false.
+  int num2 = num1 < 0 ? 1 : 0;
+  return num2 != 0;
+}
+
+/// <summary>
+/// Stores the node pointer returned by don in result's first word and returns result for chaining.
+/// </summary>
+internal unsafe static std.fn* doi(std.fi* self, std.fn* result, std.o* _Keyval)
+{
+  *(int*) result = Module1.don(self, _Keyval);
+  return result;
+}
+
+internal unsafe static std.o* doj(std.fp._Node* _Pnode)
+{
+  return (std.o*) ((sbyte*) _Pnode + 12);
+}
+
+internal unsafe static std.fs* dok(std.fs* self)
+{
+  return self;
+}
+
+internal unsafe static std.fq* dol(std.fn* self)
+{
+  return (std.fq*) (*(int*) self + 12);
+}
+
+internal unsafe static std.fn* dod(std.fn* self)
+{
+  Module1.cvv((std.fr*) self);
+  return self;
+}
+
+[SpecialName]
+internal unsafe static std.fs* dok(std.fs* self, std.fs* other)
+{
+  return self;
+}
+
+internal unsafe static std.fq* dop(std.ff* self)
+{
+  return (std.fq*) (*(int*) self + 12);
+}
+
+internal unsafe static std.fp* dor(std.fp* self, std.ah* _Parg, std.fs* _Al)
+{
+  std.ah ah = *_Parg;
+  return self;
+}
+
+internal unsafe static std.fp._Node* dos(std.fo* self, uint _Count)
+{
+  return Module1.doz(_Count, 0);
+}
+
+internal unsafe static std.jh* dot(std.jh* self, std.ah _Parg)
+{
+  return self;
+}
+
+internal unsafe static std.fn* dou(std.fi* self, std.fn* result, std.ff _Where, std.fq* _Val)
+{
+  Module1.dpa(self, result, _Where, Module1.dpl((std.fm*) self, _Val));
+  return result;
+}
+
+[return: MarshalAs(UnmanagedType.U1)]
+internal unsafe static bool dov(std.o* _Left, std.o* _Right)
+{
+  int num = *(int*) ((sbyte*) _Right + 16);
+  byte* rightData;
+  if (16U <= (uint) *(int*) ((sbyte*) _Right + 20))
+  {
+    rightData = (byte*) *(int*) _Right;
+  }
+  else
+  {
+    rightData = (byte*) _Right;
+  }
+  IntPtr ns = new IntPtr(0);
+  uint _First = (uint) ns.ToInt32();
+  int num1 = Module1.csc(_Left, _First, *(uint*) ((sbyte*) _Left + 16), (sbyte*) rightData, (uint) num);
+  int num2 = num1 < 0 ? 1 : 0;
+  return num2 != 0;
+}
+
+internal unsafe static std.o* dow(std.fq* _Val)
+{
+  return (std.o*) _Val;
+}
+
+internal unsafe static Vector3d* dox(Vector3d* _Arg)
+{
+  return _Arg;
+}
+
+internal unsafe static std.fo* doy(std.fo* self, std.fs* other)
+{
+  return self;
+}
+
+internal unsafe static uint dpb(std.fi* self)
+{
+  return (uint) *(int*) ((sbyte*) self + 8);
+}
+
+internal unsafe static std.ff* cvs(std.ff* self)
+{
+  *(int*) self = 0;
+  return self;
+}
+
+internal unsafe static std.ff* dpd(std.ff* self)
+{
+  Module1.dpg((std.fr*) self);
+  return self;
+}
+
+internal unsafe static uint dpe(std.fi* self)
+{
+  return 107374182U;
+}
+
+internal unsafe static std.fn* dpf(std.fn* self)
+{
+  Module1.dpg((std.fr*) self);
+  return self;
+}
+
+internal unsafe static std.fr* cvu(std.fr* self)
+{
+  *(int*) self = 0;
+  return self;
+}
+
+internal unsafe static uint dpi(std.fs* self)
+{
+  return 107374182U;
+}
+
+internal unsafe static std.fq* dpk(std.fq* _Arg)
+{
+  return _Arg;
+}
+
+internal unsafe static std.fn* dpn(std.fn* _Arg)
+{
+  return _Arg;
+}
+
+internal unsafe static bool* dpo(bool* _Arg)
+{
+  return _Arg;
+}
+
+internal unsafe static void dpq(std.fs* _Alval, std.fq* _Pdest, std.fq* _Src)
+{
+  Module1.dpu(_Alval, _Pdest, _Src);
+}
+
+internal unsafe static std.fn* dpr(std.fn* _Arg)
+{
+  return _Arg;
+}
+
+internal unsafe static bool* dps(bool* _Arg)
+{
+  return _Arg;
+}
+
+internal unsafe static std.o* dpw(std.o* _Arg)
+{
+  return _Arg;
+}
+
+internal unsafe static Vector3d* dpx(Vector3d* _Arg)
+{
+  return _Arg;
+}
+
+internal unsafe static std.o* dpy(std.o* _Arg)
+{
+  return _Arg;
+}
+}

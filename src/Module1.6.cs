@@ -1,0 +1,1128 @@
+using System;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Builds a unit quaternion from an axis and an angle in degrees. The quaternion is stored as w
+    /// at offset 8, then z at 16, y at 24 and x at 32. Each axis component is scaled by
+    /// sin(angle/2), so the result has unit length only when (x, y, z) is already normalized.
+    /// </summary>
+    internal static unsafe void dqe(Quaternion* a, double x, double y, double z, double degrees)
+    {
+        double num;
+        // Converts degrees to radians. For example, 90 degrees gives about 1.5708 rad; halving it
+        // gives 0.7854, so w = cos(0.7854) ≈ 0.7071.
+        double num2 = degrees / 180.0 * 3.141592653589793;
+        num2 *= 0.5;
+        num = Math.Sin(num2);
+        *(double*)((nint)a + 8) = Math.Cos(num2);
+        *(double*)((nint)a + 32) = num * x;
+        *(double*)((nint)a + 24) = num * y;
+        *(double*)((nint)a + 16) = num * z;
+    }
+
+    /// <summary>
+    /// Extracts a quaternion from a row-major 4x4 double matrix whose rows are 32 bytes apart. The
+    /// diagonal sits at offsets 0, 40 and 80. It uses the trace when that is safely positive.
+    /// Otherwise it switches to the branch for the largest diagonal element, which keeps the
+    /// divisor away from zero.
+    /// </summary>
+    internal static unsafe void dqf(Quaternion* a, double* pMatrix)
+    {
+        double num2;
+        double num3;
+        double num4;
+        double num5;
+        // This is the trace plus one, which equals 4w² for a pure rotation. For the identity
+        // matrix it is 4, giving w = 1 and zero axis terms.
+        double num = *pMatrix + *(double*)((nint)pMatrix + 40) + *(double*)((nint)pMatrix + 80) + 1.0;
+        // The 0.0001 threshold keeps 0.5/sqrt away from division by a near-zero value when the
+        // rotation is close to 180 degrees.
+        if (num > 0.0001)
+        {
+            // The square root is taken in single precision, so the result carries only float
+            // accuracy even though it is stored as double.
+            num5 = 0.5 / (float)Math.Sqrt((float)num);
+            *(double*)((nint)a + 8) = 0.25 / num5;
+            *(double*)((nint)a + 32) = (*(double*)((nint)pMatrix + 48) - *(double*)((nint)pMatrix + 72)) * num5;
+            *(double*)((nint)a + 24) = (*(double*)((nint)pMatrix + 64) - *(double*)((nint)pMatrix + 16)) * num5;
+            *(double*)((nint)a + 16) = (*(double*)((nint)pMatrix + 8) - *(double*)((nint)pMatrix + 32)) * num5;
+            return;
+        }
+        // The m00 element is the largest diagonal term, so x is the largest component and is
+        // computed directly. The other components are derived from it.
+        if (*pMatrix > *(double*)((nint)pMatrix + 40) && *pMatrix > *(double*)((nint)pMatrix + 80))
+        {
+            // The divisor is 4x. For a 180-degree turn about x (diagonal 1, -1, -1) it is
+            // sqrt(4)*2 = 4, which gives x = 1.
+            num4 = (float)Math.Sqrt((float)(*pMatrix + 1.0 - *(double*)((nint)pMatrix + 40) - *(double*)((nint)pMatrix + 80))) * 2.0;
+            *(double*)((nint)a + 8) = (*(double*)((nint)pMatrix + 72) - *(double*)((nint)pMatrix + 48)) / num4;
+            *(double*)((nint)a + 32) = num4 * 0.25;
+            *(double*)((nint)a + 24) = (*(double*)((nint)pMatrix + 32) + *(double*)((nint)pMatrix + 8)) / num4;
+            *(double*)((nint)a + 16) = (*(double*)((nint)pMatrix + 64) + *(double*)((nint)pMatrix + 16)) / num4;
+        }
+        else if (*(double*)((nint)pMatrix + 40) > *(double*)((nint)pMatrix + 80))
+        {
+            // The m11 element is the largest diagonal term, so y is the largest component and is
+            // recovered first.
+            num3 = (float)Math.Sqrt((float)(*(double*)((nint)pMatrix + 40) + 1.0 - *pMatrix - *(double*)((nint)pMatrix + 80))) * 2.0;
+            *(double*)((nint)a + 8) = (*(double*)((nint)pMatrix + 64) - *(double*)((nint)pMatrix + 16)) / num3;
+            *(double*)((nint)a + 32) = (*(double*)((nint)pMatrix + 32) + *(double*)((nint)pMatrix + 8)) / num3;
+            *(double*)((nint)a + 24) = num3 * 0.25;
+            *(double*)((nint)a + 16) = (*(double*)((nint)pMatrix + 72) + *(double*)((nint)pMatrix + 48)) / num3;
+        }
+        else
+        {
+            // The m22 element is the largest, or there is a tie, so z is recovered first.
+            num2 = (float)Math.Sqrt((float)(*(double*)((nint)pMatrix + 80) + 1.0 - *pMatrix - *(double*)((nint)pMatrix + 40))) * 2.0;
+            *(double*)((nint)a + 8) = (*(double*)((nint)pMatrix + 32) - *(double*)((nint)pMatrix + 8)) / num2;
+            *(double*)((nint)a + 32) = (*(double*)((nint)pMatrix + 64) + *(double*)((nint)pMatrix + 16)) / num2;
+            *(double*)((nint)a + 24) = (*(double*)((nint)pMatrix + 72) + *(double*)((nint)pMatrix + 48)) / num2;
+            *(double*)((nint)a + 16) = num2 * 0.25;
+        }
+    }
+
+    /// <summary>
+    /// Writes the rotation matrix for quaternion a into a caller-supplied 16-double buffer in the
+    /// same row-major layout that dqf reads. The last row and column are set to identity. A null
+    /// buffer leaves everything untouched. The input should be unit length, because the diagonal
+    /// terms assume w² + x² + y² + z² = 1.
+    /// </summary>
+    internal static unsafe void dqg(Quaternion* a, double* pMatrix)
+    {
+        if (pMatrix != null)
+        {
+            // Only y and z are cached here. These two feed the first diagonal element as 1 - 2(y²
+            // + z²).
+            double num4 = *(double*)((nint)a + 24);
+            double num3 = *(double*)((nint)a + 16);
+            *pMatrix = 1.0 - (num3 * num3 + num4 * num4) * 2.0;
+            *(double*)((nint)pMatrix + 8) = (*(double*)((nint)a + 8) * *(double*)((nint)a + 16) + *(double*)((nint)a + 32) * *(double*)((nint)a + 24)) * 2.0;
+            *(double*)((nint)pMatrix + 16) = (*(double*)((nint)a + 32) * *(double*)((nint)a + 16) - *(double*)((nint)a + 8) * *(double*)((nint)a + 24)) * 2.0;
+            *(double*)((nint)pMatrix + 24) = 0.0;
+            *(double*)((nint)pMatrix + 32) = (*(double*)((nint)a + 32) * *(double*)((nint)a + 24) - *(double*)((nint)a + 8) * *(double*)((nint)a + 16)) * 2.0;
+            // The locals are reused for x and z to build the second diagonal element.
+            num3 = *(double*)((nint)a + 32);
+            double num2 = *(double*)((nint)a + 16);
+            *(double*)((nint)pMatrix + 40) = 1.0 - (num3 * num3 + num2 * num2) * 2.0;
+            *(double*)((nint)pMatrix + 48) = (*(double*)((nint)a + 24) * *(double*)((nint)a + 16) + *(double*)((nint)a + 32) * *(double*)((nint)a + 8)) * 2.0;
+            *(double*)((nint)pMatrix + 56) = 0.0;
+            *(double*)((nint)pMatrix + 64) = (*(double*)((nint)a + 8) * *(double*)((nint)a + 24) + *(double*)((nint)a + 32) * *(double*)((nint)a + 16)) * 2.0;
+            *(double*)((nint)pMatrix + 72) = (*(double*)((nint)a + 24) * *(double*)((nint)a + 16) - *(double*)((nint)a + 32) * *(double*)((nint)a + 8)) * 2.0;
+            // The locals are reused for x and y to build the third diagonal element.
+            double num = *(double*)((nint)a + 32);
+            num2 = *(double*)((nint)a + 24);
+            *(double*)((nint)pMatrix + 80) = 1.0 - (num * num + num2 * num2) * 2.0;
+            *(double*)((nint)pMatrix + 88) = 0.0;
+            *(double*)((nint)pMatrix + 96) = 0.0;
+            *(double*)((nint)pMatrix + 104) = 0.0;
+            *(double*)((nint)pMatrix + 112) = 0.0;
+            *(double*)((nint)pMatrix + 120) = 1.0;
+        }
+    }
+
+    /// <summary>
+    /// This variant writes the matrix into the Quaternion object itself, in 16 doubles starting at
+    /// offset 40, and returns a pointer to them. The off-diagonal terms are the same products as in
+    /// dqg, computed once and shared between mirrored entries.
+    /// </summary>
+    internal static unsafe double* dqh(Quaternion* a)
+    {
+        double* ptr = (double*)((nint)a + 40);
+        // A pointer formed as a + 40 is null only in degenerate cases where a itself sits near
+        // zero.
+        if (ptr == null)
+        {
+            return null;
+        }
+        double num12 = *(double*)((nint)a + 24);
+        // The squared components are kept so that all three diagonal entries can reuse them
+        // without recomputing.
+        double num7 = num12 * num12;
+        double num11 = *(double*)((nint)a + 16);
+        double num6 = num11 * num11;
+        *ptr = 1.0 - (num6 + num7) * 2.0;
+        double num8 = *(double*)((nint)a + 32) * *(double*)((nint)a + 24);
+        double num5 = *(double*)((nint)a + 8) * *(double*)((nint)a + 16);
+        *(double*)((nint)a + 48) = (num5 + num8) * 2.0;
+        double num3 = *(double*)((nint)a + 32) * *(double*)((nint)a + 16);
+        double num2 = *(double*)((nint)a + 8) * *(double*)((nint)a + 24);
+        *(double*)((nint)a + 56) = (num3 - num2) * 2.0;
+        *(double*)((nint)a + 64) = 0.0;
+        *(double*)((nint)a + 72) = (num8 - num5) * 2.0;
+        double num9 = *(double*)((nint)a + 32);
+        double num = num9 * num9;
+        *(double*)((nint)a + 80) = 1.0 - (num + num6) * 2.0;
+        double num2_ = *(double*)((nint)a + 24) * *(double*)((nint)a + 16);
+        double num1 = *(double*)((nint)a + 32) * *(double*)((nint)a + 8);
+        *(double*)((nint)a + 88) = (num1 + num2_) * 2.0;
+        *(double*)((nint)a + 96) = 0.0;
+        *(double*)((nint)a + 104) = (num2 + num3) * 2.0;
+        *(double*)((nint)a + 112) = (num2_ - num1) * 2.0;
+        *(double*)((nint)a + 120) = 1.0 - (num + num7) * 2.0;
+        *(double*)((nint)a + 128) = 0.0;
+        *(double*)((nint)a + 136) = 0.0;
+        *(double*)((nint)a + 144) = 0.0;
+        *(double*)((nint)a + 152) = 0.0;
+        *(double*)((nint)a + 160) = 1.0;
+        return (double*)ptr;
+    }
+
+    internal static double abs(double _X)
+    {
+        return Math.Abs(_X);
+    }
+
+    /// <summary>
+    /// Empties a vector header by setting its first, last and end pointers, which are 32-bit fields
+    /// at offsets 0, 4 and 8, all to zero.
+    /// </summary>
+    internal static unsafe std.gb* ddl(std.gb* a)
+    {
+        *(int*)a = 0;
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+        return a;
+    }
+
+    /// <summary>
+    /// Appends *_Val to a vector of 16-byte elements. If _Val points inside the vector itself, its
+    /// index is saved before a possible reallocation. The element address is then recomputed from
+    /// the new buffer, so it never reads freed storage.
+    /// </summary>
+    internal static unsafe void dqs(std.gb* a, std.fx* _Val)
+    {
+        int num2;
+        uint num = (uint)(*(int*)((nint)a + 4));
+        if ((nuint)(nint)_Val < num && (uint)(*(int*)a) <= (nuint)(nint)_Val)
+        {
+            num2 = 1;
+        }
+        else
+        {
+            num2 = 0;
+        }
+        if ((byte)num2 != 0)
+        {
+            // The element index is a byte difference shifted right by 4, because each element is
+            // 16 bytes.
+            nint num3 = (nint)_Val - *(int*)a >> 4;
+            if ((int)num == *(int*)((nint)a + 8))
+            {
+                // The vector is full because last equals end, so capacity is grown by at least one
+                // before constructing at last.
+                dqu(a, 1u);
+            }
+            std.fx* ptr = (std.fx*)(num3 * 16 + *(int*)a);
+            // The new element is constructed in place at the old last pointer, and the size is
+            // advanced by 16 bytes only after construction succeeds.
+            std.fx* _Ptr = (std.fx*)(*(int*)((nint)a + 4));
+            std.fx* a2 = _Ptr;
+            try
+            {
+                if (_Ptr != null)
+                {
+                    cxc(_Ptr, ptr);
+                }
+            }
+            catch
+            {
+                delete(a2, _Ptr);
+                throw;
+            }
+
+            *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 16;
+        }
+        else
+        {
+            if ((int)num == *(int*)((nint)a + 8))
+            {
+                dqu(a, 1u);
+            }
+            std.fx* ptr;
+            std.fx* a3 = ptr = (std.fx*)(*(int*)((nint)a + 4));
+            try
+            {
+                if (ptr != null)
+                {
+                    cxc(ptr, _Val);
+                }
+            }
+            catch
+            {
+                delete(a3, ptr);
+                throw;
+            }
+
+            *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 16;
+        }
+    }
+
+    /// <summary>
+    /// Returns true when _Ptr falls inside the vector's used range, from first up to but not
+    /// including last.
+    /// </summary>
+    internal static unsafe bool dqt(std.gb* a, std.fx* _Ptr)
+    {
+        int num;
+        if ((nuint)(nint)_Ptr < (uint)(*(int*)((nint)a + 4)) && (uint)(*(int*)a) <= (nuint)(nint)_Ptr)
+        {
+            num = 1;
+        }
+        else
+        {
+            num = 0;
+        }
+        return (byte)num != 0;
+    }
+
+    internal static unsafe void dqv(std.gb* a, std.fx* b, std.fx* c)
+    {
+    }
+
+    internal static unsafe std.hd* dft(std.hd* a)
+    {
+        return a;
+    }
+
+    /// <summary>
+    /// Returns capacity in elements, which is (end - first) / 16.
+    /// </summary>
+    internal static unsafe uint dqx(std.gb* a)
+    {
+        return (uint)(*(int*)((nint)a + 8) - *(int*)a >> 4);
+    }
+
+    /// <summary>
+    /// Computes a growth target of capacity plus half, clamped to at least _Count. For example, a
+    /// capacity of 10 gives 15, and a requested 20 gives 20. When adding half would exceed
+    /// 268435455 elements, it falls back to _Count alone.
+    /// </summary>
+    internal static unsafe uint dqy(std.gb* a, uint _Count)
+    {
+        uint num = (uint)(*(int*)((nint)a + 8) - *(int*)a >> 4);
+        uint num2 = num >> 1;
+        uint num3;
+        // This limit is the largest element count of 16-byte elements addressable in 32 bits. The
+        // test guards against num2 + num overflowing that bound.
+        if (268435455u - num2 < num)
+        {
+            num3 = 0u;
+        }
+        else
+        {
+            num3 = num2 + num;
+        }
+        uint num5 = num3;
+        if (num3 < _Count)
+        {
+            num5 = _Count;
+        }
+        return num5;
+    }
+
+    internal static unsafe std.fx* dqz(std.fx* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void dra(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
+    {
+        std.fx* a = _Pdest;
+        try
+        {
+            if (_Pdest == null)
+            {
+                return;
+            }
+            cxc(_Pdest, _Src);
+        }
+        catch
+        {
+            delete(a, _Pdest);
+            throw;
+        }
+    }
+
+    internal static unsafe std.fx* drb(std.gb* a, std.fx* _First, std.fx* _Last, std.fx* _Ptr)
+    {
+        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
+        return drg(_First, _Last, _Ptr, (std.hd*)((nint)a + 12), 0, tag);
+    }
+
+    internal static unsafe std.fx* drc(std.fx* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void drd(std.hd* a, std.fx* _Ptr, std.fx* _Val)
+    {
+        std.fx* a2 = _Ptr;
+        try
+        {
+            if (_Ptr == null)
+            {
+                return;
+            }
+            cxc(_Ptr, _Val);
+        }
+        catch
+        {
+            delete(a2, _Ptr);
+            throw;
+        }
+    }
+
+    internal static unsafe std.fx* dre(std.fx* _First, std.fx* _Last, std.fx* _Dest, std.hd* _Al)
+    {
+        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
+        return drg(_First, _Last, _Dest, _Al, 0, tag);
+    }
+
+    internal static unsafe std.fx* drf(std.fx* a)
+    {
+        return null;
+    }
+
+    internal static unsafe void drh(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
+    {
+        std.fx* a = _Pdest;
+        try
+        {
+            if (_Pdest == null)
+            {
+                return;
+            }
+            *(int*)_Pdest = 0;
+            *(int*)((nint)_Pdest + 4) = 0;
+            *(int*)((nint)_Pdest + 8) = 0;
+            dri(_Pdest, _Src);
+        }
+        catch
+        {
+            delete(a, _Pdest);
+            throw;
+        }
+    }
+
+    internal static unsafe void gts(std.hd* a, std.fx* _Ptr, std.fx* _Val)
+    {
+        std.fx* a2 = _Ptr;
+        try
+        {
+            if (_Ptr == null)
+            {
+                return;
+            }
+            *(int*)_Ptr = 0;
+            *(int*)((nint)_Ptr + 4) = 0;
+            *(int*)((nint)_Ptr + 8) = 0;
+            dri(_Ptr, _Val);
+        }
+        catch
+        {
+            delete(a2, _Ptr);
+            throw;
+        }
+    }
+
+    internal static unsafe std.fx* gtr(std.fx* a, std.fx* _Right)
+    {
+        *(int*)a = 0;
+        *(int*)((nint)a + 4) = 0;
+        *(int*)((nint)a + 8) = 0;
+        dri(a, _Right);
+        return a;
+    }
+
+    /// <summary>
+    /// Move-assigns vector _Right into a. The old buffer of a is released first, then it takes
+    /// _Right's three pointers, and _Right is left empty. Self-assignment does nothing.
+    /// </summary>
+    internal static unsafe void dri(std.fx* a, std.fx* _Right)
+    {
+        if ((nint)a != (nint)_Right)
+        {
+            if (*(int*)a != 0)
+            {
+                gmy((std._Container_base0*)a);
+                delete((void*)(*(int*)a));
+            }
+            *(int*)a = 0;
+            *(int*)((nint)a + 4) = 0;
+            *(int*)((nint)a + 8) = 0;
+            // Container bookkeeping is transferred before the pointers are moved.
+            gpm((std._Container_base0*)a, (std._Container_base0*)_Right);
+            *(int*)a = *(int*)_Right;
+            *(int*)((nint)a + 4) = *(int*)((nint)_Right + 4);
+            *(int*)((nint)a + 8) = *(int*)((nint)_Right + 8);
+            *(int*)_Right = 0;
+            *(int*)((nint)_Right + 4) = 0;
+            *(int*)((nint)_Right + 8) = 0;
+        }
+    }
+
+    /// <summary>
+    /// Appends a double to a vector of 8-byte elements. It follows the same aliasing-safe pattern
+    /// as dqs but with a stride of 8.
+    /// </summary>
+    internal static unsafe void gtp(std.fx* a, double* _Val)
+    {
+        int num2;
+        uint num = (uint)(*(int*)((nint)a + 4));
+        if ((nuint)(nint)_Val < num && (uint)(*(int*)a) <= (nuint)(nint)_Val)
+        {
+            num2 = 1;
+        }
+        else
+        {
+            num2 = 0;
+        }
+        if ((byte)num2 != 0)
+        {
+            // The index is saved because cxi may reallocate and move the element that _Val refers
+            // to.
+            nint num3 = (nint)_Val - *(int*)a >> 3;
+            if ((int)num == *(int*)((nint)a + 8))
+            {
+                cxi(a, 1u);
+            }
+            double* ptr = (double*)(num3 * 8 + *(int*)a);
+            double* _Ptr = (double*)(*(int*)((nint)a + 4));
+            double* ptr2 = _Ptr;
+            try
+            {
+                if (_Ptr != null)
+                {
+                    *_Ptr = *ptr;
+                }
+            }
+            catch
+            {
+                delete(ptr2, _Ptr);
+                throw;
+            }
+
+            *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 8;
+        }
+        else
+        {
+            if ((int)num == *(int*)((nint)a + 8))
+            {
+                cxi(a, 1u);
+            }
+            double* ptr3 = (double*)(*(int*)((nint)a + 4));
+            double* ptr4 = ptr3;
+            try
+            {
+                if (ptr3 != null)
+                {
+                    *ptr3 = *_Val;
+                }
+            }
+            catch
+            {
+                delete(ptr4, ptr3);
+                throw;
+            }
+            *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 8;
+        }
+    }
+
+    internal static unsafe std.ks* dfk(std.fx* a, std.ks* b)
+    {
+        *(int*)b = *(int*)a;
+        return b;
+    }
+
+    internal static unsafe std.ks* dfl(std.fx* a, std.ks* b)
+    {
+        *(int*)b = *(int*)((nint)a + 4);
+        return b;
+    }
+
+    internal static unsafe std.fy* drj(std.fx* a, std.fy* b)
+    {
+        return b;
+    }
+
+    internal static unsafe double* drl(std.ks* a)
+    {
+        return (double*)(*(int*)a);
+    }
+
+    internal static unsafe std.ks* drm(std.ks* a)
+    {
+        *(int*)a += 8;
+        return a;
+    }
+
+    internal static unsafe std.ks* dro(std.ks* a, double* _Parg, std._Container_base0* _Pvector)
+    {
+        *(int*)a = (int)_Parg;
+        return a;
+    }
+
+    internal static unsafe std.fx* drq(std.fx* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe bool drr(std.fy* _Left, std.fy* _Right)
+    {
+        return false;
+    }
+
+    internal static unsafe double* drs(double* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe double* drt(double* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void dru(std.fy* _Alval, double* _Pdest, double* _Src)
+    {
+        double* ptr = _Pdest;
+        try
+        {
+            if (_Pdest == null)
+            {
+                return;
+            }
+            *_Pdest = *_Src;
+        }
+        catch
+        {
+            delete(ptr, _Pdest);
+            throw;
+        }
+    }
+
+    internal static unsafe double* drv(double* _First, double* _Last, double* _Dest)
+    {
+        // The byte count is rounded down to a whole number of doubles. memmove is used so that
+        // overlapping source and destination ranges are copied correctly.
+        uint num = (uint)(int)(((nint)_Last - (nint)_First >> 3) * 8);
+        memmove(_Dest, _First, num);
+        return (double*)((int)num + (nint)_Dest);
+    }
+
+    internal static unsafe void gtq(std.fy* a, double* _Ptr, double* _Val)
+    {
+        double* ptr = _Ptr;
+        try
+        {
+            if (_Ptr == null)
+            {
+                return;
+            }
+            *_Ptr = *_Val;
+        }
+        catch
+        {
+            delete(ptr, _Ptr);
+            throw;
+        }
+    }
+
+    internal static unsafe bool drw(std.fy* a, std.fy* b)
+    {
+        return true;
+    }
+
+    internal static unsafe double* drv(double* _First, double* _Last, double* _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        uint num = (uint)(int)(((nint)_Last - (nint)_First >> 3) * 8);
+        memmove(_Dest, _First, num);
+        return (double*)((int)num + (nint)_Dest);
+    }
+
+    internal static unsafe std._Exception_ptr* drx(std._Exception_ptr* a, std._Exception_ptr* _Rhs)
+    {
+        __ExceptionPtrCopy(a, _Rhs);
+        return a;
+    }
+
+    /// <summary>
+    /// Lengths are counted in 2-byte characters, so the byte count is _N * 2.
+    /// </summary>
+    internal static unsafe char* wmemmove(char* _S1, char* _S2, uint _N)
+    {
+        return (char*)memmove(_S1, _S2, _N * 2);
+    }
+
+    internal static unsafe char* drz(char* _First1, char* _First2, uint _Count)
+    {
+        return (char*)memmove(_First1, _First2, _Count * 2);
+    }
+
+    internal static unsafe void dsa(char* _Left, char* _Right)
+    {
+        *(short*)_Left = (short)(*(short*)_Right);
+    }
+
+    internal static unsafe void dsd(std._Iterator_base12* a, std._Container_base12* _Parent)
+    {
+        if (_Parent != null)
+        {
+            *(int*)a = *(int*)_Parent;
+        }
+    }
+
+    internal static unsafe std.ll* dse(std.ll* a, std.ll* b)
+    {
+        return a;
+    }
+
+    /// <summary>
+    /// Copy-constructs a wide string. It first resets to the empty small-buffer state, which is
+    /// capacity 7, size 0 and a terminating null, then copies all of _Right.
+    /// </summary>
+    internal static unsafe std.lt* dsf(std.lt* a, std.lt* _Right)
+    {
+        *(int*)((nint)a + 20) = 7;
+        *(int*)((nint)a + 16) = 0;
+        *(short*)a = 0;
+        dsp(a, _Right, 0u, uint.MaxValue);
+        return a;
+    }
+
+    /// <summary>
+    /// Frees the heap buffer only when the capacity is 8 or more. Smaller strings live inline at
+    /// offset 0, so they have nothing on the heap to free. Afterward the string is reset to empty.
+    /// </summary>
+    internal static unsafe void dsg(std.lt* a)
+    {
+        if (8u <= (uint)(*(int*)((nint)a + 20)))
+        {
+            delete((void*)(*(int*)a));
+        }
+        *(int*)((nint)a + 20) = 7;
+        *(int*)((nint)a + 16) = 0;
+        *(short*)a = 0;
+    }
+
+    internal static unsafe uint dsh(std.lt* a)
+    {
+        return (uint)(*(int*)((nint)a + 16));
+    }
+
+    internal static unsafe boost.lambda.nb* dsi(boost.lambda.nb* a)
+    {
+        return a;
+    }
+
+    internal static unsafe boost.lambda.nc* dsj(boost.lambda.nc* a)
+    {
+        return a;
+    }
+
+    internal static unsafe boost.lambda.nd* dsk(boost.lambda.nd* a)
+    {
+        return a;
+    }
+
+    internal static unsafe std.ly* dsl(std.ly* a, std.ly* _Right)
+    {
+        dsw((std.nj*)a, (std.nj*)_Right);
+        return a;
+    }
+
+    internal static unsafe std.lz* dsn(std.lz* a, std.lz* _Right)
+    {
+        dsz((std.nk*)a, (std.nk*)_Right);
+        return a;
+    }
+
+    internal static unsafe std.no* dss(std.no* a, std.nl* _Al)
+    {
+        return a;
+    }
+
+    internal static unsafe void dsu(std.no* a)
+    {
+    }
+
+    internal static unsafe std.nl* dsv(std.nl* a, std.nl* b)
+    {
+        return a;
+    }
+
+    internal static unsafe void dsy(std.np* a)
+    {
+        delete((void*)(*(int*)((nint)a + 4)));
+    }
+
+    internal static unsafe void dtb(std.nq* a)
+    {
+        delete((void*)(*(int*)((nint)a + 4)));
+    }
+
+    /// <summary>
+    /// Sets the size and writes a null terminator at _Newsize. It uses the inline buffer or the
+    /// heap pointer depending on the capacity at offset 20.
+    /// </summary>
+    internal static unsafe void dtd(std.lt* a, uint _Newsize)
+    {
+        *(int*)((nint)a + 16) = (int)_Newsize;
+        char* _First;
+        if (8u <= (uint)(*(int*)((nint)a + 20)))
+        {
+            _First = (char*)(*(int*)a);
+        }
+        else
+        {
+            _First = (char*)a;
+        }
+        *(short*)((int)(_Newsize * 2) + (nint)_First) = 0;
+    }
+
+    internal static unsafe void dth(std.nl* a, char* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe std.nx* dtj(std.nj* a, std.nx* b)
+    {
+        *(int*)b = *(int*)((nint)a + 4);
+        return b;
+    }
+
+    internal static unsafe std.ah* dtk(std.nj* a, std.ah* b)
+    {
+        return b;
+    }
+
+    internal static unsafe std.nr* dto(std.nr* a, std.nr* b)
+    {
+        return a;
+    }
+
+    internal static unsafe void dtp(std.ny* a, std.nz._Node* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe std.oa* dtr(std.nk* a, std.oa* b)
+    {
+        *(int*)b = *(int*)((nint)a + 4);
+        return b;
+    }
+
+    internal static unsafe std.ah* dts(std.nk* a, std.ah* b)
+    {
+        return b;
+    }
+
+    internal static unsafe std.nu* dtw(std.nu* a, std.nu* b)
+    {
+        return a;
+    }
+
+    internal static unsafe void dtx(std.ob* a, std.oc._Node* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe uint dty(std.lt* a)
+    {
+        return 2147483646u;
+    }
+
+    internal static unsafe uint dua(std.nj* a)
+    {
+        return (uint)(*(int*)((nint)a + 8));
+    }
+
+    internal static unsafe std.nz._Node** duc(std.nj* a)
+    {
+        return (std.nz._Node**)(*(int*)((nint)a + 4));
+    }
+
+    internal static unsafe std.nz._Node** dud(std.nj* a)
+    {
+        return (std.nz._Node**)(*(int*)((nint)a + 4) + 8);
+    }
+
+    internal static unsafe std.nz._Node** due(std.nj* a)
+    {
+        return (std.nz._Node**)(*(int*)((nint)a + 4) + 4);
+    }
+
+    internal static unsafe sbyte* duf(std.nz._Node* _Pnode)
+    {
+        return (sbyte*)((nint)_Pnode + 56);
+    }
+
+    internal static unsafe sbyte* dug(std.nz._Node* _Pnode)
+    {
+        return (sbyte*)((nint)_Pnode + 57);
+    }
+
+    internal static unsafe std.nz._Node** duh(std.nz._Node* _Pnode)
+    {
+        return (std.nz._Node**)_Pnode;
+    }
+
+    internal static unsafe std.nz._Node** dui(std.nz._Node* _Pnode)
+    {
+        return (std.nz._Node**)((nint)_Pnode + 4);
+    }
+
+    internal static unsafe std.nz._Node** duj(std.nz._Node* _Pnode)
+    {
+        return (std.nz._Node**)((nint)_Pnode + 8);
+    }
+
+    internal static unsafe std.nz* dum(std.nz* a, std.ah* _Parg, std.nr* _Al)
+    {
+        std.ah allocator_base2 = *_Parg;
+        return a;
+    }
+
+    internal static unsafe std.nz._Node* dun(std.ny* a, uint _Count)
+    {
+        return dwi(_Count, 0);
+    }
+
+    internal static unsafe uint duo(std.nk* a)
+    {
+        return (uint)(*(int*)((nint)a + 8));
+    }
+
+    internal static unsafe std.oc._Node** duq(std.nk* a)
+    {
+        return (std.oc._Node**)(*(int*)((nint)a + 4));
+    }
+
+    internal static unsafe std.oc._Node** dur(std.nk* a)
+    {
+        return (std.oc._Node**)(*(int*)((nint)a + 4) + 8);
+    }
+
+    internal static unsafe std.oc._Node** dus(std.nk* a)
+    {
+        return (std.oc._Node**)(*(int*)((nint)a + 4) + 4);
+    }
+
+    internal static unsafe sbyte* dut(std.oc._Node* _Pnode)
+    {
+        return (sbyte*)((nint)_Pnode + 44);
+    }
+
+    internal static unsafe sbyte* duu(std.oc._Node* _Pnode)
+    {
+        return (sbyte*)((nint)_Pnode + 45);
+    }
+
+    internal static unsafe std.oc._Node** duv(std.oc._Node* _Pnode)
+    {
+        return (std.oc._Node**)_Pnode;
+    }
+
+    internal static unsafe std.oc._Node** duw(std.oc._Node* _Pnode)
+    {
+        return (std.oc._Node**)((nint)_Pnode + 4);
+    }
+
+    internal static unsafe std.oc._Node** dux(std.oc._Node* _Pnode)
+    {
+        return (std.oc._Node**)((nint)_Pnode + 8);
+    }
+
+    internal static unsafe std.oc* dva(std.oc* a, std.ah* _Parg, std.nu* _Al)
+    {
+        std.ah allocator_base2 = *_Parg;
+        return a;
+    }
+
+    internal static unsafe std.oc._Node* dvb(std.ob* a, uint _Count)
+    {
+        return dwn(_Count, 0);
+    }
+
+    internal static unsafe std.nx* dvc(std.nx* a, std.nz._Node* _Pnode, std.np* _Plist)
+    {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe bool dve(std.af* a, std.af* _Right)
+    {
+        return *(int*)a == *(int*)_Right;
+    }
+
+    internal static unsafe bool dvf(std.af* a, std.af* _Right)
+    {
+        return (*(int*)a == *(int*)_Right) ? false : true;
+    }
+
+    internal static unsafe std.oa* dvg(std.oa* a, std.oc._Node* _Pnode, std.nq* _Plist)
+    {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe bool dvi(std.ag* a, std.ag* _Right)
+    {
+        return *(int*)a == *(int*)_Right;
+    }
+
+    internal static unsafe bool dvj(std.ag* a, std.ag* _Right)
+    {
+        return (*(int*)a == *(int*)_Right) ? false : true;
+    }
+
+    internal static unsafe char* dvk(std.nl* a, uint _Count)
+    {
+        return dwo(_Count, 0);
+    }
+
+    internal static unsafe uint dvl(std.nl* a)
+    {
+        return 2147483647u;
+    }
+
+    /// <summary>
+    /// Destroys a tree subtree. It recurses on the right child and loops down the left chain. The
+    /// byte at offset 57 marks the sentinel node that ends both walks, and an empty subtree exits
+    /// at once.
+    /// </summary>
+    internal static unsafe void dvm(std.nj* a, std.nz._Node* _Rootnode)
+    {
+        std.nz._Node* ptr = _Rootnode;
+        if (*(sbyte*)((nint)_Rootnode + 57) == 0)
+        {
+            do
+            {
+                dvm(a, (std.nz._Node*)(*(int*)((nint)ptr + 8)));
+                ptr = (std.nz._Node*)(*(int*)ptr);
+                // The payload at offset 12 is destroyed before its node is freed.
+                std.od* _Val = (std.od*)((nint)_Rootnode + 12);
+                dxd((std.oj*)_Val);
+                delete(_Rootnode);
+                _Rootnode = ptr;
+            }
+            while (*(sbyte*)((nint)ptr + 57) == 0);
+        }
+    }
+
+    internal static unsafe std.od* dvp(std.nz._Node* _Pnode)
+    {
+        return (std.od*)((nint)_Pnode + 12);
+    }
+
+    internal static unsafe std.oe* dvq(std.oe* a, std.ah _Parg)
+    {
+        return a;
+    }
+
+    /// <summary>
+    /// This is the same tree teardown for the node type whose sentinel flag sits at offset 45. Here
+    /// the payload is a narrow string that keeps up to 15 characters inline.
+    /// </summary>
+    internal static unsafe void dvr(std.nk* a, std.oc._Node* _Rootnode)
+    {
+        std.oc._Node* ptr = _Rootnode;
+        if (*(sbyte*)((nint)_Rootnode + 45) == 0)
+        {
+            do
+            {
+                dvr(a, (std.oc._Node*)(*(int*)((nint)ptr + 8)));
+                ptr = (std.oc._Node*)(*(int*)ptr);
+                std.of* _Ptr = (std.of*)((nint)_Rootnode + 12);
+                std.of* ptr2 = (std.of*)((nint)_Ptr + 20);
+                // The payload string's buffer is on the heap only when its capacity is 16 or more.
+                if (16u <= (uint)(*(int*)ptr2))
+                {
+                    delete((void*)(*(int*)_Ptr));
+                }
+                *(int*)ptr2 = 15;
+                *(int*)((nint)_Ptr + 16) = 0;
+                *(sbyte*)_Ptr = 0;
+                delete(_Rootnode);
+                _Rootnode = ptr;
+            }
+            while (*(sbyte*)((nint)ptr + 45) == 0);
+        }
+    }
+
+    internal static unsafe std.of* dvu(std.oc._Node* _Pnode)
+    {
+        return (std.of*)((nint)_Pnode + 12);
+    }
+
+    internal static unsafe std.og* dvv(std.og* a, std.ah _Parg)
+    {
+        return a;
+    }
+
+    internal static unsafe std.af* dvw(std.af* a, std.nz._Node* _Pnode, std.np* _Plist)
+    {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe std.af* dvd(std.af* a)
+    {
+        dwb((std.oh*)a);
+        return a;
+    }
+
+    internal static unsafe std.nz._Node* dvx(std.oh* a)
+    {
+        return (std.nz._Node*)(*(int*)a);
+    }
+
+    internal static unsafe std.ag* dvy(std.ag* a, std.oc._Node* _Pnode, std.nq* _Plist)
+    {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe std.ag* dvh(std.ag* a)
+    {
+        dwd((std.oi*)a);
+        return a;
+    }
+
+    internal static unsafe std.oc._Node* dvz(std.oi* a)
+    {
+        return (std.oc._Node*)(*(int*)a);
+    }
+
+    internal static unsafe std.oh* dwa(std.oh* a, std.nz._Node* _Pnode, std.np* _Plist)
+    {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe std.oi* dwc(std.oi* a, std.oc._Node* _Pnode, std.nq* _Plist)
+    {
+        *(int*)a = (int)_Pnode;
+        return a;
+    }
+
+    internal static unsafe std.od* dwe(std.od* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void dwf(std.nr* _Alval, std.od* _Pdest)
+    {
+        dxd((std.oj*)_Pdest);
+    }
+
+    internal static unsafe std.ny* dwh(std.ny* a, std.nr* b)
+    {
+        return a;
+    }
+
+    internal static unsafe std.of* dwj(std.of* _Val)
+    {
+        return _Val;
+    }
+}
