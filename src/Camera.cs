@@ -217,16 +217,26 @@ internal class Camera : IDisposable
     }
 
     /// <summary>
+    /// Mouse button: a press starts a drag from (x, y), a release ends it
+    /// </summary>
+    public void mouseButtonCallback([MarshalAs(UnmanagedType.U1)] bool down, int x, int y)
+    {
+        this.mousing = down;
+        this.oldMouseX = (float)x;
+        this.oldMouseY = (float)y;
+    }
+
+    /// <summary>
     /// key * 4 is the byte offset of that key's flag, so the same 0 to 255 range applies here.
     /// </summary>
     public unsafe void keyboardUpCallback(int key)
     {
-        *((int*)(key * 4 + ((int)this.keys))) = 0;
+        *((int*)(key * 4 + ((nint)this.keys))) = 0;
     }
 
     public unsafe void keyboardDownCallback(int key)
     {
-        *((int*)(key * 4 + ((int)this.keys))) = 1;
+        *((int*)(key * 4 + ((nint)this.keys))) = 1;
     }
 
     /// <summary>
