@@ -629,7 +629,7 @@ internal partial class Module1
             Cell.Node* b = (Cell.Node*)c;
             do
             {
-                cjy((Atom*)*((int*)b));
+                cjy((SuperAtom*)*((int*)b));
                 b = (Cell.Node*)*(int*)((nint)b + 4);
             }
             while (b != null);
@@ -1353,7 +1353,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void fuu(SuperAtom* a, float currentScale, float maxForce)
     {
-        *(float*)((nint)a + 8512) = (float)((double)ebf((Vector3d*)((nint)a + 124)) / (double)currentScale / (double)maxForce);
+        *(float*)((nint)a + 8512) = (float)((double)Vector3dLength((Vector3d*)((nint)a + 124)) / (double)currentScale / (double)maxForce);
         return;
     }
 

@@ -1009,7 +1009,7 @@ internal partial class Module1
 		return str;
 	}
 
-	internal unsafe static o* AssignString(o* str, o* _Right)
+	internal unsafe static o* AppendString(o* str, o* _Right)
 	{
 		return dlw(str, _Right, 0u, uint.MaxValue);
 	}

@@ -1003,7 +1003,7 @@ internal partial class Module1
     /// Windows Forms needs a single-threaded apartment on the UI thread.
     /// </summary>
     [global::System.STAThread]
-    internal static int main(string[] args)
+    internal static int Main(string[] args)
     {
         global::System.Windows.Forms.Application.EnableVisualStyles();
         // Must run before any window is created, or Windows Forms throws.

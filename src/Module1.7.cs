@@ -14,7 +14,7 @@ internal partial class Module1
         // Free only when the heap buffer is in use. Freeing while the inline buffer is active
         // would pass character bytes as a pointer.
         if (16u <= *_St) {
-            delete(*(int*) _Pdest);
+            delete((void*) *(int*) _Pdest);
         }
 
         *_St = 15;
@@ -35,7 +35,7 @@ internal partial class Module1
     internal static unsafe void dws(std.nu* _Alval, std.of* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
-            delete(*(int*) _Ptr);
+            delete((void*) *(int*) _Ptr);
         }
 
         *_St = 15;
@@ -87,7 +87,7 @@ internal partial class Module1
     internal static unsafe void dwy(std.of* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
-            delete(*(int*) _Ptr);
+            delete((void*) *(int*) _Ptr);
         }
 
         *_St = 15;
@@ -115,7 +115,7 @@ internal partial class Module1
     internal static unsafe void* dxa(std.of* _Ptr, uint _Size) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
-            delete(*(int*) _Ptr);
+            delete((void*) *(int*) _Ptr);
         }
 
         *_St = 15;
@@ -135,7 +135,7 @@ internal partial class Module1
     internal static unsafe void dxc(std.of* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
-            delete(*(int*) _Ptr);
+            delete((void*) *(int*) _Ptr);
         }
 
         *_St = 15;
@@ -146,7 +146,7 @@ internal partial class Module1
     internal static unsafe void dxe(std.ok* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
-            delete(*(int*) _Ptr);
+            delete((void*) *(int*) _Ptr);
         }
 
         *_St = 15;
@@ -444,7 +444,7 @@ internal partial class Module1
     internal static unsafe VidPlayer* dyw(VidPlayer* _This, int x, int y) {
         *(int*) ((byte*) _This + 8) = 0;
         *(sbyte*) ((byte*) _This + 17) = 1;
-        *(int*) ((byte*) _This + 308) = (int) CreateCompatibleDC(0);
+        *(int*) ((byte*) _This + 308) = (int) CreateCompatibleDC((HDC__*) 0);
         *(sbyte*) ((byte*) _This + 19) = 1;
         *(int*) ((byte*) _This + 312) = 0;
         return (_This);
@@ -453,7 +453,7 @@ internal partial class Module1
     internal static unsafe VidPlayer* dyw(VidPlayer* _This) {
         *(int*) ((byte*) _This + 8) = 0;
         *(sbyte*) ((byte*) _This + 17) = 1;
-        *(int*) ((byte*) _This + 308) = (int) CreateCompatibleDC(0);
+        *(int*) ((byte*) _This + 308) = (int) CreateCompatibleDC((HDC__*) 0);
         *(sbyte*) ((byte*) _This + 19) = 1;
         *(int*) ((byte*) _This + 312) = 0;
         return (_This);
@@ -468,16 +468,16 @@ internal partial class Module1
     /// start 40 bytes in.
     /// </summary>
     internal static unsafe void dyz(VidPlayer* _This, int frame) {
-        tagBITMAPINFOHEADER* lpbi = (tagBITMAPINFOHEADER*) AVIStreamGetFrame(*(int*) ((byte*) _This + 232), frame);
+        tagBITMAPINFOHEADER* lpbi = (tagBITMAPINFOHEADER*) AVIStreamGetFrame((IGetFrame*) *(int*) ((byte*) _This + 232), frame);
         tagBITMAPINFOHEADER* next_frame = (tagBITMAPINFOHEADER*) ((byte*) lpbi + (*(int*) ((byte*) lpbi + 32) * 4 + *(int*) lpbi));
         *(int*) ((byte*) _This + 288) = (int) next_frame;
 
         // Stretches the decoded frame onto the 2048x2048 DIB held by the DC. The source width and
         // height come from offsets 280 and 284.
-        DrawDibDraw(*(int*) ((byte*) _This + 300), *(int*) ((byte*) _This + 308), 0, 0, 2048, 2048, lpbi, (void*) next_frame, 0, 0, *(int*) ((byte*) _This + 280), *(int*) ((byte*) _This + 284), 0u);
+        DrawDibDraw((void*) *(int*) ((byte*) _This + 300), (HDC__*) *(int*) ((byte*) _This + 308), 0, 0, 2048, 2048, lpbi, (void*) next_frame, 0, 0, *(int*) ((byte*) _This + 280), *(int*) ((byte*) _This + 284), 0u);
         // Uploads the DIB pixels (pointer at offset 312) into the bound 2D texture as RGB unsigned
         // bytes. The size must match the 2048x2048 drawn above.
-        glTexSubImage2D(3553u, 0, 0, 0, 2048, 2048, 6407u, 5121u, *(int*) ((byte*) _This + 312));
+        glTexSubImage2D(3553u, 0, 0, 0, 2048, 2048, 6407u, 5121u, (void*) *(int*) ((byte*) _This + 312));
     }
 
     /// <summary>
@@ -485,18 +485,18 @@ internal partial class Module1
     /// context, the frame getter, the stream, then the AVIFile library.
     /// </summary>
     internal static unsafe void dza(VidPlayer* _This) {
-        DeleteObject(*(int*) ((byte*) _This + 304));
-        DrawDibClose(*(int*) ((byte*) _This + 300));
-        AVIStreamGetFrameClose(*(int*) ((byte*) _This + 232));
-        AVIStreamRelease(*(int*) ((byte*) _This + 228));
+        DeleteObject((void*) *(int*) ((byte*) _This + 304));
+        DrawDibClose((void*) *(int*) ((byte*) _This + 300));
+        AVIStreamGetFrameClose((IGetFrame*) *(int*) ((byte*) _This + 232));
+        AVIStreamRelease((IAVIStream*) *(int*) ((byte*) _This + 228));
         AVIFileExit();
     }
 
     internal static unsafe void dzc(VidPlayer* _This) {
-        DeleteObject(*(int*) ((byte*) _This + 304));
-        DrawDibClose(*(int*) ((byte*) _This + 300));
-        AVIStreamGetFrameClose(*(int*) ((byte*) _This + 232));
-        AVIStreamRelease(*(int*) ((byte*) _This + 228));
+        DeleteObject((void*) *(int*) ((byte*) _This + 304));
+        DrawDibClose((void*) *(int*) ((byte*) _This + 300));
+        AVIStreamGetFrameClose((IGetFrame*) *(int*) ((byte*) _This + 232));
+        AVIStreamRelease((IAVIStream*) *(int*) ((byte*) _This + 228));
         AVIFileExit();
     }
 

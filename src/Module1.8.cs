@@ -417,7 +417,7 @@ internal partial class Module1
 
   /// <summary>
   /// Each row is four floats, sixteen bytes. A row whose squared length falls below 0.9 counts as
-  /// degenerate, and the matrix is handed to ecm before false is returned; values above one always
+  /// degenerate, and the matrix is reset to the identity before false is returned; values above one always
   /// pass.
   /// </summary>
   internal static unsafe bool MatrixHasUnitRows(Matrix2d* matrix)
@@ -428,7 +428,7 @@ internal partial class Module1
       float sum = (float)((double)PowInt(values[1], 2) + (double)PowInt(values[0], 2) + PowInt(values[2], 2) + PowInt(values[3], 2));
       if (global::System.Math.Abs(sum) < 0.9)
       {
-        ecm(matrix);
+        MatrixSetIdentity(matrix);
         return false;
       }
     }
@@ -603,7 +603,7 @@ internal partial class Module1
         // constructed past last; or it needs new storage, so the old block is freed first.
         if ((uint)rightCount <= (uint)count)
         {
-          edq(rightFirst, rightLast, first);
+          edq((DistanceInfo*)rightFirst, (DistanceInfo*)rightLast, (DistanceInfo*)first);
           *(int*)((nint)a + 4) = ((*(int*)((nint)_Right + 4) - *(int*)_Right) >> 3) * 8 + *(int*)a;
         }
         else if ((uint)rightCount <= (uint)((*(int*)((nint)a + 8) - first) >> 3))
@@ -611,8 +611,8 @@ internal partial class Module1
           // The split point is the source element at the destination's current count; entries
           // before it overwrite live slots, and entries after it are appended.
           DistanceInfo* middle = (DistanceInfo*)(count * 8 + rightFirst);
-          edq(rightFirst, middle, first);
-          *(int*)((nint)a + 4) = edr(a, middle, *(int*)((nint)_Right + 4), *(int*)((nint)a + 4));
+          edq((DistanceInfo*)rightFirst, middle, (DistanceInfo*)first);
+          *(int*)((nint)a + 4) = (int)edr(a, middle, (DistanceInfo*)*(int*)((nint)_Right + 4), (DistanceInfo*)*(int*)((nint)a + 4));
         }
         else
         {
@@ -622,7 +622,7 @@ internal partial class Module1
           uint unsignedCount = (uint)((*(int*)((nint)_Right + 4) - *(int*)_Right) >> 3);
           if (edc(a, unsignedCount))
           {
-            *(int*)((nint)a + 4) = edr(a, *(int*)_Right, *(int*)((nint)_Right + 4), *(int*)a);
+            *(int*)((nint)a + 4) = (int)edr(a, (DistanceInfo*)*(int*)_Right, (DistanceInfo*)*(int*)((nint)_Right + 4), (DistanceInfo*)*(int*)a);
           }
         }
       }

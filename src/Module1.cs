@@ -95,7 +95,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "ThrowLengthError", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void ThrowLengthError(sbyte* p0);
 
 	/// <summary>
@@ -104,12 +104,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "memmove", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void* memmove(void* p0, void* p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "ThrowOutOfRange", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void ThrowOutOfRange(sbyte* p0);
 
 	/// <summary>
@@ -117,7 +117,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "??2@YAPAXI@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void* @new(uint p0);
 
 	/// <summary>
@@ -126,22 +126,22 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "ExceptionConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.exception* ExceptionConstruct(std.exception* p0, sbyte** p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "ExceptionDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void ExceptionDestruct(std.exception* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "ExceptionConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.exception* ExceptionConstruct(std.exception* p0, std.exception* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "__CxxUnregisterExceptionObject", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
 	/// <summary>
@@ -149,12 +149,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "__CxxQueryExceptionSize", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern int __CxxQueryExceptionSize();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "__CxxDetectRethrow", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int __CxxDetectRethrow(void* p0);
 
 	/// <summary>
@@ -163,12 +163,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "__CxxRegisterExceptionObject", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "__CxxExceptionFilter", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
 	/// <summary>
@@ -176,17 +176,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "_CxxThrowException", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OrphanAll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void OrphanAll(std._Container_base0* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "??3@YAXPAX@Z", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void delete(void* p0);
 
 	/// <summary>
@@ -195,7 +195,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsert", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dn* OstreamInsert(std.dn* p0, int p1);
 
 	/// <summary>
@@ -203,12 +203,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamWrite", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dn* OstreamWrite(std.dn* p0, sbyte* p1, long p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "GetCtypeCategory", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern uint GetCtypeCategory(std.locale.facet** p0, std.locale* p1);
 
 	/// <summary>
@@ -217,7 +217,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CtypeIs", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool CtypeIs(std.ej* p0, short p1, sbyte p2);
 
@@ -227,7 +227,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "GetGlobalLocale", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern std.locale._Locimp* GetGlobalLocale();
 
 	/// <summary>
@@ -235,12 +235,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glEnd", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glEnd();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glVertex3f", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glVertex3f(float p0, float p1, float p2);
 
 	/// <summary>
@@ -249,7 +249,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glNormal3f", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glNormal3f(float p0, float p1, float p2);
 
 	/// <summary>
@@ -258,7 +258,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glBegin", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glBegin(uint p0);
 
 	/// <summary>
@@ -267,7 +267,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glDisableClientState", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glDisableClientState(uint p0);
 
 	/// <summary>
@@ -275,7 +275,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glDrawElements", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glDrawElements(uint p0, int p1, uint p2, void* p3);
 
 	/// <summary>
@@ -284,17 +284,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glVertexPointer", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glVertexPointer(int p0, uint p1, int p2, void* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glNormalPointer", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glNormalPointer(uint p0, int p1, void* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glEnableClientState", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glEnableClientState(uint p0);
 
 	/// <summary>
@@ -302,7 +302,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluCylinder", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void gluCylinder(GLUquadric* p0, double p1, double p2, double p3, int p4, int p5);
 
 	/// <summary>
@@ -310,7 +310,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluDisk", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void gluDisk(GLUquadric* p0, double p1, double p2, int p3, int p4);
 
 	/// <summary>
@@ -318,12 +318,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluNewQuadric", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern GLUquadric* gluNewQuadric();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glEndList", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glEndList();
 
 	/// <summary>
@@ -332,7 +332,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glNewList", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glNewList(uint p0, uint p1);
 
 	/// <summary>
@@ -341,12 +341,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glGenLists", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern uint glGenLists(int p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glLightf", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glLightf(uint p0, uint p1, float p2);
 
 	/// <summary>
@@ -355,7 +355,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glLightfv", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glLightfv(uint p0, uint p1, float* p2);
 
 	/// <summary>
@@ -363,12 +363,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "LocaleIdValue", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern uint LocaleIdValue(std.locale.id* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "LocaleInit", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern std.locale._Locimp* LocaleInit();
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -377,7 +377,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "BadCastConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.bad_cast* BadCastConstruct(std.bad_cast* p0, sbyte* p1);
 
 	/// <summary>
@@ -385,7 +385,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "FacetRegister", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void FacetRegister(std.locale.facet* p0);
 
 	/// <summary>
@@ -394,12 +394,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "LockitConstruct", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern void LockitConstruct(int p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "LockitDestruct", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern void LockitDestruct(int p0);
 
 	/// <summary>
@@ -408,12 +408,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "FacetDecref", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.locale.facet* FacetDecref(std.locale.facet* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsert", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dn* OstreamInsert(std.dn* p0, float p1);
 
 	/// <summary>
@@ -421,7 +421,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "exit", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern void exit(int p0);
 
 	/// <summary>
@@ -430,17 +430,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosWidth", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern long IosWidth(std.ios_base* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosTie", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dn* IosTie(std.eo* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosGood", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool IosGood(std.ios_base* p0);
 
@@ -449,38 +449,38 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "UncaughtException", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static extern bool UncaughtException();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamFlush", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dn* OstreamFlush(std.dn* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamSuffix", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void OstreamSuffix(std.dn* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosFlags", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern int IosFlags(std.ios_base* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPutN", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern long StreambufPutN(std.ds* p0, sbyte* p1, long p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPutChar", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern int StreambufPutChar(std.ds* p0, sbyte p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosRdbuf", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.ds* IosRdbuf(std.eo* p0);
 
 	/// <summary>
@@ -488,7 +488,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosFill", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte IosFill(std.eo* p0);
 
 	/// <summary>
@@ -496,12 +496,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosWidth", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern long IosWidth(std.ios_base* p0, long p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "ReleasePointer", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void ReleasePointer(void* p0);
 
 	/// <summary>
@@ -509,12 +509,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosSetState", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void IosSetState(std.eo* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glEnable", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glEnable(uint p0);
 
 	/// <summary>
@@ -522,7 +522,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glRotatef", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glRotatef(float p0, float p1, float p2, float p3);
 
 	/// <summary>
@@ -530,27 +530,27 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glMultMatrixd", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glMultMatrixd(double* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glDisable", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glDisable(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glColor4f", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glColor4f(float p0, float p1, float p2, float p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glMaterialfv", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glMaterialfv(uint p0, uint p1, float* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glPopMatrix", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glPopMatrix();
 
 	/// <summary>
@@ -558,12 +558,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glCallList", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glCallList(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glPolygonMode", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glPolygonMode(uint p0, uint p1);
 
 	/// <summary>
@@ -572,12 +572,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glScalef", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glScalef(float p0, float p1, float p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glTranslatef", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glTranslatef(float p0, float p1, float p2);
 
 	/// <summary>
@@ -586,12 +586,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glPushMatrix", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glPushMatrix();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glColor3f", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glColor3f(float p0, float p1, float p2);
 
 	/// <summary>
@@ -599,12 +599,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluSphere", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void gluSphere(GLUquadric* p0, double p1, int p2, int p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluQuadricDrawStyle", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void gluQuadricDrawStyle(GLUquadric* p0, uint p1);
 
 	/// <summary>
@@ -612,7 +612,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluLookAt", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void gluLookAt(double p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7, double p8);
 
 	/// <summary>
@@ -620,7 +620,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "fwrite", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern uint fwrite(void* p0, uint p1, uint p2, _iobuf* p3);
 
 	/// <summary>
@@ -628,7 +628,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "free", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void free(void* p0);
 
 	/// <summary>
@@ -637,12 +637,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluBuild2DMipmaps", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int gluBuild2DMipmaps(uint p0, int p1, int p2, int p3, uint p4, uint p5, void* p6);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glTexParameteri", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glTexParameteri(uint p0, uint p1, int p2);
 
 	/// <summary>
@@ -650,12 +650,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glTexImage2D", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glTexImage2D(uint p0, int p1, int p2, int p3, int p4, int p5, uint p6, uint p7, void* p8);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glBindTexture", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glBindTexture(uint p0, uint p1);
 
 	/// <summary>
@@ -663,12 +663,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glGenTextures", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glGenTextures(int p0, uint* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "fclose", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int fclose(_iobuf* p0);
 
 	/// <summary>
@@ -677,7 +677,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "fseek", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int fseek(_iobuf* p0, int p1, int p2);
 
 	/// <summary>
@@ -686,12 +686,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "fread", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern uint fread(void* p0, uint p1, uint p2, _iobuf* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "malloc", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void* malloc(uint p0);
 
 	/// <summary>
@@ -699,17 +699,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "fopen", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern _iobuf* fopen(sbyte* p0, sbyte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsert", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dn* OstreamInsert(std.dn* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsert", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dn* OstreamInsert(std.dn* p0, double p1);
 
 	/// <summary>
@@ -717,7 +717,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamRead", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.gr* IstreamRead(std.gr* p0, sbyte* p1, long p2);
 
 	/// <summary>
@@ -726,62 +726,62 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CodecvtIn", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern int CodecvtIn(std.dt* p0, int* p1, sbyte* p2, sbyte* p3, sbyte** p4, sbyte* p5, sbyte* p6, sbyte** p7);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CodecvtOut", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern int CodecvtOut(std.dt* p0, int* p1, sbyte* p2, sbyte* p3, sbyte** p4, sbyte* p5, sbyte* p6, sbyte** p7);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufEback", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufEback(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGptr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufGptr(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPptr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufPptr(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufEgptr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufEgptr(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.eo* IosConstruct(std.eo* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dn* OstreamConstruct(std.dn* p0, std.ds* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.gr* IstreamConstruct(std.gr* p0, std.ds* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CodecvtUnshift", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern int CodecvtUnshift(std.dt* p0, int* p1, sbyte* p2, sbyte* p3, sbyte** p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.ds* StreambufConstruct(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetLocale", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.locale* StreambufGetLocale(std.ds* p0, std.locale* p1);
 
 	/// <summary>
@@ -790,17 +790,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufSetGet", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void StreambufSetGet(std.ds* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufInit", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void StreambufInit(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufInit", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void StreambufInit(std.ds* p0, sbyte** p1, sbyte** p2, int* p3, sbyte** p4, sbyte** p5, int* p6);
 
 	/// <summary>
@@ -808,32 +808,32 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufSetPut", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void StreambufSetPut(std.ds* p0, sbyte* p1, sbyte* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosWiden", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte IosWiden(std.eo* p0, sbyte p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "GetCodecvtCategory", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern uint GetCodecvtCategory(std.locale.facet** p0, std.locale* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamExtract", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.gr* IstreamExtract(std.gr* p0, float* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufPbase(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufSetPut", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void StreambufSetPut(std.ds* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
 	/// <summary>
@@ -841,13 +841,13 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CodecvtAlwaysNoconv", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool CodecvtAlwaysNoconv(std.codecvt_base* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OpenFile", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern _iobuf* OpenFile(sbyte* p0, int p1, int p2);
 
 	/// <summary>
@@ -855,17 +855,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetBump", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void StreambufGetBump(std.ds* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void OstreamDestruct(std.dn* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "fflush", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int fflush(_iobuf* p0);
 
 	/// <summary>
@@ -873,22 +873,22 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "setvbuf", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int setvbuf(_iobuf* p0, sbyte* p1, int p2, uint p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "fsetpos", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int fsetpos(_iobuf* p0, long* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "fgetpos", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int fgetpos(_iobuf* p0, long* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "_fseeki64", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int _fseeki64(_iobuf* p0, long p1, int p2);
 
 	/// <summary>
@@ -896,7 +896,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "memcpy_s", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int memcpy_s(void* p0, uint p1, void* p2, uint p3);
 
 	/// <summary>
@@ -904,7 +904,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "fgetc", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int fgetc(_iobuf* p0);
 
 	/// <summary>
@@ -912,17 +912,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "ungetc", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int ungetc(int p0, _iobuf* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "fputc", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int fputc(int p0, _iobuf* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "_unlock_file", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void _unlock_file(_iobuf* p0);
 
 	/// <summary>
@@ -931,42 +931,42 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "_lock_file", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void _lock_file(_iobuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void StreambufDestruct(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void IstreamDestruct(std.gr* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufEpptr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufEpptr(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetAvailable", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern int StreambufGetAvailable(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetIncrement", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufGetIncrement(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPutAvailable", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern int StreambufPutAvailable(std.ds* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetCount", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern int StreambufGetCount(std.ds* p0);
 
 	/// <summary>
@@ -974,13 +974,13 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamPrefix", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool IstreamPrefix(std.gr* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void IosDestruct(std.eo* p0);
 
 	/// <summary>
@@ -989,7 +989,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosSetFlags", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern int IosSetFlags(std.ios_base* p0, int p1, int p2);
 
 	/// <summary>
@@ -998,7 +998,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("shell32.dll", ExactSpelling = false, EntryPoint = "SHGetSpecialFolderPathW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int SHGetSpecialFolderPathW(HWND__* p0, char* p1, int p2, int p3);
 
 	/// <summary>
@@ -1006,7 +1006,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("user32.dll", ExactSpelling = false, EntryPoint = "GetSystemMetrics", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern int GetSystemMetrics(int p0);
 
 	/// <summary>
@@ -1015,7 +1015,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "rand", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern int rand();
 
 	/// <summary>
@@ -1024,7 +1024,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("kernel32.dll", ExactSpelling = false, EntryPoint = "QueryPerformanceCounter", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int QueryPerformanceCounter(_LARGE_INTEGER* p0);
 
 	/// <summary>
@@ -1033,7 +1033,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("kernel32.dll", ExactSpelling = false, EntryPoint = "QueryPerformanceFrequency", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int QueryPerformanceFrequency(_LARGE_INTEGER* p0);
 
 	/// <summary>
@@ -1041,13 +1041,13 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosFail", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool IosFail(std.ios_base* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetDecrement", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufGetDecrement(std.ds* p0);
 
 	/// <summary>
@@ -1055,12 +1055,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPutBump", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void StreambufPutBump(std.ds* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPutIncrement", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte* StreambufPutIncrement(std.ds* p0);
 
 	/// <summary>
@@ -1068,17 +1068,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosClear", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void IosClear(std.eo* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsertUnsigned", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dn* OstreamInsertUnsigned(std.dn* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glFogf", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glFogf(uint p0, float p1);
 
 	/// <summary>
@@ -1086,17 +1086,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glFogfv", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glFogfv(uint p0, float* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glFogi", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glFogi(uint p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glTexEnvf", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glTexEnvf(uint p0, uint p1, float p2);
 
 	/// <summary>
@@ -1105,7 +1105,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glColorMaterial", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glColorMaterial(uint p0, uint p1);
 
 	/// <summary>
@@ -1113,37 +1113,37 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glAlphaFunc", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glAlphaFunc(uint p0, float p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glBlendFunc", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glBlendFunc(uint p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glHint", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glHint(uint p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glDepthFunc", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glDepthFunc(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glClearDepth", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glClearDepth(double p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glClearColor", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glClearColor(float p0, float p1, float p2, float p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glShadeModel", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glShadeModel(uint p0);
 
 	/// <summary>
@@ -1152,7 +1152,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "wglMakeCurrent", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int wglMakeCurrent(HDC__* p0, HGLRC__* p1);
 
 	/// <summary>
@@ -1160,7 +1160,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "wglCreateContext", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern HGLRC__* wglCreateContext(HDC__* p0);
 
 	/// <summary>
@@ -1169,7 +1169,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("gdi32.dll", ExactSpelling = false, EntryPoint = "SetPixelFormat", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int SetPixelFormat(HDC__* p0, int p1, tagPIXELFORMATDESCRIPTOR* p2);
 
 	/// <summary>
@@ -1177,7 +1177,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("gdi32.dll", ExactSpelling = false, EntryPoint = "ChoosePixelFormat", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int ChoosePixelFormat(HDC__* p0, tagPIXELFORMATDESCRIPTOR* p1);
 
 	/// <summary>
@@ -1185,7 +1185,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("gdi32.dll", ExactSpelling = false, EntryPoint = "SwapBuffers", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int SwapBuffers(HDC__* p0);
 
 	/// <summary>
@@ -1193,7 +1193,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glGetIntegerv", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glGetIntegerv(uint p0, int* p1);
 
 	/// <summary>
@@ -1201,32 +1201,32 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glGetDoublev", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glGetDoublev(uint p0, double* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glMultMatrixf", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glMultMatrixf(float* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glClear", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glClear(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glDrawBuffer", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glDrawBuffer(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glVertex3fv", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glVertex3fv(float* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glNormal3fv", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glNormal3fv(float* p0);
 
 	/// <summary>
@@ -1235,7 +1235,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glClipPlane", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glClipPlane(uint p0, double* p1);
 
 	/// <summary>
@@ -1243,7 +1243,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluPerspective", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void gluPerspective(double p0, double p1, double p2, double p3);
 
 	/// <summary>
@@ -1251,7 +1251,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glViewport", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glViewport(int p0, int p1, int p2, int p3);
 
 	/// <summary>
@@ -1259,12 +1259,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluOrtho2D", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void gluOrtho2D(double p0, double p1, double p2, double p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glLoadIdentity", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glLoadIdentity();
 
 	/// <summary>
@@ -1273,7 +1273,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glMatrixMode", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glMatrixMode(uint p0);
 
 	/// <summary>
@@ -1282,7 +1282,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("kernel32.dll", ExactSpelling = false, EntryPoint = "GetTickCount", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern uint GetTickCount();
 
 	/// <summary>
@@ -1290,7 +1290,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glMaterialf", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glMaterialf(uint p0, uint p1, float p2);
 
 	/// <summary>
@@ -1299,7 +1299,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("kernel32.dll", ExactSpelling = false, EntryPoint = "TerminateThread", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int TerminateThread(void* p0, uint p1);
 
 	/// <summary>
@@ -1307,7 +1307,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("kernel32.dll", ExactSpelling = false, EntryPoint = "SetThreadPriority", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int SetThreadPriority(void* p0, int p1);
 
 	/// <summary>
@@ -1316,7 +1316,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("kernel32.dll", ExactSpelling = false, EntryPoint = "GetStdHandle", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void* GetStdHandle(uint p0);
 
 	/// <summary>
@@ -1325,22 +1325,22 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("kernel32.dll", ExactSpelling = false, EntryPoint = "SetConsoleTextAttribute", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int SetConsoleTextAttribute(void* p0, ushort p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("user32.dll", ExactSpelling = false, EntryPoint = "GetDC", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern HDC__* GetDC(HWND__* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "SwapAll", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void SwapAll(std._Container_base0* p0, std._Container_base0* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "__ExceptionPtrCopy", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void __ExceptionPtrCopy(void* p0, void* p1);
 
 	/// <summary>
@@ -1348,7 +1348,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "memchr", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void* memchr(void* p0, int p1, uint p2);
 
 	/// <summary>
@@ -1356,7 +1356,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "atof", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern double atof(sbyte* p0);
 
 	/// <summary>
@@ -1364,12 +1364,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "atoi", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int atoi(sbyte* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glVertex2f", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glVertex2f(float p0, float p1);
 
 	/// <summary>
@@ -1377,7 +1377,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glTexCoord2f", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glTexCoord2f(float p0, float p1);
 
 	/// <summary>
@@ -1385,7 +1385,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glTexGeni", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glTexGeni(uint p0, uint p1, int p2);
 
 	/// <summary>
@@ -1393,22 +1393,22 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluQuadricTexture", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void gluQuadricTexture(GLUquadric* p0, byte p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluQuadricNormals", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void gluQuadricNormals(GLUquadric* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("msvfw32.dll", ExactSpelling = false, EntryPoint = "DrawDibOpen", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void* DrawDibOpen();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("avifil32.dll", ExactSpelling = false, EntryPoint = "AVIFileExit", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void AVIFileExit();
 
 	/// <summary>
@@ -1416,17 +1416,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("avifil32.dll", ExactSpelling = false, EntryPoint = "AVIStreamRelease", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern uint AVIStreamRelease(IAVIStream* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("avifil32.dll", ExactSpelling = false, EntryPoint = "AVIStreamGetFrameClose", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int AVIStreamGetFrameClose(IGetFrame* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("msvfw32.dll", ExactSpelling = false, EntryPoint = "DrawDibClose", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int DrawDibClose(void* p0);
 
 	/// <summary>
@@ -1434,7 +1434,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("gdi32.dll", ExactSpelling = false, EntryPoint = "DeleteObject", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int DeleteObject(void* p0);
 
 	/// <summary>
@@ -1443,12 +1443,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glTexSubImage2D", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glTexSubImage2D(uint p0, int p1, int p2, int p3, int p4, int p5, uint p6, uint p7, void* p8);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("msvfw32.dll", ExactSpelling = false, EntryPoint = "DrawDibDraw", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int DrawDibDraw(void* p0, HDC__* p1, int p2, int p3, int p4, int p5, tagBITMAPINFOHEADER* p6, void* p7, int p8, int p9, int p10, int p11, uint p12);
 
 	/// <summary>
@@ -1457,7 +1457,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("avifil32.dll", ExactSpelling = false, EntryPoint = "AVIStreamGetFrame", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void* AVIStreamGetFrame(IGetFrame* p0, int p1);
 
 	/// <summary>
@@ -1466,7 +1466,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("avifil32.dll", ExactSpelling = false, EntryPoint = "AVIStreamGetFrameOpen", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern IGetFrame* AVIStreamGetFrameOpen(IAVIStream* p0, tagBITMAPINFOHEADER* p1);
 
 	/// <summary>
@@ -1475,7 +1475,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("gdi32.dll", ExactSpelling = false, EntryPoint = "SelectObject", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void* SelectObject(HDC__* p0, void* p1);
 
 	/// <summary>
@@ -1484,7 +1484,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("gdi32.dll", ExactSpelling = false, EntryPoint = "CreateDIBSection", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern HBITMAP__* CreateDIBSection(HDC__* p0, tagBITMAPINFO* p1, uint p2, void** p3, void* p4, uint p5);
 
 	/// <summary>
@@ -1493,7 +1493,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("avifil32.dll", ExactSpelling = false, EntryPoint = "AVIStreamSampleToTime", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int AVIStreamSampleToTime(IAVIStream* p0, int p1);
 
 	/// <summary>
@@ -1501,7 +1501,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("avifil32.dll", ExactSpelling = false, EntryPoint = "AVIStreamLength", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int AVIStreamLength(IAVIStream* p0);
 
 	/// <summary>
@@ -1509,7 +1509,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("avifil32.dll", ExactSpelling = false, EntryPoint = "AVIStreamInfoW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int AVIStreamInfoW(IAVIStream* p0, _AVISTREAMINFOW* p1, int p2);
 
 	/// <summary>
@@ -1517,7 +1517,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("user32.dll", ExactSpelling = false, EntryPoint = "MessageBoxW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int MessageBoxW(HWND__* p0, char* p1, char* p2, uint p3);
 
 	/// <summary>
@@ -1526,7 +1526,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("avifil32.dll", ExactSpelling = false, EntryPoint = "AVIStreamOpenFromFileW", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int AVIStreamOpenFromFileW(IAVIStream** p0, char* p1, uint p2, int p3, uint p4, _GUID* p5);
 
 	/// <summary>
@@ -1535,22 +1535,22 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("avifil32.dll", ExactSpelling = false, EntryPoint = "AVIFileInit", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void AVIFileInit();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("gdi32.dll", ExactSpelling = false, EntryPoint = "CreateCompatibleDC", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern HDC__* CreateCompatibleDC(HDC__* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreamHelperConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.mk* StreamHelperConstruct(std.mk* p0, std.ds* p1, int p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamExtract", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.gr* IstreamExtract(std.gr* p0, double* p1);
 
 	/// <summary>
@@ -1558,18 +1558,18 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamGet", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern int IstreamGet(std.gr* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "TypeInfoEquals", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool TypeInfoEquals(type_info* p0, type_info* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CtypeWiden", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern sbyte CtypeWiden(std.ej* p0, sbyte p1);
 
 	/// <summary>
@@ -1577,7 +1577,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosPrecision", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern long IosPrecision(std.ios_base* p0, long p1);
 
 	/// <summary>
@@ -1585,17 +1585,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosToPointer", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void* IosToPointer(std.ios_base* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosBaseClear", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void IosBaseClear(std.ios_base* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamSuffix", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void IstreamSuffix(std.gr* p0);
 
 	/// <summary>
@@ -1603,7 +1603,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "ispunct", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern int ispunct(int p0);
 
 	/// <summary>
@@ -1612,7 +1612,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "isspace", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern int isspace(int p0);
 
 	/// <summary>
@@ -1621,32 +1621,32 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "strcpy_s", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int strcpy_s(sbyte* p0, uint p1, sbyte* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OpenFile", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern _iobuf* OpenFile(char* p0, int p1, int p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreamHelperDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void StreamHelperDestruct(std.mk* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "BadCastDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern void BadCastDestruct(std.bad_cast* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "BadCastConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.bad_cast* BadCastConstruct(std.bad_cast* p0, std.bad_cast* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosBad", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool IosBad(std.ios_base* p0);
 
@@ -1656,7 +1656,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "mbstowcs_s", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int mbstowcs_s(uint* p0, char* p1, uint p2, sbyte* p3, uint p4);
 
 	/// <summary>
@@ -1664,12 +1664,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("vcomp100.dll", ExactSpelling = false, EntryPoint = "__vcomp_sections_next", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern nint __vcomp_sections_next();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("vcomp100.dll", ExactSpelling = false, EntryPoint = "__vcomp_sections_init", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern void __vcomp_sections_init(nint p0);
 
 	/// <summary>
@@ -1677,7 +1677,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluErrorString", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern byte* gluErrorString(uint p0);
 
 	/// <summary>
@@ -1686,7 +1686,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glGetError", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern uint glGetError();
 
 	/// <summary>
@@ -1695,7 +1695,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("glew32.dll", ExactSpelling = false, EntryPoint = "glewIsSupported", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern byte glewIsSupported(sbyte* p0);
 
 	/// <summary>
@@ -1703,7 +1703,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("glew32.dll", ExactSpelling = false, EntryPoint = "glewGetExtension", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern byte glewGetExtension(sbyte* p0);
 
 	/// <summary>
@@ -1712,7 +1712,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glGetString", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern byte* glGetString(uint p0);
 
 	/// <summary>
@@ -1721,17 +1721,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("glew32.dll", ExactSpelling = false, EntryPoint = "glewInit", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern uint glewInit();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glGetBooleanv", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void glGetBooleanv(uint p0, byte* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamSeek", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.gr* IstreamSeek(std.gr* p0, std.dr p1);
 
 	/// <summary>
@@ -1739,7 +1739,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamSeek", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.gr* IstreamSeek(std.gr* p0, long p1, int p2);
 
 	/// <summary>
@@ -1747,7 +1747,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamTell", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dr* IstreamTell(std.gr* p0, std.dr* p1);
 
 	/// <summary>
@@ -1755,13 +1755,13 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosEof", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static extern bool IosEof(std.ios_base* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdEndFrame", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void hdEndFrame(uint p0);
 
 	/// <summary>
@@ -1770,7 +1770,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdBeginFrame", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void hdBeginFrame(uint p0);
 
 	/// <summary>
@@ -1778,12 +1778,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdSetDoublev", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void hdSetDoublev(uint p0, double* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdGetIntegerv", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void hdGetIntegerv(uint p0, int* p1);
 
 	/// <summary>
@@ -1791,7 +1791,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("opengl32.dll", ExactSpelling = false, EntryPoint = "glLineWidth", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void glLineWidth(float p0);
 
 	/// <summary>
@@ -1800,7 +1800,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("glu32.dll", ExactSpelling = false, EntryPoint = "gluProject", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int gluProject(double p0, double p1, double p2, double* p3, double* p4, int* p5, double* p6, double* p7, double* p8);
 
 	/// <summary>
@@ -1809,12 +1809,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdGetDoublev", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern void hdGetDoublev(uint p0, double* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdEnable", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void hdEnable(uint p0);
 
 	/// <summary>
@@ -1822,7 +1822,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdMakeCurrentDevice", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void hdMakeCurrentDevice(uint p0);
 
 	/// <summary>
@@ -1830,7 +1830,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdGetString", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern sbyte* hdGetString(uint p0);
 
 	/// <summary>
@@ -1839,7 +1839,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdGetError", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern HDErrorInfo hdGetError();
 
 	/// <summary>
@@ -1847,12 +1847,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdInitDevice", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern uint hdInitDevice(sbyte* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdStartScheduler", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void hdStartScheduler();
 
 	/// <summary>
@@ -1860,17 +1860,17 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("hd.dll", ExactSpelling = false, EntryPoint = "hdStopScheduler", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void hdStopScheduler();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsert", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.dn* OstreamInsert(std.dn* p0, ulong p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
+	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamExtract", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	internal unsafe static extern std.gr* IstreamExtract(std.gr* p0, int* p1);
 
 	/// <summary>
@@ -1879,7 +1879,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("kernel32.dll", ExactSpelling = false, EntryPoint = "GlobalMemoryStatusEx", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal unsafe static extern int GlobalMemoryStatusEx(_MEMORYSTATUSEX* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -1891,7 +1891,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "_amsg_exit", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern void _amsg_exit(int p0);
 
 	/// <summary>
@@ -1908,7 +1908,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
+	[DllImport("kernel32.dll", ExactSpelling = false, EntryPoint = "Sleep", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
 	internal static extern void Sleep(uint p0);
 
 	/// <summary>
@@ -1916,12 +1916,12 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "_cexit", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern void _cexit();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "__FrameUnwindFilter", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
 	/// <summary>
@@ -1929,7 +1929,7 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "terminate", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal static extern void terminate();
 
 	/// <summary>
@@ -1937,6 +1937,6 @@ internal partial class Module1
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", ExactSpelling = false, EntryPoint = "", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
+	[DllImport("msvcr100.dll", ExactSpelling = false, EntryPoint = "memcpy", CallingConvention = CallingConvention.Cdecl, SetLastError = true)]
 	internal unsafe static extern void* memcpy(void* p0, void* p1, uint p2);
 }

@@ -8,8 +8,8 @@ using Xunit;
 namespace DORNEMEX.Tests
 {
     /// <summary>
-    /// Finds a form's controls by name and shows a dialog modally, as the program does, while a
-    /// test drives it.
+    /// Finds controls and menu items by name, and drives modal dialogs while they are shown, as a
+    /// user would.
     /// </summary>
     internal static class Ui
     {
@@ -18,17 +18,54 @@ namespace DORNEMEX.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        public static void ShowModal(Form dialog, Action drive)
+        /// <summary>
+        /// The menu item at a path such as "Help/Tutorial".
+        /// </summary>
+        public static ToolStripMenuItem Menu(Form form, string path)
+        {
+            ToolStripItemCollection items = form.MainMenuStrip.Items;
+            ToolStripMenuItem item = null;
+            foreach (string text in path.Split('/'))
+            {
+                item = items.OfType<ToolStripMenuItem>().Single(i => i.Text == text);
+                items = item.DropDownItems;
+            }
+            return item;
+        }
+
+        /// <summary>
+        /// Runs show, which opens a dialog of type T modally, and drives that dialog once it is on
+        /// screen; the dialog is closed afterwards if drive left it open.
+        /// </summary>
+        public static T Modal<T>(Action show, Action<T> drive) where T : Form
         {
             Exception failure = null;
-            dialog.Shown += (s, e) => dialog.BeginInvoke(new Action(() =>
+            T dialog = null;
+            using (var timer = new Timer { Interval = 20 })
             {
-                try { drive(); }
-                catch (Exception ex) { failure = ex; }
-                if (failure != null || dialog.Visible) dialog.Close();
-            }));
-            dialog.ShowDialog();
+                timer.Tick += (s, e) =>
+                {
+                    dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null)
+                    {
+                        return;
+                    }
+                    timer.Stop();
+                    try { drive(dialog); }
+                    catch (Exception ex) { failure = ex; }
+                    if (dialog.Visible) dialog.Close();
+                };
+                timer.Start();
+                show();
+            }
             if (failure != null) throw new Exception("while the dialog was shown", failure);
+            Assert.NotNull(dialog);
+            return dialog;
+        }
+
+        public static void ShowModal(Form dialog, Action drive)
+        {
+            Modal<Form>(() => dialog.ShowDialog(), d => drive());
         }
     }
 }

@@ -1,0 +1,1679 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// The static fields and the functions that the other Module1 pieces call and do not hold: the C++
+/// library internals (allocation, string, vector and tree work, locale and stream wrappers) and the
+/// program's own helpers. Addresses are kept in 32-bit words, as everywhere in Module1.
+/// </summary>
+internal partial class Module1
+{
+	internal unsafe static GLUquadric* abb;
+	internal static uint abc;
+	internal static uint abd;
+	internal static uint abe;
+	internal static uint abf;
+	internal static uint abg;
+	internal static uint abh;
+	internal static uint abi;
+	internal static uint abj;
+	internal static uint abk;
+	internal static uint abl;
+	internal static float abm;
+	internal static float abo;
+
+	/// <summary>
+	/// The sphere mesh that ckc fills and ckb draws: the index count, the indices, and the vertex
+	/// and normal arrays of three floats a vertex.
+	/// </summary>
+	internal static int abp;
+	internal unsafe static uint* abq;
+	internal unsafe static float* abr;
+	internal unsafe static float* abt;
+
+	internal static float abu;
+	internal static float abv;
+	internal static float abw;
+	internal static float abx;
+	internal static float aby;
+	internal static float abz;
+	internal static float aca;
+	internal static float acb;
+	internal static float acc;
+	internal static double bns;
+	internal static float IOD;
+	internal static int ScreenWidth;
+	internal static int ScreenHeight;
+	internal static uint __native_dllmain_reason = uint.MaxValue;
+	internal static uint __native_vcclrit_reason = uint.MaxValue;
+
+	/// <summary>
+	/// Fills the shared mesh with a sphere of radius r at (cx,cy,cz), walked as cki walks it: p/2
+	/// latitude strips of p+1 slices, each slice giving a lower and an upper vertex. The strips
+	/// follow each other in one triangle strip; the last vertex of a strip and the first of the
+	/// next lie on the same point, so the joining triangles have no area.
+	/// </summary>
+	internal unsafe static void ckc(float cx, float cy, float cz, float r, int p)
+	{
+		int stackCount = p / 2;
+		int count = (stackCount > 0 && p >= 0) ? stackCount * (p + 1) * 2 : 0;
+		delete(abq);
+		delete(abr);
+		delete(abt);
+		abq = (uint*)@new((uint)(count * 4));
+		abr = (float*)@new((uint)(count * 12));
+		abt = (float*)@new((uint)(count * 12));
+		abp = count;
+		int index = 0;
+		for (int stack = 0; stack < stackCount; stack++)
+		{
+			for (int slice = 0; slice <= p; slice++)
+			{
+				for (int side = 0; side < 2; side++)
+				{
+					double latitude = (stack + side) * 6.2831854820251465 / p - 1.5707963705062866;
+					double longitude = slice * 6.2831854820251465 / p;
+					float* normal = abt + index * 3;
+					normal[0] = (float)(Math.Cos(longitude) * Math.Cos(latitude));
+					normal[1] = (float)Math.Sin(latitude);
+					normal[2] = (float)(Math.Sin(longitude) * Math.Cos(latitude));
+					float* vertex = abr + index * 3;
+					vertex[0] = normal[0] * r + cx;
+					vertex[1] = normal[1] * r + cy;
+					vertex[2] = normal[2] * r + cz;
+					abq[index] = (uint)index;
+					index++;
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// The C++ allocator's _Allocate: room for count elements of the given size, or an exception
+	/// when the byte count passes 32 bits.
+	/// </summary>
+	internal unsafe static void* AllocateElements(uint count, uint size)
+	{
+		if (count != 0u && uint.MaxValue / size < count)
+		{
+			throw new OutOfMemoryException();
+		}
+		return @new(count * size);
+	}
+
+	internal unsafe static SpringDirect** cef(uint _Count, int __unnamed001)
+	{
+		return (SpringDirect**)AllocateElements(_Count, 4u);
+	}
+
+	internal unsafe static int* cfq(uint _Count, int __unnamed001)
+	{
+		return (int*)AllocateElements(_Count, 4u);
+	}
+
+	internal unsafe static double* cyc(uint _Count, int __unnamed001)
+	{
+		return (double*)AllocateElements(_Count, 8u);
+	}
+
+	internal unsafe static BackboneData* cwb(uint _Count, BackboneData* __unnamed001)
+	{
+		return (BackboneData*)AllocateElements(_Count, 44u);
+	}
+
+	internal unsafe static std.fp._Node* doz(uint _Count, int __unnamed001)
+	{
+		return (std.fp._Node*)AllocateElements(_Count, 56u);
+	}
+
+	internal unsafe static std.nz._Node* dwi(uint _Count, int __unnamed001)
+	{
+		return (std.nz._Node*)AllocateElements(_Count, 60u);
+	}
+
+	internal unsafe static std.oc._Node* dwn(uint _Count, int __unnamed001)
+	{
+		return (std.oc._Node*)AllocateElements(_Count, 48u);
+	}
+
+	internal unsafe static char* dwo(uint _Count, int __unnamed001)
+	{
+		return (char*)AllocateElements(_Count, 2u);
+	}
+
+	internal unsafe static float* dxv(uint _Count, int __unnamed001)
+	{
+		return (float*)AllocateElements(_Count, 4u);
+	}
+
+	internal unsafe static std.wj._Node* ftp(uint _Count, int __unnamed001)
+	{
+		return (std.wj._Node*)AllocateElements(_Count, 32u);
+	}
+
+	internal unsafe static ELNBackboneRenderingModel** gip(uint _Count, ELNBackboneRenderingModel** __unnamed001)
+	{
+		return (ELNBackboneRenderingModel**)AllocateElements(_Count, 4u);
+	}
+
+	internal unsafe static Vector3d** giq(uint _Count, Vector3d** __unnamed001)
+	{
+		return (Vector3d**)AllocateElements(_Count, 4u);
+	}
+
+	internal unsafe static void* gng(uint _Count)
+	{
+		return @new(_Count);
+	}
+
+	internal unsafe static void gnx(void* _Ptr)
+	{
+		delete(_Ptr);
+	}
+
+	internal unsafe static void gnx(uint _Ptr)
+	{
+		delete((void*)_Ptr);
+	}
+
+	/// <summary>
+	/// _Container_base0 keeps no iterator list, so orphaning and swapping its iterators do
+	/// nothing.
+	/// </summary>
+	internal unsafe static void gmy(std._Container_base0* self)
+	{
+	}
+
+	internal unsafe static void gpm(std._Container_base0* self, std._Container_base0* _Right)
+	{
+	}
+
+	/// <summary>
+	/// Where the characters of a string are: inline below capacity 16, else at the stored address.
+	/// </summary>
+	internal unsafe static sbyte* StringText(std.o* self)
+	{
+		return (16u <= self->_Myres) ? self->_Bx._Ptr : (sbyte*)self;
+	}
+
+	/// <summary>
+	/// Sets the length and writes the terminator after it.
+	/// </summary>
+	internal unsafe static void StringSetLength(std.o* self, uint _Newsize)
+	{
+		self->_Mysize = _Newsize;
+		StringText(self)[_Newsize] = 0;
+	}
+
+	/// <summary>
+	/// Makes room for _Newsize characters, keeping the first _Oldlen: the new capacity is the size
+	/// rounded up to 16n - 1, or one and a half times the old one when that is larger.
+	/// </summary>
+	internal unsafe static void StringCopy(std.o* self, uint _Newsize, uint _Oldlen)
+	{
+		uint newres = _Newsize | 15u;
+		if (cgb(self) < newres)
+		{
+			newres = _Newsize;
+		}
+		else if (self->_Myres / 2u > newres / 3u && self->_Myres <= cgb(self) - self->_Myres / 2u)
+		{
+			newres = self->_Myres + self->_Myres / 2u;
+		}
+		sbyte* text = (sbyte*)@new(newres + 1u);
+		if (0u < _Oldlen)
+		{
+			memmove(text, StringText(self), _Oldlen);
+		}
+		TidyString(self);
+		self->_Bx._Ptr = text;
+		self->_Myres = newres;
+		StringSetLength(self, _Oldlen);
+	}
+
+	/// <summary>
+	/// Ensures room for _Newsize characters (the old text is not kept) and tells whether there is
+	/// anything to write.
+	/// </summary>
+	internal unsafe static bool StringGrow(std.o* self, uint _Newsize)
+	{
+		if (cgb(self) < _Newsize)
+		{
+			throw new ArgumentOutOfRangeException("_Newsize", "string too long");
+		}
+		if (self->_Myres < _Newsize)
+		{
+			StringCopy(self, _Newsize, self->_Mysize);
+		}
+		else if (_Newsize == 0u)
+		{
+			StringSetLength(self, 0u);
+		}
+		return 0u < _Newsize;
+	}
+
+	/// <summary>
+	/// Assigns _Count characters from _Ptr, which may lie inside the string itself.
+	/// </summary>
+	internal unsafe static std.o* cgk(std.o* self, sbyte* _Ptr, uint _Count)
+	{
+		if (cxb(self, _Ptr))
+		{
+			return cgk(self, self, (uint)(_Ptr - StringText(self)), _Count);
+		}
+		if (StringGrow(self, _Count))
+		{
+			memmove(StringText(self), _Ptr, _Count);
+			StringSetLength(self, _Count);
+		}
+		return self;
+	}
+
+	/// <summary>
+	/// Assigns up to _Count characters of _Right from _Roff on; uint.MaxValue takes the rest.
+	/// </summary>
+	internal unsafe static std.o* cgk(std.o* self, std.o* _Right, uint _Roff, uint _Count)
+	{
+		if (_Right->_Mysize < _Roff)
+		{
+			throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
+		}
+		uint num = Math.Min(_Count, _Right->_Mysize - _Roff);
+		if (self == _Right)
+		{
+			memmove(StringText(self), StringText(self) + _Roff, num);
+			StringSetLength(self, num);
+		}
+		else if (StringGrow(self, num))
+		{
+			memmove(StringText(self), StringText(_Right) + _Roff, num);
+			StringSetLength(self, num);
+		}
+		return self;
+	}
+
+	internal unsafe static std.o* cgk(std.o* self, uint _Count, sbyte _Ch)
+	{
+		if (StringGrow(self, _Count))
+		{
+			for (uint index = 0u; index < _Count; index++)
+			{
+				StringText(self)[index] = _Ch;
+			}
+			StringSetLength(self, _Count);
+		}
+		return self;
+	}
+
+	internal unsafe static std.o* cgk(std.o* self, std.u _First, std.u _Last)
+	{
+		return cgk(self, _First._Ptr, (uint)(_Last._Ptr - _First._Ptr));
+	}
+
+	/// <summary>
+	/// Appends _Count copies of _Ch.
+	/// </summary>
+	internal unsafe static std.o* dlw(std.o* self, uint _Count, sbyte _Ch)
+	{
+		uint oldSize = self->_Mysize;
+		if (cgb(self) - oldSize < _Count)
+		{
+			throw new ArgumentOutOfRangeException("_Count", "string too long");
+		}
+		if (self->_Myres < oldSize + _Count)
+		{
+			StringCopy(self, oldSize + _Count, oldSize);
+		}
+		for (uint index = 0u; index < _Count; index++)
+		{
+			StringText(self)[oldSize + index] = _Ch;
+		}
+		StringSetLength(self, oldSize + _Count);
+		return self;
+	}
+
+	/// <summary>
+	/// Appends up to _Count characters of _Right from _Roff on.
+	/// </summary>
+	internal unsafe static std.o* dlw(std.o* self, std.o* _Right, uint _Roff, uint _Count)
+	{
+		return gir(self, self->_Mysize, _Right, _Roff, _Count);
+	}
+
+	/// <summary>
+	/// Inserts up to _Count characters of _Right from _Roff on at _Off; _Right may be the string
+	/// itself.
+	/// </summary>
+	internal unsafe static std.o* gir(std.o* self, uint _Off, std.o* _Right, uint _Roff, uint _Count)
+	{
+		if (self->_Mysize < _Off || _Right->_Mysize < _Roff)
+		{
+			throw new ArgumentOutOfRangeException("_Off", "invalid string position");
+		}
+		uint num = Math.Min(_Count, _Right->_Mysize - _Roff);
+		uint oldSize = self->_Mysize;
+		if (cgb(self) - oldSize < num)
+		{
+			throw new ArgumentOutOfRangeException("_Count", "string too long");
+		}
+		if (num == 0u)
+		{
+			return self;
+		}
+		sbyte* copy = (sbyte*)@new(num);
+		memmove(copy, StringText(_Right) + _Roff, num);
+		if (self->_Myres < oldSize + num)
+		{
+			StringCopy(self, oldSize + num, oldSize);
+		}
+		sbyte* text = StringText(self);
+		memmove(text + _Off + num, text + _Off, oldSize - _Off);
+		memmove(text + _Off, copy, num);
+		delete(copy);
+		StringSetLength(self, oldSize + num);
+		return self;
+	}
+
+	/// <summary>
+	/// Compares _N0 characters of the string from _Off with _Count characters at _Ptr: a negative,
+	/// zero or positive result, the shorter text first when one is the start of the other.
+	/// </summary>
+	internal unsafe static int csc(std.o* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+	{
+		if (self->_Mysize < _Off)
+		{
+			throw new ArgumentOutOfRangeException("_Off", "invalid string position");
+		}
+		uint length = Math.Min(_N0, self->_Mysize - _Off);
+		int answer = CompareBytes(StringText(self) + _Off, _Ptr, Math.Min(length, _Count));
+		if (answer != 0)
+		{
+			return answer;
+		}
+		return (length < _Count) ? -1 : ((length == _Count) ? 0 : 1);
+	}
+
+	/// <summary>
+	/// First position at or after _Off where the _Count characters at _Ptr stand, or uint.MaxValue.
+	/// </summary>
+	internal unsafe static uint dyr(std.o* self, sbyte* _Ptr, uint _Off, uint _Count)
+	{
+		uint size = self->_Mysize;
+		if (_Count == 0u)
+		{
+			return (_Off <= size) ? _Off : uint.MaxValue;
+		}
+		if (_Off < size && _Count <= size - _Off)
+		{
+			sbyte* text = StringText(self);
+			for (uint position = _Off; position <= size - _Count; position++)
+			{
+				if (CompareBytes(text + position, _Ptr, _Count) == 0)
+				{
+					return position;
+				}
+			}
+		}
+		return uint.MaxValue;
+	}
+
+	/// <summary>
+	/// Last position at or before _Off where the _Count characters at _Ptr stand, or uint.MaxValue.
+	/// </summary>
+	internal unsafe static uint dys(std.o* self, sbyte* _Ptr, uint _Off, uint _Count)
+	{
+		uint size = self->_Mysize;
+		if (_Count == 0u)
+		{
+			return (_Off < size) ? _Off : size;
+		}
+		if (_Count <= size)
+		{
+			sbyte* text = StringText(self);
+			for (long position = Math.Min(_Off, size - _Count); position >= 0; position--)
+			{
+				if (CompareBytes(text + position, _Ptr, _Count) == 0)
+				{
+					return (uint)position;
+				}
+			}
+		}
+		return uint.MaxValue;
+	}
+
+	/// <summary>
+	/// Wide string assignment: up to _Count two-byte characters of _Right from _Roff on, inline up
+	/// to 7 characters as dsf and dsg keep them.
+	/// </summary>
+	internal unsafe static std.lt* dsp(std.lt* self, std.lt* _Right, uint _Roff, uint _Count)
+	{
+		uint rightSize = dsh(_Right);
+		if (rightSize < _Roff)
+		{
+			throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
+		}
+		uint num = Math.Min(_Count, rightSize - _Roff);
+		char* source = (8u <= *(uint*)((byte*)_Right + 20)) ? (char*)(*(int*)_Right) : (char*)_Right;
+		char* copy = dwo(num + 1u, 0);
+		memmove(copy, source + _Roff, num * 2u);
+		dsg(self);
+		if (7u < num)
+		{
+			*(int*)self = (int)dwo(num + 1u, 0);
+			*(int*)((byte*)self + 20) = (int)num;
+		}
+		dtd(self, num);
+		memmove((8u <= *(uint*)((byte*)self + 20)) ? (char*)(*(int*)self) : (char*)self, copy, num * 2u);
+		delete(copy);
+		return self;
+	}
+
+	/// <summary>
+	/// Grows a vector (first, last and end words) so that _Count more elements fit: to one and a
+	/// half times its capacity, or to what is needed when that is more, as _Reserve does. Elements
+	/// move with memmove, or are built anew by construct and ended by destroy when those are given.
+	/// </summary>
+	internal unsafe static void GrowVector<T>(int* vector, uint _Count, delegate*<T*, T*, void> construct, delegate*<T*, void> destroy) where T : unmanaged
+	{
+		uint elementSize = (uint)sizeof(T);
+		uint size = (uint)(vector[1] - vector[0]) / elementSize;
+		uint capacity = (uint)(vector[2] - vector[0]) / elementSize;
+		uint maxSize = uint.MaxValue / elementSize;
+		if (maxSize - _Count < size)
+		{
+			throw new ArgumentOutOfRangeException("_Count", "vector<T> too long");
+		}
+		if (size + _Count <= capacity)
+		{
+			return;
+		}
+		uint grown = (maxSize - capacity / 2u < capacity) ? 0u : (capacity + capacity / 2u);
+		if (grown < size + _Count)
+		{
+			grown = size + _Count;
+		}
+		T* storage = (T*)AllocateElements(grown, elementSize);
+		T* first = (T*)vector[0];
+		if (construct == null)
+		{
+			memmove(storage, first, size * elementSize);
+		}
+		else
+		{
+			for (uint index = 0u; index < size; index++)
+			{
+				construct(storage + index, first + index);
+				destroy(first + index);
+			}
+		}
+		delete(first);
+		vector[0] = (int)storage;
+		vector[1] = (int)(storage + size);
+		vector[2] = (int)(storage + grown);
+	}
+
+	/// <summary>
+	/// Builds vector into a copy of _Right with storage for exactly its elements, copied by
+	/// construct, or with memmove when construct is null.
+	/// </summary>
+	internal unsafe static void CopyVector<T>(int* vector, int* _Right, delegate*<T*, T*, void> construct) where T : unmanaged
+	{
+		vector[0] = 0;
+		vector[1] = 0;
+		vector[2] = 0;
+		uint count = (uint)(_Right[1] - _Right[0]) / (uint)sizeof(T);
+		if (count != 0u)
+		{
+			T* storage = (T*)AllocateElements(count, (uint)sizeof(T));
+			vector[0] = (int)storage;
+			vector[1] = (int)CopyRange((T*)_Right[0], (T*)_Right[1], storage, construct);
+			vector[2] = vector[1];
+		}
+	}
+
+	/// <summary>
+	/// Copies [_First, _Last) into the storage at _Dest, building each element with construct when
+	/// it is given, and returns the end of the copy.
+	/// </summary>
+	internal unsafe static T* CopyRange<T>(T* _First, T* _Last, T* _Dest, delegate*<T*, T*, void> construct) where T : unmanaged
+	{
+		if (construct == null)
+		{
+			uint byteCount = (uint)((byte*)_Last - (byte*)_First);
+			return (T*)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
+		}
+		for (; _First != _Last; _First++, _Dest++)
+		{
+			construct(_Dest, _First);
+		}
+		return _Dest;
+	}
+
+	/// <summary>
+	/// Takes storage for exactly _Capacity elements in an empty vector, as _Buy does; false when
+	/// none is asked for.
+	/// </summary>
+	internal unsafe static bool BuyVector(int* vector, uint _Capacity, uint _Size)
+	{
+		vector[0] = 0;
+		vector[1] = 0;
+		vector[2] = 0;
+		if (_Capacity == 0u)
+		{
+			return false;
+		}
+		vector[0] = (int)AllocateElements(_Capacity, _Size);
+		vector[1] = vector[0];
+		vector[2] = vector[0] + (int)(_Capacity * _Size);
+		return true;
+	}
+
+	internal unsafe static void clo(std.br* self, uint _Count)
+	{
+		GrowVector<int>((int*)self, _Count, null, null);
+	}
+
+	internal unsafe static void cxi(std.fx* self, uint _Count)
+	{
+		GrowVector<double>((int*)self, _Count, null, null);
+	}
+
+	internal unsafe static void eif(std.bs* self, uint _Count)
+	{
+		GrowVector<float>((int*)self, _Count, null, null);
+	}
+
+	internal unsafe static void ggg(xb* self, uint _Count)
+	{
+		GrowVector<int>((int*)self, _Count, null, null);
+	}
+
+	internal unsafe static void cue(std.fh* self, uint _Count)
+	{
+		GrowVector<BackboneData>((int*)self, _Count, &cwl, &DestroyBackbone);
+	}
+
+	internal unsafe static void dqu(std.gb* self, uint _Count)
+	{
+		GrowVector<std.fx>((int*)self, _Count, &dle, &dki);
+	}
+
+	internal unsafe static void eii(std.hq* self, uint _Count)
+	{
+		GrowVector<ELNBackboneData>((int*)self, _Count, &etw, &dlj);
+	}
+
+	internal unsafe static void eir(std.gt* self, uint _Count)
+	{
+		GrowVector<std.hq>((int*)self, _Count, &etx, &dkw);
+	}
+
+	internal unsafe static void eja(std.gu* self, uint _Count)
+	{
+		GrowVector<std.o>((int*)self, _Count, &ety, &dke);
+	}
+
+	internal unsafe static void ejq(std.hc* self, uint _Count)
+	{
+		GrowVector<FileHandle.CoordData>((int*)self, _Count, &eua, &dkh);
+	}
+
+	internal unsafe static std.br* cdf(std.br* self, std.br* _Right)
+	{
+		CopyVector<int>((int*)self, (int*)_Right, null);
+		return self;
+	}
+
+	internal unsafe static std.fx* cxc(std.fx* self, std.fx* _Right)
+	{
+		CopyVector<double>((int*)self, (int*)_Right, null);
+		return self;
+	}
+
+	internal unsafe static std.hq* egg(std.hq* self, std.hq* _Right)
+	{
+		CopyVector<ELNBackboneData>((int*)self, (int*)_Right, &etw);
+		return self;
+	}
+
+	/// <summary>
+	/// Vector assignment: the old elements end and the vector becomes a copy of _Right.
+	/// </summary>
+	internal unsafe static void ctx(std.fh* self, std.fh* _Right)
+	{
+		if (self != _Right)
+		{
+			TidyBackboneVector(self);
+			CopyVector<BackboneData>((int*)self, (int*)_Right, &cwl);
+		}
+	}
+
+	internal unsafe static void ckv(std.bs* self)
+	{
+		*(int*)((byte*)self + 4) = *(int*)self;
+	}
+
+	internal unsafe static void edb(std.bv* self)
+	{
+		*(int*)((byte*)self + 4) = *(int*)self;
+	}
+
+	internal unsafe static void eji(std.gw* self)
+	{
+		*(int*)((byte*)self + 4) = *(int*)self;
+	}
+
+	internal unsafe static void fym(std.bt* self)
+	{
+		*(int*)((byte*)self + 4) = *(int*)self;
+	}
+
+	internal unsafe static bool dxm(std.bs* self, uint _Capacity)
+	{
+		return BuyVector((int*)self, _Capacity, 4u);
+	}
+
+	internal unsafe static bool deb(std.bt* self, uint _Capacity)
+	{
+		return BuyVector((int*)self, _Capacity, 4u);
+	}
+
+	internal unsafe static bool edc(std.bv* self, uint _Capacity)
+	{
+		return BuyVector((int*)self, _Capacity, 8u);
+	}
+
+	internal unsafe static bool ejj(std.gw* self, uint _Capacity)
+	{
+		return BuyVector((int*)self, _Capacity, 12u);
+	}
+
+	internal unsafe static int* cek(std.bp _First, std.bp _Last, int* _Dest, std.cj* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return CopyRange<int>((int*)*(int*)&_First, (int*)*(int*)&_Last, _Dest, null);
+	}
+
+	internal unsafe static SpringDirect** cem(std.bq _First, std.bq _Last, SpringDirect** _Dest, std.ca* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return (SpringDirect**)CopyRange<int>((int*)*(int*)&_First, (int*)*(int*)&_Last, (int*)_Dest, null);
+	}
+
+	internal unsafe static float* dxy(std.ai _First, std.ai _Last, float* _Dest, std.ce* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return CopyRange<float>(_First._Ptr, _Last._Ptr, _Dest, null);
+	}
+
+	internal unsafe static DistanceInfo* edu(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.cc* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return CopyRange<DistanceInfo>(_First, _Last, _Dest, null);
+	}
+
+	internal unsafe static DistanceInfo* edq(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest)
+	{
+		return CopyRange<DistanceInfo>(_First, _Last, _Dest, null);
+	}
+
+	internal unsafe static std.fx* drg(std.fx* _First, std.fx* _Last, std.fx* _Dest, std.hd* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		return CopyRange<std.fx>(_First, _Last, _Dest, &dle);
+	}
+
+	internal unsafe static std.hq* ews(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return CopyRange<std.hq>((std.hq*)*(int*)&_First, (std.hq*)*(int*)&_Last, _Dest, &etx);
+	}
+
+	internal unsafe static std.o* ewu(std.go _First, std.go _Last, std.o* _Dest, std.hh* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return CopyRange<std.o>((std.o*)*(int*)&_First, (std.o*)*(int*)&_Last, _Dest, &ety);
+	}
+
+	internal unsafe static std.o* ewv(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return CopyRange<std.o>(_First, _Last, _Dest, &ety);
+	}
+
+	internal unsafe static Vector3d* ewx(std.gp _First, std.gp _Last, Vector3d* _Dest, std.hk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return CopyRange<Vector3d>((Vector3d*)*(int*)&_First, (Vector3d*)*(int*)&_Last, _Dest, null);
+	}
+
+	internal unsafe static Vector3d* ewy(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return CopyRange<Vector3d>(_First, _Last, _Dest, null);
+	}
+
+	internal unsafe static ELNBackboneData* exc(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		return CopyRange<ELNBackboneData>(_First, _Last, _Dest, &etw);
+	}
+
+	internal unsafe static std.hq* exe(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		return CopyRange<std.hq>(_First, _Last, _Dest, &etx);
+	}
+
+	internal unsafe static std.o* exg(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		return CopyRange<std.o>(_First, _Last, _Dest, &ety);
+	}
+
+	internal unsafe static Vector3d* exi(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		return CopyRange<Vector3d>(_First, _Last, _Dest, null);
+	}
+
+	internal unsafe static FileHandle.CoordData* exk(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.hy* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		return CopyRange<FileHandle.CoordData>(_First, _Last, _Dest, &eua);
+	}
+
+	internal unsafe static boost.ru* exo(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		return CopyRange<boost.ru>(_First, _Last, _Dest, null);
+	}
+
+	internal unsafe static BackboneData* cwr(BackboneData* _First, BackboneData* _Last, BackboneData* _Dest, std.fj* _Al, BackboneData* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	{
+		return CopyRange<BackboneData>(_First, _Last, _Dest, &cwl);
+	}
+
+	internal unsafe static std.hq* gjq(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return CopyRange<std.hq>(_First, _Last, _Dest, &etx);
+	}
+
+	internal unsafe static ELNBackboneData* gkd(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		return CopyRange<ELNBackboneData>(_First, _Last, _Dest, &etw);
+	}
+
+	internal unsafe static Vector3d* epl(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest)
+	{
+		return CopyRange<Vector3d>(_First, _Last, _Dest, null);
+	}
+
+	internal unsafe static float* eor(std.bs* self, float* _First, float* _Last, float* _Ptr)
+	{
+		return CopyRange<float>(_First, _Last, _Ptr, null);
+	}
+
+	internal unsafe static float* eoq(float* _First, float* _Last, float* _Dest)
+	{
+		return eoq(_First, _Last, _Dest, default(std._Scalar_ptr_iterator_tag));
+	}
+
+	/// <summary>
+	/// Moves [_First, _Last) backward so that it ends at _Dest, each element assigned by
+	/// MoveAssign, and returns the new start.
+	/// </summary>
+	internal unsafe static std.hq* gie(std.hq* _First, std.hq* _Last, std.hq* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	{
+		while (_First != _Last)
+		{
+			MoveAssign(--_Dest, --_Last);
+		}
+		return _Dest;
+	}
+
+	internal unsafe static ELNBackboneData* gjw(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	{
+		uint byteCount = (uint)((byte*)_Last - (byte*)_First);
+		return (ELNBackboneData*)memmove((byte*)_Dest - byteCount, _First, byteCount);
+	}
+
+	internal unsafe static void flf(std.bs* self, float* _First, float* _Last, std.input_iterator_tag __unnamed003)
+	{
+		fly(self, *(std.ai*)((byte*)self + 4), _First, _Last, default(std.forward_iterator_tag));
+	}
+
+	/// <summary>
+	/// Inserts the floats [_First, _Last) before _Where, growing the storage when they do not fit.
+	/// </summary>
+	internal unsafe static void fly(std.bs* self, std.ai _Where, float* _First, float* _Last, std.forward_iterator_tag __unnamed004)
+	{
+		uint count = (uint)(_Last - _First);
+		uint offset = (uint)(_Where._Ptr - self->_Myfirst);
+		float* copy = dxv(count, 0);
+		memmove(copy, _First, count * 4u);
+		eif(self, count);
+		float* where = self->_Myfirst + offset;
+		memmove(where + count, where, (uint)(self->_Mylast - where) * 4u);
+		memmove(where, copy, count * 4u);
+		self->_Mylast = self->_Mylast + count;
+		delete(copy);
+	}
+
+	internal unsafe static void dgf(std.gb* self, std.fx* _First, std.fx* _Last)
+	{
+		for (; _First != _Last; _First++)
+		{
+			cxd(_First);
+		}
+	}
+
+	internal unsafe static void dhb(Axis* _First, Axis* _Last, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	{
+		for (std.hq* element = (std.hq*)_First; element != (std.hq*)_Last; element++)
+		{
+			dkw(element);
+		}
+	}
+
+	internal unsafe static void dhd(Bond* _First, Bond* _Last, std.hy* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	{
+		for (FileHandle.CoordData* element = (FileHandle.CoordData*)_First; element != (FileHandle.CoordData*)_Last; element++)
+		{
+			dkh(element);
+		}
+	}
+
+	internal unsafe static void deo(std.gu* self)
+	{
+		if (*(int*)self != 0)
+		{
+			for (std.o* element = (std.o*)*(int*)self; element != (std.o*)*(int*)((byte*)self + 4); element++)
+			{
+				dke(element);
+			}
+			delete((void*)*(int*)self);
+		}
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+	}
+
+	internal unsafe static void dfg(std.hb* self)
+	{
+		delete((void*)*(int*)self);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+	}
+
+	/// <summary>
+	/// Copies a BackboneData in place: its Vector3d, its name string at 12 and the word at 40.
+	/// </summary>
+	internal unsafe static void cwl(BackboneData* _Pdest, BackboneData* _Src)
+	{
+		*(Vector3d*)_Pdest = *(Vector3d*)_Src;
+		ety((std.o*)((byte*)_Pdest + 12), (std.o*)((byte*)_Src + 12));
+		*(int*)((byte*)_Pdest + 40) = *(int*)((byte*)_Src + 40);
+	}
+
+	internal unsafe static void cwh(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
+	{
+		cwl(_Pdest, _Src);
+	}
+
+	/// <summary>
+	/// Builds a BackboneData in place from _Src, taking over _Src's name.
+	/// </summary>
+	internal unsafe static void gto(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
+	{
+		*(Vector3d*)_Pdest = *(Vector3d*)_Src;
+		gtj((std.o*)((byte*)_Pdest + 12), (std.o*)((byte*)_Src + 12));
+		*(int*)((byte*)_Pdest + 40) = *(int*)((byte*)_Src + 40);
+	}
+
+	/// <summary>
+	/// An ELNBackboneData holds plain values only, so a copy is the 120 bytes and ending one
+	/// releases nothing.
+	/// </summary>
+	internal unsafe static void eft(ELNBackboneData* _Pdest, ELNBackboneData* _Src)
+	{
+		*_Pdest = *_Src;
+	}
+
+	internal unsafe static void dll(ELNBackboneData* self)
+	{
+	}
+
+	/// <summary>
+	/// The pair of a name and its float list: ending it releases both.
+	/// </summary>
+	internal unsafe static void dxd(std.oj* self)
+	{
+		dke((std.o*)self);
+		DestroyFloatVector((std.bs*)((byte*)self + 28));
+	}
+
+	internal unsafe static void dxh(std.od* _Pdest, std.od* _Src)
+	{
+		gut((std.oj*)_Pdest, (std.o*)_Src, (std.bs*)((byte*)_Src + 28));
+	}
+
+	/// <summary>
+	/// Builds the pair from copies of the name and the float list.
+	/// </summary>
+	internal unsafe static void gut(std.oj* self, std.o* _Val1, std.bs* _Val2)
+	{
+		ety((std.o*)self, _Val1);
+		CopyVector<float>((int*)((byte*)self + 28), (int*)_Val2, null);
+	}
+
+	/// <summary>
+	/// Builds the pair by taking over the name and the float list.
+	/// </summary>
+	internal unsafe static void fjz(std.oj* self, std.o* _Val1, std.bs* _Val2)
+	{
+		gtj((std.o*)self, _Val1);
+		gtx((std.bs*)((byte*)self + 28), _Val2);
+	}
+
+	/// <summary>
+	/// The pair of a name and a number: copied, or built by taking over the name.
+	/// </summary>
+	internal unsafe static void dxg(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
+	{
+		ety((std.o*)_Pdest, (std.o*)_Src);
+		*(int*)((byte*)_Pdest + 28) = *(int*)((byte*)_Src + 28);
+	}
+
+	internal unsafe static void flx(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
+	{
+		gtj((std.o*)_Pdest, (std.o*)_Src);
+		*(int*)((byte*)_Pdest + 28) = *(int*)((byte*)_Src + 28);
+	}
+
+	/// <summary>
+	/// The pair of a name and a Vector3d.
+	/// </summary>
+	internal unsafe static void dpu(std.fs* _Alval, std.fq* _Pdest, std.fq* _Src)
+	{
+		ety((std.o*)_Pdest, (std.o*)_Src);
+		*(Vector3d*)((byte*)_Pdest + 28) = *(Vector3d*)((byte*)_Src + 28);
+	}
+
+	/// <summary>
+	/// Red-black trees as the C++ library lays them out: each node holds its left, parent and right
+	/// at 0, 4 and 8, its value from 12, then a colour byte (0 red, 1 black) and a byte set only on
+	/// the head. The tree keeps the head at 4 and the count at 8; the head's parent is the root and
+	/// its left and right the smallest and largest nodes.
+	/// </summary>
+	internal unsafe static int* TreeLink(int node, int offset)
+	{
+		return (int*)(node + offset);
+	}
+
+	internal unsafe static bool TreeIsNil(int node, int colorOffset)
+	{
+		return *(sbyte*)(node + colorOffset + 1) != 0;
+	}
+
+	/// <summary>
+	/// The next node in key order; past the largest comes the head.
+	/// </summary>
+	internal unsafe static int TreeNext(int node, int colorOffset)
+	{
+		if (TreeIsNil(node, colorOffset))
+		{
+			return node;
+		}
+		if (!TreeIsNil(*TreeLink(node, 8), colorOffset))
+		{
+			node = *TreeLink(node, 8);
+			while (!TreeIsNil(*TreeLink(node, 0), colorOffset))
+			{
+				node = *TreeLink(node, 0);
+			}
+			return node;
+		}
+		int parent;
+		while (!TreeIsNil(parent = *TreeLink(node, 4), colorOffset) && node == *TreeLink(parent, 8))
+		{
+			node = parent;
+		}
+		return parent;
+	}
+
+	/// <summary>
+	/// The previous node in key order; before the head comes the largest.
+	/// </summary>
+	internal unsafe static int TreePrevious(int node, int colorOffset)
+	{
+		if (TreeIsNil(node, colorOffset))
+		{
+			return *TreeLink(node, 8);
+		}
+		if (!TreeIsNil(*TreeLink(node, 0), colorOffset))
+		{
+			node = *TreeLink(node, 0);
+			while (!TreeIsNil(*TreeLink(node, 8), colorOffset))
+			{
+				node = *TreeLink(node, 8);
+			}
+			return node;
+		}
+		int parent;
+		while (!TreeIsNil(parent = *TreeLink(node, 4), colorOffset) && node == *TreeLink(parent, 0))
+		{
+			node = parent;
+		}
+		return TreeIsNil(node, colorOffset) ? node : parent;
+	}
+
+	/// <summary>
+	/// Turns the subtree at node left (side 8) or right (side 0) about its child on that side.
+	/// </summary>
+	internal unsafe static void TreeRotate(int head, int node, int side, int colorOffset)
+	{
+		int other = 8 - side;
+		int child = *TreeLink(node, side);
+		*TreeLink(node, side) = *TreeLink(child, other);
+		if (!TreeIsNil(*TreeLink(child, other), colorOffset))
+		{
+			*TreeLink(*TreeLink(child, other), 4) = node;
+		}
+		*TreeLink(child, 4) = *TreeLink(node, 4);
+		if (node == *TreeLink(head, 4))
+		{
+			*TreeLink(head, 4) = child;
+		}
+		else
+		{
+			int parent = *TreeLink(node, 4);
+			*TreeLink(parent, (node == *TreeLink(parent, other)) ? other : side) = child;
+		}
+		*TreeLink(child, other) = node;
+		*TreeLink(node, 4) = child;
+	}
+
+	/// <summary>
+	/// A new tree head: linked to itself, black, marked as the head.
+	/// </summary>
+	internal unsafe static int TreeBuyHead(uint _Size, int colorOffset)
+	{
+		int head = (int)@new(_Size);
+		*TreeLink(head, 0) = head;
+		*TreeLink(head, 4) = head;
+		*TreeLink(head, 8) = head;
+		*(sbyte*)(head + colorOffset) = 1;
+		*(sbyte*)(head + colorOffset + 1) = 1;
+		return head;
+	}
+
+	/// <summary>
+	/// A new red node of the tree whose head is given, linked to the head on all sides.
+	/// </summary>
+	internal unsafe static int TreeBuyNode(int head, uint _Size, int colorOffset)
+	{
+		int node = (int)@new(_Size);
+		*TreeLink(node, 0) = head;
+		*TreeLink(node, 4) = head;
+		*TreeLink(node, 8) = head;
+		*(sbyte*)(node + colorOffset) = 0;
+		*(sbyte*)(node + colorOffset + 1) = 0;
+		return node;
+	}
+
+	/// <summary>
+	/// The first node whose key is not less than that of the value at key, or the head.
+	/// </summary>
+	internal unsafe static int TreeLowerBound(void* tree, void* key, int colorOffset, delegate*<void*, void*, bool> less)
+	{
+		int head = *(int*)((byte*)tree + 4);
+		int where = head;
+		for (int node = *TreeLink(head, 4); !TreeIsNil(node, colorOffset); )
+		{
+			if (less((void*)(node + 12), key))
+			{
+				node = *TreeLink(node, 8);
+			}
+			else
+			{
+				where = node;
+				node = *TreeLink(node, 0);
+			}
+		}
+		return where;
+	}
+
+	/// <summary>
+	/// Links a new node into the tree, keeping the red-black rules, and returns it; when its key is
+	/// there already the new node is ended by destroy and freed, and the node that has the key is
+	/// returned.
+	/// </summary>
+	internal unsafe static int TreeInsert(void* tree, int newNode, int colorOffset, delegate*<void*, void*, bool> less, delegate*<void*, void> destroy)
+	{
+		int head = *(int*)((byte*)tree + 4);
+		void* value = (void*)(newNode + 12);
+		int where = head;
+		bool addLeft = true;
+		for (int node = *TreeLink(head, 4); !TreeIsNil(node, colorOffset); node = *TreeLink(node, addLeft ? 0 : 8))
+		{
+			where = node;
+			addLeft = less(value, (void*)(node + 12));
+		}
+		int before = where;
+		if (addLeft)
+		{
+			before = (where == *TreeLink(head, 0)) ? head : TreePrevious(where, colorOffset);
+		}
+		if (before != head && !less((void*)(before + 12), value))
+		{
+			if (destroy != null)
+			{
+				destroy(value);
+			}
+			delete((void*)newNode);
+			return before;
+		}
+		*(int*)((byte*)tree + 8) = *(int*)((byte*)tree + 8) + 1;
+		*TreeLink(newNode, 4) = where;
+		if (where == head)
+		{
+			*TreeLink(head, 0) = newNode;
+			*TreeLink(head, 4) = newNode;
+			*TreeLink(head, 8) = newNode;
+		}
+		else
+		{
+			*TreeLink(where, addLeft ? 0 : 8) = newNode;
+			if (where == *TreeLink(head, addLeft ? 0 : 8))
+			{
+				*TreeLink(head, addLeft ? 0 : 8) = newNode;
+			}
+		}
+		for (int node = newNode; *(sbyte*)(*TreeLink(node, 4) + colorOffset) == 0; )
+		{
+			int parent = *TreeLink(node, 4);
+			int grandParent = *TreeLink(parent, 4);
+			int side = (parent == *TreeLink(grandParent, 0)) ? 0 : 8;
+			int uncle = *TreeLink(grandParent, 8 - side);
+			if (*(sbyte*)(uncle + colorOffset) == 0)
+			{
+				*(sbyte*)(parent + colorOffset) = 1;
+				*(sbyte*)(uncle + colorOffset) = 1;
+				*(sbyte*)(grandParent + colorOffset) = 0;
+				node = grandParent;
+				continue;
+			}
+			if (node == *TreeLink(parent, 8 - side))
+			{
+				node = parent;
+				TreeRotate(head, node, 8 - side, colorOffset);
+			}
+			*(sbyte*)(*TreeLink(node, 4) + colorOffset) = 1;
+			*(sbyte*)(grandParent + colorOffset) = 0;
+			TreeRotate(head, grandParent, side, colorOffset);
+		}
+		*(sbyte*)(*TreeLink(head, 4) + colorOffset) = 1;
+		return newNode;
+	}
+
+	/// <summary>
+	/// Key order of the trees: the names of the pairs, or the int keys.
+	/// </summary>
+	internal unsafe static bool NameLess(void* _Left, void* _Right)
+	{
+		return dov((std.o*)_Left, (std.o*)_Right);
+	}
+
+	internal unsafe static bool IntLess(void* _Left, void* _Right)
+	{
+		return *(int*)_Left < *(int*)_Right;
+	}
+
+	internal unsafe static void DestroyName(void* _Val)
+	{
+		dke((std.o*)_Val);
+	}
+
+	internal unsafe static void DestroyNamedFloats(void* _Val)
+	{
+		dxd((std.oj*)_Val);
+	}
+
+	internal unsafe static int don(std.fi* self, std.o* _Keyval)
+	{
+		return TreeLowerBound(self, _Keyval, 52, &NameLess);
+	}
+
+	internal unsafe static void dpa(std.fi* self, std.fn* result, std.ff _Where, std.fp._Node* _Node)
+	{
+		*(int*)result = TreeInsert(self, (int)_Node, 52, &NameLess, &DestroyName);
+	}
+
+	internal unsafe static std.fp._Node* dpl(std.fm* self, std.fq* _Val)
+	{
+		int node = TreeBuyNode(*(int*)((byte*)self + 4), 56u, 52);
+		dpu(null, (std.fq*)(node + 12), _Val);
+		return (std.fp._Node*)node;
+	}
+
+	/// <summary>
+	/// Ends every node of the map, then its head.
+	/// </summary>
+	internal unsafe static void cuc(std.fi* self)
+	{
+		EraseTree(self, *TreeRoot(self));
+		delete(self->_Myhead);
+		self->_Myhead = null;
+		*(int*)((byte*)self + 8) = 0;
+	}
+
+	internal unsafe static void cvv(std.fr* self)
+	{
+		*(int*)self = TreeNext(*(int*)self, 52);
+	}
+
+	internal unsafe static void dpg(std.fr* self)
+	{
+		*(int*)self = TreePrevious(*(int*)self, 52);
+	}
+
+	internal unsafe static void dwb(std.oh* self)
+	{
+		*(int*)self = TreeNext(*(int*)self, 56);
+	}
+
+	internal unsafe static void fkv(std.oh* self)
+	{
+		*(int*)self = TreePrevious(*(int*)self, 56);
+	}
+
+	internal unsafe static void dwd(std.oi* self)
+	{
+		*(int*)self = TreeNext(*(int*)self, 44);
+	}
+
+	internal unsafe static void fkx(std.oi* self)
+	{
+		*(int*)self = TreePrevious(*(int*)self, 44);
+	}
+
+	internal unsafe static void ftj(std.wl* self)
+	{
+		*(int*)self = TreeNext(*(int*)self, 28);
+	}
+
+	internal unsafe static void ftx(std.wl* self)
+	{
+		*(int*)self = TreePrevious(*(int*)self, 28);
+	}
+
+	internal unsafe static void dsm(std.nj* self)
+	{
+		dvm(self, *dud(self));
+		delete((void*)*(int*)((byte*)self + 4));
+	}
+
+	internal unsafe static void dso(std.nk* self)
+	{
+		dvr(self, *dur(self));
+		delete((void*)*(int*)((byte*)self + 4));
+	}
+
+	internal unsafe static void frs(std.wd* self)
+	{
+		ftb(self, *ftd(self));
+		delete((void*)*(int*)((byte*)self + 4));
+	}
+
+	/// <summary>
+	/// Builds the tree as a copy of _Right, node by node in key order.
+	/// </summary>
+	internal unsafe static void dsw(std.nj* self, std.nj* _Right)
+	{
+		*(int*)((byte*)self + 4) = TreeBuyHead(60u, 56);
+		*(int*)((byte*)self + 8) = 0;
+		int head = *(int*)((byte*)_Right + 4);
+		for (int node = *TreeLink(head, 0); node != head; node = TreeNext(node, 56))
+		{
+			TreeInsert(self, (int)flh((std.np*)self, (std.od*)(node + 12)), 56, &NameLess, &DestroyNamedFloats);
+		}
+	}
+
+	internal unsafe static void dsz(std.nk* self, std.nk* _Right)
+	{
+		*(int*)((byte*)self + 4) = TreeBuyHead(48u, 44);
+		*(int*)((byte*)self + 8) = 0;
+		int head = *(int*)((byte*)_Right + 4);
+		for (int node = *TreeLink(head, 0); node != head; node = TreeNext(node, 44))
+		{
+			TreeInsert(self, (int)flj((std.nq*)self, (std.of*)(node + 12)), 44, &NameLess, &DestroyName);
+		}
+	}
+
+	internal unsafe static void fkm(std.nj* self, std.nx* result, std.af _Where, std.nz._Node* _Node)
+	{
+		*(int*)result = TreeInsert(self, (int)_Node, 56, &NameLess, &DestroyNamedFloats);
+	}
+
+	internal unsafe static std.nz._Node* flh(std.np* self, std.od* _Val)
+	{
+		int node = TreeBuyNode(*(int*)((byte*)self + 4), 60u, 56);
+		dxh((std.od*)(node + 12), _Val);
+		return (std.nz._Node*)node;
+	}
+
+	internal unsafe static void fkn(std.nk* self, std.oa* result, std.ag _Where, std.oc._Node* _Node)
+	{
+		*(int*)result = TreeInsert(self, (int)_Node, 44, &NameLess, &DestroyName);
+	}
+
+	internal unsafe static std.oc._Node* flj(std.nq* self, std.of* _Val)
+	{
+		int node = TreeBuyNode(*(int*)((byte*)self + 4), 48u, 44);
+		dxg(null, (std.of*)(node + 12), _Val);
+		return (std.oc._Node*)node;
+	}
+
+	internal unsafe static void ftq(std.wd* self, std.wh* result, std.wa _Where, std.wj._Node* _Node)
+	{
+		*(int*)result = TreeInsert(self, (int)_Node, 28, &IntLess, null);
+	}
+
+	internal unsafe static std.wj._Node* fuc(std.wi* self, std.wk* _Val)
+	{
+		int node = TreeBuyNode(*(int*)((byte*)self + 4), 32u, 28);
+		*(std.wk*)(node + 12) = *_Val;
+		return (std.wj._Node*)node;
+	}
+
+	internal unsafe static std.wj._Node* fsh(std.wd* self, int* _Keyval)
+	{
+		return (std.wj._Node*)TreeLowerBound(self, _Keyval, 28, &IntLess);
+	}
+
+	/// <summary>
+	/// The locale, stream and exception wrappers that hand on to the C++ runtime.
+	/// </summary>
+	internal unsafe static int gnd()
+	{
+		return (int)LocaleInit();
+	}
+
+	internal unsafe static std.locale._Locimp* gnf()
+	{
+		return GetGlobalLocale();
+	}
+
+	internal unsafe static void gni(int facet)
+	{
+		gni((std.locale.facet*)facet);
+	}
+
+	/// <summary>
+	/// Counts one more user of the facet; the count is the word after its table pointer.
+	/// </summary>
+	internal unsafe static void gni(std.locale.facet* facet)
+	{
+		uint* refs = (uint*)((byte*)facet + 4);
+		if (*refs < uint.MaxValue)
+		{
+			*refs = *refs + 1u;
+		}
+	}
+
+	internal unsafe static void gmd(std.locale.facet* facet)
+	{
+		std.locale.facet* unused = FacetDecref(facet);
+		if (unused != null)
+		{
+			delete(unused);
+		}
+	}
+
+	internal unsafe static void gmx(std.exception* self)
+	{
+		ExceptionDestruct(self);
+	}
+
+	internal unsafe static std.ej* crf(std.locale* _Loc)
+	{
+		std.locale.facet* facet = null;
+		GetCtypeCategory(&facet, _Loc);
+		return (std.ej*)facet;
+	}
+
+	internal unsafe static bool gnc(std.ej* self, short _Maskval, sbyte _Ch)
+	{
+		return CtypeIs(self, _Maskval, _Ch);
+	}
+
+	internal unsafe static std.dt* dgu(std.locale* _Loc)
+	{
+		std.locale.facet* facet = null;
+		GetCodecvtCategory(&facet, _Loc);
+		return (std.dt*)facet;
+	}
+
+	internal unsafe static bool got(std.codecvt_base* self)
+	{
+		return CodecvtAlwaysNoconv(self);
+	}
+
+	internal unsafe static sbyte* goc(std.ds* self)
+	{
+		return StreambufEback(self);
+	}
+
+	internal unsafe static sbyte* gpb(std.ds* self)
+	{
+		return StreambufGptr(self);
+	}
+
+	internal unsafe static void gof(std.ds* self)
+	{
+		StreambufGetDecrement(self);
+	}
+
+	internal unsafe static void gon(std.ds* self)
+	{
+		StreambufInit(self);
+	}
+
+	/// <summary>
+	/// Reads next from the one-byte put-back slot at 72.
+	/// </summary>
+	internal unsafe static void dem(std.dq* self)
+	{
+		sbyte* slot = (sbyte*)self + 72;
+		StreambufSetGet((std.ds*)self, slot, slot, slot + 1);
+	}
+
+	/// <summary>
+	/// Attaches the C file at 84 with no conversion facet at 68.
+	/// </summary>
+	internal unsafe static void dei(std.dq* self, _iobuf* _File, std.dq._Initfl _Which)
+	{
+		StreambufInit((std.ds*)self);
+		*(int*)((byte*)self + 68) = 0;
+		*(int*)((byte*)self + 84) = (int)_File;
+	}
+
+	internal unsafe static void gpf(std.eo* self)
+	{
+		IosDestruct(self);
+	}
+
+	internal unsafe static void eht(std.rs* self)
+	{
+		OstreamDestruct((std.dn*)self);
+	}
+
+	internal unsafe static void gpg(std.ios_base* self, int _Newfmtflags, int _Mask)
+	{
+		IosSetFlags(self, _Newfmtflags, _Mask);
+	}
+
+	internal unsafe static void gps(std.ios_base* self, long _Newprecision)
+	{
+		IosPrecision(self, _Newprecision);
+	}
+
+	/// <summary>
+	/// A character set keeps up to 8 characters inline and more on the heap, as ehc releases it.
+	/// </summary>
+	internal unsafe static void dkq(boost.ie* self)
+	{
+		ehc((boost.algorithm.detail.rl*)self);
+	}
+
+	internal unsafe static void efp(boost.rr* self)
+	{
+	}
+
+	/// <summary>
+	/// Sorts the characters [first, last) of a set, so that membership can be looked up in order.
+	/// </summary>
+	internal unsafe static void ezl(sbyte* first, sbyte* last, int count)
+	{
+		for (sbyte* next = first + 1; next < last; next++)
+		{
+			sbyte value = *next;
+			sbyte* hole = next;
+			for (; hole > first && hole[-1] > value; hole--)
+			{
+				*hole = hole[-1];
+			}
+			*hole = value;
+		}
+	}
+
+	/// <summary>
+	/// Takes the next token of a split: the characters from *next up to the first one of the set in
+	/// the finder (kept as ery keeps it), which it steps over. True when there was nothing left.
+	/// </summary>
+	internal unsafe static bool eqs(boost.ie* finder, std.u* next, std.u end, std.o* token)
+	{
+		if (next->_Ptr == end._Ptr)
+		{
+			return true;
+		}
+		uint setSize = *(uint*)((byte*)finder + 8);
+		sbyte* set = (setSize <= 8u) ? (sbyte*)finder : (sbyte*)(*(int*)finder);
+		sbyte* position = next->_Ptr;
+		while (position != end._Ptr && memchr(set, *position, setSize) == null)
+		{
+			position++;
+		}
+		cgk(token, next->_Ptr, (uint)(position - next->_Ptr));
+		next->_Ptr = (position == end._Ptr) ? position : position + 1;
+		return false;
+	}
+
+	/// <summary>
+	/// Two split positions are equal when both are done, or both stand at the same place.
+	/// </summary>
+	internal unsafe static bool ewo(boost.rq* f1, boost.rq* f2)
+	{
+		bool end1 = *(bool*)((byte*)f1 + 76);
+		bool end2 = *(bool*)((byte*)f2 + 76);
+		if (end1 || end2)
+		{
+			return end1 == end2;
+		}
+		return *(int*)((byte*)f1 + 68) == *(int*)((byte*)f2 + 68) && *(int*)((byte*)f1 + 72) == *(int*)((byte*)f2 + 72);
+	}
+
+	/// <summary>
+	/// Whether the point lies inside the atom's sphere: centre at 252, radius at 300.
+	/// </summary>
+	internal unsafe static bool cig(Atom* self, Vector3d toBeTested)
+	{
+		float radius = *(float*)((byte*)self + 300);
+		return Vector3dDistanceSquared((Vector3d*)((byte*)self + 252), &toBeTested) < radius * radius;
+	}
+
+	/// <summary>
+	/// Whether the cone's point at 76 lies within the tolerance of HIP on every axis.
+	/// </summary>
+	internal unsafe static bool fqo(Cone* self, Vector3d HIP, float tolerance)
+	{
+		return Vector3dNearlyEquals((Vector3d*)((byte*)self + 76), &HIP, tolerance);
+	}
+
+	/// <summary>
+	/// Whether SCP comes within the tolerance of the intersection point, once subtractionAmount is
+	/// taken off the distance.
+	/// </summary>
+	internal unsafe static bool fre(IntersectionPoint* self, Vector3d SCP, float tolerance, float subtractionAmount)
+	{
+		return Vector3dDistance((Vector3d*)self, &SCP) - subtractionAmount < tolerance;
+	}
+
+	internal unsafe static bool frf(IntersectionPoint* self, Vector3d SCP)
+	{
+		return Vector3dEquals((Vector3d*)self, &SCP);
+	}
+
+	/// <summary>
+	/// The point of the spherical coordinates that Vector3dToSpherical gives: radius, angle from +z,
+	/// and angle in the x-y plane.
+	/// </summary>
+	internal unsafe static void ebo(Vector3d* self, SphericalCoords sph)
+	{
+		float* coords = (float*)&sph;
+		double planar = coords[0] * Math.Sin(coords[1]);
+		eaq(self, (float)(planar * Math.Cos(coords[2])), (float)(planar * Math.Sin(coords[2])), (float)(coords[0] * Math.Cos(coords[1])));
+	}
+
+	/// <summary>
+	/// Splits list[top..bottom] around the distance of its first entry, as quicksort's partition:
+	/// entries up to the returned index have distances no greater than those after it, and the
+	/// index is below bottom, so both parts shrink. The distance is the float at 0 of each 8-byte
+	/// entry.
+	/// </summary>
+	internal unsafe static float ecy(DistanceInfo* list, float top, float bottom)
+	{
+		long* entries = (long*)list;
+		float pivot = *(float*)(entries + (int)top);
+		int low = (int)top - 1;
+		int high = (int)bottom + 1;
+		while (true)
+		{
+			while (*(float*)(entries + ++low) < pivot)
+			{
+			}
+			while (*(float*)(entries + --high) > pivot)
+			{
+			}
+			if (low >= high)
+			{
+				return high;
+			}
+			long swap = entries[low];
+			entries[low] = entries[high];
+			entries[high] = swap;
+		}
+	}
+
+	internal unsafe static float ecy(std.bv* list, float top, float bottom)
+	{
+		return ecy((DistanceInfo*)*(int*)list, top, bottom);
+	}
+
+	/// <summary>
+	/// Maps a window point onto the arcball: scaled to [-1, 1] by the factors at 24 and 28, then
+	/// onto the unit sphere, or onto its rim when it lies outside.
+	/// </summary>
+	internal unsafe static void dzx(ArcBall_t* self, Tuple2f_t* _New_Pt, Tuple3f_t* _New_Vec)
+	{
+		float* scale = (float*)self;
+		float* point = (float*)_New_Pt;
+		float* vector = (float*)_New_Vec;
+		double x = point[0] * scale[6] - 1.0;
+		double y = 1.0 - point[1] * scale[7];
+		double length = x * x + y * y;
+		if (length > 1.0)
+		{
+			double norm = 1.0 / Math.Sqrt(length);
+			vector[0] = (float)(x * norm);
+			vector[1] = (float)(y * norm);
+			vector[2] = 0f;
+		}
+		else
+		{
+			vector[0] = (float)x;
+			vector[1] = (float)y;
+			vector[2] = (float)Math.Sqrt(1.0 - length);
+		}
+	}
+
+	internal unsafe static void fzh(Mass* self)
+	{
+	}
+}

@@ -1,0 +1,254 @@
+using System;
+using System.Text;
+using Xunit;
+
+namespace DORNEMEX.Tests
+{
+    /// <summary>
+    /// The C++ library rules and the numeric helpers of Module1, on native memory from its own
+    /// operator new.
+    /// </summary>
+    public unsafe class NativeTests
+    {
+        private static sbyte* C(string text)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(text + "\0");
+            var native = (sbyte*)Module1.@new((uint)bytes.Length);
+            for (int i = 0; i < bytes.Length; i++) native[i] = (sbyte)bytes[i];
+            return native;
+        }
+
+        private static std.o* NewString(string text)
+        {
+            var s = Module1.InitString((std.o*)Module1.@new(28));
+            Module1.cgk(s, C(text));
+            return s;
+        }
+
+        private static string Text(std.o* s)
+        {
+            std.dk begin;
+            Module1.StringBegin(s, &begin);
+            return new string(begin._Ptr, 0, (int)Module1.cfv(s), Encoding.ASCII);
+        }
+
+        [Fact]
+        public void NativeMemoryLiesBelowTwoGigabytes()
+        {
+            var block = (long)Module1.@new(100);
+            Assert.InRange(block, 1, int.MaxValue);
+        }
+
+        [Theory]
+        [InlineData("short")]
+        [InlineData("a text longer than fifteen characters")]
+        public void StringAssignKeepsTheTextInlineOrOnTheHeap(string text)
+        {
+            std.o* s = NewString("x");
+            Module1.cgk(s, C(text));
+            Assert.Equal(text, Text(s));
+            Assert.Equal(text.Length > 15, s->_Get_data()._Myres > 15u);
+            Assert.True(s->_Get_data()._Myres >= (uint)text.Length);
+            Module1.TidyString(s);
+            Assert.Equal("", Text(s));
+        }
+
+        [Fact]
+        public void StringAssignFromItsOwnTextAndAppend()
+        {
+            std.o* s = NewString("0123456789abcdefghij");
+            Module1.cgk(s, s, 5u, 10u);
+            Assert.Equal("56789abcde", Text(s));
+            std.o* tail = NewString("-and a tail that makes it long");
+            Module1.dlw(s, tail, 0u, uint.MaxValue);
+            Module1.dln(s, (sbyte)'!');
+            Assert.Equal("56789abcde-and a tail that makes it long!", Text(s));
+        }
+
+        [Theory]
+        [InlineData("abc", "abc", 0)]
+        [InlineData("abc", "abd", -1)]
+        [InlineData("abc", "ab", 1)]
+        [InlineData("ab", "abc", -1)]
+        [InlineData("a long text of twenty", "a long text of twentz", -1)]
+        public void StringCompareOrdersByBytesThenLength(string left, string right, int sign)
+        {
+            std.o* l = NewString(left);
+            std.o* r = NewString(right);
+            Assert.Equal(sign, Math.Sign(Module1.FindString(l, r)));
+            Assert.Equal(sign == 0, Module1.cxa(l, C(right)));
+            Assert.Equal(sign < 0, Module1.dov(l, r));
+        }
+
+        [Fact]
+        public void StringFindAndTokenCount()
+        {
+            std.o* s = NewString("ATOM  CA  ALA CA END");
+            Assert.Equal(6u, Module1.dyr(s, C("CA"), 0u, 2u));
+            Assert.Equal(14u, Module1.dyr(s, C("CA"), 7u, 2u));
+            Assert.Equal(uint.MaxValue, Module1.dyr(s, C("XYZ"), 0u, 3u));
+            Assert.Equal(14u, Module1.dys(s, C("CA"), uint.MaxValue, 2u));
+            var tokenizer = (StringTokenizer*)Module1.@new(56);
+            Module1.gtj((std.o*)tokenizer, s);
+            Module1.InitString((std.o*)((byte*)tokenizer + 28));
+            Module1.cgk((std.o*)((byte*)tokenizer + 28), C(" "));
+            Assert.Equal(7, Module1.dyj(tokenizer));
+        }
+
+        [Fact]
+        public void VectorPushBackGrowsAndCopiesItsOwnElement()
+        {
+            var v = Module1.cdf((std.br*)Module1.@new(16));
+            for (int i = 0; i < 100; i++)
+            {
+                Module1.cks(v, &i);
+                Assert.Equal((uint)(i + 1), Module1.cdg(v));
+            }
+            Assert.True(v->_Myend - v->_Myfirst >= 100);
+            for (int i = 0; i < 20; i++)
+            {
+                Module1.cks(v, Module1.ckr(v, 3u));
+            }
+            Assert.Equal(120u, Module1.cdg(v));
+            for (uint i = 0; i < 120; i++)
+            {
+                Assert.Equal(i < 100 ? (int)i : 3, *Module1.ckr(v, i));
+            }
+        }
+
+        [Fact]
+        public void VectorOfVectorsCopiesEachElement()
+        {
+            var inner = Module1.cxc((std.fx*)Module1.@new(16));
+            double value = 2.5;
+            Module1.cxg(inner, &value);
+            var outer = Module1.ddl((std.gb*)Module1.@new(16));
+            for (int i = 0; i < 10; i++)
+            {
+                Module1.dqs(outer, inner);
+            }
+            Module1.dqs(outer, Module1.ddo(outer, 0u));
+            Assert.Equal(11u, Module1.ddn(outer));
+            Assert.NotEqual((long)Module1.cxf(inner, 0u), (long)Module1.cxf(Module1.ddo(outer, 10u), 0u));
+            Assert.Equal(2.5, *Module1.cxf(Module1.ddo(outer, 10u), 0u));
+        }
+
+        [Fact]
+        public void QuaternionFromAngleAndFromMatrixAgree()
+        {
+            var q = (Quaternion*)Module1.@new(168);
+            var back = (Quaternion*)Module1.@new(168);
+            double* matrix = stackalloc double[16];
+            double length = Math.Sqrt(14);
+            Module1.dqe(q, 1 / length, 2 / length, 3 / length, 70.0);
+            Module1.dqg(q, matrix);
+            Module1.dqf(back, matrix);
+            for (int offset = 8; offset <= 32; offset += 8)
+            {
+                Assert.Equal(*(double*)((byte*)q + offset), *(double*)((byte*)back + offset), 5);
+            }
+            Module1.dqe(q, 1, 0, 0, 180.0);
+            Module1.dqg(q, matrix);
+            Module1.dqf(back, matrix);
+            Assert.Equal(1.0, Math.Abs(*(double*)((byte*)back + 32)), 5);
+            double* own = Module1.dqh(q);
+            for (int i = 0; i < 16; i++) Assert.Equal(matrix[i], own[i], 9);
+        }
+
+        [Fact]
+        public void VectorHelpers()
+        {
+            Vector3d a, b, c;
+            Module1.eaq(&a, 1f, 2f, 3f);
+            Module1.eaq(&b, 4f, 6f, 3f);
+            Assert.Equal(5f, Module1.Vector3dDistance(&a, &b));
+            Module1.Vector3dCross(&c, &a, &b);
+            Assert.Equal(new[] { -12f, 9f, -2f }, new[] { ((float*)&c)[0], ((float*)&c)[1], ((float*)&c)[2] });
+            Assert.Equal(0f, Module1.Vector3dDot(&c, &a));
+            Module1.Vector3dNormalize(&b);
+            Assert.Equal(1f, Module1.Vector3dLength(&b), 5);
+            Module1.eaq(&c, 0f, 0f, 0f);
+            Module1.Vector3dNormalize(&c);
+            Assert.True(Module1.IsZero(&c));
+            Vector4d p, q;
+            Module1.Vector4dInit(&p);
+            Assert.Equal(1f, Module1.Vector4dComponent(&p, 3u));
+            Assert.Equal(0f, Module1.Vector4dComponent(&p, 7u));
+            Module1.Vector4dInit(&q, 1f, 2f, 2f, 4f);
+            Assert.Equal(5f, Module1.Vector4dLength(&q));
+        }
+
+        [Fact]
+        public void MatrixHelpers()
+        {
+            var m = (Matrix2d*)Module1.@new(64);
+            Module1.MatrixSetIdentity(m);
+            Assert.True(Module1.MatrixHasUnitRows(m));
+            Module1.MatrixSetRotation(m, 0f, 0f, 2f, (float)(Math.PI / 2));
+            Assert.Equal(-1f, *Module1.MatrixElement(m, 1), 5);
+            Assert.Equal(1f, *Module1.MatrixElement(m, 4), 5);
+            Module1.MatrixClear(m);
+            Assert.False(Module1.MatrixHasUnitRows(m));
+            Assert.Equal(1f, *Module1.MatrixElement(m, 15));
+        }
+
+        [Fact]
+        public void MultiplyAndTranspose()
+        {
+            double* a = stackalloc double[] { 1, 2, 3, 4, 5, 6 };
+            double* b = stackalloc double[] { 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17, 18 };
+            double* c = stackalloc double[8];
+            Module1.MultiplyMatrices(a, b, c, 2, 3, 3, 4, 2, 4);
+            Assert.Equal(new double[] { 74, 80, 86, 92, 173, 188, 203, 218 }, new Span<double>(c, 8).ToArray());
+            double* t = stackalloc double[6];
+            Module1.ehf(a, t, 2, 3);
+            Assert.Equal(new double[] { 1, 4, 2, 5, 3, 6 }, new Span<double>(t, 6).ToArray());
+        }
+
+        [Theory]
+        [InlineData(3f, 5, 243f)]
+        [InlineData(2f, -2, 0.25f)]
+        [InlineData(7f, 0, 1f)]
+        public void PowIntSquaresAndMultiplies(float x, int y, float expected)
+        {
+            Assert.Equal(expected, Module1.PowInt(x, y));
+        }
+
+        [Fact]
+        public void SortDistancesOrdersByDistance()
+        {
+            float[] distances = { 5f, 1f, 9f, 3f, 3f, 7f, 0.5f, 8f };
+            var list = (DistanceInfo*)Module1.@new((uint)(8 * distances.Length));
+            for (int i = 0; i < distances.Length; i++)
+            {
+                *(float*)((byte*)list + 8 * i) = distances[i];
+                *(int*)((byte*)list + 8 * i + 4) = i;
+            }
+            Module1.SortDistances(list, 0f, distances.Length - 1);
+            for (int i = 0; i < distances.Length; i++)
+            {
+                int index = *(int*)((byte*)list + 8 * i + 4);
+                Assert.Equal(distances[index], *(float*)((byte*)list + 8 * i));
+                if (i > 0) Assert.True(*(float*)((byte*)list + 8 * (i - 1)) <= distances[index]);
+            }
+        }
+
+        [Fact]
+        public void SphereMeshLiesOnTheSphere()
+        {
+            Module1.ckc(1f, 2f, 3f, 6f, 18);
+            Assert.Equal(9 * 19 * 2, Module1.abp);
+            for (int i = 0; i < Module1.abp; i++)
+            {
+                Assert.Equal((uint)i, Module1.abq[i]);
+                float* n = Module1.abt + 3 * i;
+                float* v = Module1.abr + 3 * i;
+                Assert.Equal(1.0, Math.Sqrt(n[0] * n[0] + n[1] * n[1] + n[2] * n[2]), 4);
+                Assert.Equal(v[0], 1f + 6f * n[0], 4);
+                Assert.Equal(v[2], 3f + 6f * n[2], 4);
+            }
+            Assert.Equal(-1f, Module1.abt[1], 4);
+            Assert.Equal(1f, Module1.abt[3 * (Module1.abp - 1) + 1], 4);
+        }
+    }
+}
