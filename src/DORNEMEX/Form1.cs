@@ -19,12 +19,16 @@ namespace DORNEMEX
         private ToolStripMenuItem hapticsOnToolStripMenuItem;
         private ToolStripMenuItem helpToolStripMenuItem;
         private ToolStripMenuItem tutorialToolStripMenuItem;
-        private Panel viewPanel;
+        private GLView view;
+        private Timer frameTimer;
         private StatusStrip statusStrip1;
         private ToolStripProgressBar toolStripProgressBar1;
         private ToolStripStatusLabel toolStripStatusLabel1;
         private TutorialPopUp tutorial;
-        private System.ComponentModel.Container components;
+        private System.ComponentModel.IContainer components;
+        internal Camera camera;
+        private unsafe HDC__* deviceContext;
+        private unsafe HGLRC__* renderingContext;
 
         public Form1()
         {
@@ -36,6 +40,7 @@ namespace DORNEMEX
                 this.InitializeComponent();
                 // One tutorial for the window's life, so each showing goes on at its next stage.
                 this.tutorial = new TutorialPopUp();
+                this.camera = new Camera();
                 flag = true;
             }
             finally
@@ -49,6 +54,7 @@ namespace DORNEMEX
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new MenuStrip();
             this.fileToolStripMenuItem = new ToolStripMenuItem();
             this.openToolStripMenuItem = new ToolStripMenuItem();
@@ -57,7 +63,8 @@ namespace DORNEMEX
             this.hapticsOnToolStripMenuItem = new ToolStripMenuItem();
             this.helpToolStripMenuItem = new ToolStripMenuItem();
             this.tutorialToolStripMenuItem = new ToolStripMenuItem();
-            this.viewPanel = new Panel();
+            this.view = new GLView();
+            this.frameTimer = new Timer(this.components);
             this.statusStrip1 = new StatusStrip();
             this.toolStripProgressBar1 = new ToolStripProgressBar();
             this.toolStripStatusLabel1 = new ToolStripStatusLabel();
@@ -89,12 +96,23 @@ namespace DORNEMEX
             this.tutorialToolStripMenuItem.Name = "tutorialToolStripMenuItem";
             this.tutorialToolStripMenuItem.Text = "Tutorial";
             this.tutorialToolStripMenuItem.Click += new EventHandler(this.tutorialToolStripMenuItem_Click);
-            this.viewPanel.BackColor = Color.Black;
-            this.viewPanel.Dock = DockStyle.Fill;
-            this.viewPanel.Location = new Point(0, 24);
-            this.viewPanel.Name = "viewPanel";
-            this.viewPanel.Size = new Size(800, 554);
-            this.viewPanel.TabIndex = 1;
+            this.view.Dock = DockStyle.Fill;
+            this.view.Location = new Point(0, 24);
+            this.view.Name = "view";
+            this.view.Size = new Size(800, 554);
+            this.view.TabIndex = 1;
+            this.view.HandleCreated += new EventHandler(this.view_HandleCreated);
+            this.view.Paint += new PaintEventHandler(this.view_Paint);
+            this.view.Resize += new EventHandler(this.view_Resize);
+            this.view.KeyDown += new KeyEventHandler(this.view_KeyDown);
+            this.view.KeyUp += new KeyEventHandler(this.view_KeyUp);
+            this.view.MouseDown += new MouseEventHandler(this.view_MouseDown);
+            this.view.MouseMove += new MouseEventHandler(this.view_MouseMove);
+            this.view.MouseUp += new MouseEventHandler(this.view_MouseUp);
+            this.view.MouseWheel += new MouseEventHandler(this.view_MouseWheel);
+            this.frameTimer.Enabled = true;
+            this.frameTimer.Interval = 30;
+            this.frameTimer.Tick += new EventHandler(this.frameTimer_Tick);
             this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripProgressBar1, this.toolStripStatusLabel1 });
             this.statusStrip1.Location = new Point(0, 578);
             this.statusStrip1.Name = "statusStrip1";
@@ -107,7 +125,7 @@ namespace DORNEMEX
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             base.ClientSize = new Size(800, 600);
-            base.Controls.Add(this.viewPanel);
+            base.Controls.Add(this.view);
             base.Controls.Add(this.statusStrip1);
             base.Controls.Add(this.menuStrip1);
             base.MainMenuStrip = this.menuStrip1;
@@ -120,6 +138,115 @@ namespace DORNEMEX
             this.statusStrip1.PerformLayout();
             base.ResumeLayout(false);
             base.PerformLayout();
+        }
+
+        /// <summary>
+        /// Binds OpenGL to the view once it has a window, then builds the display lists.
+        /// </summary>
+        private unsafe void view_HandleCreated(object sender, EventArgs e)
+        {
+            this.deviceContext = Module1.GetDC((HWND__*)this.view.Handle);
+            // A Windows pixel format descriptor: 40 bytes, version 1, drawn to a window with
+            // OpenGL and double buffering, RGBA with 24 colour and 16 depth bits.
+            byte* descriptor = stackalloc byte[40];
+            *(short*)descriptor = 40;
+            *(short*)(descriptor + 2) = 1;
+            *(int*)(descriptor + 4) = 37;
+            descriptor[9] = 24;
+            descriptor[23] = 16;
+            int format = Module1.ChoosePixelFormat(this.deviceContext, (tagPIXELFORMATDESCRIPTOR*)descriptor);
+            Module1.SetPixelFormat(this.deviceContext, format, (tagPIXELFORMATDESCRIPTOR*)descriptor);
+            this.renderingContext = Module1.wglCreateContext(this.deviceContext);
+            Module1.wglMakeCurrent(this.deviceContext, this.renderingContext);
+            Module1.cka();
+        }
+
+        private unsafe void view_Paint(object sender, PaintEventArgs e)
+        {
+            if (this.renderingContext == null)
+            {
+                return;
+            }
+            Module1.wglMakeCurrent(this.deviceContext, this.renderingContext);
+            int width = this.view.ClientSize.Width;
+            int height = Math.Max(this.view.ClientSize.Height, 1);
+            Module1.glViewport(0, 0, width, height);
+            Module1.glMatrixMode(5889u);
+            Module1.glLoadIdentity();
+            Module1.gluPerspective(45.0, (double)width / height, 1.0, 2000.0);
+            Module1.glMatrixMode(5888u);
+            Module1.glLoadIdentity();
+            Module1.glClearColor(0.1f, 0.1f, 0.2f, 1f);
+            Module1.glClear(16640u);
+            this.camera.look_at();
+            // Depth test, lighting from the camera's side, colour as material, and normals kept
+            // unit length under scaling.
+            Module1.glEnable(2929u);
+            Module1.glEnable(2896u);
+            Module1.glEnable(16384u);
+            Module1.glEnable(2903u);
+            Module1.glEnable(2977u);
+            float* light = stackalloc float[] { 0f, 0f, -1f, 0f };
+            Module1.glLightfv(16384u, 4611u, light);
+            Module1.SwapBuffers(this.deviceContext);
+        }
+
+        private void view_Resize(object sender, EventArgs e)
+        {
+            this.view.Invalidate();
+        }
+
+        private void view_KeyDown(object sender, KeyEventArgs e)
+        {
+            this.camera.keyboardDownCallback((int)e.KeyCode);
+        }
+
+        private void view_KeyUp(object sender, KeyEventArgs e)
+        {
+            this.camera.keyboardUpCallback((int)e.KeyCode);
+        }
+
+        private void view_MouseDown(object sender, MouseEventArgs e)
+        {
+            this.view.Focus();
+            if (e.Button == MouseButtons.Left)
+            {
+                this.camera.mouseButtonCallback(true, e.X, e.Y);
+            }
+        }
+
+        private void view_MouseMove(object sender, MouseEventArgs e)
+        {
+            this.camera.motion(e.X, e.Y);
+        }
+
+        private void view_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                this.camera.mouseButtonCallback(false, e.X, e.Y);
+            }
+        }
+
+        private void view_MouseWheel(object sender, MouseEventArgs e)
+        {
+            if (e.Delta > 0)
+            {
+                this.camera.mouseScrollUpCallback();
+            }
+            else
+            {
+                this.camera.mouseScrollDownCallback();
+            }
+        }
+
+        /// <summary>
+        /// One frame: the camera moves for the keys held, and the view is drawn again.
+        /// </summary>
+        private void frameTimer_Tick(object sender, EventArgs e)
+        {
+            this.camera.idle();
+            this.view.Invalidate();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -141,6 +268,7 @@ namespace DORNEMEX
                 try
                 {
                     this.tutorial.Dispose();
+                    this.camera.Dispose();
                     if (this.components != null)
                     {
                         this.components.Dispose();
@@ -155,6 +283,21 @@ namespace DORNEMEX
             {
                 base.Dispose(false);
             }
+        }
+    }
+
+    /// <summary>
+    /// The 3D view: OpenGL draws all of it, so it paints nothing itself, and it takes the keys.
+    /// </summary>
+    internal class GLView : Control
+    {
+        public GLView()
+        {
+            base.SetStyle(ControlStyles.Opaque | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+        }
+
+        protected override void OnPaintBackground(PaintEventArgs pevent)
+        {
         }
     }
 }

@@ -63,6 +63,28 @@ namespace DORNEMEX.Tests
             return dialog;
         }
 
+        /// <summary>
+        /// Raises one of a control's own input events, such as OnKeyDown, as the window system
+        /// would.
+        /// </summary>
+        public static void Raise(Control control, string handler, EventArgs e)
+        {
+            typeof(Control).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// Lets the window's message loop run, timers included, for the given time.
+        /// </summary>
+        public static void Wait(int milliseconds)
+        {
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            while (clock.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(5);
+            }
+        }
+
         public static void ShowModal(Form dialog, Action drive)
         {
             Modal<Form>(() => dialog.ShowDialog(), d => drive());
