@@ -29,6 +29,8 @@ namespace DORNEMEX
         internal Camera camera;
         private unsafe HDC__* deviceContext;
         private unsafe HGLRC__* renderingContext;
+        internal unsafe SensableHaptics* haptics;
+        private unsafe HapticDisplayState* displayState;
 
         public Form1()
         {
@@ -41,6 +43,7 @@ namespace DORNEMEX
                 // One tutorial for the window's life, so each showing goes on at its next stage.
                 this.tutorial = new TutorialPopUp();
                 this.camera = new Camera();
+                this.CreateHaptics();
                 flag = true;
             }
             finally
@@ -90,6 +93,7 @@ namespace DORNEMEX
             this.hapticsOnToolStripMenuItem.Checked = true;
             this.hapticsOnToolStripMenuItem.Name = "hapticsOnToolStripMenuItem";
             this.hapticsOnToolStripMenuItem.Text = "Haptics On";
+            this.hapticsOnToolStripMenuItem.Click += new EventHandler(this.hapticsOnToolStripMenuItem_Click);
             this.helpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.tutorialToolStripMenuItem });
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             this.helpToolStripMenuItem.Text = "Help";
@@ -132,12 +136,55 @@ namespace DORNEMEX
             base.Name = "Form1";
             base.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "DORNEMEX";
+            base.Load += new EventHandler(this.Form1_Load);
+            base.FormClosed += new FormClosedEventHandler(this.Form1_FormClosed);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             base.ResumeLayout(false);
             base.PerformLayout();
+        }
+
+        /// <summary>
+        /// The haptics state and its display-state block, in native memory: the block is where the
+        /// frame copies the device state and what CheckForErrors reads through the word at 1148;
+        /// the limits the warnings compare with (velocity at 124, force at 128); the target walls
+        /// at 1328 (lower x, y, z, then upper) that the live walls grow toward; the progress bar's
+        /// handle at 1136. Haptics start on.
+        /// </summary>
+        private unsafe void CreateHaptics()
+        {
+            this.haptics = (SensableHaptics*)Module1.@new(1376u);
+            this.displayState = Module1.ResetHapticDisplayState((HapticDisplayState*)Module1.@new(180u));
+            byte* data = (byte*)this.haptics;
+            *(int*)(data + 1148) = (int)this.displayState;
+            *(float*)(data + 124) = 1000f;
+            *(float*)(data + 128) = 8f;
+            double* targetBounds = (double*)(data + 1328);
+            for (int i = 0; i < 6; i++)
+            {
+                targetBounds[i] = (i < 3) ? -50.0 : 50.0;
+            }
+            Module1.ResetHapticBounds(this.haptics);
+            Module1.AllocateHandle((jf*)(data + 1136));
+            Module1.SetStatusBarProgressBar(this.haptics, this.toolStripProgressBar1.ProgressBar);
+            Module1.SetHapticsOn(this.haptics, true);
+        }
+
+        private unsafe void Form1_Load(object sender, EventArgs e)
+        {
+            Module1.StartScheduler(this.haptics);
+        }
+
+        private unsafe void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            this.frameTimer.Stop();
+            Module1.StopScheduler(this.haptics);
+            Module1.FreeHandle((jf*)((byte*)this.haptics + 1136));
+            Module1.delete(this.displayState);
+            Module1.delete(this.haptics);
+            this.haptics = null;
         }
 
         /// <summary>
@@ -188,6 +235,7 @@ namespace DORNEMEX
             Module1.glEnable(2977u);
             float* light = stackalloc float[] { 0f, 0f, -1f, 0f };
             Module1.glLightfv(16384u, 4611u, light);
+            Module1.DrawProxyMarkers(this.haptics);
             Module1.SwapBuffers(this.deviceContext);
         }
 
@@ -206,25 +254,38 @@ namespace DORNEMEX
             this.camera.keyboardUpCallback((int)e.KeyCode);
         }
 
-        private void view_MouseDown(object sender, MouseEventArgs e)
+        private unsafe void view_MouseDown(object sender, MouseEventArgs e)
         {
             this.view.Focus();
             if (e.Button == MouseButtons.Left)
             {
                 this.camera.mouseButtonCallback(true, e.X, e.Y);
             }
+            else if (e.Button == MouseButtons.Right)
+            {
+                Module1.BeginPan(this.haptics, e.X, e.Y);
+            }
         }
 
-        private void view_MouseMove(object sender, MouseEventArgs e)
+        private unsafe void view_MouseMove(object sender, MouseEventArgs e)
         {
             this.camera.motion(e.X, e.Y);
+            Module1.SetMousePosition(this.haptics, e.X, e.Y);
+            if ((e.Button & MouseButtons.Right) != 0)
+            {
+                Module1.UpdatePan(this.haptics, e.X, e.Y);
+            }
         }
 
-        private void view_MouseUp(object sender, MouseEventArgs e)
+        private unsafe void view_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {
                 this.camera.mouseButtonCallback(false, e.X, e.Y);
+            }
+            else if (e.Button == MouseButtons.Right)
+            {
+                Module1.EndPan(this.haptics, e.X, e.Y);
             }
         }
 
@@ -241,12 +302,69 @@ namespace DORNEMEX
         }
 
         /// <summary>
-        /// One frame: the camera moves for the keys held, and the view is drawn again.
+        /// One frame: the camera moves for the keys held; the haptic frame copies the device state,
+        /// eases and applies the walls and checks the limits; the view is drawn again.
         /// </summary>
-        private void frameTimer_Tick(object sender, EventArgs e)
+        private unsafe void frameTimer_Tick(object sender, EventArgs e)
         {
             this.camera.idle();
+            Module1.copyHapticDisplayState(this.displayState);
+            Module1.InterpolateBounds(this.haptics, 0.01f);
+            Module1.ApplyBoundaryForces(this.haptics);
+            if (Module1.CheckForErrors(this.haptics))
+            {
+                this.ShowHapticWarning();
+            }
             this.view.Invalidate();
+        }
+
+        /// <summary>
+        /// Opens the warning for the flag that is set (velocity, force, then sphere penetration);
+        /// ticking "Disable Forces" there turns haptics off. The flag is cleared once it closes.
+        /// </summary>
+        private unsafe void ShowHapticWarning()
+        {
+            byte* errors = (byte*)Module1.GetErrors(this.haptics);
+            int flag = (errors[0] != 0) ? 0 : ((errors[1] != 0) ? 1 : 2);
+            bool disableForces;
+            this.frameTimer.Stop();
+            if (flag == 0)
+            {
+                HapticsVelErrorForm warning = new HapticsVelErrorForm();
+                warning.ShowDialog(this);
+                disableForces = warning.getHapticState();
+                warning.Dispose();
+            }
+            else if (flag == 1)
+            {
+                HapticsForceErrorForm warning = new HapticsForceErrorForm();
+                warning.ShowDialog(this);
+                disableForces = warning.getHapticState();
+                warning.Dispose();
+            }
+            else
+            {
+                HapticsSpherePenetrationErrorForm warning = new HapticsSpherePenetrationErrorForm();
+                warning.ShowDialog(this);
+                disableForces = warning.getHapticState();
+                warning.Dispose();
+            }
+            if (this.haptics == null)
+            {
+                return;
+            }
+            if (disableForces)
+            {
+                Module1.SetHapticsOn(this.haptics, false);
+                this.hapticsOnToolStripMenuItem.Checked = false;
+            }
+            errors[flag] = 0;
+            this.frameTimer.Start();
+        }
+
+        private unsafe void hapticsOnToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.hapticsOnToolStripMenuItem.Checked = Module1.ToggleHaptics(this.haptics);
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

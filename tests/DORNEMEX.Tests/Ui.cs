@@ -45,7 +45,7 @@ namespace DORNEMEX.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                     if (dialog == null)
                     {
                         return;
