@@ -291,6 +291,137 @@ internal partial class Module1
 	}
 
 	/// <summary>
+	/// QL with implicit shifts on the tridiagonal matrix eep leaves: d[1..n] the diagonal and
+	/// e[2..n] the subdiagonal. On return d holds the eigenvalues, unsorted, and column k of z (the
+	/// transform from eep, same 1-based stride) the eigenvector of d[k]; e is used up.
+	/// </summary>
+	internal unsafe static void eeq(double* d, double* e, int n, double* z)
+	{
+		int stride = n + 1;
+		for (int i = 2; i <= n; i++)
+		{
+			e[i - 1] = e[i];
+		}
+		e[n] = 0.0;
+		for (int l = 1; l <= n; l++)
+		{
+			int iterations = 0;
+			int m;
+			do
+			{
+				// An off-diagonal element too small to change the sum of its neighbours on the
+				// diagonal splits the matrix there.
+				for (m = l; m < n; m++)
+				{
+					double dd = Math.Abs(d[m]) + Math.Abs(d[m + 1]);
+					if (Math.Abs(e[m]) + dd == dd)
+					{
+						break;
+					}
+				}
+				if (m != l)
+				{
+					if (iterations++ == 30)
+					{
+						throw new InvalidOperationException("Too many iterations in the QL step");
+					}
+					// The shift is the eigenvalue of the leading 2x2 block nearer to d[l].
+					double g = (d[l + 1] - d[l]) / (2.0 * e[l]);
+					double r = eeo(g, 1.0);
+					g = d[m] - d[l] + e[l] / (g + ((g >= 0.0) ? Math.Abs(r) : -Math.Abs(r)));
+					double s = 1.0;
+					double c = 1.0;
+					double p = 0.0;
+					int i;
+					for (i = m - 1; i >= l; i--)
+					{
+						double f = s * e[i];
+						double b = c * e[i];
+						e[i + 1] = (r = eeo(f, g));
+						// A zero rotation means the matrix split early; the shift is taken back and
+						// the step starts again.
+						if (r == 0.0)
+						{
+							d[i + 1] -= p;
+							e[m] = 0.0;
+							break;
+						}
+						s = f / r;
+						c = g / r;
+						g = d[i + 1] - p;
+						r = (d[i] - g) * s + 2.0 * c * b;
+						d[i + 1] = g + (p = s * r);
+						g = c * r - b;
+						for (int k = 1; k <= n; k++)
+						{
+							f = z[k * stride + i + 1];
+							z[k * stride + i + 1] = s * z[k * stride + i] + c * f;
+							z[k * stride + i] = c * z[k * stride + i] - s * f;
+						}
+					}
+					if (r == 0.0 && i >= l)
+					{
+						continue;
+					}
+					d[l] -= p;
+					e[l] = g;
+					e[m] = 0.0;
+				}
+			}
+			while (m != l);
+		}
+	}
+
+	/// <summary>
+	/// Normal modes of the elastic network of count atoms, atom i at coordinates[3i..3i+2]: a
+	/// spring joins every two atoms no farther apart than cutoff. For each spring, with r the
+	/// vector between its atoms, the 3N x 3N Hessian gets -r r^T / |r|^2 in the two off-diagonal
+	/// blocks and r r^T / |r|^2 added to the two diagonal ones. It is laid out 1-based in a, as eep
+	/// reads it; on return d[1..3N] holds the eigenvalues ascending and column k of a the
+	/// eigenvector of d[k]. e takes 3N + 1 doubles of work space.
+	/// </summary>
+	internal unsafe static void ElasticNetworkModes(double* coordinates, int count, double cutoff, double* a, double* d, double* e)
+	{
+		int n = 3 * count;
+		int stride = n + 1;
+		for (int index = 0; index < stride * stride; index++)
+		{
+			a[index] = 0.0;
+		}
+		double* r = stackalloc double[3];
+		for (int i = 0; i < count; i++)
+		{
+			for (int j = i + 1; j < count; j++)
+			{
+				double squared = 0.0;
+				for (int k = 0; k < 3; k++)
+				{
+					r[k] = coordinates[3 * j + k] - coordinates[3 * i + k];
+					squared += r[k] * r[k];
+				}
+				if (squared > cutoff * cutoff)
+				{
+					continue;
+				}
+				for (int k = 0; k < 3; k++)
+				{
+					for (int l = 0; l < 3; l++)
+					{
+						double value = r[k] * r[l] / squared;
+						a[(3 * i + k + 1) * stride + 3 * j + l + 1] = -value;
+						a[(3 * j + k + 1) * stride + 3 * i + l + 1] = -value;
+						a[(3 * i + k + 1) * stride + 3 * i + l + 1] += value;
+						a[(3 * j + k + 1) * stride + 3 * j + l + 1] += value;
+					}
+				}
+			}
+		}
+		eep(a, n, d, e);
+		eeq(d, e, n, a);
+		eer(d, a, n);
+	}
+
+	/// <summary>
 	/// Selection sort of eigenvalues d[1..n] into ascending order, swapping the matching columns of
 	/// v (same 1-based (n+1) stride) so each vector stays with its value.
 	/// </summary>

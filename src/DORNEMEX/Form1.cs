@@ -1,7 +1,10 @@
 namespace DORNEMEX
 {
     using System;
+    using System.Collections.Generic;
     using System.Drawing;
+    using System.Globalization;
+    using System.IO;
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
@@ -31,6 +34,8 @@ namespace DORNEMEX
         private unsafe HGLRC__* renderingContext;
         internal unsafe SensableHaptics* haptics;
         private unsafe HapticDisplayState* displayState;
+        internal float[] atoms;
+        internal double[] eigenvalues;
 
         public Form1()
         {
@@ -84,6 +89,7 @@ namespace DORNEMEX
             this.fileToolStripMenuItem.Text = "File";
             this.openToolStripMenuItem.Name = "openToolStripMenuItem";
             this.openToolStripMenuItem.Text = "Open...";
+            this.openToolStripMenuItem.Click += new EventHandler(this.openToolStripMenuItem_Click);
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
             this.exitToolStripMenuItem.Text = "Exit";
             this.exitToolStripMenuItem.Click += new EventHandler(this.exitToolStripMenuItem_Click);
@@ -235,6 +241,19 @@ namespace DORNEMEX
             Module1.glEnable(2977u);
             float* light = stackalloc float[] { 0f, 0f, -1f, 0f };
             Module1.glLightfv(16384u, 4611u, light);
+            if (this.atoms != null)
+            {
+                // Each atom is a sphere of the first display list, radius 6 scaled to 1.8.
+                Module1.glColor3f(0.3f, 0.8f, 0.4f);
+                for (int i = 0; i < this.atoms.Length; i += 3)
+                {
+                    Module1.glPushMatrix();
+                    Module1.glTranslatef(this.atoms[i], this.atoms[i + 1], this.atoms[i + 2]);
+                    Module1.glScalef(0.3f, 0.3f, 0.3f);
+                    Module1.glCallList(Module1.abl);
+                    Module1.glPopMatrix();
+                }
+            }
             Module1.DrawProxyMarkers(this.haptics);
             Module1.SwapBuffers(this.deviceContext);
         }
@@ -365,6 +384,96 @@ namespace DORNEMEX
         private unsafe void hapticsOnToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.hapticsOnToolStripMenuItem.Checked = Module1.ToggleHaptics(this.haptics);
+        }
+
+        /// <summary>
+        /// File, Open...: a PDB file, the cutoff for the elastic bonds, the first processing, then
+        /// the normal mode analysis. Cancelling a dialog leaves everything as it was.
+        /// </summary>
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog fileDialog = new OpenFileDialog())
+            {
+                fileDialog.Filter = "PDB files (*.pdb)|*.pdb|All files (*.*)|*.*";
+                if (fileDialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                float cutoff;
+                using (CutoffInput cutoffInput = new CutoffInput())
+                {
+                    cutoffInput.ShowDialog(this);
+                    cutoff = cutoffInput.getRc();
+                }
+                if (cutoff < 7f)
+                {
+                    return;
+                }
+                using (InitialProcessingView processingView = new InitialProcessingView())
+                {
+                    processingView.ShowDialog(this);
+                }
+                this.OpenStructure(fileDialog.FileName, cutoff);
+            }
+        }
+
+        /// <summary>
+        /// Reads the C-alpha atoms of a PDB file (ATOM records named CA, x, y and z from columns
+        /// 31-38, 39-46 and 47-54), finds the normal modes of their elastic network, and shows the
+        /// atoms about their centre and the lowest non-zero eigenvalues.
+        /// </summary>
+        private unsafe void OpenStructure(string fileName, float cutoff)
+        {
+            List<double> coordinates = new List<double>();
+            foreach (string line in File.ReadLines(fileName))
+            {
+                if (line.Length >= 54 && line.StartsWith("ATOM") && line.Substring(12, 4).Trim() == "CA")
+                {
+                    for (int column = 30; column < 54; column += 8)
+                    {
+                        coordinates.Add(double.Parse(line.Substring(column, 8), CultureInfo.InvariantCulture));
+                    }
+                }
+            }
+            string name = Path.GetFileName(fileName);
+            int count = coordinates.Count / 3;
+            if (count == 0)
+            {
+                this.toolStripStatusLabel1.Text = name + ": no Cα atoms";
+                return;
+            }
+            int n = 3 * count;
+            double[] a = new double[(n + 1) * (n + 1)];
+            double[] d = new double[n + 1];
+            double[] work = new double[n + 1];
+            fixed (double* coordinatePointer = coordinates.ToArray(), aPointer = a, dPointer = d, workPointer = work)
+            {
+                Module1.ElasticNetworkModes(coordinatePointer, count, cutoff, aPointer, dPointer, workPointer);
+            }
+            this.eigenvalues = new double[n];
+            Array.Copy(d, 1, this.eigenvalues, 0, n);
+            double[] centre = new double[3];
+            for (int i = 0; i < coordinates.Count; i++)
+            {
+                centre[i % 3] += coordinates[i] / count;
+            }
+            this.atoms = new float[coordinates.Count];
+            for (int i = 0; i < coordinates.Count; i++)
+            {
+                this.atoms[i] = (float)(coordinates[i] - centre[i % 3]);
+            }
+            // Eigenvalues below a billionth of the largest are the zero modes of rigid motion.
+            double largest = Math.Max(Math.Abs(this.eigenvalues[0]), Math.Abs(this.eigenvalues[n - 1]));
+            List<string> lowest = new List<string>();
+            foreach (double value in this.eigenvalues)
+            {
+                if (Math.Abs(value) > largest * 1E-09 && lowest.Count < 5)
+                {
+                    lowest.Add(value.ToString("G4", CultureInfo.InvariantCulture));
+                }
+            }
+            this.toolStripStatusLabel1.Text = string.Format(CultureInfo.InvariantCulture, "{0}: {1} Cα atoms, cutoff {2} Å, lowest non-zero eigenvalues: {3}", name, count, cutoff, string.Join(", ", lowest.ToArray()));
+            this.view.Invalidate();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

@@ -34,32 +34,39 @@ namespace DORNEMEX.Tests
         }
 
         /// <summary>
-        /// Runs show, which opens a dialog of type T modally, and drives that dialog once it is on
-        /// screen; the dialog is closed afterwards if drive left it open.
+        /// Runs show, which opens dialogs modally one after another, and answers each with the next
+        /// of answers once it is on screen; a dialog an answer leaves open is closed.
         /// </summary>
-        public static T Modal<T>(Action show, Action<T> drive) where T : Form
+        public static void Dialogs(Action show, params Action<Form>[] answers)
         {
             Exception failure = null;
-            T dialog = null;
+            Form current = null;
+            int answered = 0;
             using (var timer = new Timer { Interval = 20 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
-                    if (dialog == null)
+                    Form dialog = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Modal);
+                    if (dialog == null || dialog == current || answered == answers.Length)
                     {
                         return;
                     }
-                    timer.Stop();
-                    try { drive(dialog); }
-                    catch (Exception ex) { failure = ex; }
+                    current = dialog;
+                    try { answers[answered++](dialog); }
+                    catch (Exception ex) { failure = failure ?? ex; }
                     if (dialog.Visible) dialog.Close();
                 };
                 timer.Start();
                 show();
             }
-            if (failure != null) throw new Exception("while the dialog was shown", failure);
-            Assert.NotNull(dialog);
+            if (failure != null) throw new Exception("while a dialog was shown", failure);
+            Assert.Equal(answers.Length, answered);
+        }
+
+        public static T Modal<T>(Action show, Action<T> drive) where T : Form
+        {
+            T dialog = null;
+            Dialogs(show, d => drive(dialog = Assert.IsAssignableFrom<T>(d)));
             return dialog;
         }
 
