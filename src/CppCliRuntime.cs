@@ -34,8 +34,6 @@ internal sealed class ModuleLoadExceptionHandlerException : ModuleLoadException
 {
     internal ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException) : base(message, innerException)
     {
-        this.NestedException = nestedException;
+        this.Data["NestedException"] = nestedException;
     }
-
-    internal Exception NestedException { get; }
 }

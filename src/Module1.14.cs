@@ -1243,11 +1243,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Ends every node of the map, then its head.
+	/// Ends every node of the map from its root (the head's parent), then its head.
 	/// </summary>
 	internal unsafe static void cuc(std.fi* self)
 	{
-		EraseTree(self, *TreeRoot(self));
+		EraseTree(self, (std.fp._Node*)*TreeLink((int)self->_Myhead, 4));
 		delete(self->_Myhead);
 		self->_Myhead = null;
 		*(int*)((byte*)self + 8) = 0;
@@ -1295,19 +1295,19 @@ internal partial class Module1
 
 	internal unsafe static void dsm(std.nj* self)
 	{
-		dvm(self, *dud(self));
+		dvm(self, (std.nz._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 
 	internal unsafe static void dso(std.nk* self)
 	{
-		dvr(self, *dur(self));
+		dvr(self, (std.oc._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 
 	internal unsafe static void frs(std.wd* self)
 	{
-		ftb(self, *ftd(self));
+		ftb(self, (std.wj._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 
