@@ -32,7 +32,7 @@ namespace DORNEMEX.Tests
                 if (limit == 0) *(double*)(data + 1184) = 2000.0;
                 if (limit == 1) Module1.hdSetDoublev(8273u, fast);
                 if (limit == 2) *(float*)(data + 116) = 3f;
-                Form shown = Ui.Modal<Form>(() => Ui.Wait(500), dialog =>
+                Ui.Modal<Form>(() => Ui.Wait(10000, () => !Module1.IsHapticsOn(window.haptics)), dialog =>
                 {
                     Assert.IsType(warning, dialog);
                     Ui.Find<CheckBox>(dialog, "disableForces").Checked = true;

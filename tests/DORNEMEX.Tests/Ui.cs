@@ -80,12 +80,12 @@ namespace DORNEMEX.Tests
         }
 
         /// <summary>
-        /// Lets the window's message loop run, timers included, for the given time.
+        /// Lets the window's message loop run, timers included, until done holds or the time is up.
         /// </summary>
-        public static void Wait(int milliseconds)
+        public static void Wait(int milliseconds, Func<bool> done = null)
         {
             var clock = System.Diagnostics.Stopwatch.StartNew();
-            while (clock.ElapsedMilliseconds < milliseconds)
+            while (clock.ElapsedMilliseconds < milliseconds && (done == null || !done()))
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(5);

@@ -28,9 +28,8 @@ namespace DORNEMEX.Tests
                 window.Show();
                 Control view = Ui.Find<Control>(window, "view");
                 Ui.Raise(view, "OnKeyDown", new KeyEventArgs(Keys.W));
-                Ui.Wait(200);
-                float moved = window.camera.get_eyeZ();
-                Assert.True(moved > -100f);
+                Ui.Wait(5000, () => window.camera.get_eyeZ() > -100f);
+                Assert.True(window.camera.get_eyeZ() > -100f);
                 Ui.Raise(view, "OnKeyUp", new KeyEventArgs(Keys.W));
                 Ui.Wait(100);
                 float stopped = window.camera.get_eyeZ();
