@@ -181,6 +181,7 @@ namespace DORNEMEX
         private unsafe void Form1_Load(object sender, EventArgs e)
         {
             Module1.StartScheduler(this.haptics);
+            *((byte*)this.haptics + 242) = 1;
         }
 
         private unsafe void Form1_FormClosed(object sender, FormClosedEventArgs e)
@@ -322,7 +323,8 @@ namespace DORNEMEX
 
         /// <summary>
         /// One frame: the camera moves for the keys held; the haptic frame copies the device state,
-        /// eases and applies the walls and checks the limits; the view is drawn again.
+        /// eases and applies the walls and, while haptics are on, checks the limits; the view is
+        /// drawn again.
         /// </summary>
         private unsafe void frameTimer_Tick(object sender, EventArgs e)
         {
@@ -330,7 +332,7 @@ namespace DORNEMEX
             Module1.copyHapticDisplayState(this.displayState);
             Module1.InterpolateBounds(this.haptics, 0.01f);
             Module1.ApplyBoundaryForces(this.haptics);
-            if (Module1.CheckForErrors(this.haptics))
+            if (Module1.IsHapticsOn(this.haptics) && Module1.CheckForErrors(this.haptics))
             {
                 this.ShowHapticWarning();
             }

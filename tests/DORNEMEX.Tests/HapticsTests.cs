@@ -7,14 +7,18 @@ namespace DORNEMEX.Tests
     public unsafe class HapticsTests
     {
         [Fact]
-        public void NoWarningWhileTheDeviceRests()
+        public void NoWarningWhileTheDeviceRestsAndTheWallsEaseOutToTheirTargets()
         {
             using (var window = new Form1())
             {
                 window.Show();
-                Ui.Wait(300);
-                Assert.Single(Application.OpenForms.OfType<Form>().Where(f => f.Visible));
+                byte* data = (byte*)window.haptics;
+                double* bounds = (double*)(data + 1232);
+                Assert.Equal(25.0, bounds[3]);
+                Ui.Wait(10000, () => data[28] == 0);
+                Assert.Single(Application.OpenForms.OfType<Form>(), f => f.Visible);
                 Assert.True(Module1.IsHapticsOn(window.haptics));
+                for (int i = 0; i < 6; i++) Assert.Equal(i < 3 ? -50.0 : 50.0, bounds[i], 3);
             }
         }
 
@@ -22,7 +26,7 @@ namespace DORNEMEX.Tests
         [InlineData(0, typeof(HapticsVelErrorForm))]
         [InlineData(1, typeof(HapticsForceErrorForm))]
         [InlineData(2, typeof(HapticsSpherePenetrationErrorForm))]
-        public void FastDeviceOpensItsWarningAndDisableForcesTurnsHapticsOff(int limit, System.Type warning)
+        public void FastDeviceWarnsUntilDisableForcesAndAgainOnceHapticsAreBackOn(int limit, System.Type warning)
         {
             using (var window = new Form1())
             {
@@ -32,19 +36,32 @@ namespace DORNEMEX.Tests
                 if (limit == 0) *(double*)(data + 1184) = 2000.0;
                 if (limit == 1) Module1.hdSetDoublev(8273u, fast);
                 if (limit == 2) *(float*)(data + 116) = 3f;
-                Ui.Modal<Form>(() => Ui.Wait(10000, () => !Module1.IsHapticsOn(window.haptics)), dialog =>
+                System.Action<Form> disableForces = dialog =>
                 {
                     Assert.IsType(warning, dialog);
                     Ui.Find<CheckBox>(dialog, "disableForces").Checked = true;
+                    Ui.Find<Button>(dialog, "okButton").PerformClick();
+                };
+                try
+                {
+                    Ui.Modal(() =>
+                    {
+                        Ui.Wait(10000, () => !Module1.IsHapticsOn(window.haptics));
+                        Ui.Wait(300);
+                    }, disableForces);
+                    Assert.False(Ui.Menu(window, "Haptics/Haptics On").Checked);
+                    Assert.Equal(0, ((byte*)Module1.GetErrors(window.haptics))[limit]);
+                    Ui.Modal(() =>
+                    {
+                        Ui.Menu(window, "Haptics/Haptics On").PerformClick();
+                        Ui.Wait(10000, () => !Module1.IsHapticsOn(window.haptics));
+                    }, disableForces);
+                }
+                finally
+                {
                     fast[0] = 0.0;
                     Module1.hdSetDoublev(8273u, fast);
-                    *(double*)(data + 1184) = 0.0;
-                    *(float*)(data + 116) = 0f;
-                    Ui.Find<Button>(dialog, "okButton").PerformClick();
-                });
-                Assert.False(Module1.IsHapticsOn(window.haptics));
-                Assert.False(Ui.Menu(window, "Haptics/Haptics On").Checked);
-                Assert.Equal(0, ((byte*)Module1.GetErrors(window.haptics))[limit]);
+                }
             }
         }
 

@@ -35,7 +35,8 @@ namespace DORNEMEX.Tests
 
         /// <summary>
         /// Runs show, which opens dialogs modally one after another, and answers each with the next
-        /// of answers once it is on screen; a dialog an answer leaves open is closed.
+        /// of answers once it is on screen; a dialog an answer leaves open is closed, and a dialog
+        /// beyond the answers is closed and fails the call.
         /// </summary>
         public static void Dialogs(Action show, params Action<Form>[] answers)
         {
@@ -47,11 +48,17 @@ namespace DORNEMEX.Tests
                 timer.Tick += (s, e) =>
                 {
                     Form dialog = Application.OpenForms.OfType<Form>().FirstOrDefault(f => f.Visible && f.Modal);
-                    if (dialog == null || dialog == current || answered == answers.Length)
+                    if (dialog == null || dialog == current)
                     {
                         return;
                     }
                     current = dialog;
+                    if (answered == answers.Length)
+                    {
+                        failure = failure ?? new Exception("a dialog more: " + dialog.GetType().Name);
+                        dialog.Close();
+                        return;
+                    }
                     try { answers[answered++](dialog); }
                     catch (Exception ex) { failure = failure ?? ex; }
                     if (dialog.Visible) dialog.Close();
