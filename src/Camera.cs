@@ -55,8 +55,12 @@ internal class Camera : IDisposable
         this.angleX = 0.0;
         this.angleY = 0.0;
         this.Vtri = 0f;
-        // 0x400 bytes hold 256 ints, so key codes must stay in 0 to 255.
+        // 0x400 bytes hold 256 ints, so key codes must stay in 0 to 255. Every key starts released.
         this.keys = (int*)Marshal.AllocHGlobal(0x400);
+        for (int i = 0; i < 0x100; i++)
+        {
+            this.keys[i] = 0;
+        }
         this.screen_width = 640;
         this.screen_height = 480;
         this.mousing = false;
@@ -363,8 +367,10 @@ internal class Camera : IDisposable
         return this.phiAngle;
     }
 
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
+        Marshal.FreeHGlobal((IntPtr)this.keys);
+        this.keys = null;
     }
 
     public void Dispose()

@@ -556,8 +556,18 @@ internal partial class Module1
         return a;
     }
 
+    /// <summary>
+    /// Frees the cell's list nodes; the atoms they point at belong to others.
+    /// </summary>
     internal static unsafe void fmo(Cell* a)
     {
+        Cell.Node* b = (Cell.Node*)*((int*)a);
+        while (b != null)
+        {
+            Cell.Node* c = (Cell.Node*)*(int*)((nint)b + 4);
+            delete(b);
+            b = c;
+        }
         return;
     }
 
@@ -694,8 +704,17 @@ internal partial class Module1
         return a;
     }
 
+    /// <summary>
+    /// Frees each of the cells that fmy made, with their list nodes.
+    /// </summary>
     internal static unsafe void fmz(Grid* a)
     {
+        for (int d = 0; d < *((int*)a); d++)
+        {
+            Cell* b = (Cell*)*(int*)((nint)a + 44 + d * 4);
+            fmo(b);
+            delete(b);
+        }
         return;
     }
 

@@ -873,9 +873,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Frees every cone in the list and reduces the counter at offset 208 by one per node. It then
-	/// zeroes the counts at 4388 and 8424. The list head at 8548 is advanced before each node is
-	/// processed, so it ends as null.
+	/// Frees every cone in the list and its node, and reduces the counter at offset 208 by one per
+	/// node. It then zeroes the counts at 4388 and 8424. The list head at 8548 is advanced before
+	/// each node is processed, so it ends as null.
 	/// </summary>
 	internal unsafe static void cjl(SuperAtom* self)
 	{
@@ -893,9 +893,8 @@ internal partial class Module1
 				}
 				*(int*)node = 0;
 				*(int*)((byte*)self + 208) = *(int*)((byte*)self + 208) - 1;
-				// The next pointer is read from the node after the cone is freed; the node itself
-				// is not freed here.
-				node = (SuperAtom.Node*)(*(int*)((byte*)node + 4));
+				delete((void*)node);
+				node = (SuperAtom.Node*)(*(int*)((byte*)self + 8548));
 			}
 			while (node != null);
 		}

@@ -475,9 +475,9 @@ internal partial class Module1
         // Stretches the decoded frame onto the 2048x2048 DIB held by the DC. The source width and
         // height come from offsets 280 and 284.
         DrawDibDraw((void*) *(int*) ((byte*) _This + 300), (HDC__*) *(int*) ((byte*) _This + 308), 0, 0, 2048, 2048, lpbi, (void*) next_frame, 0, 0, *(int*) ((byte*) _This + 280), *(int*) ((byte*) _This + 284), 0u);
-        // Uploads the DIB pixels (pointer at offset 312) into the bound 2D texture as RGB unsigned
-        // bytes. The size must match the 2048x2048 drawn above.
-        glTexSubImage2D(3553u, 0, 0, 0, 2048, 2048, 6407u, 5121u, (void*) *(int*) ((byte*) _This + 312));
+        // Uploads the DIB pixels (pointer at offset 312) into the bound 2D texture as unsigned
+        // bytes in the DIB's blue-green-red order. The size must match the 2048x2048 drawn above.
+        glTexSubImage2D(3553u, 0, 0, 0, 2048, 2048, 32992u, 5121u, (void*) *(int*) ((byte*) _This + 312));
     }
 
     /// <summary>

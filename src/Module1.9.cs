@@ -860,17 +860,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Takes over _Right's buffer, leaving it empty and this list holding its old contents.
-	/// Self-assignment leaves the list zeroed instead, because the fields are cleared before the
-	/// self check.
+	/// Frees this list's own strings and buffer, then takes over _Right's buffer, leaving _Right
+	/// empty. Self-assignment leaves the list as it is.
 	/// </summary>
 	internal unsafe static std.gu* gub(std.gu* self, std.gu* _Right)
 	{
 		int* fields = (int*)self;
 		int* rightFields = (int*)_Right;
-		fields[0] = 0;
-		fields[1] = 0;
-		fields[2] = 0;
 		if (self != _Right)
 		{
 			Module1.deo(self);

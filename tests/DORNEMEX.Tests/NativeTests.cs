@@ -134,6 +134,23 @@ namespace DORNEMEX.Tests
         }
 
         [Fact]
+        public void StringListMoveAssignEndsItsOwnStringsAndKeepsItselfOnSelfAssign()
+        {
+            var list = Module1.egl((std.gu*)Module1.@new(12));
+            Module1.egr(list, NewString("kept"));
+            Module1.gub(list, list);
+            Assert.Equal(1u, Module1.egp(list));
+            Assert.Equal("kept", Text(Module1.egq(list, 0u)));
+            var other = Module1.egl((std.gu*)Module1.@new(12));
+            Module1.egr(other, NewString("moved"));
+            std.o* old = Module1.egq(list, 0u);
+            Module1.gub(list, other);
+            Assert.Equal(0u, Module1.cfv(old));
+            Assert.Equal("moved", Text(Module1.egq(list, 0u)));
+            Assert.Equal(0u, Module1.egp(other));
+        }
+
+        [Fact]
         public void QuaternionFromAngleAndFromMatrixAgree()
         {
             var q = (Quaternion*)Module1.@new(168);
