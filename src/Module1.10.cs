@@ -224,7 +224,7 @@ internal partial class Module1
 
     /// <summary>
     /// Copies a CoordData in place: the three doubles at offsets 0, 8 and 16 first, then the member
-    /// at 24 through cdf. If cdf throws, the placement delete in finally runs.
+    /// at 24 through InitVector. If InitVector throws, the placement delete in finally runs.
     /// </summary>
     internal static unsafe void epr(std.hy* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
     {
@@ -240,7 +240,7 @@ internal partial class Module1
             *(double*) _Pdest = *(double*) _Src;
             *(double*) ((IntPtr) _Pdest + 8) = *(double*) ((IntPtr) _Src + 8);
             *(double*) ((IntPtr) _Pdest + 16) = *(double*) ((IntPtr) _Src + 16);
-            cdf((std.br*) ((IntPtr) _Pdest + 24), (std.br*) ((IntPtr) _Src + 24));
+            InitVector((std.br*) ((IntPtr) _Pdest + 24), (std.br*) ((IntPtr) _Src + 24));
             flag = true;
         }
         finally
@@ -268,7 +268,7 @@ internal partial class Module1
             *(double*) _Pdest = *(double*) _Src;
             *(double*) ((IntPtr) _Pdest + 8) = *(double*) ((IntPtr) _Src + 8);
             *(double*) ((IntPtr) _Pdest + 16) = *(double*) ((IntPtr) _Src + 16);
-            cdf((std.br*) ((IntPtr) _Pdest + 24), (std.br*) ((IntPtr) _Src + 24));
+            InitVector((std.br*) ((IntPtr) _Pdest + 24), (std.br*) ((IntPtr) _Src + 24));
             flag = true;
         }
         finally
@@ -599,7 +599,7 @@ internal partial class Module1
             *(double*) _Ptr = *(double*) _Val;
             *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
             *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
-            cdf((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
+            InitVector((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
             flag = true;
         }
         finally
@@ -925,7 +925,7 @@ internal partial class Module1
             *(double*) _Ptr = *(double*) _Val;
             *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
             *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
-            cdf((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
+            InitVector((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
             flag = true;
         }
         finally
@@ -1110,7 +1110,7 @@ internal partial class Module1
 
     /// <summary>
     /// Copies a CoordData in place without an allocator argument, in the same field order as eri:
-    /// three doubles, then cdf at offset 24.
+    /// three doubles, then InitVector at offset 24.
     /// </summary>
     internal static unsafe void eua(FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
     {
@@ -1128,7 +1128,7 @@ internal partial class Module1
             *(double*) _Ptr = *(double*) _Val;
             *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
             *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
-            cdf((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
+            InitVector((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
             flag = true;
         }
         finally

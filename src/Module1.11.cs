@@ -639,7 +639,7 @@ internal partial class Module1
             Cell.Node* b = (Cell.Node*)c;
             do
             {
-                cjy((SuperAtom*)*((int*)b));
+                DrawIntersectionPoints((SuperAtom*)*((int*)b));
                 b = (Cell.Node*)*(int*)((nint)b + 4);
             }
             while (b != null);
@@ -1065,7 +1065,7 @@ internal partial class Module1
             // Sphere scale is the product of the values at offsets 36 and 28.
             float b = (float)((double)*(float*)((nint)a + 36) * (double)*(float*)((nint)a + 28));
             glScalef(b, b, b);
-            glCallList(abl);
+            glCallList(sphereList18);
             glPopMatrix();
             // Draws three lines from the point, black at the point and red at the far end, each
             // reaching point plus one stored direction.

@@ -341,13 +341,13 @@ partial class Module1
         glTranslatef(markers[0], markers[1], markers[2]);
         glColor3f(1.0f, 1.0f, 0.0f);
         glScalef(0.1f, 0.1f, 0.1f);
-        glCallList(abl);
+        glCallList(sphereList18);
         glPopMatrix();
         glPushMatrix();
         glTranslatef(markers[3], markers[4], markers[5]);
         glColor3f(1.0f, 0.0f, 1.0f);
         glScalef(0.1f, 0.1f, 0.1f);
-        glCallList(abl);
+        glCallList(sphereList18);
         glPopMatrix();
     }
 
@@ -376,22 +376,22 @@ partial class Module1
         glEnable(3008u);
 
         // The textured quad is drawn only when the auto-set-from-window flag is on, centred on the
-        // doubles at 736 and 744 and spanning ten times abo per side.
+        // doubles at 736 and 744 and spanning ten times overlayScale per side.
         if (*((byte*)haptics + 348) != 0)
         {
             glPushMatrix();
             glTranslatef((float)*(double*)((byte*)haptics + 736), (float)*(double*)((byte*)haptics + 744), 0.0f);
             glBegin(7u);
             glTexCoord2f(0.0f, 0.0f);
-            float corner = abo * -5.0f;
+            float corner = overlayScale * -5.0f;
             glVertex3f(corner, corner, 0f);
             glTexCoord2f(1f, 0f);
-            glVertex3f(abo * 5.0f, abo * -5.0f, 0f);
+            glVertex3f(overlayScale * 5.0f, overlayScale * -5.0f, 0f);
             glTexCoord2f(1f, 1f);
-            corner = abo * 5.0f;
+            corner = overlayScale * 5.0f;
             glVertex3f(corner, corner, 0f);
             glTexCoord2f(0f, 1f);
-            glVertex3f(abo * -5.0f, abo * 5.0f, 0f);
+            glVertex3f(overlayScale * -5.0f, overlayScale * 5.0f, 0f);
             glEnd();
             glPopMatrix();
         }
@@ -595,11 +595,11 @@ partial class Module1
     }
 
     /// <summary>
-    /// Stored as the difference from abm, so a larger radius gives a smaller offset.
+    /// Stored as the difference from baseRadius, so a larger radius gives a smaller offset.
     /// </summary>
     internal static unsafe void SetRadiusOffset(SensableHaptics* haptics, float newRAD)
     {
-        *(float*)((byte*)haptics + 780) = (float)((double)abm - (double)newRAD);
+        *(float*)((byte*)haptics + 780) = (float)((double)baseRadius - (double)newRAD);
     }
 
     internal static unsafe float* GetHapticPositionData(SensableHaptics* haptics)

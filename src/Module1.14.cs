@@ -8,39 +8,39 @@ using System.Runtime.InteropServices;
 /// </summary>
 internal partial class Module1
 {
-	internal unsafe static GLUquadric* abb;
-	internal static uint abc;
-	internal static uint abd;
-	internal static uint abe;
-	internal static uint abf;
-	internal static uint abg;
-	internal static uint abh;
-	internal static uint abi;
-	internal static uint abj;
-	internal static uint abk;
-	internal static uint abl;
-	internal static float abm;
-	internal static float abo;
+	internal unsafe static GLUquadric* quadric;
+	internal static uint cylinderList;
+	internal static uint arrowHeadList;
+	internal static uint sphereList16;
+	internal static uint sphereList14;
+	internal static uint sphereList12;
+	internal static uint sphereList10;
+	internal static uint sphereList8;
+	internal static uint sphereList6;
+	internal static uint unitSphereList;
+	internal static uint sphereList18;
+	internal static float baseRadius;
+	internal static float overlayScale;
 
 	/// <summary>
-	/// The sphere mesh that ckc fills and ckb draws: the index count, the indices, and the vertex
+	/// The sphere mesh that FillSphereMesh fills and DrawSphereMesh draws: the index count, the indices, and the vertex
 	/// and normal arrays of three floats a vertex.
 	/// </summary>
-	internal static int abp;
-	internal unsafe static uint* abq;
-	internal unsafe static float* abr;
-	internal unsafe static float* abt;
+	internal static int sphereIndexCount;
+	internal unsafe static uint* sphereIndices;
+	internal unsafe static float* sphereVertices;
+	internal unsafe static float* sphereNormals;
 
-	internal static float abu;
-	internal static float abv;
-	internal static float abw;
-	internal static float abx;
-	internal static float aby;
-	internal static float abz;
-	internal static float aca;
-	internal static float acb;
-	internal static float acc;
-	internal static double bns;
+	internal static float sphereVertexZ;
+	internal static float sphereVertexY;
+	internal static float sphereVertexX;
+	internal static float sphereNormalZ;
+	internal static float sphereNormalY;
+	internal static float sphereNormalX;
+	internal static float sphereLongitude;
+	internal static float sphereUpperLatitude;
+	internal static float sphereLowerLatitude;
+	internal static double pythagorasRatio;
 	internal static float IOD;
 	internal static int ScreenWidth;
 	internal static int ScreenHeight;
@@ -48,22 +48,22 @@ internal partial class Module1
 	internal static uint __native_vcclrit_reason = uint.MaxValue;
 
 	/// <summary>
-	/// Fills the shared mesh with a sphere of radius r at (cx,cy,cz), walked as cki walks it: p/2
+	/// Fills the shared mesh with a sphere of radius r at (cx,cy,cz), walked as DrawSphere walks it: p/2
 	/// latitude strips of p+1 slices, each slice giving a lower and an upper vertex. The strips
 	/// follow each other in one triangle strip; the last vertex of a strip and the first of the
 	/// next lie on the same point, so the joining triangles have no area.
 	/// </summary>
-	internal unsafe static void ckc(float cx, float cy, float cz, float r, int p)
+	internal unsafe static void FillSphereMesh(float cx, float cy, float cz, float r, int p)
 	{
 		int stackCount = p / 2;
 		int count = (stackCount > 0 && p >= 0) ? stackCount * (p + 1) * 2 : 0;
-		delete(abq);
-		delete(abr);
-		delete(abt);
-		abq = (uint*)@new((uint)(count * 4));
-		abr = (float*)@new((uint)(count * 12));
-		abt = (float*)@new((uint)(count * 12));
-		abp = count;
+		delete(sphereIndices);
+		delete(sphereVertices);
+		delete(sphereNormals);
+		sphereIndices = (uint*)@new((uint)(count * 4));
+		sphereVertices = (float*)@new((uint)(count * 12));
+		sphereNormals = (float*)@new((uint)(count * 12));
+		sphereIndexCount = count;
 		int index = 0;
 		for (int stack = 0; stack < stackCount; stack++)
 		{
@@ -73,15 +73,15 @@ internal partial class Module1
 				{
 					double latitude = (stack + side) * 6.2831854820251465 / p - 1.5707963705062866;
 					double longitude = slice * 6.2831854820251465 / p;
-					float* normal = abt + index * 3;
+					float* normal = sphereNormals + index * 3;
 					normal[0] = (float)(Math.Cos(longitude) * Math.Cos(latitude));
 					normal[1] = (float)Math.Sin(latitude);
 					normal[2] = (float)(Math.Sin(longitude) * Math.Cos(latitude));
-					float* vertex = abr + index * 3;
+					float* vertex = sphereVertices + index * 3;
 					vertex[0] = normal[0] * r + cx;
 					vertex[1] = normal[1] * r + cy;
 					vertex[2] = normal[2] * r + cz;
-					abq[index] = (uint)index;
+					sphereIndices[index] = (uint)index;
 					index++;
 				}
 			}
@@ -212,11 +212,11 @@ internal partial class Module1
 	internal unsafe static void StringCopy(std.o* self, uint _Newsize, uint _Oldlen)
 	{
 		uint newres = _Newsize | 15u;
-		if (cgb(self) < newres)
+		if (StringMaxSize(self) < newres)
 		{
 			newres = _Newsize;
 		}
-		else if (self->_Myres / 2u > newres / 3u && self->_Myres <= cgb(self) - self->_Myres / 2u)
+		else if (self->_Myres / 2u > newres / 3u && self->_Myres <= StringMaxSize(self) - self->_Myres / 2u)
 		{
 			newres = self->_Myres + self->_Myres / 2u;
 		}
@@ -237,7 +237,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bool StringGrow(std.o* self, uint _Newsize)
 	{
-		if (cgb(self) < _Newsize)
+		if (StringMaxSize(self) < _Newsize)
 		{
 			throw new ArgumentOutOfRangeException("_Newsize", "string too long");
 		}
@@ -316,7 +316,7 @@ internal partial class Module1
 	internal unsafe static std.o* dlw(std.o* self, uint _Count, sbyte _Ch)
 	{
 		uint oldSize = self->_Mysize;
-		if (cgb(self) - oldSize < _Count)
+		if (StringMaxSize(self) - oldSize < _Count)
 		{
 			throw new ArgumentOutOfRangeException("_Count", "string too long");
 		}
@@ -352,7 +352,7 @@ internal partial class Module1
 		}
 		uint num = Math.Min(_Count, _Right->_Mysize - _Roff);
 		uint oldSize = self->_Mysize;
-		if (cgb(self) - oldSize < num)
+		if (StringMaxSize(self) - oldSize < num)
 		{
 			throw new ArgumentOutOfRangeException("_Count", "string too long");
 		}
@@ -618,7 +618,7 @@ internal partial class Module1
 		GrowVector<FileHandle.CoordData>((int*)self, _Count, &eua, &dkh);
 	}
 
-	internal unsafe static std.br* cdf(std.br* self, std.br* _Right)
+	internal unsafe static std.br* InitVector(std.br* self, std.br* _Right)
 	{
 		CopyVector<int>((int*)self, (int*)_Right, null);
 		return self;

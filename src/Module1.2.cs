@@ -3,12 +3,12 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal unsafe static int ccy(SuperAtom* self)
+	internal unsafe static int GetSuperAtomId(SuperAtom* self)
 	{
 		return *(int*)((byte*)self + 384);
 	}
 
-	internal unsafe static AtomListNode* ccz(AtomListNode* self)
+	internal unsafe static AtomListNode* InitAtomListNode(AtomListNode* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -18,7 +18,7 @@ internal partial class Module1
 	/// <summary>
 	/// Empty list: null head, with the flag at byte 4 set and the other flag bytes cleared.
 	/// </summary>
-	internal unsafe static AtomLinkedList* cda(AtomLinkedList* self)
+	internal unsafe static AtomLinkedList* InitAtomLinkedList(AtomLinkedList* self)
 	{
 		*(int*)self = 0;
 		*(sbyte*)((byte*)self + 4) = 1;
@@ -32,7 +32,7 @@ internal partial class Module1
 	/// Walks the singly linked list from its head and frees each node. The next pointer is read
 	/// before the node is deleted. The head field itself is left unchanged.
 	/// </summary>
-	internal unsafe static void cdb(AtomLinkedList* self)
+	internal unsafe static void FreeAtomLinkedList(AtomLinkedList* self)
 	{
 		uint head = (uint)(*(int*)self);
 		AtomListNode* node;
@@ -52,41 +52,41 @@ internal partial class Module1
 	/// <summary>
 	/// Element count of a 4-byte-element vector: (end - begin) / 4.
 	/// </summary>
-	internal unsafe static uint cdg(std.br* self)
+	internal unsafe static uint IntVectorSize(std.br* self)
 	{
 		return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 2);
 	}
 
-	internal unsafe static uint cdi(std.bu* self)
+	internal unsafe static uint SpringDirectVectorSize(std.bu* self)
 	{
 		return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 2);
 	}
 
-	internal unsafe static std.bp* cdj(std.br* self, std.bp* result)
+	internal unsafe static std.bp* IntVectorBegin(std.br* self, std.bp* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static std.bp* cdk(std.br* self, std.bp* result)
+	internal unsafe static std.bp* IntVectorEnd(std.br* self, std.bp* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.bw* cdl(std.bw* self, std.bw* other)
+	internal unsafe static std.bw* CopyAllocator(std.bw* self, std.bw* other)
 	{
 		return self;
 	}
 
-	internal unsafe static std.bq* cdm(std.bu* self, std.bq* result)
+	internal unsafe static std.bq* SpringDirectVectorBegin(std.bu* self, std.bq* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static std.bq* cdn(std.bu* self, std.bq* result)
+	internal unsafe static std.bq* SpringDirectVectorEnd(std.bu* self, std.bq* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
@@ -96,7 +96,7 @@ internal partial class Module1
 	/// Releases the buffer if one exists, then nulls begin, end and capacity so a second call does
 	/// nothing.
 	/// </summary>
-	internal unsafe static void cdp(std.bu* self)
+	internal unsafe static void TidyVector(std.bu* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -108,7 +108,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 8) = 0;
 	}
 
-	internal unsafe static std.ch* cdq(std.ch* self, std.ca* _Al)
+	internal unsafe static std.ch* InitVectorValue(std.ch* self, std.ca* _Al)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -116,18 +116,18 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void cdr(std.ch* self)
+	internal unsafe static void DestroyVectorValue(std.ch* self)
 	{
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.ca* cds(std.ca* self, std.ca* other)
+	internal unsafe static std.ca* CopyAllocator(std.ca* self, std.ca* other)
 	{
 		return self;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.cc* cdt(std.cc* self, std.cc* other)
+	internal unsafe static std.cc* CopyAllocator(std.cc* self, std.cc* other)
 	{
 		return self;
 	}
@@ -135,143 +135,143 @@ internal partial class Module1
 	/// <summary>
 	/// Max element count for 4-byte elements on a 32-bit heap: 2^32/4 - 1.
 	/// </summary>
-	internal unsafe static uint cdu(std.bu* self)
+	internal unsafe static uint MaxSize(std.bu* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static void cdv(std.bu* self, SpringDirect** _First, SpringDirect** _Last)
+	internal unsafe static void DestroyElements(std.bu* self, SpringDirect** _First, SpringDirect** _Last)
 	{
 	}
 
-	internal unsafe static void cdx(std.ca* self, SpringDirect** _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(std.ca* self, SpringDirect** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static SpringDirect** cdy(std.ca* self, uint _Count)
+	internal unsafe static SpringDirect** Allocate(std.ca* self, uint _Count)
 	{
 		return cef(_Count, 0);
 	}
 
-	internal unsafe static std.bp* cdz(std.bp* self, int* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.bp* InitIterator(std.bp* self, int* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)self = (int)_Parg;
 		return self;
 	}
 
-	internal unsafe static std.bq* cea(std.bq* self, SpringDirect** _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.bq* InitIterator(std.bq* self, SpringDirect** _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)self = (int)_Parg;
 		return self;
 	}
 
-	internal unsafe static uint ceb(std.ca* self)
+	internal unsafe static uint MaxSize(std.ca* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static int* cec(std.br* self, std.bp _First, std.bp _Last, int* _Ptr)
+	internal unsafe static int* UninitializedCopy(std.br* self, std.bp _First, std.bp _Last, int* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
 		return cek(_First, _Last, _Ptr, (std.cj*)((byte*)self + 12), category);
 	}
 
-	internal unsafe static SpringDirect** ced(std.bu* self, std.bq _First, std.bq _Last, SpringDirect** _Ptr)
+	internal unsafe static SpringDirect** UninitializedCopy(std.bu* self, std.bq _First, std.bq _Last, SpringDirect** _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
 		return cem(_First, _Last, _Ptr, (std.ca*)((byte*)self + 12), category);
 	}
 
-	internal unsafe static void cee(SpringDirect** _First, SpringDirect** _Last, std.ca* _Al)
+	internal unsafe static void DestroyRange(SpringDirect** _First, SpringDirect** _Last, std.ca* _Al)
 	{
 	}
 
-	internal unsafe static int* ceg(std.bp _First, std.bp _Last, int* _Dest, std.cj* _Al)
+	internal unsafe static int* UninitializedCopy(std.bp _First, std.bp _Last, int* _Dest, std.cj* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
 		return cek(_First, _Last, _Dest, _Al, category);
 	}
 
-	internal unsafe static SpringDirect** ceh(std.bq _First, std.bq _Last, SpringDirect** _Dest, std.ca* _Al)
+	internal unsafe static SpringDirect** UninitializedCopy(std.bq _First, std.bq _Last, SpringDirect** _Dest, std.ca* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
 		return cem(_First, _Last, _Dest, _Al, category);
 	}
 
-	internal unsafe static std._Scalar_ptr_iterator_tag cei(SpringDirect** first, SpringDirect** last)
+	internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(SpringDirect** first, SpringDirect** last)
 	{
 		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static void cee(SpringDirect** _First, SpringDirect** _Last, std.ca* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(SpringDirect** _First, SpringDirect** _Last, std.ca* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag cej(std.bp* iterator, int** pointer)
-	{
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal unsafe static std._Nonscalar_ptr_iterator_tag cel(std.bq* iterator, SpringDirect*** pointer)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.bp* iterator, int** pointer)
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static int* cen(std.bp* self)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.bq* iterator, SpringDirect*** pointer)
+	{
+		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static int* Dereference(std.bp* self)
 	{
 		return (int*)(*(int*)self);
 	}
 
-	internal unsafe static std.bp* ceo(std.bp* self)
+	internal unsafe static std.bp* Increment(std.bp* self)
 	{
 		*(int*)self = *(int*)self + 4;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool cep(std.bp* self, std.bp* _Right)
+	internal unsafe static bool IteratorNotEquals(std.bp* self, std.bp* _Right)
 	{
 		return ((!(*(int*)self == *(int*)_Right)) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static SpringDirect** ceq(std.bq* self)
+	internal unsafe static SpringDirect** Dereference(std.bq* self)
 	{
 		return (SpringDirect**)(*(int*)self);
 	}
 
-	internal unsafe static std.bq* cer(std.bq* self)
+	internal unsafe static std.bq* Increment(std.bq* self)
 	{
 		*(int*)self = *(int*)self + 4;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ces(std.bq* self, std.bq* _Right)
+	internal unsafe static bool IteratorNotEquals(std.bq* self, std.bq* _Right)
 	{
 		return ((!(*(int*)self == *(int*)_Right)) ? 1 : 0) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool cet(std.bp* self, std.bp* _Right)
+	internal unsafe static bool IteratorEquals(std.bp* self, std.bp* _Right)
 	{
 		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ceu(std.bq* self, std.bq* _Right)
+	internal unsafe static bool IteratorEquals(std.bq* self, std.bq* _Right)
 	{
 		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static void cev(std.bp* self, std.bp* other)
+	internal unsafe static void CheckCompatible(std.bp* self, std.bp* other)
 	{
 	}
 
-	internal unsafe static void cew(std.bq* self, std.bq* other)
+	internal unsafe static void CheckCompatible(std.bq* self, std.bq* other)
 	{
 	}
 
@@ -279,7 +279,7 @@ internal partial class Module1
 	/// Copy-constructs one int in place. A null destination is skipped, and the guard only deletes
 	/// if the copy throws.
 	/// </summary>
-	internal unsafe static void cex(std.cj* _Alval, int* _Pdest, int* _Src)
+	internal unsafe static void ConstructElement(std.cj* _Alval, int* _Pdest, int* _Src)
 	{
 		int* target = _Pdest;
 		void* place = (void*)_Pdest;
@@ -305,11 +305,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cey(std.cj* _Alval, int* _Pdest)
+	internal unsafe static void DestroyElement(std.cj* _Alval, int* _Pdest)
 	{
 	}
 
-	internal unsafe static void cez(std.ca* _Alval, SpringDirect** _Pdest, SpringDirect** _Src)
+	internal unsafe static void ConstructElement(std.ca* _Alval, SpringDirect** _Pdest, SpringDirect** _Src)
 	{
 		SpringDirect** target = _Pdest;
 		void* place = (void*)_Pdest;
@@ -335,81 +335,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cfa(std.ca* _Alval, SpringDirect** _Pdest)
+	internal unsafe static void DestroyElement(std.ca* _Alval, SpringDirect** _Pdest)
 	{
 	}
 
-	internal unsafe static void cfb(std.cj* self, int* _Ptr, int* _Val)
-	{
-		int* target = _Ptr;
-		void* place = (void*)_Ptr;
-		bool constructed = false;
-		try
-		{
-			if (_Ptr == null)
-			{
-				constructed = true;
-			}
-			else
-			{
-				*_Ptr = *_Val;
-				constructed = true;
-			}
-		}
-		finally
-		{
-			if (!constructed)
-			{
-				delete((void*)target, place);
-			}
-		}
-	}
-
-	internal unsafe static void cfc(std.cj* self, int* _Ptr)
-	{
-	}
-
-	internal unsafe static void cfd(std.ca* self, SpringDirect** _Ptr, SpringDirect** _Val)
-	{
-		SpringDirect** target = _Ptr;
-		void* place = (void*)_Ptr;
-		bool constructed = false;
-		try
-		{
-			if (_Ptr == null)
-			{
-				constructed = true;
-			}
-			else
-			{
-				*(int*)_Ptr = *(int*)_Val;
-				constructed = true;
-			}
-		}
-		finally
-		{
-			if (!constructed)
-			{
-				delete((void*)target, place);
-			}
-		}
-	}
-
-	internal unsafe static void cfe(std.ca* self, SpringDirect** _Ptr)
-	{
-	}
-
-	internal unsafe static int* cff(int* _Arg)
-	{
-		return _Arg;
-	}
-
-	internal unsafe static SpringDirect** cfg(SpringDirect** _Arg)
-	{
-		return _Arg;
-	}
-
-	internal unsafe static void cfh(int* _Ptr, int* _Val)
+	internal unsafe static void ConstructAt(std.cj* self, int* _Ptr, int* _Val)
 	{
 		int* target = _Ptr;
 		void* place = (void*)_Ptr;
@@ -435,11 +365,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cfi(int* _Ptr)
+	internal unsafe static void DestroyAt(std.cj* self, int* _Ptr)
 	{
 	}
 
-	internal unsafe static void cfj(SpringDirect** _Ptr, SpringDirect** _Val)
+	internal unsafe static void ConstructAt(std.ca* self, SpringDirect** _Ptr, SpringDirect** _Val)
 	{
 		SpringDirect** target = _Ptr;
 		void* place = (void*)_Ptr;
@@ -465,7 +395,77 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cfk(SpringDirect** _Ptr)
+	internal unsafe static void DestroyAt(std.ca* self, SpringDirect** _Ptr)
+	{
+	}
+
+	internal unsafe static int* ForwardArgument(int* _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static SpringDirect** ForwardArgument(SpringDirect** _Arg)
+	{
+		return _Arg;
+	}
+
+	internal unsafe static void Construct(int* _Ptr, int* _Val)
+	{
+		int* target = _Ptr;
+		void* place = (void*)_Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr == null)
+			{
+				constructed = true;
+			}
+			else
+			{
+				*_Ptr = *_Val;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static void Destroy(int* _Ptr)
+	{
+	}
+
+	internal unsafe static void Construct(SpringDirect** _Ptr, SpringDirect** _Val)
+	{
+		SpringDirect** target = _Ptr;
+		void* place = (void*)_Ptr;
+		bool constructed = false;
+		try
+		{
+			if (_Ptr == null)
+			{
+				constructed = true;
+			}
+			else
+			{
+				*(int*)_Ptr = *(int*)_Val;
+				constructed = true;
+			}
+		}
+		finally
+		{
+			if (!constructed)
+			{
+				delete((void*)target, place);
+			}
+		}
+	}
+
+	internal unsafe static void Destroy(SpringDirect** _Ptr)
 	{
 	}
 
@@ -478,38 +478,38 @@ internal partial class Module1
 		return _Where;
 	}
 
-	internal unsafe static void cfl(std._Iterator_base0* self, void* other)
+	internal unsafe static void AdoptContainer(std._Iterator_base0* self, void* other)
 	{
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.ce* cfm(std.ce* self, std.ce* other)
+	internal unsafe static std.ce* CopyAllocator(std.ce* self, std.ce* other)
 	{
 		return self;
 	}
 
-	internal unsafe static uint cfn(std.cj* self)
+	internal unsafe static uint MaxSize(std.cj* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static uint cfo(std.br* self)
+	internal unsafe static uint MaxSize(std.br* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static int* cfr(std.cj* self, uint _Count)
+	internal unsafe static int* Allocate(std.cj* self, uint _Count)
 	{
 		return cfq(_Count, 0);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.cj* cft(std.cj* self, std.cj* other)
+	internal unsafe static std.cj* CopyAllocator(std.cj* self, std.cj* other)
 	{
 		return self;
 	}
 
-	internal unsafe static std.co* cfu(std.co* self, std.cj* _Al)
+	internal unsafe static std.co* InitVectorValue(std.co* self, std.cj* _Al)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -517,22 +517,22 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint cfv(std.o* self)
+	internal unsafe static uint StringSize(std.o* self)
 	{
 		return (uint)(*(int*)((byte*)self + 16));
 	}
 
-	internal unsafe static sbyte* cfx(sbyte* _First1, sbyte* _First2, uint _Count)
+	internal unsafe static sbyte* MoveChars(sbyte* _First1, sbyte* _First2, uint _Count)
 	{
 		return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
 	}
 
-	internal unsafe static uint cga(std.cl* self)
+	internal unsafe static uint MaxSize(std.cl* self)
 	{
 		return 4294967295u;
 	}
 
-	internal unsafe static uint cgb(std.o* self)
+	internal unsafe static uint StringMaxSize(std.o* self)
 	{
 		return 4294967294u;
 	}
@@ -542,7 +542,7 @@ internal partial class Module1
 	/// cgk starts from a known state.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.o* cgl(std.o* self, std.o* _Right)
+	internal unsafe static std.o* CopyConstructString(std.o* self, std.o* _Right)
 	{
 		*(int*)((byte*)self + 20) = 15;
 		*(int*)((byte*)self + 16) = 0;
@@ -551,29 +551,29 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void cgm(std.co* self)
+	internal unsafe static void DestroyVectorValue(std.co* self)
 	{
 	}
 
-	internal unsafe static void cgn(int* _First, int* _Last, std.cj* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(int* _First, int* _Last, std.cj* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
-	internal unsafe static std._Scalar_ptr_iterator_tag cgo(int* first, int* last)
+	internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(int* first, int* last)
 	{
 		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static void cgn(int* _First, int* _Last, std.cj* _Al)
+	internal unsafe static void DestroyRange(int* _First, int* _Last, std.cj* _Al)
 	{
 	}
 
-	internal unsafe static void cgp(std.br* self, int* _First, int* _Last)
+	internal unsafe static void DestroyElements(std.br* self, int* _First, int* _Last)
 	{
 	}
 
-	internal unsafe static void cgq(std.cj* self, int* _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(std.cj* self, int* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -581,7 +581,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-and-reset as the other vector teardown.
 	/// </summary>
-	internal unsafe static void cgr(std.br* self)
+	internal unsafe static void DestroyIntVector(std.br* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -594,36 +594,36 @@ internal partial class Module1
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.cl* cgs(std.cl* self, std.cl* other)
+	internal unsafe static std.cl* CopyAllocator(std.cl* self, std.cl* other)
 	{
 		return self;
 	}
 
-	internal unsafe static std.da* cgt(std.da* self, std.cl* _Al)
+	internal unsafe static std.da* InitStringValue(std.da* self, std.cl* _Al)
 	{
 		return self;
 	}
 
-	internal unsafe static void cgu(std.da* self)
+	internal unsafe static void DestroyStringValue(std.da* self)
 	{
 	}
 
-	internal unsafe static void cgw(std.cl* self, sbyte* _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(std.cl* self, sbyte* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static void cgx(sbyte* _Left, sbyte* _Right)
+	internal unsafe static void AssignChar(sbyte* _Left, sbyte* _Right)
 	{
 		*(sbyte*)_Left = *(sbyte*)_Right;
 	}
 
-	internal unsafe static float chc(SuperAtom* self)
+	internal unsafe static float GetSuperAtomRadius(SuperAtom* self)
 	{
 		return *(float*)((byte*)self + 300);
 	}
 
-	internal unsafe static Mass* che(SuperAtom* self)
+	internal unsafe static Mass* GetSuperAtomMass(SuperAtom* self)
 	{
 		return (Mass*)(*(int*)((byte*)self + 8444));
 	}
@@ -634,17 +634,17 @@ internal partial class Module1
 		return *(byte*)self != 0;
 	}
 
-	internal unsafe static Cone* chh(Cone* self)
+	internal unsafe static Cone* GetConeNeighbour(Cone* self)
 	{
 		return (Cone*)(*(int*)self);
 	}
 
-	internal unsafe static Atom* chi(Cone* self)
+	internal unsafe static Atom* GetConeAtom(Cone* self)
 	{
 		return (Atom*)(*(int*)((byte*)self + 4));
 	}
 
-	internal unsafe static void chj(Cone* self, Cone* neighbour)
+	internal unsafe static void SetConeNeighbour(Cone* self, Cone* neighbour)
 	{
 		*(int*)self = (int)neighbour;
 	}
@@ -659,12 +659,12 @@ internal partial class Module1
 		return (Vector3d*)(*(int*)((byte*)self + 84));
 	}
 
-	internal unsafe static Vector3d* chq(SuperAtom* self)
+	internal unsafe static Vector3d* GetSuperAtomPosition(SuperAtom* self)
 	{
 		return (Vector3d*)((byte*)self + 252);
 	}
 
-	internal unsafe static void chs(SuperAtom* self)
+	internal unsafe static void ResetConeCursor(SuperAtom* self)
 	{
 		*(int*)((byte*)self + 8552) = *(int*)((byte*)self + 8548);
 	}
@@ -674,7 +674,7 @@ internal partial class Module1
 	/// picks which channel gets v, p, q or t. s of zero gives grey with all three channels equal to
 	/// v.
 	/// </summary>
-	internal unsafe static void chx(SuperAtom* self, int* r, int* g, int* b, int h, int s, int v)
+	internal unsafe static void HsvToRgb(SuperAtom* self, int* r, int* g, int* b, int h, int s, int v)
 	{
 		int p;
 		int q;
@@ -736,7 +736,7 @@ internal partial class Module1
 	/// of zero or less copies nothing. Nothing here bounds howMany against the space after offset
 	/// 44.
 	/// </summary>
-	internal unsafe static void cia(SuperAtom* self, int* newValues, int howMany)
+	internal unsafe static void SetSuperAtomValues(SuperAtom* self, int* newValues, int howMany)
 	{
 		*(int*)((byte*)self + 40) = howMany;
 		int limit = howMany + 2;
@@ -760,7 +760,7 @@ internal partial class Module1
 	/// Runs the cone teardown, and frees the memory only when bit 0 of flags is set. This lets the
 	/// same path serve both in-place and heap destruction.
 	/// </summary>
-	internal unsafe static void* cif(Cone* self, uint flags)
+	internal unsafe static void* DeleteCone(Cone* self, uint flags)
 	{
 		fqk(self);
 		if ((flags & 1u) != 0u)
@@ -774,7 +774,7 @@ internal partial class Module1
 	/// Returns the first cone in the list at offset 8548 that fqo matches against HIP within the
 	/// tolerance at offset 8668, or null when the list is empty or nothing matches.
 	/// </summary>
-	internal unsafe static Cone* cio(SuperAtom* self, Vector3d HIP)
+	internal unsafe static Cone* FindCone(SuperAtom* self, Vector3d HIP)
 	{
 		SuperAtom.Node* node = (SuperAtom.Node*)(*(int*)((byte*)self + 8548));
 		if (node != null)
@@ -798,7 +798,7 @@ internal partial class Module1
 	/// refers to the given atom pair.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool cir(SuperAtom* self, int possibleAtom1, int possibleAtom2)
+	internal unsafe static bool HasIntersectionPoint(SuperAtom* self, int possibleAtom1, int possibleAtom2)
 	{
 		int count = *(int*)((byte*)self + 8424);
 		int index = 0;
@@ -824,7 +824,7 @@ internal partial class Module1
 	/// First intersection point that fre accepts for SCP, using the stored tolerance and
 	/// subtractionAmount, or null when none match or the count is zero.
 	/// </summary>
-	internal unsafe static IntersectionPoint* cjh(SuperAtom* self, Vector3d SCP, float subtractionAmount)
+	internal unsafe static IntersectionPoint* FindIntersectionPoint(SuperAtom* self, Vector3d SCP, float subtractionAmount)
 	{
 		int count = *(int*)((byte*)self + 8424);
 		int index = 0;
@@ -850,7 +850,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same search as above, but the match test is frf, which takes no tolerance.
 	/// </summary>
-	internal unsafe static IntersectionPoint* cji(SuperAtom* self, Vector3d SCP)
+	internal unsafe static IntersectionPoint* FindIntersectionPoint(SuperAtom* self, Vector3d SCP)
 	{
 		int count = *(int*)((byte*)self + 8424);
 		int index = 0;
@@ -877,7 +877,7 @@ internal partial class Module1
 	/// node. It then zeroes the counts at 4388 and 8424. The list head at 8548 is advanced before
 	/// each node is processed, so it ends as null.
 	/// </summary>
-	internal unsafe static void cjl(SuperAtom* self)
+	internal unsafe static void ClearCones(SuperAtom* self)
 	{
 		SuperAtom.Node* node = (SuperAtom.Node*)(*(int*)((byte*)self + 8548));
 		if (node != null)
@@ -906,7 +906,7 @@ internal partial class Module1
 	/// Draws every intersection point in this atom's RGB colour. The count is read again on each
 	/// pass, so frp is expected not to change it.
 	/// </summary>
-	internal unsafe static void cjy(SuperAtom* self)
+	internal unsafe static void DrawIntersectionPoints(SuperAtom* self)
 	{
 		int index = 0;
 		if (0 < *(int*)((byte*)self + 8424))
@@ -926,77 +926,77 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void cjz(SuperAtom* self)
+	internal unsafe static void ResetSphereVertex(SuperAtom* self)
 	{
-		Module1.acc = 0f;
-		Module1.acb = 0f;
-		Module1.aca = 0f;
-		Module1.abz = 0f;
-		Module1.aby = 0f;
-		Module1.abx = 0f;
-		Module1.abw = 0f;
-		Module1.abv = 0f;
-		Module1.abu = 0f;
+		Module1.sphereLowerLatitude = 0f;
+		Module1.sphereUpperLatitude = 0f;
+		Module1.sphereLongitude = 0f;
+		Module1.sphereNormalX = 0f;
+		Module1.sphereNormalY = 0f;
+		Module1.sphereNormalZ = 0f;
+		Module1.sphereVertexX = 0f;
+		Module1.sphereVertexY = 0f;
+		Module1.sphereVertexZ = 0f;
 	}
 
 	/// <summary>
 	/// Builds display lists: seven spheres of radius 6 with detail falling from 18 down to 6, a
-	/// radius-1 sphere at detail 66, and then two quadric shapes. The order matters, because ckc
-	/// fills the shared vertex arrays that ckb draws when it records each list. 4864 is GL_COMPILE.
+	/// radius-1 sphere at detail 66, and then two quadric shapes. The order matters, because FillSphereMesh
+	/// fills the shared vertex arrays that DrawSphereMesh draws when it records each list. 4864 is GL_COMPILE.
 	/// </summary>
-	internal unsafe static void cka()
+	internal unsafe static void BuildDisplayLists()
 	{
-		Module1.ckc(0f, 0f, 0f, 6f, 18);
-		Module1.abl = glGenLists(1);
-		glNewList(Module1.abl, 4864u);
-		Module1.ckb();
+		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 18);
+		Module1.sphereList18 = glGenLists(1);
+		glNewList(Module1.sphereList18, 4864u);
+		Module1.DrawSphereMesh();
 		glEndList();
-		Module1.ckc(0f, 0f, 0f, 6f, 16);
-		Module1.abe = glGenLists(1);
-		glNewList(Module1.abe, 4864u);
-		Module1.ckb();
+		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 16);
+		Module1.sphereList16 = glGenLists(1);
+		glNewList(Module1.sphereList16, 4864u);
+		Module1.DrawSphereMesh();
 		glEndList();
-		Module1.ckc(0f, 0f, 0f, 6f, 14);
-		Module1.abf = glGenLists(1);
-		glNewList(Module1.abf, 4864u);
-		Module1.ckb();
+		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 14);
+		Module1.sphereList14 = glGenLists(1);
+		glNewList(Module1.sphereList14, 4864u);
+		Module1.DrawSphereMesh();
 		glEndList();
-		Module1.ckc(0f, 0f, 0f, 6f, 12);
-		Module1.abg = glGenLists(1);
-		glNewList(Module1.abg, 4864u);
-		Module1.ckb();
+		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 12);
+		Module1.sphereList12 = glGenLists(1);
+		glNewList(Module1.sphereList12, 4864u);
+		Module1.DrawSphereMesh();
 		glEndList();
-		Module1.ckc(0f, 0f, 0f, 6f, 10);
-		Module1.abh = glGenLists(1);
-		glNewList(Module1.abh, 4864u);
-		Module1.ckb();
+		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 10);
+		Module1.sphereList10 = glGenLists(1);
+		glNewList(Module1.sphereList10, 4864u);
+		Module1.DrawSphereMesh();
 		glEndList();
-		Module1.ckc(0f, 0f, 0f, 6f, 8);
-		Module1.abi = glGenLists(1);
-		glNewList(Module1.abi, 4864u);
-		Module1.ckb();
+		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 8);
+		Module1.sphereList8 = glGenLists(1);
+		glNewList(Module1.sphereList8, 4864u);
+		Module1.DrawSphereMesh();
 		glEndList();
-		Module1.ckc(0f, 0f, 0f, 6f, 6);
-		Module1.abj = glGenLists(1);
-		glNewList(Module1.abj, 4864u);
-		Module1.ckb();
+		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 6);
+		Module1.sphereList6 = glGenLists(1);
+		glNewList(Module1.sphereList6, 4864u);
+		Module1.DrawSphereMesh();
 		glEndList();
-		Module1.ckc(0f, 0f, 0f, 1f, 66);
-		Module1.abk = glGenLists(1);
-		glNewList(Module1.abk, 4864u);
-		Module1.ckb();
+		Module1.FillSphereMesh(0f, 0f, 0f, 1f, 66);
+		Module1.unitSphereList = glGenLists(1);
+		glNewList(Module1.unitSphereList, 4864u);
+		Module1.DrawSphereMesh();
 		glEndList();
-		Module1.abb = gluNewQuadric();
-		Module1.abd = glGenLists(1);
-		glNewList(Module1.abd, 4864u);
+		Module1.quadric = gluNewQuadric();
+		Module1.arrowHeadList = glGenLists(1);
+		glNewList(Module1.arrowHeadList, 4864u);
 		// A disk of radius 2.5 capped by a cone of height 2, which forms an arrow head.
-		gluDisk(Module1.abb, 0.0, 2.5, 20, 20);
-		gluCylinder(Module1.abb, 2.5, 0.0, 2.0, 20, 20);
+		gluDisk(Module1.quadric, 0.0, 2.5, 20, 20);
+		gluCylinder(Module1.quadric, 2.5, 0.0, 2.0, 20, 20);
 		glEndList();
-		Module1.abc = glGenLists(1);
-		glNewList(Module1.abc, 4864u);
+		Module1.cylinderList = glGenLists(1);
+		glNewList(Module1.cylinderList, 4864u);
 		// A 0.8-radius cylinder of length 1, used as a shaft that can be scaled.
-		gluCylinder(Module1.abb, 0.8, 0.8, 1.0, 20, 20);
+		gluCylinder(Module1.quadric, 0.8, 0.8, 1.0, 20, 20);
 		glEndList();
 	}
 
@@ -1005,18 +1005,18 @@ internal partial class Module1
 	/// vertices. The client states are turned off again so later immediate-mode drawing is not
 	/// affected.
 	/// </summary>
-	internal unsafe static void ckb()
+	internal unsafe static void DrawSphereMesh()
 	{
 		glEnableClientState(32885u);
 		glEnableClientState(32884u);
-		glNormalPointer(5126u, 0, (void*)Module1.abt);
-		glVertexPointer(3, 5126u, 0, (void*)Module1.abr);
-		glDrawElements(5u, Module1.abp, 5125u, (void*)Module1.abq);
+		glNormalPointer(5126u, 0, (void*)Module1.sphereNormals);
+		glVertexPointer(3, 5126u, 0, (void*)Module1.sphereVertices);
+		glDrawElements(5u, Module1.sphereIndexCount, 5125u, (void*)Module1.sphereIndices);
 		glDisableClientState(32884u);
 		glDisableClientState(32885u);
 	}
 
-	internal unsafe static void ckd(SuperAtom* self, int newX, int newY, int newZ)
+	internal unsafe static void SetIntegerPosition(SuperAtom* self, int newX, int newY, int newZ)
 	{
 		*(int*)((byte*)self + 368) = newX;
 		*(int*)((byte*)self + 372) = newY;
@@ -1026,14 +1026,14 @@ internal partial class Module1
 	/// <summary>
 	/// Adds to the position; despite the parameter names, these are offsets.
 	/// </summary>
-	internal unsafe static void cke(SuperAtom* self, float newX, float newY, float newZ)
+	internal unsafe static void MoveSuperAtom(SuperAtom* self, float newX, float newY, float newZ)
 	{
 		*(float*)((byte*)self + 252) = newX + *(float*)((byte*)self + 252);
 		*(float*)((byte*)self + 256) = *(float*)((byte*)self + 256) + newY;
 		*(float*)((byte*)self + 260) = *(float*)((byte*)self + 260) + newZ;
 	}
 
-	internal unsafe static void ckf(SuperAtom* self, int* readX, int* readY, int* readZ)
+	internal unsafe static void GetIntegerPosition(SuperAtom* self, int* readX, int* readY, int* readZ)
 	{
 		*readX = *(int*)((byte*)self + 368);
 		*readY = *(int*)((byte*)self + 372);
@@ -1055,7 +1055,7 @@ internal partial class Module1
 	/// runs from -pi/2 upward in steps of 2*pi/p, so p/2 stacks cover exactly pi. A p below 2 draws
 	/// nothing.
 	/// </summary>
-	internal static void cki(float cx, float cy, float cz, float r, int p)
+	internal static void DrawSphere(float cx, float cy, float cz, float r, int p)
 	{
 		int stack = 0;
 		int stackCount = p / 2;
@@ -1064,9 +1064,9 @@ internal partial class Module1
 			float segments = (float)p;
 			do
 			{
-				Module1.acc = (float)((float)stack * 6.2831854820251465 / segments - 1.5707963705062866);
+				Module1.sphereLowerLatitude = (float)((float)stack * 6.2831854820251465 / segments - 1.5707963705062866);
 				int nextStack = stack + 1;
-				Module1.acb = (float)((float)nextStack * 6.2831854820251465 / segments - 1.5707963705062866);
+				Module1.sphereUpperLatitude = (float)((float)nextStack * 6.2831854820251465 / segments - 1.5707963705062866);
 				glBegin(5u);
 				int slice = 0;
 				// A slice count of p+1 repeats the first column, so each strip closes without a
@@ -1075,25 +1075,25 @@ internal partial class Module1
 				{
 					do
 					{
-						Module1.aca = (float)((float)slice * 6.2831854820251465 / segments);
-						float cosLower = (float)System.Math.Cos((double)Module1.acc);
-						Module1.abz = (float)((double)(float)System.Math.Cos((double)Module1.aca) * (double)cosLower);
-						Module1.aby = (float)System.Math.Sin((double)Module1.acc);
-						Module1.abx = (float)((double)(float)System.Math.Sin((double)Module1.aca) * (double)cosLower);
-						Module1.abw = (float)((double)Module1.abz * (double)r + cx);
-						Module1.abv = (float)((double)Module1.aby * (double)r + cy);
-						Module1.abu = (float)((double)Module1.abx * (double)r + cz);
-						glNormal3f(Module1.abz, Module1.aby, Module1.abx);
-						glVertex3f(Module1.abw, Module1.abv, Module1.abu);
-						float cosUpper = (float)System.Math.Cos((double)Module1.acb);
-						Module1.abz = (float)((double)(float)System.Math.Cos((double)Module1.aca) * (double)cosUpper);
-						Module1.aby = (float)System.Math.Sin((double)Module1.acb);
-						Module1.abx = (float)((double)(float)System.Math.Sin((double)Module1.aca) * (double)cosUpper);
-						Module1.abw = (float)((double)Module1.abz * (double)r + cx);
-						Module1.abv = (float)((double)Module1.aby * (double)r + cy);
-						Module1.abu = (float)((double)Module1.abx * (double)r + cz);
-						glNormal3f(Module1.abz, Module1.aby, Module1.abx);
-						glVertex3f(Module1.abw, Module1.abv, Module1.abu);
+						Module1.sphereLongitude = (float)((float)slice * 6.2831854820251465 / segments);
+						float cosLower = (float)System.Math.Cos((double)Module1.sphereLowerLatitude);
+						Module1.sphereNormalX = (float)((double)(float)System.Math.Cos((double)Module1.sphereLongitude) * (double)cosLower);
+						Module1.sphereNormalY = (float)System.Math.Sin((double)Module1.sphereLowerLatitude);
+						Module1.sphereNormalZ = (float)((double)(float)System.Math.Sin((double)Module1.sphereLongitude) * (double)cosLower);
+						Module1.sphereVertexX = (float)((double)Module1.sphereNormalX * (double)r + cx);
+						Module1.sphereVertexY = (float)((double)Module1.sphereNormalY * (double)r + cy);
+						Module1.sphereVertexZ = (float)((double)Module1.sphereNormalZ * (double)r + cz);
+						glNormal3f(Module1.sphereNormalX, Module1.sphereNormalY, Module1.sphereNormalZ);
+						glVertex3f(Module1.sphereVertexX, Module1.sphereVertexY, Module1.sphereVertexZ);
+						float cosUpper = (float)System.Math.Cos((double)Module1.sphereUpperLatitude);
+						Module1.sphereNormalX = (float)((double)(float)System.Math.Cos((double)Module1.sphereLongitude) * (double)cosUpper);
+						Module1.sphereNormalY = (float)System.Math.Sin((double)Module1.sphereUpperLatitude);
+						Module1.sphereNormalZ = (float)((double)(float)System.Math.Sin((double)Module1.sphereLongitude) * (double)cosUpper);
+						Module1.sphereVertexX = (float)((double)Module1.sphereNormalX * (double)r + cx);
+						Module1.sphereVertexY = (float)((double)Module1.sphereNormalY * (double)r + cy);
+						Module1.sphereVertexZ = (float)((double)Module1.sphereNormalZ * (double)r + cz);
+						glNormal3f(Module1.sphereNormalX, Module1.sphereNormalY, Module1.sphereNormalZ);
+						glVertex3f(Module1.sphereVertexX, Module1.sphereVertexY, Module1.sphereVertexZ);
 						slice++;
 					}
 					while (slice <= p);
@@ -1110,7 +1110,7 @@ internal partial class Module1
 	/// Squaring avoids a sqrt. Touching spheres, where the distance equals the sum, do not count.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ckj(SuperAtom* self, Vector3d* toTestPos, float toTestRad)
+	internal unsafe static bool SpheresOverlap(SuperAtom* self, Vector3d* toTestPos, float toTestRad)
 	{
 		double dy = (double)(*(float*)((byte*)self + 256)) - (double)(*(float*)((byte*)toTestPos + 4));
 		double dx = (double)(*(float*)((byte*)self + 252)) - (double)(*(float*)toTestPos);
@@ -1124,7 +1124,7 @@ internal partial class Module1
 	/// atom's own fields are not used.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ckj(SuperAtom* self, Vector3d* circlePoint, float newCircleRadius, Vector3d* currentCircleMiddle, float currentCircleRadius)
+	internal unsafe static bool SpheresOverlap(SuperAtom* self, Vector3d* circlePoint, float newCircleRadius, Vector3d* currentCircleMiddle, float currentCircleRadius)
 	{
 		double dy = (double)(*(float*)((byte*)circlePoint + 4)) - (double)(*(float*)((byte*)currentCircleMiddle + 4));
 		double dx = (double)(*(float*)circlePoint) - (double)(*(float*)currentCircleMiddle);
@@ -1137,7 +1137,7 @@ internal partial class Module1
 	/// Adds newPosition to the list at offset 388 only if it is not already there, so the list
 	/// holds no duplicates. There is no capacity check before the store.
 	/// </summary>
-	internal unsafe static void ckk(SuperAtom* self, int newPosition)
+	internal unsafe static void AddSuperAtomPosition(SuperAtom* self, int newPosition)
 	{
 		int index = 0;
 		int count = *(int*)((byte*)self + 4388);
@@ -1163,7 +1163,7 @@ internal partial class Module1
 	/// Linear membership test on the same list; an empty list returns false.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ckl(SuperAtom* self, int newPosition)
+	internal unsafe static bool HasSuperAtomPosition(SuperAtom* self, int newPosition)
 	{
 		int index = 0;
 		int count = *(int*)((byte*)self + 4388);
@@ -1187,7 +1187,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same pattern for Mass: tear down first, then free only if bit 0 is set.
 	/// </summary>
-	internal unsafe static void* ckq(Mass* self, uint flags)
+	internal unsafe static void* DeleteMass(Mass* self, uint flags)
 	{
 		fzh(self);
 		if ((flags & 1u) != 0u)
@@ -1197,7 +1197,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.br* cdf(std.br* self)
+	internal unsafe static std.br* InitVector(std.br* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -1208,7 +1208,7 @@ internal partial class Module1
 	/// <summary>
 	/// No bounds check; _Pos must be below the count.
 	/// </summary>
-	internal unsafe static int* ckr(std.br* self, uint _Pos)
+	internal unsafe static int* IntVectorAt(std.br* self, uint _Pos)
 	{
 		return (int*)((int)(_Pos * 4u) + *(int*)self);
 	}
@@ -1219,7 +1219,7 @@ internal partial class Module1
 	/// growing can move the storage and leave _Val dangling; the value is then read again from the
 	/// new buffer at that index.
 	/// </summary>
-	internal unsafe static void cks(std.br* self, int* _Val)
+	internal unsafe static void PushBack(std.br* self, int* _Val)
 	{
 		int end = *(int*)((byte*)self + 4);
 		bool inside;
@@ -1298,7 +1298,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.bs* cku(std.bs* self)
+	internal unsafe static std.bs* InitVector(std.bs* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -1306,7 +1306,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.bt* ckw(std.bt* self)
+	internal unsafe static std.bt* InitVector(std.bt* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;

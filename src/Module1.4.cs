@@ -104,7 +104,7 @@ internal partial class Module1
     /// Writes capacity 15, size 0 and a terminator before anything is read, so a may point at
     /// uninitialized storage.
     /// </summary>
-    internal static unsafe std.o* cgl(std.o* a, sbyte* _Ptr)
+    internal static unsafe std.o* CopyConstructString(std.o* a, sbyte* _Ptr)
     {
         *(int*)((byte*)a + 20) = 15;
         *(int*)((byte*)a + 16) = 0;

@@ -526,7 +526,7 @@ internal unsafe static std.o* dln(std.o* self, sbyte _Ch)
 /// Puts the object into the empty state before cgk runs, so cgk never sees stale capacity, length
 /// or buffer fields.
 /// </summary>
-internal unsafe static std.o* cgl(std.o* self, uint _Count, sbyte _Ch)
+internal unsafe static std.o* CopyConstructString(std.o* self, uint _Count, sbyte _Ch)
 {
   *(int*) ((sbyte*) self + 20) = 15;
   *(int*) ((sbyte*) self + 16) = 0;

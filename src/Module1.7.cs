@@ -416,7 +416,7 @@ internal partial class Module1
     /// Marks this string empty with its inline buffer before cgk copies the substring. Copying into
     /// uninitialized fields could otherwise be read as a heap buffer.
     /// </summary>
-    internal static unsafe std.o* cgl(std.o* _This, std.o* _Right, uint _Roff, uint _Count, std.cl* _Al) {
+    internal static unsafe std.o* CopyConstructString(std.o* _This, std.o* _Right, uint _Roff, uint _Count, std.cl* _Al) {
         *(int*) ((byte*) _This + 20) = 15;
         *(int*) ((byte*) _This + 16) = 0;
         *(sbyte*) _This = 0;

@@ -149,17 +149,17 @@ internal partial class Module1
 		double result;
 		if (absA > absB)
 		{
-			// The ratio is stored in the shared static bns and not in a local, so any other reader
-			// of bns sees it change.
-			Module1.bns = absB / absA;
-			result = Math.Sqrt(Module1.bns * Module1.bns + 1.0) * absA;
+			// The ratio is stored in the shared static pythagorasRatio and not in a local, so any other reader
+			// of pythagorasRatio sees it change.
+			Module1.pythagorasRatio = absB / absA;
+			result = Math.Sqrt(Module1.pythagorasRatio * Module1.pythagorasRatio + 1.0) * absA;
 		}
 		else
 		{
 			if (absB != 0.0)
 			{
-				Module1.bns = absA / absB;
-				result = Math.Sqrt(Module1.bns * Module1.bns + 1.0) * absB;
+				Module1.pythagorasRatio = absA / absB;
+				result = Math.Sqrt(Module1.pythagorasRatio * Module1.pythagorasRatio + 1.0) * absB;
 			}
 			else
 			{
@@ -461,7 +461,7 @@ internal partial class Module1
 		*(double*)self = *(double*)other;
 		*(double*)((byte*)self + 8) = *(double*)((byte*)other + 8);
 		*(double*)((byte*)self + 16) = *(double*)((byte*)other + 16);
-		Module1.cdf((std.br*)((byte*)self + 24), (std.br*)((byte*)other + 24));
+		Module1.InitVector((std.br*)((byte*)self + 24), (std.br*)((byte*)other + 24));
 		return self;
 	}
 
@@ -1064,7 +1064,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Appends a 40-byte CoordData: three doubles followed by an embedded list copied through cdf.
+	/// Appends a 40-byte CoordData: three doubles followed by an embedded list copied through InitVector.
 	/// </summary>
 	internal unsafe static void egz(std.hc* self, FileHandle.CoordData* _Val)
 	{
@@ -1087,7 +1087,7 @@ internal partial class Module1
 					*(double*)slot = *(double*)source;
 					*(double*)((byte*)slot + 8) = *(double*)((byte*)source + 8);
 					*(double*)((byte*)slot + 16) = *(double*)((byte*)source + 16);
-					Module1.cdf((std.br*)((byte*)slot + 24), (std.br*)((byte*)source + 24));
+					Module1.InitVector((std.br*)((byte*)slot + 24), (std.br*)((byte*)source + 24));
 				}
 				constructed = true;
 			}

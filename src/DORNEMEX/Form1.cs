@@ -212,7 +212,7 @@ namespace DORNEMEX
             Module1.SetPixelFormat(this.deviceContext, format, (tagPIXELFORMATDESCRIPTOR*)descriptor);
             this.renderingContext = Module1.wglCreateContext(this.deviceContext);
             Module1.wglMakeCurrent(this.deviceContext, this.renderingContext);
-            Module1.cka();
+            Module1.BuildDisplayLists();
         }
 
         private unsafe void view_Paint(object sender, PaintEventArgs e)
@@ -251,7 +251,7 @@ namespace DORNEMEX
                     Module1.glPushMatrix();
                     Module1.glTranslatef(this.atoms[i], this.atoms[i + 1], this.atoms[i + 2]);
                     Module1.glScalef(0.3f, 0.3f, 0.3f);
-                    Module1.glCallList(Module1.abl);
+                    Module1.glCallList(Module1.sphereList18);
                     Module1.glPopMatrix();
                 }
             }

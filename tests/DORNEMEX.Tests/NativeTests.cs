@@ -29,7 +29,7 @@ namespace DORNEMEX.Tests
         {
             std.dk begin;
             Module1.StringBegin(s, &begin);
-            return new string(begin._Ptr, 0, (int)Module1.cfv(s), Encoding.ASCII);
+            return new string(begin._Ptr, 0, (int)Module1.StringSize(s), Encoding.ASCII);
         }
 
         [Fact]
@@ -98,21 +98,21 @@ namespace DORNEMEX.Tests
         [Fact]
         public void VectorPushBackGrowsAndCopiesItsOwnElement()
         {
-            var v = Module1.cdf((std.br*)Module1.@new(16));
+            var v = Module1.InitVector((std.br*)Module1.@new(16));
             for (int i = 0; i < 100; i++)
             {
-                Module1.cks(v, &i);
-                Assert.Equal((uint)(i + 1), Module1.cdg(v));
+                Module1.PushBack(v, &i);
+                Assert.Equal((uint)(i + 1), Module1.IntVectorSize(v));
             }
             Assert.True(v->_Myend - v->_Myfirst >= 100);
             for (int i = 0; i < 20; i++)
             {
-                Module1.cks(v, Module1.ckr(v, 3u));
+                Module1.PushBack(v, Module1.IntVectorAt(v, 3u));
             }
-            Assert.Equal(120u, Module1.cdg(v));
+            Assert.Equal(120u, Module1.IntVectorSize(v));
             for (uint i = 0; i < 120; i++)
             {
-                Assert.Equal(i < 100 ? (int)i : 3, *Module1.ckr(v, i));
+                Assert.Equal(i < 100 ? (int)i : 3, *Module1.IntVectorAt(v, i));
             }
         }
 
@@ -145,7 +145,7 @@ namespace DORNEMEX.Tests
             Module1.egr(other, NewString("moved"));
             std.o* old = Module1.egq(list, 0u);
             Module1.gub(list, other);
-            Assert.Equal(0u, Module1.cfv(old));
+            Assert.Equal(0u, Module1.StringSize(old));
             Assert.Equal("moved", Text(Module1.egq(list, 0u)));
             Assert.Equal(0u, Module1.egp(other));
         }
@@ -253,19 +253,19 @@ namespace DORNEMEX.Tests
         [Fact]
         public void SphereMeshLiesOnTheSphere()
         {
-            Module1.ckc(1f, 2f, 3f, 6f, 18);
-            Assert.Equal(9 * 19 * 2, Module1.abp);
-            for (int i = 0; i < Module1.abp; i++)
+            Module1.FillSphereMesh(1f, 2f, 3f, 6f, 18);
+            Assert.Equal(9 * 19 * 2, Module1.sphereIndexCount);
+            for (int i = 0; i < Module1.sphereIndexCount; i++)
             {
-                Assert.Equal((uint)i, Module1.abq[i]);
-                float* n = Module1.abt + 3 * i;
-                float* v = Module1.abr + 3 * i;
+                Assert.Equal((uint)i, Module1.sphereIndices[i]);
+                float* n = Module1.sphereNormals + 3 * i;
+                float* v = Module1.sphereVertices + 3 * i;
                 Assert.Equal(1.0, Math.Sqrt(n[0] * n[0] + n[1] * n[1] + n[2] * n[2]), 4);
                 Assert.Equal(v[0], 1f + 6f * n[0], 4);
                 Assert.Equal(v[2], 3f + 6f * n[2], 4);
             }
-            Assert.Equal(-1f, Module1.abt[1], 4);
-            Assert.Equal(1f, Module1.abt[3 * (Module1.abp - 1) + 1], 4);
+            Assert.Equal(-1f, Module1.sphereNormals[1], 4);
+            Assert.Equal(1f, Module1.sphereNormals[3 * (Module1.sphereIndexCount - 1) + 1], 4);
         }
     }
 }

@@ -8,15 +8,15 @@ namespace DORNEMEX.Tests
         [Fact]
         public unsafe void ViewBuildsTheDisplayListsWhenItIsCreated()
         {
-            Module1.abl = 0u;
-            Module1.abc = 0u;
+            Module1.sphereList18 = 0u;
+            Module1.cylinderList = 0u;
             using (var window = new Form1())
             {
                 window.Show();
-                Assert.NotEqual(0u, Module1.abl);
-                Assert.NotEqual(0u, Module1.abk);
-                Assert.NotEqual(0u, Module1.abc);
-                Assert.True(Module1.abb != null);
+                Assert.NotEqual(0u, Module1.sphereList18);
+                Assert.NotEqual(0u, Module1.unitSphereList);
+                Assert.NotEqual(0u, Module1.cylinderList);
+                Assert.True(Module1.quadric != null);
             }
         }
 
