@@ -140,7 +140,7 @@ internal partial class Module1
         {
             do
             {
-                cgk(ptr, ptr2, 0, uint.MaxValue);
+                AssignString(ptr, ptr2, 0, uint.MaxValue);
                 ptr = (std.o*) ((IntPtr) ptr + 28);
                 ptr2 = (std.o*) ((IntPtr) ptr2 + 28);
             }
@@ -170,7 +170,7 @@ internal partial class Module1
             *(sbyte*) _Pdest = 0;
             // Copies all of _Src: start offset 0, and uint.MaxValue as the count means "to the
             // end".
-            cgk(_Pdest, _Src, 0, uint.MaxValue);
+            AssignString(_Pdest, _Src, 0, uint.MaxValue);
             flag = true;
         }
         finally
@@ -198,7 +198,7 @@ internal partial class Module1
             *(int*) ((IntPtr) _Pdest + 20) = 15;
             *(int*) ((IntPtr) _Pdest + 16) = 0;
             *(sbyte*) _Pdest = 0;
-            cgk(_Pdest, _Src, 0, uint.MaxValue);
+            AssignString(_Pdest, _Src, 0, uint.MaxValue);
             flag = true;
         }
         finally
@@ -334,7 +334,7 @@ internal partial class Module1
     internal static unsafe std.o* eqf(std.o* _Val) => _Val;
 
     /// <summary>
-    /// Like epg, but it fills the reset string with gtm instead of a full-range cgk.
+    /// Like epg, but it fills the reset string with MoveAssignString instead of a full-range AssignString.
     /// </summary>
     internal static unsafe void eqg(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
     {
@@ -350,7 +350,7 @@ internal partial class Module1
             *(int*) ((IntPtr) _Pdest + 20) = 15;
             *(int*) ((IntPtr) _Pdest + 16) = 0;
             *(sbyte*) _Pdest = 0;
-            gtm(_Pdest, _Src);
+            MoveAssignString(_Pdest, _Src);
             flag = true;
         }
         finally
@@ -366,7 +366,7 @@ internal partial class Module1
         exg(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
-    /// Same loop as epd, but each element is filled with gtm. It returns one past the last
+    /// Same loop as epd, but each element is filled with MoveAssignString. It returns one past the last
     /// destination element, or _Dest when the range is empty.
     /// </summary>
     internal static unsafe std.o* eqi(std.o* _First, std.o* _Last, std.o* _Dest)
@@ -377,7 +377,7 @@ internal partial class Module1
         {
             do
             {
-                gtm(ptr, ptr2);
+                MoveAssignString(ptr, ptr2);
                 ptr = (std.o*) ((IntPtr) ptr + 28);
                 ptr2 = (std.o*) ((IntPtr) ptr2 + 28);
             }
@@ -545,7 +545,7 @@ internal partial class Module1
             *(int*) ((IntPtr) _Ptr + 20) = 15;
             *(int*) ((IntPtr) _Ptr + 16) = 0;
             *(sbyte*) _Ptr = 0;
-            cgk(_Ptr, _Val, 0, uint.MaxValue);
+            AssignString(_Ptr, _Val, 0, uint.MaxValue);
             flag = true;
         }
         finally
@@ -571,7 +571,7 @@ internal partial class Module1
             *(int*) ((IntPtr) _Ptr + 20) = 15;
             *(int*) ((IntPtr) _Ptr + 16) = 0;
             *(sbyte*) _Ptr = 0;
-            gtm(_Ptr, _Val);
+            MoveAssignString(_Ptr, _Val);
             flag = true;
         }
         finally
@@ -859,7 +859,7 @@ internal partial class Module1
         {
             do
             {
-                cgk(_Dest, _First, 0, uint.MaxValue);
+                AssignString(_Dest, _First, 0, uint.MaxValue);
                 _Dest = (std.o*) ((IntPtr) _Dest + 28);
                 _First = (std.o*) ((IntPtr) _First + 28);
             }
@@ -887,7 +887,7 @@ internal partial class Module1
             *(int*) ((IntPtr) _Ptr + 20) = 15;
             *(int*) ((IntPtr) _Ptr + 16) = 0;
             *(sbyte*) _Ptr = 0;
-            cgk(_Ptr, _Val, 0, uint.MaxValue);
+            AssignString(_Ptr, _Val, 0, uint.MaxValue);
             flag = true;
         }
         finally
@@ -976,7 +976,7 @@ internal partial class Module1
         {
             do
             {
-                gtm(_Dest, _First);
+                MoveAssignString(_Dest, _First);
                 _Dest = (std.o*) ((IntPtr) _Dest + 28);
                 _First = (std.o*) ((IntPtr) _First + 28);
             }
@@ -1018,7 +1018,7 @@ internal partial class Module1
     /// <summary>
     /// Assigns the characters [b, e) to the string t.
     /// </summary>
-    internal static unsafe void etu(std.u b, std.u e, std.o* t) => cgk(t, b, e);
+    internal static unsafe void etu(std.u b, std.u e, std.o* t) => AssignString(t, b, e);
 
     internal static unsafe boost.ru* etv(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al) =>
         exo(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
@@ -1096,7 +1096,7 @@ internal partial class Module1
             *(int*) ((IntPtr) _Ptr + 20) = 15;
             *(int*) ((IntPtr) _Ptr + 16) = 0;
             *(sbyte*) _Ptr = 0;
-            cgk(_Ptr, _Val, 0, uint.MaxValue);
+            AssignString(_Ptr, _Val, 0, uint.MaxValue);
             flag = true;
         }
         finally

@@ -1005,7 +1005,7 @@ internal partial class Module1
 		*(int*)((byte*)(IntPtr)str + 20) = 15;
 		*(int*)((byte*)(IntPtr)str + 16) = 0;
 		*(sbyte*)str = 0;
-		cgk(str, _Ptr, _Count);
+		AssignString(str, _Ptr, _Count);
 		return str;
 	}
 

@@ -255,11 +255,11 @@ internal partial class Module1
 	/// <summary>
 	/// Assigns _Count characters from _Ptr, which may lie inside the string itself.
 	/// </summary>
-	internal unsafe static std.o* cgk(std.o* self, sbyte* _Ptr, uint _Count)
+	internal unsafe static std.o* AssignString(std.o* self, sbyte* _Ptr, uint _Count)
 	{
-		if (cxb(self, _Ptr))
+		if (IsInside(self, _Ptr))
 		{
-			return cgk(self, self, (uint)(_Ptr - StringText(self)), _Count);
+			return AssignString(self, self, (uint)(_Ptr - StringText(self)), _Count);
 		}
 		if (StringGrow(self, _Count))
 		{
@@ -272,7 +272,7 @@ internal partial class Module1
 	/// <summary>
 	/// Assigns up to _Count characters of _Right from _Roff on; uint.MaxValue takes the rest.
 	/// </summary>
-	internal unsafe static std.o* cgk(std.o* self, std.o* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.o* AssignString(std.o* self, std.o* _Right, uint _Roff, uint _Count)
 	{
 		if (_Right->_Mysize < _Roff)
 		{
@@ -292,7 +292,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.o* cgk(std.o* self, uint _Count, sbyte _Ch)
+	internal unsafe static std.o* AssignString(std.o* self, uint _Count, sbyte _Ch)
 	{
 		if (StringGrow(self, _Count))
 		{
@@ -305,9 +305,9 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.o* cgk(std.o* self, std.u _First, std.u _Last)
+	internal unsafe static std.o* AssignString(std.o* self, std.u _First, std.u _Last)
 	{
-		return cgk(self, _First._Ptr, (uint)(_Last._Ptr - _First._Ptr));
+		return AssignString(self, _First._Ptr, (uint)(_Last._Ptr - _First._Ptr));
 	}
 
 	/// <summary>
@@ -624,7 +624,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.fx* cxc(std.fx* self, std.fx* _Right)
+	internal unsafe static std.fx* InitVector(std.fx* self, std.fx* _Right)
 	{
 		CopyVector<double>((int*)self, (int*)_Right, null);
 		return self;
@@ -848,7 +848,7 @@ internal partial class Module1
 	{
 		for (; _First != _Last; _First++)
 		{
-			cxd(_First);
+			TidyVector(_First);
 		}
 	}
 
@@ -912,7 +912,7 @@ internal partial class Module1
 	internal unsafe static void gto(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
 	{
 		*(Vector3d*)_Pdest = *(Vector3d*)_Src;
-		gtj((std.o*)((byte*)_Pdest + 12), (std.o*)((byte*)_Src + 12));
+		MoveConstructString((std.o*)((byte*)_Pdest + 12), (std.o*)((byte*)_Src + 12));
 		*(int*)((byte*)_Pdest + 40) = *(int*)((byte*)_Src + 40);
 	}
 
@@ -957,7 +957,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void fjz(std.oj* self, std.o* _Val1, std.bs* _Val2)
 	{
-		gtj((std.o*)self, _Val1);
+		MoveConstructString((std.o*)self, _Val1);
 		gtx((std.bs*)((byte*)self + 28), _Val2);
 	}
 
@@ -972,7 +972,7 @@ internal partial class Module1
 
 	internal unsafe static void flx(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
 	{
-		gtj((std.o*)_Pdest, (std.o*)_Src);
+		MoveConstructString((std.o*)_Pdest, (std.o*)_Src);
 		*(int*)((byte*)_Pdest + 28) = *(int*)((byte*)_Src + 28);
 	}
 
@@ -1550,7 +1550,7 @@ internal partial class Module1
 		{
 			position++;
 		}
-		cgk(token, next->_Ptr, (uint)(position - next->_Ptr));
+		AssignString(token, next->_Ptr, (uint)(position - next->_Ptr));
 		next->_Ptr = (position == end._Ptr) ? position : position + 1;
 		return false;
 	}

@@ -539,15 +539,15 @@ internal partial class Module1
 
 	/// <summary>
 	/// Resets to an empty short string (capacity 15, length 0, terminator at 0) before copying, so
-	/// cgk starts from a known state.
+	/// AssignString starts from a known state.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.o* CopyConstructString(std.o* self, std.o* _Right)
+	internal unsafe static std.o* ConstructString(std.o* self, std.o* _Right)
 	{
 		*(int*)((byte*)self + 20) = 15;
 		*(int*)((byte*)self + 16) = 0;
 		*(sbyte*)self = 0;
-		cgk(self, _Right, 0u, 4294967295u);
+		AssignString(self, _Right, 0u, 4294967295u);
 		return self;
 	}
 

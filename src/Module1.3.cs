@@ -364,12 +364,12 @@ internal partial class Module1
 
     internal unsafe static std.o* AssignString(std.o* text, std.o* _Right)
     {
-        return cgk(text, _Right, 0u, uint.MaxValue);
+        return AssignString(text, _Right, 0u, uint.MaxValue);
     }
 
     internal unsafe static std.o* SetString(std.o* text, std.o* _Right)
     {
-        return cgk(text, _Right, 0u, uint.MaxValue);
+        return AssignString(text, _Right, 0u, uint.MaxValue);
     }
 
     /// <summary>

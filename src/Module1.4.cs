@@ -7,7 +7,7 @@ internal partial class Module1
     /// string _Right have equal contents.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cxa(std.o* _Left, sbyte* _Right)
+    internal static unsafe bool StringEquals(std.o* _Left, sbyte* _Right)
     {
         // Counts the bytes before the terminator. An empty C string leaves ii at _Right, which
         // gives a length of 0.
@@ -47,7 +47,7 @@ internal partial class Module1
         return (float)global::System.Math.Asin((double)(_X));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cxb(std.o* a, sbyte* _Ptr)
+    internal static unsafe bool IsInside(std.o* a, sbyte* _Ptr)
     {
         // True only when _Ptr lies inside the string's current text, from its start up to but not
         // including start plus size. A null pointer is always false.
@@ -85,7 +85,7 @@ internal partial class Module1
         return false;
     }
     
-    internal static unsafe std.o* cgk(std.o* a, sbyte* _Ptr)
+    internal static unsafe std.o* AssignString(std.o* a, sbyte* _Ptr)
     {
         sbyte* ii = _Ptr;
         if (*_Ptr != 0)
@@ -97,14 +97,14 @@ internal partial class Module1
             while (*ii != 0);
         }
         int n = (int)(ii - _Ptr);
-        return cgk(a, _Ptr, ((uint)(n)));
+        return AssignString(a, _Ptr, ((uint)(n)));
     }
     
     /// <summary>
     /// Writes capacity 15, size 0 and a terminator before anything is read, so a may point at
     /// uninitialized storage.
     /// </summary>
-    internal static unsafe std.o* CopyConstructString(std.o* a, sbyte* _Ptr)
+    internal static unsafe std.o* ConstructString(std.o* a, sbyte* _Ptr)
     {
         *(int*)((byte*)a + 20) = 15;
         *(int*)((byte*)a + 16) = 0;
@@ -119,11 +119,11 @@ internal partial class Module1
             while (*ii != 0);
         }
         int n = (int)(ii - _Ptr);
-        cgk(a, _Ptr, ((uint)(n)));
+        AssignString(a, _Ptr, ((uint)(n)));
         return a;
     }
     
-    internal static unsafe std.o* csg(std.o* a, sbyte* _Ptr)
+    internal static unsafe std.o* AssignCString(std.o* a, sbyte* _Ptr)
     {
         sbyte* ii = _Ptr;
         if (*_Ptr != 0)
@@ -135,14 +135,14 @@ internal partial class Module1
             while (*ii != 0);
         }
         int n = (int)(ii - _Ptr);
-        return cgk(a, _Ptr, ((uint)(n)));
+        return AssignString(a, _Ptr, ((uint)(n)));
     }
     
     /// <summary>
     /// The three words are the first, last and end pointers of the double vector. All zero means
     /// empty with no storage.
     /// </summary>
-    internal static unsafe std.fx* cxc(std.fx* a)
+    internal static unsafe std.fx* InitVector(std.fx* a)
     {
         *(int*)a = 0;
         *(int*)((byte*)a + 4) = 0;
@@ -150,7 +150,7 @@ internal partial class Module1
         return a;
     }
     
-    internal static unsafe void cxd(std.fx* a)
+    internal static unsafe void TidyVector(std.fx* a)
     {
         // The delete runs only when storage exists. All three pointers are reset either way, so
         // calling this twice is harmless.
@@ -164,16 +164,16 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     
-    internal static unsafe uint cxe(std.fx* a)
+    internal static unsafe uint Size(std.fx* a)
     {
         // Element count is the byte distance divided by 8. Example: first 1000 and last 1024 give
         // 3.
         return (uint)((*(int*)((byte*)a + 4) - *(int*)a) >> 3);
     }
     
-    internal static unsafe double* cxf(std.fx* a, uint _Pos)
+    internal static unsafe double* At(std.fx* a, uint _Pos)
     {
-        // No bounds check. _Pos must be less than the count from cxe.
+        // No bounds check. _Pos must be less than the count from Size.
         return (double*)((int)(_Pos * 8U) + *(int*)a);
     }
     
@@ -182,7 +182,7 @@ internal partial class Module1
     /// into this vector's own storage, the growth call cxi may move the storage and leave _Val
     /// dangling, so this path saves the element index before growing.
     /// </summary>
-    internal static unsafe void cxg(std.fx* a, double* _Val)
+    internal static unsafe void PushBack(std.fx* a, double* _Val)
     {
         uint last = (uint)(*(int*)((byte*)a + 4));
         if (!((uint)_Val >= last) && !((uint)(*(int*)a) > (uint)_Val))
@@ -244,13 +244,13 @@ internal partial class Module1
         *(int*)((byte*)a + 4) = *(int*)((byte*)a + 4) + 8;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cxh(std.fx* a, double* _Ptr)
+    internal static unsafe bool IsInside(std.fx* a, double* _Ptr)
     {
-        // True when _Ptr lies in [first, last) of this vector. cxg uses the same test.
+        // True when _Ptr lies in [first, last) of this vector. PushBack uses the same test.
         return !((uint)_Ptr >= (uint)(*(int*)((byte*)a + 4))) && !((uint)(*(int*)a) > (uint)_Ptr);
     }
     
-    internal static unsafe void cxj(std.fx* a)
+    internal static unsafe void DestroyVector(std.fx* a)
     {
         if (*(int*)a != 0)
         {
@@ -262,11 +262,11 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     
-    internal static unsafe void cxk(std.fx* a, double* b, double* c)
+    internal static unsafe void OrphanRange(std.fx* a, double* b, double* c)
     {
     }
     
-    internal static unsafe std.ga* cxl(std.ga* a, std.fy* _Al)
+    internal static unsafe std.ga* InitVectorValue(std.ga* a, std.fy* _Al)
     {
         *(int*)a = 0;
         *(int*)((byte*)a + 4) = 0;
@@ -274,35 +274,35 @@ internal partial class Module1
         return a;
     }
     
-    internal static unsafe void cxm(std.ga* a)
+    internal static unsafe void DestroyVectorValue(std.ga* a)
     {
     }
     
-    internal static unsafe std.fy* cxn(std.fy* a)
+    internal static unsafe std.fy* InitAllocator(std.fy* a)
     {
         return a;
     }
     
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fy* cxn(std.fy* a, std.fy* b)
+    internal static unsafe std.fy* InitAllocator(std.fy* a, std.fy* b)
     {
         return a;
     }
     
-    internal static unsafe uint cxp(std.fx* a)
+    internal static unsafe uint Capacity(std.fx* a)
     {
         // Capacity in doubles: the distance from first to end, divided by 8.
         return (uint)((*(int*)((byte*)a + 8) - *(int*)a) >> 3);
     }
     
-    internal static unsafe uint cxq(std.fx* a)
+    internal static unsafe uint MaxSize(std.fx* a)
     {
         // 0x1FFFFFFF is the largest element count whose size in 8-byte doubles, 0xFFFFFFF8 bytes,
         // still fits in 32 bits.
         return 0x1FFFFFFF;
     }
     
-    internal static unsafe void cxr(std.fx* a, double* _First, double* _Last)
+    internal static unsafe void DestroyElements(std.fx* a, double* _First, double* _Last)
     {
     }
     
@@ -310,7 +310,7 @@ internal partial class Module1
     /// Returns the capacity to grow to: the current capacity plus half of it, but never less than
     /// _Count. Example: capacity 10 with _Count 11 gives 15; with _Count 20 gives 20.
     /// </summary>
-    internal static unsafe uint cxs(std.fx* a, uint _Count)
+    internal static unsafe uint GrowTo(std.fx* a, uint _Count)
     {
         uint cch = (uint)((*(int*)((byte*)a + 8) - *(int*)a) >> 3);
         uint n = cch >> 1;
@@ -333,28 +333,28 @@ internal partial class Module1
         return a2;
     }
     
-    internal static unsafe void cxu(std.fy* a, double* _Ptr, uint 
+    internal static unsafe void Deallocate(std.fy* a, double* _Ptr, uint 
          __unnamed001)
     {
         delete((void*)(double*)(_Ptr));
     }
     
-    internal static unsafe double* cxv(std.fy* a, uint _Count)
+    internal static unsafe double* Allocate(std.fy* a, uint _Count)
     {
         return (double*)(cyc(_Count, 0));
     }
     
-    internal static unsafe uint cxw(std.fy* a)
+    internal static unsafe uint MaxSize(std.fy* a)
     {
         return 0x1FFFFFFF;
     }
     
-    internal static unsafe double* cxx(double* _Val)
+    internal static unsafe double* MoveValue(double* _Val)
     {
         return _Val;
     }
     
-    internal static unsafe void cxy(std.fy* _Alval, double* _Pdest, double* _Src)
+    internal static unsafe void ConstructElement(std.fy* _Alval, double* _Pdest, double* _Src)
     {
         double* p = ((double*)(_Pdest));
         bool flag = false;
@@ -375,7 +375,7 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe void cxz(std.fy* _Alval, double* _Pdest, double* _Src)
+    internal static unsafe void ConstructElementCopy(std.fy* _Alval, double* _Pdest, double* _Src)
     {
         double* p1 = _Pdest;
         double* p = p1;
@@ -397,7 +397,7 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe double* cya(std.fx* a, double* _First, double* _Last, 
+    internal static unsafe double* UninitializedMove(std.fx* a, double* _First, double* _Last, 
                 double* _Ptr)
     {
         // Byte count is the number of doubles times 8. memmove allows the source and destination
@@ -407,11 +407,11 @@ internal partial class Module1
         return (double*)((byte*)memmove((void*)_Ptr, (void*)_First, n) + (int)(n));
     }
     
-    internal static unsafe void cyb(double* _First, double* _Last, std.fy* _Al)
+    internal static unsafe void DestroyRange(double* _First, double* _Last, std.fy* _Al)
     {
     }
     
-    internal static unsafe void cyd(std.fy* a, double* _Ptr, double* _Val)
+    internal static unsafe void ConstructAt(std.fy* a, double* _Ptr, double* _Val)
     {
         double* p1 = ((double*)(_Ptr));
         double* p = p1;
@@ -433,12 +433,12 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe double* cye(double* _Arg)
+    internal static unsafe double* ForwardArgument(double* _Arg)
     {
         return (double*)(_Arg);
     }
     
-    internal static unsafe void cyf(std.fy* a, double* _Ptr, double* _Val)
+    internal static unsafe void ConstructAtMoved(std.fy* a, double* _Ptr, double* _Val)
     {
         double* p = ((double*)(_Ptr));
         bool flag = false;
@@ -459,31 +459,31 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe double* cyg(double* _Arg)
+    internal static unsafe double* UncheckedArgument(double* _Arg)
     {
         return (double*)(_Arg);
     }
     
-    internal static unsafe double* cyh(double* _First, double* _Last, 
+    internal static unsafe double* UninitializedMove(double* _First, double* _Last, 
                 double* _Dest, std.fy* _Al)
     {
         uint n = (uint)((int)(_Last - _First) * 8);
         return (double*)((byte*)memmove((void*)_Dest, (void*)_First, n) + (int)(n));
     }
     
-    internal static unsafe std._Scalar_ptr_iterator_tag cyi(double* a, double* b)
+    internal static unsafe std._Scalar_ptr_iterator_tag PointerCategory(double* a, double* b)
     {
         std._Scalar_ptr_iterator_tag __result0 = new std._Scalar_ptr_iterator_tag();
         return __result0;
     }
     
-    internal static unsafe void cyb(double* _First, double* _Last, std.fy* _Al, 
+    internal static unsafe void DestroyRange(double* _First, double* _Last, std.fy* _Al, 
                 std._Scalar_ptr_iterator_tag 
          __unnamed003)
     {
     }
     
-    internal static unsafe void cyj(double* _Ptr, double* _Val)
+    internal static unsafe void Construct(double* _Ptr, double* _Val)
     {
         double* p = ((double*)(_Ptr));
         bool flag = false;
@@ -504,12 +504,12 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe double* cyk(double* a)
+    internal static unsafe double* NoDouble(double* a)
     {
         return (double*)(0);
     }
     
-    internal static unsafe double* cyl(double* _First, double* _Last, 
+    internal static unsafe double* UninitializedMove(double* _First, double* _Last, 
                 double* _Dest, std.fy* 
          __unnamed003, double* 
          __unnamed004, 
@@ -520,22 +520,22 @@ internal partial class Module1
         return (double*)((byte*)memmove((void*)_Dest, (void*)_First, n) + (int)(n));
     }
     
-    internal static unsafe std.cl* cym(std.cl* _Arg)
+    internal static unsafe std.cl* ForwardArgument(std.cl* _Arg)
     {
         return _Arg;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cyn(std.cl* a, std.cl* b)
+    internal static unsafe bool AllocatorEquals(std.cl* a, std.cl* b)
     {
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool cyo(std.cl* _Left, std.cl* _Right)
+    internal static unsafe bool AllocatorNotEquals(std.cl* _Left, std.cl* _Right)
     {
         return false;
     }
     
-    internal static unsafe std.cl* cyp(std.o* a, std.cl* b)
+    internal static unsafe std.cl* GetAllocator(std.o* a, std.cl* b)
     {
         return b;
     }
@@ -544,7 +544,7 @@ internal partial class Module1
     /// Move assignment between strings. It does nothing when both are the same object, because
     /// freeing a's buffer first would destroy the source.
     /// </summary>
-    internal static unsafe std.o* gtm(std.o* a, std.o* _Right)
+    internal static unsafe std.o* MoveAssignString(std.o* a, std.o* _Right)
     {
         if (_Right != a)
         {
@@ -577,21 +577,21 @@ internal partial class Module1
         return a;
     }
     
-    internal static unsafe std.o* cyq(std.o* _Arg)
+    internal static unsafe std.o* MoveValue(std.o* _Arg)
     {
         return (std.o*)(_Arg);
     }
     
     /// <summary>
-    /// Puts a into the empty inline state first, because gtm reads a's capacity to decide whether
+    /// Puts a into the empty inline state first, because MoveAssignString reads a's capacity to decide whether
     /// to free.
     /// </summary>
-    internal static unsafe std.o* gtj(std.o* a, std.o* _Right)
+    internal static unsafe std.o* MoveConstructString(std.o* a, std.o* _Right)
     {
         *(int*)((byte*)a + 20) = 15;
         *(int*)((byte*)a + 16) = 0;
         *((sbyte*)a) = 0;
-        gtm((std.o*)(a), (std.o*)(_Right));
+        MoveAssignString((std.o*)(a), (std.o*)(_Right));
         return a;
     }
     
@@ -617,7 +617,7 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe void czf(Haptics* a, 
+    internal static unsafe void SetStatusBarProgressBar(Haptics* a, 
          global::System.Windows.Forms.ProgressBar statusBarProgressBar)
     {
         // The int at offset 8 is a GCHandle that must already be allocated. A zero handle fails
@@ -627,23 +627,23 @@ internal partial class Module1
         __target.Target = ((global::System.Object)(statusBarProgressBar));
     }
     
-    internal static unsafe void czg(Haptics* a, int r)
+    internal static unsafe void SetAutoFocus(Haptics* a, int r)
     {
         *(int*)((byte*)a + 252) = r;
     }
     
-    internal static unsafe Atom* czh(Haptics* a)
+    internal static unsafe Atom* GetCurrentAtom(Haptics* a)
     {
         return (Atom*)(*(int*)((byte*)a + 416));
     }
     
-    internal static unsafe void czi(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+    internal static unsafe void SetModeFlag(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
         *(bool*)((byte*)a + 484) = newState;
     }
     
-    internal static unsafe int czj(Haptics* a)
+    internal static unsafe int GetAutoFocus(Haptics* a)
     {
         return *(int*)((byte*)a + 252);
     }
@@ -673,7 +673,7 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe void czr(Haptics* a, float updateVal)
+    internal static unsafe void InterpolateBounds(Haptics* a, float updateVal)
     {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -701,18 +701,18 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe void czx(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+    internal static unsafe void SetHapticsOn(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
         *(bool*)((byte*)a + 238) = newState;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool czy(Haptics* a)
+    internal static unsafe bool IsHapticsOn(Haptics* a)
     {
         return *((byte*)a + 238) != 0;
     }
     
-    internal static unsafe void daa(Haptics* a, std.bt* theList)
+    internal static unsafe void SetAtomList(Haptics* a, std.bt* theList)
     {
     }
     
@@ -766,7 +766,7 @@ internal partial class Module1
         return 0F;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool dam(Haptics* a)
+    internal static unsafe bool IsManuallySetHapticPosition(Haptics* a)
     {
         return *((byte*)a + 239) != 0;
     }
@@ -775,7 +775,7 @@ internal partial class Module1
     /// Writes each coordinate to two triples, 556 to 564 and 568 to 576, so both hold the same
     /// point after this call.
     /// </summary>
-    internal static unsafe void dao(Haptics* a, float x, float y, float z)
+    internal static unsafe void SetHapticPosition(Haptics* a, float x, float y, float z)
     {
         *(float*)((byte*)a + 568) = x;
         *(float*)((byte*)a + 556) = x;
@@ -785,7 +785,7 @@ internal partial class Module1
         *(float*)((byte*)a + 564) = z;
     }
     
-    internal static unsafe void dap(Haptics* a, float scale, float darklight)
+    internal static unsafe void SetForceScaleAndContrast(Haptics* a, float scale, float darklight)
     {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -794,7 +794,7 @@ internal partial class Module1
         return false;
     }
     
-    internal static unsafe void dar(Haptics* a, 
+    internal static unsafe void SetAutoSetFromWindow(Haptics* a, 
                 [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
@@ -805,7 +805,7 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe void dat(Haptics* a, float newAmount)
+    internal static unsafe void SetHapticBoundariesSpringConstant(Haptics* a, float newAmount)
     {
         *(float*)((byte*)a + 264) = newAmount;
     }
@@ -819,18 +819,18 @@ internal partial class Module1
         return false;
     }
     /// <summary>
-    /// Flips the flag at offset 238 and returns its new value. czx and czy set and read the same
+    /// Flips the flag at offset 238 and returns its new value. SetHapticsOn and IsHapticsOn set and read the same
     /// flag.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool daw(Haptics* a)
+    internal static unsafe bool ToggleHaptics(Haptics* a)
     {
         byte b = (byte)(*((byte*)a + 238) == 0 ? 1 : 0);
         *((byte*)a + 238) = b;
         return b != 0;
     }
     
-    internal static unsafe Errors* dax(Haptics* a)
+    internal static unsafe Errors* GetErrors(Haptics* a)
     {
         return (Errors*)((byte*)a + 148);
     }
@@ -849,16 +849,16 @@ internal partial class Module1
         return 0;
     }
     
-    internal static unsafe float dbc(Haptics* a)
+    internal static unsafe float GetPreferredResolution(Haptics* a)
     {
         return *(float*)((byte*)a + 116);
     }
     
-    internal static unsafe void dbd(Haptics* a, float newRAD)
+    internal static unsafe void SetRadiusOffset(Haptics* a, float newRAD)
     {
     }
     
-    internal static unsafe void dbe(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+    internal static unsafe void SetForceWithGLOn(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
         *(bool*)((byte*)a + 784) = newState;
@@ -869,9 +869,9 @@ internal partial class Module1
     }
     
     /// <summary>
-    /// Stores the pointer as a 32-bit int, which dbz and similar readers depend on.
+    /// Stores the pointer as a 32-bit int, which GetProteinModel and similar readers depend on.
     /// </summary>
-    internal static unsafe void dbg(Haptics* a, ElasticNetworkModel* newData)
+    internal static unsafe void SetProteinModel(Haptics* a, ElasticNetworkModel* newData)
     {
         *(int*)((byte*)a + 16) = (int)newData;
     }
@@ -880,53 +880,53 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe void dbi(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+    internal static unsafe void SetPaused(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
         *(bool*)((byte*)a + 236) = newState;
     }
     
-    internal static unsafe void dbj(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+    internal static unsafe void SetFirstOption(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
         *(bool*)((byte*)a + 30) = newState;
     }
     
-    internal static unsafe void dbk(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+    internal static unsafe void SetSecondOption(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
         *(bool*)((byte*)a + 31) = newState;
     }
     
-    internal static unsafe void dbl(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+    internal static unsafe void SetVibrationTest(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
         *(bool*)((byte*)a + 61) = newState;
     }
     
-    internal static unsafe void dbn(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+    internal static unsafe void SetSpinning(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
         *(bool*)((byte*)a + 63) = newState;
     }
     
-    internal static unsafe void dbo(Haptics* a, float newForce)
+    internal static unsafe void SetSpinningForce(Haptics* a, float newForce)
     {
         *(float*)((byte*)a + 12) = newForce;
     }
     
-    internal static unsafe void dbp(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+    internal static unsafe void SetIsSpinning(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
         *(bool*)((byte*)a + 64) = newState;
     }
     
-    internal static unsafe float dbq(Haptics* a)
+    internal static unsafe float GetStartRadiusOfCurve(Haptics* a)
     {
         return *(float*)((byte*)a + 144);
     }
     
-    internal static unsafe void dbr(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
+    internal static unsafe void SetLockX(Haptics* a, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool 
          newState)
     {
         *(bool*)((byte*)a + 44) = newState;
@@ -940,7 +940,7 @@ internal partial class Module1
     /// Sets the value at offset 24 to the zoom divided by 266, with a minimum of 1. Example: a zoom
     /// of 532 gives 2, and a zoom of 100 gives about 0.38, which is raised to 1.
     /// </summary>
-    internal static unsafe void dbt(Haptics* a, float currentZoom)
+    internal static unsafe void SetForceScaleFromZoom(Haptics* a, float currentZoom)
     {
         float z = currentZoom / 266;
         *(float*)((byte*)a + 24) = z;
@@ -950,10 +950,10 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe void dbu(Haptics* a, 
+    internal static unsafe void SetTabPage(Haptics* a, 
          global::System.Windows.Forms.TabPage newT)
     {
-        // Same pattern as czf, using the handle stored at offset 20.
+        // Same pattern as SetStatusBarProgressBar, using the handle stored at offset 20.
         global::System.IntPtr target = new global::System.IntPtr(*(int*)((byte*)a + 20));
         global::System.Runtime.InteropServices.GCHandle __target = ((global::System.Runtime.InteropServices.GCHandle)(target));
         __target.Target = ((global::System.Object)(newT));
@@ -975,7 +975,7 @@ internal partial class Module1
     {
     }
     
-    internal static unsafe ElasticNetworkModel* dbz(FileHandle* a)
+    internal static unsafe ElasticNetworkModel* GetProteinModel(FileHandle* a)
     {
         return (ElasticNetworkModel*)(*(int*)((byte*)a + 336));
     }
@@ -984,7 +984,7 @@ internal partial class Module1
     /// Copies the four leading words directly and then copies the sub-object at offset 16 with ctx.
     /// </summary>
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe Backbone* ctm(Backbone* a, Backbone* b)
+    internal static unsafe Backbone* CopyBackbone(Backbone* a, Backbone* b)
     {
         *(int*)a = *(int*)b;
         *(int*)((byte*)a + 4) = *(int*)((byte*)b + 4);
@@ -1014,7 +1014,7 @@ internal partial class Module1
         return 0;
     }
     
-    internal static unsafe void dcg(std.br* a)
+    internal static unsafe void PopBack(std.br* a)
     {
         // Removes the last 4-byte element by moving the end pointer back 4 bytes. An empty list,
         // where first equals last, is left as it is.
@@ -1025,19 +1025,19 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe std.gs* dch(std.bt* a, std.gs* b)
+    internal static unsafe std.gs* Begin(std.bt* a, std.gs* b)
     {
         *(int*)b = *(int*)a;
         return b;
     }
     
-    internal static unsafe std.gs* dci(std.bt* a, std.gs* b)
+    internal static unsafe std.gs* End(std.bt* a, std.gs* b)
     {
         *(int*)b = *(int*)((byte*)a + 4);
         return b;
     }
     
-    internal static unsafe void dcj(std.gt* a)
+    internal static unsafe void TidyVector(std.gt* a)
     {
         // Elements are destroyed over [first, last) before the storage is freed. The pointers are
         // then zeroed so a repeated call does nothing.
@@ -1054,14 +1054,14 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool dcm(std.gq* a)
+    internal static unsafe bool IsOpen(std.gq* a)
     {
         return *(int*)((byte*)a + 100) != 0;
     }
     
-    internal static unsafe void dcq(std.dq* a)
+    internal static unsafe void LockFile(std.dq* a)
     {
-        // Locks only when a file is attached at offset 84. dcr must be called on the same object
+        // Locks only when a file is attached at offset 84. UnlockFile must be called on the same object
         // to release the lock.
         uint n = (uint)(*(int*)((byte*)a + 84));
         if (n != 0U)
@@ -1070,7 +1070,7 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe void dcr(std.dq* a)
+    internal static unsafe void UnlockFile(std.dq* a)
     {
         uint n = (uint)(*(int*)((byte*)a + 84));
         if (n != 0U)
@@ -1084,7 +1084,7 @@ internal partial class Module1
     /// over a matching character already in the buffer. With -1 it steps back without a match and
     /// returns 0.
     /// </summary>
-    internal static unsafe int dct(std.dq* a, int _Meta)
+    internal static unsafe int PutBack(std.dq* a, int _Meta)
     {
         if (gpb((std.ds*)a) != null && (uint)goc((std.ds*)a) < (uint)gpb((std.ds*)a))
         {
@@ -1097,7 +1097,7 @@ internal partial class Module1
         uint n = (uint)(*(int*)((byte*)a + 84));
         if (n != 0U && -1 != _Meta)
         {
-            // Offset 68 is zero when no conversion facet is in use, as dda sets it. Only then is
+            // Offset 68 is zero when no conversion facet is in use, as InitCodecvt sets it. Only then is
             // the character pushed back into the C file with ungetc.
             if (*(int*)((byte*)a + 68) == 0 && ungetc((byte)(_Meta), (_iobuf*)n) != -1)
             {
@@ -1118,7 +1118,7 @@ internal partial class Module1
         return -1;
     }
     
-    internal static unsafe std.ds* dcy(std.dq* a, sbyte* _Buffer, long _Count)
+    internal static unsafe std.ds* SetBuffer(std.dq* a, sbyte* _Buffer, long _Count)
     {
         // Uses mode 0, full buffering, when a buffer or a nonzero count is given, and mode 4, no
         // buffering, otherwise. Returns null when no file is attached or setvbuf fails.
@@ -1134,7 +1134,7 @@ internal partial class Module1
         return null;
     }
     
-    internal static unsafe void dda(std.dq* a, std.locale* _Loc)
+    internal static unsafe void InitCodecvt(std.dq* a, std.locale* _Loc)
     {
         std.dt* ptr = dgu(_Loc);
         // If the facet needs no conversion, offset 68 is cleared so later reads and writes pass
@@ -1148,12 +1148,12 @@ internal partial class Module1
         gon((std.ds*)a);
     }
     
-    internal static unsafe void ddb(std.gu* a)
+    internal static unsafe void DestroyVector(std.gu* a)
     {
         deo((std.gu*)(a));
     }
     
-    internal static unsafe void ddc(std.gw* a)
+    internal static unsafe void TidyVector(std.gw* a)
     {
         if (*(int*)a != 0)
         {
@@ -1165,7 +1165,7 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     
-    internal static unsafe void dde(std.dm* a)
+    internal static unsafe void TidyVector(std.dm* a)
     {
         if (*(int*)a != 0)
         {
@@ -1178,7 +1178,7 @@ internal partial class Module1
     }
     [global::System.Security.SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe gx* ddf(gx* a, 
+    internal static unsafe gx* AssignGcRoot(gx* a, 
          global::System.Windows.Forms.ProgressBar t)
     {
         // Replaces the target of the GCHandle stored in the first word. The handle must already be
@@ -1190,7 +1190,7 @@ internal partial class Module1
     }
     [global::System.Security.SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe gy* ddg(gy* a, 
+    internal static unsafe gy* AssignGcRoot(gy* a, 
          global::System.Windows.Forms.TabPage t)
     {
         global::System.IntPtr target = new global::System.IntPtr(*(int*)a);
@@ -1199,7 +1199,7 @@ internal partial class Module1
         return a;
     }
     
-    internal static unsafe int* ddh(std.dv* a)
+    internal static unsafe int* Dereference(std.dv* a)
     {
         return (int*)(*(int*)a);
     }
@@ -1209,7 +1209,7 @@ internal partial class Module1
         dfg((std.hb*)(a));
     }
     
-    internal static unsafe void ddk(std.hc* a)
+    internal static unsafe void TidyVector(std.hc* a)
     {
         if (*(int*)a != 0)
         {
@@ -1224,7 +1224,7 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     
-    internal static unsafe void ddm(std.gb* a)
+    internal static unsafe void TidyVector(std.gb* a)
     {
         if (*(int*)a != 0)
         {
@@ -1240,15 +1240,15 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     
-    internal static unsafe uint ddn(std.gb* a)
+    internal static unsafe uint Size(std.gb* a)
     {
         // Elements here are 16 bytes each. Example: a 64-byte span gives 4.
         return (uint)((*(int*)((byte*)a + 4) - *(int*)a) >> 4);
     }
     
-    internal static unsafe std.fx* ddo(std.gb* a, uint _Pos)
+    internal static unsafe std.fx* At(std.gb* a, uint _Pos)
     {
-        // No bounds check. _Pos must be less than the count from ddn.
+        // No bounds check. _Pos must be less than the count from Size.
         return (std.fx*)((int)(_Pos * 16U) + *(int*)a);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1257,23 +1257,23 @@ internal partial class Module1
         return *(int*)((byte*)a + 88) != 0;
     }
     
-    internal static unsafe Atom** ddu(std.gs* a)
+    internal static unsafe Atom** Dereference(std.gs* a)
     {
         return (Atom**)(*(int*)a);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool ddw(std.gj* a, std.gj* _Right)
+    internal static unsafe bool IteratorLess(std.gj* a, std.gj* _Right)
     {
         // Iterator order is decided by comparing raw addresses as unsigned values.
         return (uint)(*(int*)a) < (uint)(*(int*)_Right);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool dea(std.br* a)
+    internal static unsafe bool IsEmpty(std.br* a)
     {
         return *(int*)a == *(int*)((byte*)a + 4);
     }
     
-    internal static unsafe std.gj* dch(std.bt* a, std.gj* b)
+    internal static unsafe std.gj* Begin(std.bt* a, std.gj* b)
     {
         *(int*)b = *(int*)a;
         return b;

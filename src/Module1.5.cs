@@ -126,7 +126,7 @@ internal unsafe static void dkb(std.fy* _Alval, double* _Pdest)
 }
 
 /// <summary>
-/// flag is set on both normal paths, so the finally block calls delete only when cxc throws. A null
+/// flag is set on both normal paths, so the finally block calls delete only when InitVector throws. A null
 /// destination skips construction altogether.
 /// </summary>
 internal unsafe static void dkc(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
@@ -142,7 +142,7 @@ internal unsafe static void dkc(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
     }
     else
     {
-      Module1.cxc(_Pdest, _Src);
+      Module1.InitVector(_Pdest, _Src);
       flag = true;
     }
   }
@@ -350,7 +350,7 @@ internal unsafe static void dkv(std.hd* self, std.fx* _Ptr, std.fx* _Val)
     }
     else
     {
-      Module1.cxc(_Ptr, _Val);
+      Module1.InitVector(_Ptr, _Val);
       flag = true;
     }
   }
@@ -444,7 +444,7 @@ internal unsafe static void dle(std.fx* _Ptr, std.fx* _Val)
     }
     else
     {
-      Module1.cxc(_Ptr, _Val);
+      Module1.InitVector(_Ptr, _Val);
       flag = true;
     }
   }
@@ -523,15 +523,15 @@ internal unsafe static std.o* dln(std.o* self, sbyte _Ch)
 }
 
 /// <summary>
-/// Puts the object into the empty state before cgk runs, so cgk never sees stale capacity, length
+/// Puts the object into the empty state before AssignString runs, so AssignString never sees stale capacity, length
 /// or buffer fields.
 /// </summary>
-internal unsafe static std.o* CopyConstructString(std.o* self, uint _Count, sbyte _Ch)
+internal unsafe static std.o* ConstructString(std.o* self, uint _Count, sbyte _Ch)
 {
   *(int*) ((sbyte*) self + 20) = 15;
   *(int*) ((sbyte*) self + 16) = 0;
   *(sbyte*) self = (sbyte) 0;
-  Module1.cgk(self, _Count, _Ch);
+  Module1.AssignString(self, _Count, _Ch);
   return self;
 }
 

@@ -222,7 +222,7 @@ internal partial class Module1
             {
                 if (_Ptr != null)
                 {
-                    cxc(_Ptr, ptr);
+                    InitVector(_Ptr, ptr);
                 }
             }
             catch
@@ -245,7 +245,7 @@ internal partial class Module1
             {
                 if (ptr != null)
                 {
-                    cxc(ptr, _Val);
+                    InitVector(ptr, _Val);
                 }
             }
             catch
@@ -335,7 +335,7 @@ internal partial class Module1
             {
                 return;
             }
-            cxc(_Pdest, _Src);
+            InitVector(_Pdest, _Src);
         }
         catch
         {
@@ -364,7 +364,7 @@ internal partial class Module1
             {
                 return;
             }
-            cxc(_Ptr, _Val);
+            InitVector(_Ptr, _Val);
         }
         catch
         {

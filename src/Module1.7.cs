@@ -413,15 +413,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Marks this string empty with its inline buffer before cgk copies the substring. Copying into
+    /// Marks this string empty with its inline buffer before AssignString copies the substring. Copying into
     /// uninitialized fields could otherwise be read as a heap buffer.
     /// </summary>
-    internal static unsafe std.o* CopyConstructString(std.o* _This, std.o* _Right, uint _Roff, uint _Count, std.cl* _Al) {
+    internal static unsafe std.o* ConstructString(std.o* _This, std.o* _Right, uint _Roff, uint _Count, std.cl* _Al) {
         *(int*) ((byte*) _This + 20) = 15;
         *(int*) ((byte*) _This + 16) = 0;
         *(sbyte*) _This = 0;
 
-        cgk(_This, _Right, _Roff, _Count);
+        AssignString(_This, _Right, _Roff, _Count);
         return (_This);
     }
 
@@ -434,7 +434,7 @@ internal partial class Module1
     }
 
     internal static unsafe std.o* gtn(std.o* _This, std.o* _Right) {
-        return (gtm(_This, _Right));
+        return (MoveAssignString(_This, _Right));
     }
 
     /// <summary>

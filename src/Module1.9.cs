@@ -905,7 +905,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Appends a copy of a 28-byte string. The slot is first set to the empty short form (capacity
-	/// 15, length 0, terminator), and only then does cgk copy into it.
+	/// 15, length 0, terminator), and only then does AssignString copy into it.
 	/// </summary>
 	internal unsafe static void egr(std.gu* self, std.o* _Val)
 	{
@@ -928,7 +928,7 @@ internal partial class Module1
 					*(int*)((byte*)slot + 20) = 15;
 					*(int*)((byte*)slot + 16) = 0;
 					*(sbyte*)slot = 0;
-					Module1.cgk(slot, source, 0u, uint.MaxValue);
+					Module1.AssignString(slot, source, 0u, uint.MaxValue);
 				}
 				constructed = true;
 			}
@@ -956,7 +956,7 @@ internal partial class Module1
 					*(int*)((byte*)slot + 20) = 15;
 					*(int*)((byte*)slot + 16) = 0;
 					*(sbyte*)slot = 0;
-					Module1.cgk(slot, _Val, 0u, uint.MaxValue);
+					Module1.AssignString(slot, _Val, 0u, uint.MaxValue);
 				}
 				constructed = true;
 			}

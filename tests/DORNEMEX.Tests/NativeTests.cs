@@ -21,7 +21,7 @@ namespace DORNEMEX.Tests
         private static std.o* NewString(string text)
         {
             var s = Module1.InitString((std.o*)Module1.@new(28));
-            Module1.cgk(s, C(text));
+            Module1.AssignString(s, C(text));
             return s;
         }
 
@@ -45,7 +45,7 @@ namespace DORNEMEX.Tests
         public void StringAssignKeepsTheTextInlineOrOnTheHeap(string text)
         {
             std.o* s = NewString("x");
-            Module1.cgk(s, C(text));
+            Module1.AssignString(s, C(text));
             Assert.Equal(text, Text(s));
             Assert.Equal(text.Length > 15, s->_Get_data()._Myres > 15u);
             Assert.True(s->_Get_data()._Myres >= (uint)text.Length);
@@ -57,7 +57,7 @@ namespace DORNEMEX.Tests
         public void StringAssignFromItsOwnTextAndAppend()
         {
             std.o* s = NewString("0123456789abcdefghij");
-            Module1.cgk(s, s, 5u, 10u);
+            Module1.AssignString(s, s, 5u, 10u);
             Assert.Equal("56789abcde", Text(s));
             std.o* tail = NewString("-and a tail that makes it long");
             Module1.dlw(s, tail, 0u, uint.MaxValue);
@@ -76,7 +76,7 @@ namespace DORNEMEX.Tests
             std.o* l = NewString(left);
             std.o* r = NewString(right);
             Assert.Equal(sign, Math.Sign(Module1.FindString(l, r)));
-            Assert.Equal(sign == 0, Module1.cxa(l, C(right)));
+            Assert.Equal(sign == 0, Module1.StringEquals(l, C(right)));
             Assert.Equal(sign < 0, Module1.dov(l, r));
         }
 
@@ -89,9 +89,9 @@ namespace DORNEMEX.Tests
             Assert.Equal(uint.MaxValue, Module1.dyr(s, C("XYZ"), 0u, 3u));
             Assert.Equal(14u, Module1.dys(s, C("CA"), uint.MaxValue, 2u));
             var tokenizer = (StringTokenizer*)Module1.@new(56);
-            Module1.gtj((std.o*)tokenizer, s);
+            Module1.MoveConstructString((std.o*)tokenizer, s);
             Module1.InitString((std.o*)((byte*)tokenizer + 28));
-            Module1.cgk((std.o*)((byte*)tokenizer + 28), C(" "));
+            Module1.AssignString((std.o*)((byte*)tokenizer + 28), C(" "));
             Assert.Equal(7, Module1.dyj(tokenizer));
         }
 
@@ -119,18 +119,18 @@ namespace DORNEMEX.Tests
         [Fact]
         public void VectorOfVectorsCopiesEachElement()
         {
-            var inner = Module1.cxc((std.fx*)Module1.@new(16));
+            var inner = Module1.InitVector((std.fx*)Module1.@new(16));
             double value = 2.5;
-            Module1.cxg(inner, &value);
+            Module1.PushBack(inner, &value);
             var outer = Module1.ddl((std.gb*)Module1.@new(16));
             for (int i = 0; i < 10; i++)
             {
                 Module1.dqs(outer, inner);
             }
-            Module1.dqs(outer, Module1.ddo(outer, 0u));
-            Assert.Equal(11u, Module1.ddn(outer));
-            Assert.NotEqual((long)Module1.cxf(inner, 0u), (long)Module1.cxf(Module1.ddo(outer, 10u), 0u));
-            Assert.Equal(2.5, *Module1.cxf(Module1.ddo(outer, 10u), 0u));
+            Module1.dqs(outer, Module1.At(outer, 0u));
+            Assert.Equal(11u, Module1.Size(outer));
+            Assert.NotEqual((long)Module1.At(inner, 0u), (long)Module1.At(Module1.At(outer, 10u), 0u));
+            Assert.Equal(2.5, *Module1.At(Module1.At(outer, 10u), 0u));
         }
 
         [Fact]
