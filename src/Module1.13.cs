@@ -804,7 +804,7 @@ internal partial class Module1
 			{
 				if (_Dest != _First)
 				{
-					dkw(_Dest);
+					TidyVector(_Dest);
 					gpm((_Container_base0*)_Dest, (_Container_base0*)_First);
 					*(int*)_Dest = *(int*)_First;
 					*(int*)((byte*)_Dest + 4) = *(int*)((byte*)_First + 4);
@@ -898,7 +898,7 @@ internal partial class Module1
 		// source.
 		if (vector != _Right)
 		{
-			dkw(vector);
+			TidyVector(vector);
 			gpm((_Container_base0*)vector, (_Container_base0*)_Right);
 			*(int*)vector = *(int*)_Right;
 			*(int*)((byte*)(IntPtr)vector + 4) = *(int*)((byte*)(IntPtr)_Right + 4);

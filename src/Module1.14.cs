@@ -595,27 +595,27 @@ internal partial class Module1
 
 	internal unsafe static void dqu(std.gb* self, uint _Count)
 	{
-		GrowVector<std.fx>((int*)self, _Count, &dle, &dki);
+		GrowVector<std.fx>((int*)self, _Count, &Construct, &Destroy);
 	}
 
 	internal unsafe static void eii(std.hq* self, uint _Count)
 	{
-		GrowVector<ELNBackboneData>((int*)self, _Count, &etw, &dlj);
+		GrowVector<ELNBackboneData>((int*)self, _Count, &etw, &Destroy);
 	}
 
 	internal unsafe static void eir(std.gt* self, uint _Count)
 	{
-		GrowVector<std.hq>((int*)self, _Count, &etx, &dkw);
+		GrowVector<std.hq>((int*)self, _Count, &etx, &TidyVector);
 	}
 
 	internal unsafe static void eja(std.gu* self, uint _Count)
 	{
-		GrowVector<std.o>((int*)self, _Count, &ety, &dke);
+		GrowVector<std.o>((int*)self, _Count, &ety, &Destroy);
 	}
 
 	internal unsafe static void ejq(std.hc* self, uint _Count)
 	{
-		GrowVector<FileHandle.CoordData>((int*)self, _Count, &eua, &dkh);
+		GrowVector<FileHandle.CoordData>((int*)self, _Count, &eua, &Destroy);
 	}
 
 	internal unsafe static std.br* InitVector(std.br* self, std.br* _Right)
@@ -715,7 +715,7 @@ internal partial class Module1
 
 	internal unsafe static std.fx* drg(std.fx* _First, std.fx* _Last, std.fx* _Dest, std.hd* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
-		return CopyRange<std.fx>(_First, _Last, _Dest, &dle);
+		return CopyRange<std.fx>(_First, _Last, _Dest, &Construct);
 	}
 
 	internal unsafe static std.hq* ews(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
@@ -856,7 +856,7 @@ internal partial class Module1
 	{
 		for (std.hq* element = (std.hq*)_First; element != (std.hq*)_Last; element++)
 		{
-			dkw(element);
+			TidyVector(element);
 		}
 	}
 
@@ -864,7 +864,7 @@ internal partial class Module1
 	{
 		for (FileHandle.CoordData* element = (FileHandle.CoordData*)_First; element != (FileHandle.CoordData*)_Last; element++)
 		{
-			dkh(element);
+			Destroy(element);
 		}
 	}
 
@@ -874,7 +874,7 @@ internal partial class Module1
 		{
 			for (std.o* element = (std.o*)*(int*)self; element != (std.o*)*(int*)((byte*)self + 4); element++)
 			{
-				dke(element);
+				Destroy(element);
 			}
 			delete((void*)*(int*)self);
 		}
@@ -934,7 +934,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void dxd(std.oj* self)
 	{
-		dke((std.o*)self);
+		Destroy((std.o*)self);
 		DestroyFloatVector((std.bs*)((byte*)self + 28));
 	}
 
@@ -1207,7 +1207,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bool NameLess(void* _Left, void* _Right)
 	{
-		return dov((std.o*)_Left, (std.o*)_Right);
+		return StringLess((std.o*)_Left, (std.o*)_Right);
 	}
 
 	internal unsafe static bool IntLess(void* _Left, void* _Right)
@@ -1217,7 +1217,7 @@ internal partial class Module1
 
 	internal unsafe static void DestroyName(void* _Val)
 	{
-		dke((std.o*)_Val);
+		Destroy((std.o*)_Val);
 	}
 
 	internal unsafe static void DestroyNamedFloats(void* _Val)

@@ -10,38 +10,38 @@ internal partial class Module1
 {
 /// <summary>
 /// Iterators compare by the pointer held in their first word. This helper is the inequality form,
-/// and djq to dju are the equality forms.
+/// and IteratorEquals to IteratorEquals are the equality forms.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool djj(std.gl* self, std.gl* _Right)
+internal unsafe static bool IteratorNotEquals(std.gl* self, std.gl* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self != *pointer;
 }
 
-internal unsafe static double* djk(std.gm* self)
+internal unsafe static double* Dereference(std.gm* self)
 {
   return (double*) *(int*) self;
 }
 
 /// <summary>
-/// Advances the stored pointer by one double (8 bytes), matching djk's double* view of the same
+/// Advances the stored pointer by one double (8 bytes), matching Dereference's double* view of the same
 /// word.
 /// </summary>
-internal unsafe static std.gm* djl(std.gm* self)
+internal unsafe static std.gm* Increment(std.gm* self)
 {
   *(int*) self += 8;
   return self;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool djm(std.gm* self, std.gm* _Right)
+internal unsafe static bool IteratorNotEquals(std.gm* self, std.gm* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self != *pointer;
 }
 
-internal unsafe static std.fx* djn(std.gn* self)
+internal unsafe static std.fx* Dereference(std.gn* self)
 {
   return (std.fx*) *(int*) self;
 }
@@ -49,79 +49,79 @@ internal unsafe static std.fx* djn(std.gn* self)
 /// <summary>
 /// Advances the stored pointer by 16 bytes per element.
 /// </summary>
-internal unsafe static std.gn* djo(std.gn* self)
+internal unsafe static std.gn* Increment(std.gn* self)
 {
   *(int*) self += 16;
   return self;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool djp(std.gn* self, std.gn* _Right)
+internal unsafe static bool IteratorNotEquals(std.gn* self, std.gn* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self != *pointer;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool djq(std.gj* self, std.gj* _Right)
+internal unsafe static bool IteratorEquals(std.gj* self, std.gj* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self == *pointer;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool djr(std.gk* self, std.gk* _Right)
+internal unsafe static bool IteratorEquals(std.gk* self, std.gk* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self == *pointer;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool djs(std.gl* self, std.gl* _Right)
+internal unsafe static bool IteratorEquals(std.gl* self, std.gl* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self == *pointer;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool djt(std.gm* self, std.gm* _Right)
+internal unsafe static bool IteratorEquals(std.gm* self, std.gm* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self == *pointer;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool dju(std.gn* self, std.gn* _Right)
+internal unsafe static bool IteratorEquals(std.gn* self, std.gn* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self == *pointer;
 }
 
-internal unsafe static void djv(std.gk* self, std.gk* other)
+internal unsafe static void CheckCompatible(std.gk* self, std.gk* other)
 {
 }
 
-internal unsafe static void djw(std.gl* self, std.gl* other)
+internal unsafe static void CheckCompatible(std.gl* self, std.gl* other)
 {
 }
 
-internal unsafe static void djx(std.gm* self, std.gm* other)
+internal unsafe static void CheckCompatible(std.gm* self, std.gm* other)
 {
 }
 
-internal unsafe static void djy(std.gn* self, std.gn* other)
+internal unsafe static void CheckCompatible(std.gn* self, std.gn* other)
 {
 }
 
-internal unsafe static void djz(std.bw* _Alval, Atom** _Pdest)
+internal unsafe static void DestroyElement(std.bw* _Alval, Atom** _Pdest)
 {
 }
 
-internal unsafe static void dka(std.dx* _Alval, Mass** _Pdest)
+internal unsafe static void DestroyElement(std.dx* _Alval, Mass** _Pdest)
 {
 }
 
-internal unsafe static void dkb(std.fy* _Alval, double* _Pdest)
+internal unsafe static void DestroyElement(std.fy* _Alval, double* _Pdest)
 {
 }
 
@@ -129,7 +129,7 @@ internal unsafe static void dkb(std.fy* _Alval, double* _Pdest)
 /// flag is set on both normal paths, so the finally block calls delete only when InitVector throws. A null
 /// destination skips construction altogether.
 /// </summary>
-internal unsafe static void dkc(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
+internal unsafe static void ConstructElement(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
 {
   std.fx* pointer = _Pdest;
   void* place = (void*) _Pdest;
@@ -155,9 +155,9 @@ internal unsafe static void dkc(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
   }
 }
 
-internal unsafe static void dkd(std.hq* _Ptr)
+internal unsafe static void Destroy(std.hq* _Ptr)
 {
-  Module1.dkw(_Ptr);
+  Module1.TidyVector(_Ptr);
 }
 
 /// <summary>
@@ -165,7 +165,7 @@ internal unsafe static void dkd(std.hq* _Ptr)
 /// capacity 15, length 0 and a zero first byte, so it stays usable as an empty value and a second
 /// call frees nothing.
 /// </summary>
-internal unsafe static void dke(std.o* _Ptr)
+internal unsafe static void Destroy(std.o* _Ptr)
 {
   int num = *(int*) ((sbyte*) _Ptr + 20);
   if (16U <= (uint) num)
@@ -177,19 +177,19 @@ internal unsafe static void dke(std.o* _Ptr)
   *(sbyte*) _Ptr = (sbyte) 0;
 }
 
-internal unsafe static void dkf(Vector3d* _Ptr)
+internal unsafe static void Destroy(Vector3d* _Ptr)
 {
 }
 
-internal unsafe static void dkg(boost.hv* _Ptr)
+internal unsafe static void Destroy(boost.hv* _Ptr)
 {
   Module1.dkq((boost.ie*) ((sbyte*) _Ptr + 8));
 }
 
 /// <summary>
-/// The container sits at offset 24 of CoordData and is released the same way as in dki.
+/// The container sits at offset 24 of CoordData and is released the same way as in Destroy.
 /// </summary>
-internal unsafe static void dkh(FileHandle.CoordData* _Ptr)
+internal unsafe static void Destroy(FileHandle.CoordData* _Ptr)
 {
   std.br* pointer = (std.br*) ((sbyte*) _Ptr + 24);
   if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
@@ -204,10 +204,10 @@ internal unsafe static void dkh(FileHandle.CoordData* _Ptr)
 }
 
 /// <summary>
-/// Frees the buffer without any per-element cleanup, unlike dkw. Zeroing all three words afterwards
+/// Frees the buffer without any per-element cleanup, unlike TidyVector. Zeroing all three words afterwards
 /// makes a repeated call a no-op.
 /// </summary>
-internal unsafe static void dki(std.fx* _Ptr)
+internal unsafe static void Destroy(std.fx* _Ptr)
 {
   if ((IntPtr) (*(int*) _Ptr) != (IntPtr) 0)
   {
@@ -221,11 +221,11 @@ internal unsafe static void dki(std.fx* _Ptr)
 }
 
 /// <summary>
-/// Cleans the container through dkw, then frees self too when bit 0 of flags is set.
+/// Cleans the container through TidyVector, then frees self too when bit 0 of flags is set.
 /// </summary>
-internal unsafe static void* dkj(std.hq* self, uint flags)
+internal unsafe static void* Delete(std.hq* self, uint flags)
 {
-  Module1.dkw(self);
+  Module1.TidyVector(self);
   if (((int) flags & 1) != 0)
   {
     Module1.delete((void*) self);
@@ -234,10 +234,10 @@ internal unsafe static void* dkj(std.hq* self, uint flags)
 }
 
 /// <summary>
-/// Same reset as dke. Bit 0 of flags also frees self. The returned pointer must not be dereferenced
+/// Same reset as Destroy. Bit 0 of flags also frees self. The returned pointer must not be dereferenced
 /// when that bit is set.
 /// </summary>
-internal unsafe static void* dkk(std.o* self, uint flags)
+internal unsafe static void* Delete(std.o* self, uint flags)
 {
   int num = *(int*) ((sbyte*) self + 20);
   if (16U <= (uint) num)
@@ -254,7 +254,7 @@ internal unsafe static void* dkk(std.o* self, uint flags)
   return (void*) self;
 }
 
-internal unsafe static void* dkl(boost.hv* self, uint flags)
+internal unsafe static void* Delete(boost.hv* self, uint flags)
 {
   Module1.dkq((boost.ie*) ((sbyte*) self + 8));
   if (((int) flags & 1) != 0)
@@ -264,7 +264,7 @@ internal unsafe static void* dkl(boost.hv* self, uint flags)
   return (void*) self;
 }
 
-internal unsafe static void* dkm(FileHandle.CoordData* self, uint flags)
+internal unsafe static void* Delete(FileHandle.CoordData* self, uint flags)
 {
   std.br* pointer = (std.br*) ((sbyte*) self + 24);
   if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
@@ -283,7 +283,7 @@ internal unsafe static void* dkm(FileHandle.CoordData* self, uint flags)
   return (void*) self;
 }
 
-internal unsafe static void* dkn(std.fx* self, uint flags)
+internal unsafe static void* Delete(std.fx* self, uint flags)
 {
   if ((IntPtr) (*(int*) self) != (IntPtr) 0)
   {
@@ -301,12 +301,12 @@ internal unsafe static void* dkn(std.fx* self, uint flags)
   return (void*) self;
 }
 
-internal unsafe static void dko(boost.hv* self)
+internal unsafe static void Destruct(boost.hv* self)
 {
   Module1.dkq((boost.ie*) ((sbyte*) self + 8));
 }
 
-internal unsafe static void dkp(FileHandle.CoordData* self)
+internal unsafe static void Destruct(FileHandle.CoordData* self)
 {
   std.br* pointer = (std.br*) ((sbyte*) self + 24);
   if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
@@ -320,24 +320,24 @@ internal unsafe static void dkp(FileHandle.CoordData* self)
   *(int*) ((sbyte*) pointer + 8) = 0;
 }
 
-internal unsafe static void dkr(std.bw* self, Atom** _Ptr)
+internal unsafe static void DestroyAt(std.bw* self, Atom** _Ptr)
 {
 }
 
-internal unsafe static void dks(std.hq* self)
+internal unsafe static void Destruct(std.hq* self)
 {
-  Module1.dkw(self);
+  Module1.TidyVector(self);
 }
 
-internal unsafe static void dkt(std.dx* self, Mass** _Ptr)
-{
-}
-
-internal unsafe static void dku(std.fy* self, double* _Ptr)
+internal unsafe static void DestroyAt(std.dx* self, Mass** _Ptr)
 {
 }
 
-internal unsafe static void dkv(std.hd* self, std.fx* _Ptr, std.fx* _Val)
+internal unsafe static void DestroyAt(std.fy* self, double* _Ptr)
+{
+}
+
+internal unsafe static void ConstructAt(std.hd* self, std.fx* _Ptr, std.fx* _Val)
 {
   std.fx* pointer = _Ptr;
   void* place = (void*) _Ptr;
@@ -368,7 +368,7 @@ internal unsafe static void dkv(std.hd* self, std.fx* _Ptr, std.fx* _Val)
 /// is the block freed, so elements are cleaned while their storage is still valid. With a null
 /// first word, only the three words are zeroed.
 /// </summary>
-internal unsafe static void dkw(std.hq* self)
+internal unsafe static void TidyVector(std.hq* self)
 {
   if ((IntPtr) (*(int*) self) != (IntPtr) 0)
   {
@@ -386,7 +386,7 @@ internal unsafe static void dkw(std.hq* self)
   *(int*) ((sbyte*) self + 8) = 0;
 }
 
-internal unsafe static void dkx(std.ig* self)
+internal unsafe static void Destruct(std.ig* self)
 {
 }
 
@@ -395,7 +395,7 @@ internal unsafe static void dkx(std.ig* self)
 /// distance must be a whole multiple of 120, otherwise the loop steps past _Last and never stops
 /// there.
 /// </summary>
-internal unsafe static void dky(std.hq* self, ELNBackboneData* _First, ELNBackboneData* _Last)
+internal unsafe static void DestroyElements(std.hq* self, ELNBackboneData* _First, ELNBackboneData* _Last)
 {
   ELNBackboneData* pNode = _First;
   if ((IntPtr) _First != (IntPtr) _Last)
@@ -409,29 +409,29 @@ internal unsafe static void dky(std.hq* self, ELNBackboneData* _First, ELNBackbo
   }
 }
 
-internal unsafe static void dkz(std.ih* self, ELNBackboneData* _Ptr, uint __unnamed001)
+internal unsafe static void Deallocate(std.ih* self, ELNBackboneData* _Ptr, uint __unnamed001)
 {
   Module1.delete((void*) _Ptr);
 }
 
-internal unsafe static std.fx* dla(std.fx* _Arg)
+internal unsafe static std.fx* ForwardArgument(std.fx* _Arg)
 {
   return _Arg;
 }
 
-internal unsafe static void dlb(Atom** _Ptr)
+internal unsafe static void Destroy(Atom** _Ptr)
 {
 }
 
-internal unsafe static void dlc(Mass** _Ptr)
+internal unsafe static void Destroy(Mass** _Ptr)
 {
 }
 
-internal unsafe static void dld(double* _Ptr)
+internal unsafe static void Destroy(double* _Ptr)
 {
 }
 
-internal unsafe static void dle(std.fx* _Ptr, std.fx* _Val)
+internal unsafe static void Construct(std.fx* _Ptr, std.fx* _Val)
 {
   std.fx* pointer = _Ptr;
   void* place = (void*) _Ptr;
@@ -457,7 +457,7 @@ internal unsafe static void dle(std.fx* _Ptr, std.fx* _Val)
   }
 }
 
-internal unsafe static void dlf(ELNBackboneData* _First, ELNBackboneData* _Last, std.ih* _Al)
+internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneData* _Last, std.ih* _Al)
 {
   ELNBackboneData* pNode = _First;
   if ((IntPtr) _First != (IntPtr) _Last)
@@ -471,12 +471,12 @@ internal unsafe static void dlf(ELNBackboneData* _First, ELNBackboneData* _Last,
   }
 }
 
-internal unsafe static std._Nonscalar_ptr_iterator_tag dlg(ELNBackboneData* _First, ELNBackboneData* _Last)
+internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(ELNBackboneData* _First, ELNBackboneData* _Last)
 {
   return default(std._Nonscalar_ptr_iterator_tag);
 }
 
-internal unsafe static void dlf(ELNBackboneData* _First, ELNBackboneData* _Last, std.ih* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneData* _Last, std.ih* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 {
   if ((IntPtr) _First != (IntPtr) _Last)
   {
@@ -489,17 +489,17 @@ internal unsafe static void dlf(ELNBackboneData* _First, ELNBackboneData* _Last,
   }
 }
 
-internal unsafe static void dlh(std.ih* _Alval, ELNBackboneData* _Pdest)
+internal unsafe static void DestroyElement(std.ih* _Alval, ELNBackboneData* _Pdest)
 {
   Module1.dll(_Pdest);
 }
 
-internal unsafe static void dli(std.ih* self, ELNBackboneData* _Ptr)
+internal unsafe static void DestroyAt(std.ih* self, ELNBackboneData* _Ptr)
 {
   Module1.dll(_Ptr);
 }
 
-internal unsafe static void dlj(ELNBackboneData* _Ptr)
+internal unsafe static void Destroy(ELNBackboneData* _Ptr)
 {
   Module1.dll(_Ptr);
 }
@@ -507,7 +507,7 @@ internal unsafe static void dlj(ELNBackboneData* _Ptr)
 /// <summary>
 /// Runs dll on the element, then frees its storage when bit 0 of flags is set.
 /// </summary>
-internal unsafe static void* dlk(ELNBackboneData* self, uint flags)
+internal unsafe static void* Delete(ELNBackboneData* self, uint flags)
 {
   Module1.dll(self);
   if (((int) flags & 1) != 0)
@@ -517,7 +517,7 @@ internal unsafe static void* dlk(ELNBackboneData* self, uint flags)
   return (void*) self;
 }
 
-internal unsafe static std.o* dln(std.o* self, sbyte _Ch)
+internal unsafe static std.o* PushBackChar(std.o* self, sbyte _Ch)
 {
   return Module1.dlw(self, 1U, _Ch);
 }
@@ -535,12 +535,12 @@ internal unsafe static std.o* ConstructString(std.o* self, uint _Count, sbyte _C
   return self;
 }
 
-internal unsafe static sbyte dls(int* _Meta)
+internal unsafe static sbyte ToChar(int* _Meta)
 {
   return (sbyte) *_Meta;
 }
 
-internal unsafe static std.ios_base* dlu(std.ios_base* _Iosbase)
+internal unsafe static std.ios_base* Decimal(std.ios_base* _Iosbase)
 {
   Module1.gpg(_Iosbase, 512, 3584);
   return _Iosbase;
@@ -550,7 +550,7 @@ internal unsafe static std.ios_base* dlu(std.ios_base* _Iosbase)
 /// Going through byte zero-extends the char, so a high byte such as 0xE9 yields 233 rather than a
 /// negative value.
 /// </summary>
-internal unsafe static int dly(sbyte* _Ch)
+internal unsafe static int ToInt(sbyte* _Ch)
 {
   return (int) (byte) *_Ch;
 }
@@ -589,17 +589,17 @@ internal unsafe static bool dmc(SuperAtom* self)
   return *((sbyte*) self + 1) != (sbyte) 0;
 }
 
-internal unsafe static void dmd(SuperAtom* self, int state)
+internal unsafe static void SetSuperAtomState(SuperAtom* self, int state)
 {
   *(int*) ((sbyte*) self + 4) = state;
 }
 
-internal unsafe static int dme(SuperAtom* self)
+internal unsafe static int GetSuperAtomState(SuperAtom* self)
 {
   return *(int*) ((sbyte*) self + 4);
 }
 
-internal unsafe static void dmh(SuperAtom* self, float currentScale)
+internal unsafe static void SetSuperAtomScale(SuperAtom* self, float currentScale)
 {
   *(float*) ((sbyte*) self + 8512) = currentScale;
 }
@@ -608,7 +608,7 @@ internal unsafe static void dmh(SuperAtom* self, float currentScale)
 /// Writes the int at byte offset 36 + 4*i (i = 2 gives offset 44). i is not checked here, so the
 /// caller must keep it inside the array.
 /// </summary>
-internal unsafe static void dmj(SuperAtom* self, int i, int val)
+internal unsafe static void SetSuperAtomValue(SuperAtom* self, int i, int val)
 {
   *((int*) self + i + 9) = val;
 }
@@ -654,7 +654,7 @@ internal unsafe static void dmq(ElasticNetworkModel* self, [MarshalAs(UnmanagedT
 /// Replaces the target of the GCHandle already stored at offset 892. That handle must have been
 /// allocated first, because a zero word cannot be cast to a GCHandle.
 /// </summary>
-internal unsafe static void dmr(ElasticNetworkModel* self, Label newCurrentELNContactInfo)
+internal unsafe static void SetContactInfoLabel(ElasticNetworkModel* self, Label newCurrentELNContactInfo)
 {
   IntPtr ns = new IntPtr(*(int*) ((sbyte*) self + 892));
   GCHandle gcHandle = (GCHandle) ns;
@@ -693,7 +693,7 @@ internal unsafe static int dmx(ElasticNetworkModel* self)
   return *(int*) ((sbyte*) self + 648);
 }
 
-internal unsafe static void dmy(ElasticNetworkModel* self, float Rc)
+internal unsafe static void SetCutoffRadius(ElasticNetworkModel* self, float Rc)
 {
   *(float*) ((sbyte*) self + 328) = Rc;
 }
@@ -705,10 +705,10 @@ internal unsafe static bool dmz(ElasticNetworkModel* self)
 }
 
 /// <summary>
-/// dmy stores Rc unscaled at offset 328, and this returns it divided by 10. For example, dmy(12)
-/// followed by dna gives 1.2.
+/// SetCutoffRadius stores Rc unscaled at offset 328, and this returns it divided by 10. For example, SetCutoffRadius(12)
+/// followed by GetCutoffRadius gives 1.2.
 /// </summary>
-internal unsafe static float dna(ElasticNetworkModel* self)
+internal unsafe static float GetCutoffRadius(ElasticNetworkModel* self)
 {
   return *(float*) ((sbyte*) self + 328) / 10f;
 }
@@ -747,7 +747,7 @@ internal unsafe static uint processGrid(void* param)
 /// </summary>
 [DebuggerStepThrough]
 [SecurityCritical]
-internal unsafe static gv* dnt(gv* self, Label t)
+internal unsafe static gv* AssignGcRoot(gv* self, Label t)
 {
   IntPtr ns = new IntPtr(*(int*) self);
   GCHandle gcHandle = (GCHandle) ns;
@@ -762,7 +762,7 @@ internal unsafe static gv* dnt(gv* self, Label t)
 /// </summary>
 [SecuritySafeCritical]
 [DebuggerStepThrough]
-internal unsafe static gx* dnu(gx* self)
+internal unsafe static gx* CreateGcRoot(gx* self)
 {
   IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
   *(int*) self = (int) ns.ToPointer();
@@ -775,7 +775,7 @@ internal unsafe static gx* dnu(gx* self)
 /// </summary>
 [SecurityCritical]
 [DebuggerStepThrough]
-internal unsafe static void dnv(gx* self)
+internal unsafe static void DestroyGcRoot(gx* self)
 {
   IntPtr ns = new IntPtr(*(int*) self);
   GCHandle gcHandle = (GCHandle) ns;
@@ -785,7 +785,7 @@ internal unsafe static void dnv(gx* self)
 
 [SecuritySafeCritical]
 [DebuggerStepThrough]
-internal unsafe static gy* dnw(gy* self)
+internal unsafe static gy* CreateGcRoot(gy* self)
 {
   IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
   *(int*) self = (int) ns.ToPointer();
@@ -794,7 +794,7 @@ internal unsafe static gy* dnw(gy* self)
 
 [SecurityCritical]
 [DebuggerStepThrough]
-internal unsafe static void dnx(gy* self)
+internal unsafe static void DestroyGcRoot(gy* self)
 {
   IntPtr ns = new IntPtr(*(int*) self);
   GCHandle gcHandle = (GCHandle) ns;
@@ -804,7 +804,7 @@ internal unsafe static void dnx(gy* self)
 
 [DebuggerStepThrough]
 [SecuritySafeCritical]
-internal unsafe static gz* dny(gz* self)
+internal unsafe static gz* CreateGcRoot(gz* self)
 {
   IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
   *(int*) self = (int) ns.ToPointer();
@@ -813,7 +813,7 @@ internal unsafe static gz* dny(gz* self)
 
 [SecurityCritical]
 [DebuggerStepThrough]
-internal unsafe static void dnz(gz* self)
+internal unsafe static void DestroyGcRoot(gz* self)
 {
   IntPtr ns = new IntPtr(*(int*) self);
   GCHandle gcHandle = (GCHandle) ns;
@@ -823,7 +823,7 @@ internal unsafe static void dnz(gz* self)
 
 [SecuritySafeCritical]
 [DebuggerStepThrough]
-internal unsafe static ha* doa(ha* self)
+internal unsafe static ha* CreateGcRoot(ha* self)
 {
   IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
   *(int*) self = (int) ns.ToPointer();
@@ -832,7 +832,7 @@ internal unsafe static ha* doa(ha* self)
 
 [DebuggerStepThrough]
 [SecurityCritical]
-internal unsafe static void dob(ha* self)
+internal unsafe static void DestroyGcRoot(ha* self)
 {
   IntPtr ns = new IntPtr(*(int*) self);
   GCHandle gcHandle = (GCHandle) ns;
@@ -841,10 +841,10 @@ internal unsafe static void dob(ha* self)
 }
 
 /// <summary>
-/// The value part of a node starts 12 bytes after the node address held in self's first word. dol,
-/// dop and doj use the same offset.
+/// The value part of a node starts 12 bytes after the node address held in self's first word. MemberAccess,
+/// Dereference and NodeKey use the same offset.
 /// </summary>
-internal unsafe static std.fq* doc(std.fn* self)
+internal unsafe static std.fq* Dereference(std.fn* self)
 {
   return (std.fq*) (*(int*) self + 12);
 }
@@ -855,7 +855,7 @@ internal unsafe static std.fq* doc(std.fn* self)
 /// is written as 0,0,0,1. Each sum is built in double and rounded to float once. Example: a
 /// translation of (1,0,0) times a translation of (0,2,0) gives C[12..14] = (1,2,0).
 /// </summary>
-internal unsafe static void doe(float* A, float* B, float* C)
+internal unsafe static void MultiplyAffineMatrices(float* A, float* B, float* C)
 {
   C[0] = (float) ((double) A[0] * B[0] + (double) A[4] * B[1] + (double) A[8] * B[2]);
   C[1] = (float) ((double) A[5] * B[1] + (double) A[1] * B[0] + (double) B[2] * A[9]);
@@ -881,7 +881,7 @@ internal unsafe static void doe(float* A, float* B, float* C)
 /// The result is the inverse only while the 3x3 part is orthonormal. Example: identity rotation, t
 /// = (1,2,3), p = (4,4,4) gives (3,2,1).
 /// </summary>
-internal unsafe static void dof(float* p, float* matrix, float* newP)
+internal unsafe static void InverseTransformPoint(float* p, float* matrix, float* newP)
 {
   double m0 = matrix[0];
   double m1 = matrix[1];
@@ -905,7 +905,7 @@ internal unsafe static void dof(float* p, float* matrix, float* newP)
 /// usable as a strict ordering for keys.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool dog(std.ah* self, std.o* _Left, std.o* _Right)
+internal unsafe static bool Less(std.ah* self, std.o* _Left, std.o* _Right)
 {
   int num = *(int*) ((sbyte*) _Right + 16);
   byte* rightData;
@@ -938,17 +938,17 @@ internal unsafe static std.fn* doi(std.fi* self, std.fn* result, std.o* _Keyval)
   return result;
 }
 
-internal unsafe static std.o* doj(std.fp._Node* _Pnode)
+internal unsafe static std.o* NodeKey(std.fp._Node* _Pnode)
 {
   return (std.o*) ((sbyte*) _Pnode + 12);
 }
 
-internal unsafe static std.fs* dok(std.fs* self)
+internal unsafe static std.fs* InitAllocator(std.fs* self)
 {
   return self;
 }
 
-internal unsafe static std.fq* dol(std.fn* self)
+internal unsafe static std.fq* MemberAccess(std.fn* self)
 {
   return (std.fq*) (*(int*) self + 12);
 }
@@ -960,23 +960,23 @@ internal unsafe static std.fn* dod(std.fn* self)
 }
 
 [SpecialName]
-internal unsafe static std.fs* dok(std.fs* self, std.fs* other)
+internal unsafe static std.fs* InitAllocator(std.fs* self, std.fs* other)
 {
   return self;
 }
 
-internal unsafe static std.fq* dop(std.ff* self)
+internal unsafe static std.fq* Dereference(std.ff* self)
 {
   return (std.fq*) (*(int*) self + 12);
 }
 
-internal unsafe static std.fp* dor(std.fp* self, std.ah* _Parg, std.fs* _Al)
+internal unsafe static std.fp* InitTreeValue(std.fp* self, std.ah* _Parg, std.fs* _Al)
 {
   std.ah ah = *_Parg;
   return self;
 }
 
-internal unsafe static std.fp._Node* dos(std.fo* self, uint _Count)
+internal unsafe static std.fp._Node* Allocate(std.fo* self, uint _Count)
 {
   return Module1.doz(_Count, 0);
 }
@@ -986,14 +986,14 @@ internal unsafe static std.jh* dot(std.jh* self, std.ah _Parg)
   return self;
 }
 
-internal unsafe static std.fn* dou(std.fi* self, std.fn* result, std.ff _Where, std.fq* _Val)
+internal unsafe static std.fn* Insert(std.fi* self, std.fn* result, std.ff _Where, std.fq* _Val)
 {
   Module1.dpa(self, result, _Where, Module1.dpl((std.fm*) self, _Val));
   return result;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool dov(std.o* _Left, std.o* _Right)
+internal unsafe static bool StringLess(std.o* _Left, std.o* _Right)
 {
   int num = *(int*) ((sbyte*) _Right + 16);
   byte* rightData;
@@ -1012,27 +1012,27 @@ internal unsafe static bool dov(std.o* _Left, std.o* _Right)
   return num2 != 0;
 }
 
-internal unsafe static std.o* dow(std.fq* _Val)
+internal unsafe static std.o* PairFirst(std.fq* _Val)
 {
   return (std.o*) _Val;
 }
 
-internal unsafe static Vector3d* dox(Vector3d* _Arg)
+internal unsafe static Vector3d* ForwardArgument(Vector3d* _Arg)
 {
   return _Arg;
 }
 
-internal unsafe static std.fo* doy(std.fo* self, std.fs* other)
+internal unsafe static std.fo* CopyAllocator(std.fo* self, std.fs* other)
 {
   return self;
 }
 
-internal unsafe static uint dpb(std.fi* self)
+internal unsafe static uint Size(std.fi* self)
 {
   return (uint) *(int*) ((sbyte*) self + 8);
 }
 
-internal unsafe static std.ff* cvs(std.ff* self)
+internal unsafe static std.ff* InitIterator(std.ff* self)
 {
   *(int*) self = 0;
   return self;
@@ -1044,7 +1044,7 @@ internal unsafe static std.ff* dpd(std.ff* self)
   return self;
 }
 
-internal unsafe static uint dpe(std.fi* self)
+internal unsafe static uint MaxSize(std.fi* self)
 {
   return 107374182U;
 }
@@ -1055,58 +1055,58 @@ internal unsafe static std.fn* dpf(std.fn* self)
   return self;
 }
 
-internal unsafe static std.fr* cvu(std.fr* self)
+internal unsafe static std.fr* InitIterator(std.fr* self)
 {
   *(int*) self = 0;
   return self;
 }
 
-internal unsafe static uint dpi(std.fs* self)
+internal unsafe static uint MaxSize(std.fs* self)
 {
   return 107374182U;
 }
 
-internal unsafe static std.fq* dpk(std.fq* _Arg)
+internal unsafe static std.fq* ForwardArgument(std.fq* _Arg)
 {
   return _Arg;
 }
 
-internal unsafe static std.fn* dpn(std.fn* _Arg)
+internal unsafe static std.fn* ForwardArgument(std.fn* _Arg)
 {
   return _Arg;
 }
 
-internal unsafe static bool* dpo(bool* _Arg)
+internal unsafe static bool* ForwardArgument(bool* _Arg)
 {
   return _Arg;
 }
 
-internal unsafe static void dpq(std.fs* _Alval, std.fq* _Pdest, std.fq* _Src)
+internal unsafe static void ConstructElement(std.fs* _Alval, std.fq* _Pdest, std.fq* _Src)
 {
   Module1.dpu(_Alval, _Pdest, _Src);
 }
 
-internal unsafe static std.fn* dpr(std.fn* _Arg)
+internal unsafe static std.fn* MoveValue(std.fn* _Arg)
 {
   return _Arg;
 }
 
-internal unsafe static bool* dps(bool* _Arg)
+internal unsafe static bool* MoveValue(bool* _Arg)
 {
   return _Arg;
 }
 
-internal unsafe static std.o* dpw(std.o* _Arg)
+internal unsafe static std.o* ForwardArgument(std.o* _Arg)
 {
   return _Arg;
 }
 
-internal unsafe static Vector3d* dpx(Vector3d* _Arg)
+internal unsafe static Vector3d* MoveValue(Vector3d* _Arg)
 {
   return _Arg;
 }
 
-internal unsafe static std.o* dpy(std.o* _Arg)
+internal unsafe static std.o* UncheckedArgument(std.o* _Arg)
 {
   return _Arg;
 }

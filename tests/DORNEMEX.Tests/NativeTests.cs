@@ -61,7 +61,7 @@ namespace DORNEMEX.Tests
             Assert.Equal("56789abcde", Text(s));
             std.o* tail = NewString("-and a tail that makes it long");
             Module1.dlw(s, tail, 0u, uint.MaxValue);
-            Module1.dln(s, (sbyte)'!');
+            Module1.PushBackChar(s, (sbyte)'!');
             Assert.Equal("56789abcde-and a tail that makes it long!", Text(s));
         }
 
@@ -77,7 +77,7 @@ namespace DORNEMEX.Tests
             std.o* r = NewString(right);
             Assert.Equal(sign, Math.Sign(Module1.FindString(l, r)));
             Assert.Equal(sign == 0, Module1.StringEquals(l, C(right)));
-            Assert.Equal(sign < 0, Module1.dov(l, r));
+            Assert.Equal(sign < 0, Module1.StringLess(l, r));
         }
 
         [Fact]
