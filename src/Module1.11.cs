@@ -89,12 +89,12 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.nr* dto(std.nr* a)
+    internal static unsafe std.nr* CopyAllocator(std.nr* a)
     {
         return a;
     }
 
-    internal static unsafe std.nu* dtw(std.nu* a)
+    internal static unsafe std.nu* CopyAllocator(std.nu* a)
     {
         return a;
     }
@@ -211,7 +211,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.ag* dvy(std.ag* a)
+    internal static unsafe std.ag* InitIterator(std.ag* a)
     {
         *((int*)a) = 0;
         return a;
@@ -245,7 +245,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.oi* dwc(std.oi* a)
+    internal static unsafe std.oi* InitIterator(std.oi* a)
     {
         *((int*)a) = 0;
         return a;

@@ -443,11 +443,11 @@ internal partial class Module1
 
 	/// <summary>
 	/// Wide string assignment: up to _Count two-byte characters of _Right from _Roff on, inline up
-	/// to 7 characters as dsf and dsg keep them.
+	/// to 7 characters as ConstructWideString and DestroyWideString keep them.
 	/// </summary>
 	internal unsafe static std.lt* dsp(std.lt* self, std.lt* _Right, uint _Roff, uint _Count)
 	{
-		uint rightSize = dsh(_Right);
+		uint rightSize = WideStringSize(_Right);
 		if (rightSize < _Roff)
 		{
 			throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
@@ -456,13 +456,13 @@ internal partial class Module1
 		char* source = (8u <= *(uint*)((byte*)_Right + 20)) ? (char*)(*(int*)_Right) : (char*)_Right;
 		char* copy = dwo(num + 1u, 0);
 		memmove(copy, source + _Roff, num * 2u);
-		dsg(self);
+		DestroyWideString(self);
 		if (7u < num)
 		{
 			*(int*)self = (int)dwo(num + 1u, 0);
 			*(int*)((byte*)self + 20) = (int)num;
 		}
-		dtd(self, num);
+		StringSetLength(self, num);
 		memmove((8u <= *(uint*)((byte*)self + 20)) ? (char*)(*(int*)self) : (char*)self, copy, num * 2u);
 		delete(copy);
 		return self;
@@ -1295,13 +1295,13 @@ internal partial class Module1
 
 	internal unsafe static void dsm(std.nj* self)
 	{
-		dvm(self, (std.nz._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
+		EraseTree(self, (std.nz._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 
 	internal unsafe static void dso(std.nk* self)
 	{
-		dvr(self, (std.oc._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
+		EraseTree(self, (std.oc._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 

@@ -7,7 +7,7 @@ internal partial class Module1
     /// at offset 8, then z at 16, y at 24 and x at 32. Each axis component is scaled by
     /// sin(angle/2), so the result has unit length only when (x, y, z) is already normalized.
     /// </summary>
-    internal static unsafe void dqe(Quaternion* a, double x, double y, double z, double degrees)
+    internal static unsafe void QuaternionFromAxisAngle(Quaternion* a, double x, double y, double z, double degrees)
     {
         double num;
         // Converts degrees to radians. For example, 90 degrees gives about 1.5708 rad; halving it
@@ -27,7 +27,7 @@ internal partial class Module1
     /// Otherwise it switches to the branch for the largest diagonal element, which keeps the
     /// divisor away from zero.
     /// </summary>
-    internal static unsafe void dqf(Quaternion* a, double* pMatrix)
+    internal static unsafe void QuaternionFromMatrix(Quaternion* a, double* pMatrix)
     {
         double num2;
         double num3;
@@ -84,11 +84,11 @@ internal partial class Module1
 
     /// <summary>
     /// Writes the rotation matrix for quaternion a into a caller-supplied 16-double buffer in the
-    /// same row-major layout that dqf reads. The last row and column are set to identity. A null
+    /// same row-major layout that QuaternionFromMatrix reads. The last row and column are set to identity. A null
     /// buffer leaves everything untouched. The input should be unit length, because the diagonal
     /// terms assume w² + x² + y² + z² = 1.
     /// </summary>
-    internal static unsafe void dqg(Quaternion* a, double* pMatrix)
+    internal static unsafe void QuaternionToMatrix(Quaternion* a, double* pMatrix)
     {
         if (pMatrix != null)
         {
@@ -124,9 +124,9 @@ internal partial class Module1
     /// <summary>
     /// This variant writes the matrix into the Quaternion object itself, in 16 doubles starting at
     /// offset 40, and returns a pointer to them. The off-diagonal terms are the same products as in
-    /// dqg, computed once and shared between mirrored entries.
+    /// QuaternionToMatrix, computed once and shared between mirrored entries.
     /// </summary>
-    internal static unsafe double* dqh(Quaternion* a)
+    internal static unsafe double* QuaternionGetMatrix(Quaternion* a)
     {
         double* ptr = (double*)((nint)a + 40);
         // A pointer formed as a + 40 is null only in degenerate cases where a itself sits near
@@ -177,7 +177,7 @@ internal partial class Module1
     /// Empties a vector header by setting its first, last and end pointers, which are 32-bit fields
     /// at offsets 0, 4 and 8, all to zero.
     /// </summary>
-    internal static unsafe std.gb* ddl(std.gb* a)
+    internal static unsafe std.gb* InitVector(std.gb* a)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -190,7 +190,7 @@ internal partial class Module1
     /// index is saved before a possible reallocation. The element address is then recomputed from
     /// the new buffer, so it never reads freed storage.
     /// </summary>
-    internal static unsafe void dqs(std.gb* a, std.fx* _Val)
+    internal static unsafe void PushBack(std.gb* a, std.fx* _Val)
     {
         int num2;
         uint num = (uint)(*(int*)((nint)a + 4));
@@ -262,7 +262,7 @@ internal partial class Module1
     /// Returns true when _Ptr falls inside the vector's used range, from first up to but not
     /// including last.
     /// </summary>
-    internal static unsafe bool dqt(std.gb* a, std.fx* _Ptr)
+    internal static unsafe bool IsInside(std.gb* a, std.fx* _Ptr)
     {
         int num;
         if ((nuint)(nint)_Ptr < (uint)(*(int*)((nint)a + 4)) && (uint)(*(int*)a) <= (nuint)(nint)_Ptr)
@@ -276,11 +276,11 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe void dqv(std.gb* a, std.fx* b, std.fx* c)
+    internal static unsafe void DestroyElements(std.gb* a, std.fx* b, std.fx* c)
     {
     }
 
-    internal static unsafe std.hd* dft(std.hd* a)
+    internal static unsafe std.hd* InitAllocator(std.hd* a)
     {
         return a;
     }
@@ -288,7 +288,7 @@ internal partial class Module1
     /// <summary>
     /// Returns capacity in elements, which is (end - first) / 16.
     /// </summary>
-    internal static unsafe uint dqx(std.gb* a)
+    internal static unsafe uint Capacity(std.gb* a)
     {
         return (uint)(*(int*)((nint)a + 8) - *(int*)a >> 4);
     }
@@ -298,7 +298,7 @@ internal partial class Module1
     /// capacity of 10 gives 15, and a requested 20 gives 20. When adding half would exceed
     /// 268435455 elements, it falls back to _Count alone.
     /// </summary>
-    internal static unsafe uint dqy(std.gb* a, uint _Count)
+    internal static unsafe uint GrowTo(std.gb* a, uint _Count)
     {
         uint num = (uint)(*(int*)((nint)a + 8) - *(int*)a >> 4);
         uint num2 = num >> 1;
@@ -321,12 +321,12 @@ internal partial class Module1
         return num5;
     }
 
-    internal static unsafe std.fx* dqz(std.fx* _Val)
+    internal static unsafe std.fx* MoveValue(std.fx* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void dra(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
+    internal static unsafe void ConstructElementCopy(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
     {
         std.fx* a = _Pdest;
         try
@@ -344,18 +344,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.fx* drb(std.gb* a, std.fx* _First, std.fx* _Last, std.fx* _Ptr)
+    internal static unsafe std.fx* UninitializedCopy(std.gb* a, std.fx* _First, std.fx* _Last, std.fx* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         return drg(_First, _Last, _Ptr, (std.hd*)((nint)a + 12), 0, tag);
     }
 
-    internal static unsafe std.fx* drc(std.fx* _Arg)
+    internal static unsafe std.fx* UncheckedArgument(std.fx* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void drd(std.hd* a, std.fx* _Ptr, std.fx* _Val)
+    internal static unsafe void ConstructAtCopy(std.hd* a, std.fx* _Ptr, std.fx* _Val)
     {
         std.fx* a2 = _Ptr;
         try
@@ -373,18 +373,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.fx* dre(std.fx* _First, std.fx* _Last, std.fx* _Dest, std.hd* _Al)
+    internal static unsafe std.fx* UninitializedCopy(std.fx* _First, std.fx* _Last, std.fx* _Dest, std.hd* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         return drg(_First, _Last, _Dest, _Al, 0, tag);
     }
 
-    internal static unsafe std.fx* drf(std.fx* a)
+    internal static unsafe std.fx* NoDoubleVector(std.fx* a)
     {
         return null;
     }
 
-    internal static unsafe void drh(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
+    internal static unsafe void ConstructElementMoved(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
     {
         std.fx* a = _Pdest;
         try
@@ -396,7 +396,7 @@ internal partial class Module1
             *(int*)_Pdest = 0;
             *(int*)((nint)_Pdest + 4) = 0;
             *(int*)((nint)_Pdest + 8) = 0;
-            dri(_Pdest, _Src);
+            MoveAssignVector(_Pdest, _Src);
         }
         catch
         {
@@ -405,7 +405,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void gts(std.hd* a, std.fx* _Ptr, std.fx* _Val)
+    internal static unsafe void ConstructAtMoved(std.hd* a, std.fx* _Ptr, std.fx* _Val)
     {
         std.fx* a2 = _Ptr;
         try
@@ -417,7 +417,7 @@ internal partial class Module1
             *(int*)_Ptr = 0;
             *(int*)((nint)_Ptr + 4) = 0;
             *(int*)((nint)_Ptr + 8) = 0;
-            dri(_Ptr, _Val);
+            MoveAssignVector(_Ptr, _Val);
         }
         catch
         {
@@ -426,12 +426,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.fx* gtr(std.fx* a, std.fx* _Right)
+    internal static unsafe std.fx* MoveConstructVector(std.fx* a, std.fx* _Right)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
-        dri(a, _Right);
+        MoveAssignVector(a, _Right);
         return a;
     }
 
@@ -439,7 +439,7 @@ internal partial class Module1
     /// Move-assigns vector _Right into a. The old buffer of a is released first, then it takes
     /// _Right's three pointers, and _Right is left empty. Self-assignment does nothing.
     /// </summary>
-    internal static unsafe void dri(std.fx* a, std.fx* _Right)
+    internal static unsafe void MoveAssignVector(std.fx* a, std.fx* _Right)
     {
         if ((nint)a != (nint)_Right)
         {
@@ -464,9 +464,9 @@ internal partial class Module1
 
     /// <summary>
     /// Appends a double to a vector of 8-byte elements. It follows the same aliasing-safe pattern
-    /// as dqs but with a stride of 8.
+    /// as PushBack but with a stride of 8.
     /// </summary>
-    internal static unsafe void gtp(std.fx* a, double* _Val)
+    internal static unsafe void PushBackMoved(std.fx* a, double* _Val)
     {
         int num2;
         uint num = (uint)(*(int*)((nint)a + 4));
@@ -529,61 +529,61 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ks* dfk(std.fx* a, std.ks* b)
+    internal static unsafe std.ks* Begin(std.fx* a, std.ks* b)
     {
         *(int*)b = *(int*)a;
         return b;
     }
 
-    internal static unsafe std.ks* dfl(std.fx* a, std.ks* b)
+    internal static unsafe std.ks* End(std.fx* a, std.ks* b)
     {
         *(int*)b = *(int*)((nint)a + 4);
         return b;
     }
 
-    internal static unsafe std.fy* drj(std.fx* a, std.fy* b)
+    internal static unsafe std.fy* GetAllocator(std.fx* a, std.fy* b)
     {
         return b;
     }
 
-    internal static unsafe double* drl(std.ks* a)
+    internal static unsafe double* Dereference(std.ks* a)
     {
         return (double*)(*(int*)a);
     }
 
-    internal static unsafe std.ks* drm(std.ks* a)
+    internal static unsafe std.ks* Increment(std.ks* a)
     {
         *(int*)a += 8;
         return a;
     }
 
-    internal static unsafe std.ks* dro(std.ks* a, double* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.ks* InitIterator(std.ks* a, double* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)a = (int)_Parg;
         return a;
     }
 
-    internal static unsafe std.fx* drq(std.fx* _Arg)
+    internal static unsafe std.fx* Unfancy(std.fx* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe bool drr(std.fy* _Left, std.fy* _Right)
+    internal static unsafe bool AllocatorNotEquals(std.fy* _Left, std.fy* _Right)
     {
         return false;
     }
 
-    internal static unsafe double* drs(double* _Arg)
+    internal static unsafe double* Unfancy(double* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe double* drt(double* _Val)
+    internal static unsafe double* AddressOf(double* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void dru(std.fy* _Alval, double* _Pdest, double* _Src)
+    internal static unsafe void ConstructElementMoved(std.fy* _Alval, double* _Pdest, double* _Src)
     {
         double* ptr = _Pdest;
         try
@@ -601,7 +601,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe double* drv(double* _First, double* _Last, double* _Dest)
+    internal static unsafe double* CopyRange(double* _First, double* _Last, double* _Dest)
     {
         // The byte count is rounded down to a whole number of doubles. memmove is used so that
         // overlapping source and destination ranges are copied correctly.
@@ -610,7 +610,7 @@ internal partial class Module1
         return (double*)((int)num + (nint)_Dest);
     }
 
-    internal static unsafe void gtq(std.fy* a, double* _Ptr, double* _Val)
+    internal static unsafe void ConstructDoubleAt(std.fy* a, double* _Ptr, double* _Val)
     {
         double* ptr = _Ptr;
         try
@@ -628,19 +628,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe bool drw(std.fy* a, std.fy* b)
+    internal static unsafe bool AllocatorEquals(std.fy* a, std.fy* b)
     {
         return true;
     }
 
-    internal static unsafe double* drv(double* _First, double* _Last, double* _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe double* CopyRange(double* _First, double* _Last, double* _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
         uint num = (uint)(int)(((nint)_Last - (nint)_First >> 3) * 8);
         memmove(_Dest, _First, num);
         return (double*)((int)num + (nint)_Dest);
     }
 
-    internal static unsafe std._Exception_ptr* drx(std._Exception_ptr* a, std._Exception_ptr* _Rhs)
+    internal static unsafe std._Exception_ptr* CopyExceptionPtr(std._Exception_ptr* a, std._Exception_ptr* _Rhs)
     {
         __ExceptionPtrCopy(a, _Rhs);
         return a;
@@ -654,17 +654,17 @@ internal partial class Module1
         return (char*)memmove(_S1, _S2, _N * 2);
     }
 
-    internal static unsafe char* drz(char* _First1, char* _First2, uint _Count)
+    internal static unsafe char* MoveWideChars(char* _First1, char* _First2, uint _Count)
     {
         return (char*)memmove(_First1, _First2, _Count * 2);
     }
 
-    internal static unsafe void dsa(char* _Left, char* _Right)
+    internal static unsafe void AssignWideChar(char* _Left, char* _Right)
     {
         *(short*)_Left = (short)(*(short*)_Right);
     }
 
-    internal static unsafe void dsd(std._Iterator_base12* a, std._Container_base12* _Parent)
+    internal static unsafe void AdoptContainer(std._Iterator_base12* a, std._Container_base12* _Parent)
     {
         if (_Parent != null)
         {
@@ -672,7 +672,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ll* dse(std.ll* a, std.ll* b)
+    internal static unsafe std.ll* CopyAllocator(std.ll* a, std.ll* b)
     {
         return a;
     }
@@ -681,7 +681,7 @@ internal partial class Module1
     /// Copy-constructs a wide string. It first resets to the empty small-buffer state, which is
     /// capacity 7, size 0 and a terminating null, then copies all of _Right.
     /// </summary>
-    internal static unsafe std.lt* dsf(std.lt* a, std.lt* _Right)
+    internal static unsafe std.lt* ConstructWideString(std.lt* a, std.lt* _Right)
     {
         *(int*)((nint)a + 20) = 7;
         *(int*)((nint)a + 16) = 0;
@@ -694,7 +694,7 @@ internal partial class Module1
     /// Frees the heap buffer only when the capacity is 8 or more. Smaller strings live inline at
     /// offset 0, so they have nothing on the heap to free. Afterward the string is reset to empty.
     /// </summary>
-    internal static unsafe void dsg(std.lt* a)
+    internal static unsafe void DestroyWideString(std.lt* a)
     {
         if (8u <= (uint)(*(int*)((nint)a + 20)))
         {
@@ -705,7 +705,7 @@ internal partial class Module1
         *(short*)a = 0;
     }
 
-    internal static unsafe uint dsh(std.lt* a)
+    internal static unsafe uint WideStringSize(std.lt* a)
     {
         return (uint)(*(int*)((nint)a + 16));
     }
@@ -737,26 +737,26 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.no* dss(std.no* a, std.nl* _Al)
+    internal static unsafe std.no* InitStringValue(std.no* a, std.nl* _Al)
     {
         return a;
     }
 
-    internal static unsafe void dsu(std.no* a)
+    internal static unsafe void DestroyStringValue(std.no* a)
     {
     }
 
-    internal static unsafe std.nl* dsv(std.nl* a, std.nl* b)
+    internal static unsafe std.nl* CopyAllocator(std.nl* a, std.nl* b)
     {
         return a;
     }
 
-    internal static unsafe void dsy(std.np* a)
+    internal static unsafe void FreeHead(std.np* a)
     {
         delete((void*)(*(int*)((nint)a + 4)));
     }
 
-    internal static unsafe void dtb(std.nq* a)
+    internal static unsafe void FreeHead(std.nq* a)
     {
         delete((void*)(*(int*)((nint)a + 4)));
     }
@@ -765,7 +765,7 @@ internal partial class Module1
     /// Sets the size and writes a null terminator at _Newsize. It uses the inline buffer or the
     /// heap pointer depending on the capacity at offset 20.
     /// </summary>
-    internal static unsafe void dtd(std.lt* a, uint _Newsize)
+    internal static unsafe void StringSetLength(std.lt* a, uint _Newsize)
     {
         *(int*)((nint)a + 16) = (int)_Newsize;
         char* _First;
@@ -780,208 +780,208 @@ internal partial class Module1
         *(short*)((int)(_Newsize * 2) + (nint)_First) = 0;
     }
 
-    internal static unsafe void dth(std.nl* a, char* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.nl* a, char* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.nx* dtj(std.nj* a, std.nx* b)
+    internal static unsafe std.nx* End(std.nj* a, std.nx* b)
     {
         *(int*)b = *(int*)((nint)a + 4);
         return b;
     }
 
-    internal static unsafe std.ah* dtk(std.nj* a, std.ah* b)
+    internal static unsafe std.ah* GetAllocator(std.nj* a, std.ah* b)
     {
         return b;
     }
 
-    internal static unsafe std.nr* dto(std.nr* a, std.nr* b)
+    internal static unsafe std.nr* CopyAllocator(std.nr* a, std.nr* b)
     {
         return a;
     }
 
-    internal static unsafe void dtp(std.ny* a, std.nz._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.ny* a, std.nz._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.oa* dtr(std.nk* a, std.oa* b)
+    internal static unsafe std.oa* End(std.nk* a, std.oa* b)
     {
         *(int*)b = *(int*)((nint)a + 4);
         return b;
     }
 
-    internal static unsafe std.ah* dts(std.nk* a, std.ah* b)
+    internal static unsafe std.ah* GetAllocator(std.nk* a, std.ah* b)
     {
         return b;
     }
 
-    internal static unsafe std.nu* dtw(std.nu* a, std.nu* b)
+    internal static unsafe std.nu* CopyAllocator(std.nu* a, std.nu* b)
     {
         return a;
     }
 
-    internal static unsafe void dtx(std.ob* a, std.oc._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.ob* a, std.oc._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe uint dty(std.lt* a)
+    internal static unsafe uint MaxSize(std.lt* a)
     {
         return 2147483646u;
     }
 
-    internal static unsafe uint dua(std.nj* a)
+    internal static unsafe uint Size(std.nj* a)
     {
         return (uint)(*(int*)((nint)a + 8));
     }
 
-    internal static unsafe std.nz._Node** duc(std.nj* a)
+    internal static unsafe std.nz._Node** TreeLeftmost(std.nj* a)
     {
         return (std.nz._Node**)(*(int*)((nint)a + 4));
     }
 
-    internal static unsafe std.nz._Node** dud(std.nj* a)
+    internal static unsafe std.nz._Node** TreeRightmost(std.nj* a)
     {
         return (std.nz._Node**)(*(int*)((nint)a + 4) + 8);
     }
 
-    internal static unsafe std.nz._Node** due(std.nj* a)
+    internal static unsafe std.nz._Node** TreeRoot(std.nj* a)
     {
         return (std.nz._Node**)(*(int*)((nint)a + 4) + 4);
     }
 
-    internal static unsafe sbyte* duf(std.nz._Node* _Pnode)
+    internal static unsafe sbyte* NodeColor(std.nz._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 56);
     }
 
-    internal static unsafe sbyte* dug(std.nz._Node* _Pnode)
+    internal static unsafe sbyte* NodeIsNil(std.nz._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 57);
     }
 
-    internal static unsafe std.nz._Node** duh(std.nz._Node* _Pnode)
+    internal static unsafe std.nz._Node** NodeLeft(std.nz._Node* _Pnode)
     {
         return (std.nz._Node**)_Pnode;
     }
 
-    internal static unsafe std.nz._Node** dui(std.nz._Node* _Pnode)
+    internal static unsafe std.nz._Node** NodeParent(std.nz._Node* _Pnode)
     {
         return (std.nz._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.nz._Node** duj(std.nz._Node* _Pnode)
+    internal static unsafe std.nz._Node** NodeRight(std.nz._Node* _Pnode)
     {
         return (std.nz._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.nz* dum(std.nz* a, std.ah* _Parg, std.nr* _Al)
+    internal static unsafe std.nz* InitTreeValue(std.nz* a, std.ah* _Parg, std.nr* _Al)
     {
         std.ah allocator_base2 = *_Parg;
         return a;
     }
 
-    internal static unsafe std.nz._Node* dun(std.ny* a, uint _Count)
+    internal static unsafe std.nz._Node* Allocate(std.ny* a, uint _Count)
     {
         return dwi(_Count, 0);
     }
 
-    internal static unsafe uint duo(std.nk* a)
+    internal static unsafe uint Size(std.nk* a)
     {
         return (uint)(*(int*)((nint)a + 8));
     }
 
-    internal static unsafe std.oc._Node** duq(std.nk* a)
+    internal static unsafe std.oc._Node** TreeLeftmost(std.nk* a)
     {
         return (std.oc._Node**)(*(int*)((nint)a + 4));
     }
 
-    internal static unsafe std.oc._Node** dur(std.nk* a)
+    internal static unsafe std.oc._Node** TreeRightmost(std.nk* a)
     {
         return (std.oc._Node**)(*(int*)((nint)a + 4) + 8);
     }
 
-    internal static unsafe std.oc._Node** dus(std.nk* a)
+    internal static unsafe std.oc._Node** TreeRoot(std.nk* a)
     {
         return (std.oc._Node**)(*(int*)((nint)a + 4) + 4);
     }
 
-    internal static unsafe sbyte* dut(std.oc._Node* _Pnode)
+    internal static unsafe sbyte* NodeColor(std.oc._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 44);
     }
 
-    internal static unsafe sbyte* duu(std.oc._Node* _Pnode)
+    internal static unsafe sbyte* NodeIsNil(std.oc._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 45);
     }
 
-    internal static unsafe std.oc._Node** duv(std.oc._Node* _Pnode)
+    internal static unsafe std.oc._Node** NodeLeft(std.oc._Node* _Pnode)
     {
         return (std.oc._Node**)_Pnode;
     }
 
-    internal static unsafe std.oc._Node** duw(std.oc._Node* _Pnode)
+    internal static unsafe std.oc._Node** NodeParent(std.oc._Node* _Pnode)
     {
         return (std.oc._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.oc._Node** dux(std.oc._Node* _Pnode)
+    internal static unsafe std.oc._Node** NodeRight(std.oc._Node* _Pnode)
     {
         return (std.oc._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.oc* dva(std.oc* a, std.ah* _Parg, std.nu* _Al)
+    internal static unsafe std.oc* InitTreeValue(std.oc* a, std.ah* _Parg, std.nu* _Al)
     {
         std.ah allocator_base2 = *_Parg;
         return a;
     }
 
-    internal static unsafe std.oc._Node* dvb(std.ob* a, uint _Count)
+    internal static unsafe std.oc._Node* Allocate(std.ob* a, uint _Count)
     {
         return dwn(_Count, 0);
     }
 
-    internal static unsafe std.nx* dvc(std.nx* a, std.nz._Node* _Pnode, std.np* _Plist)
+    internal static unsafe std.nx* InitIterator(std.nx* a, std.nz._Node* _Pnode, std.np* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe bool dve(std.af* a, std.af* _Right)
+    internal static unsafe bool IteratorEquals(std.af* a, std.af* _Right)
     {
         return *(int*)a == *(int*)_Right;
     }
 
-    internal static unsafe bool dvf(std.af* a, std.af* _Right)
+    internal static unsafe bool IteratorNotEquals(std.af* a, std.af* _Right)
     {
         return (*(int*)a == *(int*)_Right) ? false : true;
     }
 
-    internal static unsafe std.oa* dvg(std.oa* a, std.oc._Node* _Pnode, std.nq* _Plist)
+    internal static unsafe std.oa* InitIterator(std.oa* a, std.oc._Node* _Pnode, std.nq* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe bool dvi(std.ag* a, std.ag* _Right)
+    internal static unsafe bool IteratorEquals(std.ag* a, std.ag* _Right)
     {
         return *(int*)a == *(int*)_Right;
     }
 
-    internal static unsafe bool dvj(std.ag* a, std.ag* _Right)
+    internal static unsafe bool IteratorNotEquals(std.ag* a, std.ag* _Right)
     {
         return (*(int*)a == *(int*)_Right) ? false : true;
     }
 
-    internal static unsafe char* dvk(std.nl* a, uint _Count)
+    internal static unsafe char* Allocate(std.nl* a, uint _Count)
     {
         return dwo(_Count, 0);
     }
 
-    internal static unsafe uint dvl(std.nl* a)
+    internal static unsafe uint MaxSize(std.nl* a)
     {
         return 2147483647u;
     }
@@ -991,14 +991,14 @@ internal partial class Module1
     /// byte at offset 57 marks the sentinel node that ends both walks, and an empty subtree exits
     /// at once.
     /// </summary>
-    internal static unsafe void dvm(std.nj* a, std.nz._Node* _Rootnode)
+    internal static unsafe void EraseTree(std.nj* a, std.nz._Node* _Rootnode)
     {
         std.nz._Node* ptr = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 57) == 0)
         {
             do
             {
-                dvm(a, (std.nz._Node*)(*(int*)((nint)ptr + 8)));
+                EraseTree(a, (std.nz._Node*)(*(int*)((nint)ptr + 8)));
                 ptr = (std.nz._Node*)(*(int*)ptr);
                 // The payload at offset 12 is destroyed before its node is freed.
                 std.od* _Val = (std.od*)((nint)_Rootnode + 12);
@@ -1010,7 +1010,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.od* dvp(std.nz._Node* _Pnode)
+    internal static unsafe std.od* NodeValue(std.nz._Node* _Pnode)
     {
         return (std.od*)((nint)_Pnode + 12);
     }
@@ -1024,14 +1024,14 @@ internal partial class Module1
     /// This is the same tree teardown for the node type whose sentinel flag sits at offset 45. Here
     /// the payload is a narrow string that keeps up to 15 characters inline.
     /// </summary>
-    internal static unsafe void dvr(std.nk* a, std.oc._Node* _Rootnode)
+    internal static unsafe void EraseTree(std.nk* a, std.oc._Node* _Rootnode)
     {
         std.oc._Node* ptr = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 45) == 0)
         {
             do
             {
-                dvr(a, (std.oc._Node*)(*(int*)((nint)ptr + 8)));
+                EraseTree(a, (std.oc._Node*)(*(int*)((nint)ptr + 8)));
                 ptr = (std.oc._Node*)(*(int*)ptr);
                 std.of* _Ptr = (std.of*)((nint)_Rootnode + 12);
                 std.of* ptr2 = (std.of*)((nint)_Ptr + 20);
@@ -1050,7 +1050,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.of* dvu(std.oc._Node* _Pnode)
+    internal static unsafe std.of* NodeValue(std.oc._Node* _Pnode)
     {
         return (std.of*)((nint)_Pnode + 12);
     }
@@ -1060,7 +1060,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.af* dvw(std.af* a, std.nz._Node* _Pnode, std.np* _Plist)
+    internal static unsafe std.af* InitIterator(std.af* a, std.nz._Node* _Pnode, std.np* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
@@ -1072,12 +1072,12 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.nz._Node* dvx(std.oh* a)
+    internal static unsafe std.nz._Node* IteratorNode(std.oh* a)
     {
         return (std.nz._Node*)(*(int*)a);
     }
 
-    internal static unsafe std.ag* dvy(std.ag* a, std.oc._Node* _Pnode, std.nq* _Plist)
+    internal static unsafe std.ag* InitIterator(std.ag* a, std.oc._Node* _Pnode, std.nq* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
@@ -1089,39 +1089,39 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.oc._Node* dvz(std.oi* a)
+    internal static unsafe std.oc._Node* IteratorNode(std.oi* a)
     {
         return (std.oc._Node*)(*(int*)a);
     }
 
-    internal static unsafe std.oh* dwa(std.oh* a, std.nz._Node* _Pnode, std.np* _Plist)
+    internal static unsafe std.oh* InitIterator(std.oh* a, std.nz._Node* _Pnode, std.np* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.oi* dwc(std.oi* a, std.oc._Node* _Pnode, std.nq* _Plist)
+    internal static unsafe std.oi* InitIterator(std.oi* a, std.oc._Node* _Pnode, std.nq* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.od* dwe(std.od* _Val)
+    internal static unsafe std.od* ForwardArgument(std.od* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void dwf(std.nr* _Alval, std.od* _Pdest)
+    internal static unsafe void DestroyElement(std.nr* _Alval, std.od* _Pdest)
     {
         dxd((std.oj*)_Pdest);
     }
 
-    internal static unsafe std.ny* dwh(std.ny* a, std.nr* b)
+    internal static unsafe std.ny* CopyAllocator(std.ny* a, std.nr* b)
     {
         return a;
     }
 
-    internal static unsafe std.of* dwj(std.of* _Val)
+    internal static unsafe std.of* ForwardArgument(std.of* _Val)
     {
         return _Val;
     }

@@ -505,7 +505,7 @@ internal partial class Module1
 		*(sbyte*)line = 0;
 	}
 
-	internal unsafe static std.nx* dvc(std.nx* self)
+	internal unsafe static std.nx* InitIterator(std.nx* self)
 	{
 		*(int*)self = 0;
 		return self;

@@ -122,12 +122,12 @@ namespace DORNEMEX.Tests
             var inner = Module1.InitVector((std.fx*)Module1.@new(16));
             double value = 2.5;
             Module1.PushBack(inner, &value);
-            var outer = Module1.ddl((std.gb*)Module1.@new(16));
+            var outer = Module1.InitVector((std.gb*)Module1.@new(16));
             for (int i = 0; i < 10; i++)
             {
-                Module1.dqs(outer, inner);
+                Module1.PushBack(outer, inner);
             }
-            Module1.dqs(outer, Module1.At(outer, 0u));
+            Module1.PushBack(outer, Module1.At(outer, 0u));
             Assert.Equal(11u, Module1.Size(outer));
             Assert.NotEqual((long)Module1.At(inner, 0u), (long)Module1.At(Module1.At(outer, 10u), 0u));
             Assert.Equal(2.5, *Module1.At(Module1.At(outer, 10u), 0u));
@@ -157,18 +157,18 @@ namespace DORNEMEX.Tests
             var back = (Quaternion*)Module1.@new(168);
             double* matrix = stackalloc double[16];
             double length = Math.Sqrt(14);
-            Module1.dqe(q, 1 / length, 2 / length, 3 / length, 70.0);
-            Module1.dqg(q, matrix);
-            Module1.dqf(back, matrix);
+            Module1.QuaternionFromAxisAngle(q, 1 / length, 2 / length, 3 / length, 70.0);
+            Module1.QuaternionToMatrix(q, matrix);
+            Module1.QuaternionFromMatrix(back, matrix);
             for (int offset = 8; offset <= 32; offset += 8)
             {
                 Assert.Equal(*(double*)((byte*)q + offset), *(double*)((byte*)back + offset), 5);
             }
-            Module1.dqe(q, 1, 0, 0, 180.0);
-            Module1.dqg(q, matrix);
-            Module1.dqf(back, matrix);
+            Module1.QuaternionFromAxisAngle(q, 1, 0, 0, 180.0);
+            Module1.QuaternionToMatrix(q, matrix);
+            Module1.QuaternionFromMatrix(back, matrix);
             Assert.Equal(1.0, Math.Abs(*(double*)((byte*)back + 32)), 5);
-            double* own = Module1.dqh(q);
+            double* own = Module1.QuaternionGetMatrix(q);
             for (int i = 0; i < 16; i++) Assert.Equal(matrix[i], own[i], 9);
         }
 
