@@ -663,8 +663,8 @@ internal partial class Module1
     {
         *((int*)a) = 1000;
         *(int*)((nint)a + 4) = 10;
-        eaq((Vector3d*)((nint)a + 8));
-        eaq((Vector3d*)((nint)a + 20));
+        Vector3dInit((Vector3d*)((nint)a + 8));
+        Vector3dInit((Vector3d*)((nint)a + 20));
         int d = 0;
         if (0 < *((int*)a))
         {
@@ -932,12 +932,12 @@ internal partial class Module1
 
     internal static unsafe Cone* fqj(Cone* a)
     {
-        eaq((Vector3d*)((nint)a + 8));
-        eaq((Vector3d*)((nint)a + 20));
-        eaq((Vector3d*)((nint)a + 40));
-        eaq((Vector3d*)((nint)a + 52));
-        eaq((Vector3d*)((nint)a + 64));
-        eaq((Vector3d*)((nint)a + 76));
+        Vector3dInit((Vector3d*)((nint)a + 8));
+        Vector3dInit((Vector3d*)((nint)a + 20));
+        Vector3dInit((Vector3d*)((nint)a + 40));
+        Vector3dInit((Vector3d*)((nint)a + 52));
+        Vector3dInit((Vector3d*)((nint)a + 64));
+        Vector3dInit((Vector3d*)((nint)a + 76));
         return a;
     }
 

@@ -396,7 +396,7 @@ internal partial class Module1
 	/// <summary>
 	/// First position at or after _Off where the _Count characters at _Ptr stand, or uint.MaxValue.
 	/// </summary>
-	internal unsafe static uint dyr(std.o* self, sbyte* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint Find(std.o* self, sbyte* _Ptr, uint _Off, uint _Count)
 	{
 		uint size = self->_Mysize;
 		if (_Count == 0u)
@@ -420,7 +420,7 @@ internal partial class Module1
 	/// <summary>
 	/// Last position at or before _Off where the _Count characters at _Ptr stand, or uint.MaxValue.
 	/// </summary>
-	internal unsafe static uint dys(std.o* self, sbyte* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint ReverseFind(std.o* self, sbyte* _Ptr, uint _Off, uint _Count)
 	{
 		uint size = self->_Mysize;
 		if (_Count == 0u)
@@ -1608,7 +1608,7 @@ internal partial class Module1
 	{
 		float* coords = (float*)&sph;
 		double planar = coords[0] * Math.Sin(coords[1]);
-		eaq(self, (float)(planar * Math.Cos(coords[2])), (float)(planar * Math.Sin(coords[2])), (float)(coords[0] * Math.Cos(coords[1])));
+		Vector3dInit(self, (float)(planar * Math.Cos(coords[2])), (float)(planar * Math.Sin(coords[2])), (float)(coords[0] * Math.Cos(coords[1])));
 	}
 
 	/// <summary>
@@ -1650,7 +1650,7 @@ internal partial class Module1
 	/// Maps a window point onto the arcball: scaled to [-1, 1] by the factors at 24 and 28, then
 	/// onto the unit sphere, or onto its rim when it lies outside.
 	/// </summary>
-	internal unsafe static void dzx(ArcBall_t* self, Tuple2f_t* _New_Pt, Tuple3f_t* _New_Vec)
+	internal unsafe static void ArcBallMapToSphere(ArcBall_t* self, Tuple2f_t* _New_Pt, Tuple3f_t* _New_Vec)
 	{
 		float* scale = (float*)self;
 		float* point = (float*)_New_Pt;

@@ -602,7 +602,7 @@ internal partial class Module1
 
     internal unsafe static BackboneData* InitBackboneData(BackboneData* data)
     {
-        eaq((Vector3d*)data);
+        Vector3dInit((Vector3d*)data);
         // The name string starts at byte 12, right after a Vector3d read as three 4-byte floats.
         std.o* name = (std.o*)((byte*)data + 12);
         name->_Get_data()._Myres = 15u;

@@ -8,7 +8,7 @@ internal partial class Module1
     /// or more means offset 0 holds a heap pointer that must be freed; below 16 the characters sit
     /// inline at offset 0.
     /// </summary>
-    internal static unsafe void dwk(std.nu* _Alval, std.of* _Pdest) {
+    internal static unsafe void DestroyElement(std.nu* _Alval, std.of* _Pdest) {
         // Tidy closed string
         uint* _St = (uint*) ((byte*) _Pdest + 20);
         // Free only when the heap buffer is in use. Freeing while the inline buffer is active
@@ -24,15 +24,15 @@ internal partial class Module1
         *(sbyte*) _Pdest = 0;
     }
 
-    internal static unsafe std.ob* dwm(std.ob* a, std.nu* b) {
+    internal static unsafe std.ob* CopyAllocator(std.ob* a, std.nu* b) {
         return a;
     }
 
-    internal static unsafe void dwq(std.nr* _Alval, std.od* _Ptr) {
+    internal static unsafe void DestroyAt(std.nr* _Alval, std.od* _Ptr) {
         dxd((std.oj*) _Ptr);
     }
 
-    internal static unsafe void dws(std.nu* _Alval, std.of* _Ptr) {
+    internal static unsafe void DestroyAt(std.nu* _Alval, std.of* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
             delete((void*) *(int*) _Ptr);
@@ -43,7 +43,7 @@ internal partial class Module1
         *(sbyte*) _Ptr = 0;
     }
 
-    internal static unsafe std.od* dwt(std.od* _Arg) {
+    internal static unsafe std.od* MoveValue(std.od* _Arg) {
         return _Arg;
     }
 
@@ -51,7 +51,7 @@ internal partial class Module1
     /// Constructs a copy at _Pdest. A null destination is skipped, not treated as an error. If the
     /// copy throws, the finally block frees the slot before the exception continues.
     /// </summary>
-    internal static unsafe void dwu(std.nr* _Alval, std.od* _Pdest, std.od* _Src) {
+    internal static unsafe void ConstructElement(std.nr* _Alval, std.od* _Pdest, std.od* _Src) {
         std.od* _Idest = _Pdest;
         bool _Success = false;
         try
@@ -72,19 +72,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.of* dwv(std.of* _Arg) {
+    internal static unsafe std.of* MoveValue(std.of* _Arg) {
         return _Arg;
     }
 
-    internal static unsafe void dww(std.nu* _Alval, std.of* _Pdest, std.of* _Src) {
+    internal static unsafe void ConstructElement(std.nu* _Alval, std.of* _Pdest, std.of* _Src) {
         dxg(_Alval, _Pdest, _Src);
     }
 
-    internal static unsafe void dwx(std.od* _Ptr) {
+    internal static unsafe void Destroy(std.od* _Ptr) {
         dxd((std.oj*) _Ptr);
     }
 
-    internal static unsafe void dwy(std.of* _Ptr) {
+    internal static unsafe void Destroy(std.of* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
             delete((void*) *(int*) _Ptr);
@@ -99,7 +99,7 @@ internal partial class Module1
     /// Resets the object, then frees its own storage only when bit 0 of _Size is set. The pointer
     /// is returned either way so the caller can tell which object was handled.
     /// </summary>
-    internal static unsafe void* dwz(std.od* _Ptr, uint _Size) {
+    internal static unsafe void* Delete(std.od* _Ptr, uint _Size) {
         dxd((std.oj*) _Ptr);
         if ((_Size & 1u) != 0u) {
             delete((void*) _Ptr);
@@ -109,10 +109,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same string reset as dwk. Bit 0 of _Size decides whether the object's own memory is also
+    /// Same string reset as DestroyElement. Bit 0 of _Size decides whether the object's own memory is also
     /// released.
     /// </summary>
-    internal static unsafe void* dxa(std.of* _Ptr, uint _Size) {
+    internal static unsafe void* Delete(std.of* _Ptr, uint _Size) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
             delete((void*) *(int*) _Ptr);
@@ -128,11 +128,11 @@ internal partial class Module1
         return ((void*) _Ptr);
     }
 
-    internal static unsafe void dxb(std.od* _Ptr) {
+    internal static unsafe void Destruct(std.od* _Ptr) {
         dxd((std.oj*) _Ptr);
     }
 
-    internal static unsafe void dxc(std.of* _Ptr) {
+    internal static unsafe void Destruct(std.of* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
             delete((void*) *(int*) _Ptr);
@@ -143,7 +143,7 @@ internal partial class Module1
         *(sbyte*) _Ptr = 0;
     }
 
-    internal static unsafe void dxe(std.ok* _Ptr) {
+    internal static unsafe void Destruct(std.ok* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
             delete((void*) *(int*) _Ptr);
@@ -154,7 +154,7 @@ internal partial class Module1
         *(sbyte*) _Ptr = 0;
     }
 
-    internal static unsafe void dxf(std.nr* _Alval, std.od* _Ptr, std.od* _Val) {
+    internal static unsafe void ConstructAt(std.nr* _Alval, std.od* _Ptr, std.od* _Val) {
         std.od* _Iptr = _Ptr;
         bool _Success = false;
         try
@@ -175,12 +175,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ai* clq(std.bs* _This, std.ai* _Result) {
+    internal static unsafe std.ai* Begin(std.bs* _This, std.ai* _Result) {
         *(int*) _Result = *(int*) _This;
         return (_Result);
     }
 
-    internal static unsafe std.ai* clr(std.bs* _This, std.ai* _Result) {
+    internal static unsafe std.ai* End(std.bs* _This, std.ai* _Result) {
         *(int*) _Result = *(int*) ((byte*) _This + 4);
         return (_Result);
     }
@@ -190,38 +190,38 @@ internal partial class Module1
     /// (offset 4) shifted right by 2, because each element is a 4-byte float. For example, 40 bytes
     /// gives 10.
     /// </summary>
-    internal static unsafe uint dxl(std.bs* _This) {
+    internal static unsafe uint Size(std.bs* _This) {
         // return length of sequence
         return ((uint) (*(int*) ((byte*) _This + 4) - *(int*) _This >> 2));
     }
 
-    internal static unsafe uint dxn(std.bs* _This) {
+    internal static unsafe uint MaxSize(std.bs* _This) {
         // 1073741823 is 2^30 - 1, the largest count of 4-byte elements whose byte size still fits
         // in a 32-bit address space.
         return (1073741823u);
     }
 
-    internal static unsafe float* dxp(std.ce* _Al, uint _Count) {
+    internal static unsafe float* Allocate(std.ce* _Al, uint _Count) {
         return (dxv(_Count, 0));
     }
 
-    internal static unsafe uint dxq(std.ce* _Al) {
+    internal static unsafe uint MaxSize(std.ce* _Al) {
         return (1073741823u);
     }
 
-    internal static unsafe std.o* dxr(std.o* _Arg) {
+    internal static unsafe std.o* Unfancy(std.o* _Arg) {
         return _Arg;
     }
 
-    internal static unsafe std.bs* dxs(std.bs* _Arg) {
+    internal static unsafe std.bs* ForwardArgument(std.bs* _Arg) {
         return _Arg;
     }
 
-    internal static unsafe float* dxt(float* _Arg) {
+    internal static unsafe float* ForwardArgument(float* _Arg) {
         return _Arg;
     }
 
-    internal static unsafe float* dxu(std.bs* _This, std.ai _First, std.ai _Last, float* _Ptr) {
+    internal static unsafe float* UninitializedCopy(std.bs* _This, std.ai _First, std.ai _Last, float* _Ptr) {
         // copy [_First, _Last) to [_Ptr, ...), arbitrary iterators
         std._Nonscalar_ptr_iterator_tag _Scalar = default(std._Nonscalar_ptr_iterator_tag);
         std.ai _Last_ = _Last;
@@ -229,25 +229,25 @@ internal partial class Module1
         return (dxy(_First_, _Last_, _Ptr, (std.ce*) ((byte*) _This + 12), _Scalar));
     }
 
-    internal static unsafe float* dxw(std.ai _First, std.ai _Last, float* _Dest, std.ce* _Al) {
+    internal static unsafe float* UninitializedCopy(std.ai _First, std.ai _Last, float* _Dest, std.ce* _Al) {
         // copy [_First, _Last) to [_Dest, ...) with allocator
         std._Nonscalar_ptr_iterator_tag _Scalar = default(std._Nonscalar_ptr_iterator_tag);
         return (dxy(_First, _Last, _Dest, _Al, _Scalar));
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag dxx(std.ai* _It, float** _Result) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.ai* _It, float** _Result) {
         std._Nonscalar_ptr_iterator_tag _None = default(std._Nonscalar_ptr_iterator_tag);
         return _None;
     }
 
-    internal static unsafe float* dxz(std.ai* _This) {
+    internal static unsafe float* Dereference(std.ai* _This) {
         return (*(float**) _This);
     }
 
     /// <summary>
     /// Advances the iterator by one 4-byte float.
     /// </summary>
-    internal static unsafe std.ai* dya(std.ai* _This) {
+    internal static unsafe std.ai* Increment(std.ai* _This) {
         *(int*) _This = *(int*) _This + 4;
         return (_This);
     }
@@ -255,7 +255,7 @@ internal partial class Module1
     /// <summary>
     /// Copies one float into place. A null destination is skipped.
     /// </summary>
-    internal static unsafe void dyb(std.ce* _Alval, float* _Pdest, float* _Src) {
+    internal static unsafe void ConstructElement(std.ce* _Alval, float* _Pdest, float* _Src) {
         float* _Idest = _Pdest;
         bool _Success = false;
         try
@@ -276,10 +276,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dyc(std.ce* _Alval, float* _Pdest) {
+    internal static unsafe void DestroyElement(std.ce* _Alval, float* _Pdest) {
     }
 
-    internal static unsafe void dyd(std.ce* _Alval, float* _Ptr, float* _Val) {
+    internal static unsafe void ConstructAt(std.ce* _Alval, float* _Ptr, float* _Val) {
         float* _Iptr = _Ptr;
         bool _Success = false;
         try
@@ -300,14 +300,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dye(std.ce* _Alval, float* _Ptr) {
+    internal static unsafe void DestroyAt(std.ce* _Alval, float* _Ptr) {
     }
 
-    internal static unsafe float* dyf(float* _Arg) {
+    internal static unsafe float* MoveValue(float* _Arg) {
         return _Arg;
     }
 
-    internal static unsafe void dyg(float* _Ptr, float* _Val) {
+    internal static unsafe void Construct(float* _Ptr, float* _Val) {
         float* _Iptr = _Ptr;
         bool _Success = false;
         try
@@ -328,14 +328,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dyh(float* _Ptr) {
+    internal static unsafe void Destroy(float* _Ptr) {
     }
 
     /// <summary>
     /// Counts tokens as the number of delimiter matches plus one. An empty source string (length at
     /// offset 16 is 0) returns 0, not 1. A string with no delimiter returns 1.
     /// </summary>
-    internal static unsafe int dyj(StringTokenizer* this_param) {
+    internal static unsafe int CountTokens(StringTokenizer* this_param) {
         if (*(uint*) ((byte*) this_param + 16) > 0u) {
             uint off = 0;
             int token_count = 0;
@@ -352,9 +352,9 @@ internal partial class Module1
                     delim_ptr = (sbyte*) _Dp_store;
                 }
 
-                off = dyr((std.o*) this_param, delim_ptr, off, delim_size);
+                off = Find((std.o*) this_param, delim_ptr, off, delim_size);
 
-                // uint.MaxValue is the not-found result from dyr and ends the scan.
+                // uint.MaxValue is the not-found result from Find and ends the scan.
                 if (off == uint.MaxValue) {
                     break;
                 }
@@ -374,11 +374,11 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe bool dyk(StringTokenizer* _This) {
+    internal static unsafe bool HasTokens(StringTokenizer* _This) {
         return (*(int*) ((byte*) _This + 16) != 0);
     }
 
-    internal static unsafe uint dyq(std.o* this_param) {
+    internal static unsafe uint StringLength(std.o* this_param) {
         return (*(uint*) ((byte*) this_param + 16));
     }
 
@@ -386,7 +386,7 @@ internal partial class Module1
     /// Unwraps _Right into a character pointer and length, using the same inline-or-heap rule, and
     /// forwards to the pointer overload.
     /// </summary>
-    internal static unsafe uint dyr(std.o* _This, std.o* _Right, uint _Off) {
+    internal static unsafe uint Find(std.o* _This, std.o* _Right, uint _Off) {
         sbyte* _Right_ptr;
         uint _Right_size = *(uint*) ((byte*) _Right + 16);
         if (16u <= *(uint*) ((byte*) _Right + 20)) {
@@ -396,10 +396,10 @@ internal partial class Module1
             _Right_ptr = (sbyte*) _Right;
         }
 
-        return (dyr(_This, _Right_ptr, _Off, _Right_size));
+        return (Find(_This, _Right_ptr, _Off, _Right_size));
     }
 
-    internal static unsafe uint dys(std.o* _This, std.o* _Right, uint _Off) {
+    internal static unsafe uint ReverseFind(std.o* _This, std.o* _Right, uint _Off) {
         sbyte* _Right_ptr;
         uint _Right_size = *(uint*) ((byte*) _Right + 16);
         if (16u <= *(uint*) ((byte*) _Right + 20)) {
@@ -409,7 +409,7 @@ internal partial class Module1
             _Right_ptr = (sbyte*) _Right;
         }
 
-        return (dys(_This, _Right_ptr, _Off, _Right_size));
+        return (ReverseFind(_This, _Right_ptr, _Off, _Right_size));
     }
 
     /// <summary>
@@ -425,15 +425,15 @@ internal partial class Module1
         return (_This);
     }
 
-    internal static unsafe bool dyu(sbyte* _Left, sbyte* _Right) {
+    internal static unsafe bool CharEquals(sbyte* _Left, sbyte* _Right) {
         return (*_Left == *_Right);
     }
 
-    internal static unsafe sbyte* dyv(sbyte* _First, uint _Count, sbyte* _Ch) {
+    internal static unsafe sbyte* FindChar(sbyte* _First, uint _Count, sbyte* _Ch) {
         return ((sbyte*) memchr((void*) _First, *_Ch, _Count));
     }
 
-    internal static unsafe std.o* gtn(std.o* _This, std.o* _Right) {
+    internal static unsafe std.o* AssignMovedString(std.o* _This, std.o* _Right) {
         return (MoveAssignString(_This, _Right));
     }
 
@@ -441,7 +441,7 @@ internal partial class Module1
     /// Starts at frame 0 with a memory DC compatible with the screen. The pixel pointer at offset
     /// 312 begins null until a bitmap is attached.
     /// </summary>
-    internal static unsafe VidPlayer* dyw(VidPlayer* _This, int x, int y) {
+    internal static unsafe VidPlayer* InitVidPlayer(VidPlayer* _This, int x, int y) {
         *(int*) ((byte*) _This + 8) = 0;
         *(sbyte*) ((byte*) _This + 17) = 1;
         *(int*) ((byte*) _This + 308) = (int) CreateCompatibleDC((HDC__*) 0);
@@ -450,7 +450,7 @@ internal partial class Module1
         return (_This);
     }
 
-    internal static unsafe VidPlayer* dyw(VidPlayer* _This) {
+    internal static unsafe VidPlayer* InitVidPlayer(VidPlayer* _This) {
         *(int*) ((byte*) _This + 8) = 0;
         *(sbyte*) ((byte*) _This + 17) = 1;
         *(int*) ((byte*) _This + 308) = (int) CreateCompatibleDC((HDC__*) 0);
@@ -467,7 +467,7 @@ internal partial class Module1
     /// (offset 32) palette entries of 4 bytes each. For a 40-byte header with no palette, the bits
     /// start 40 bytes in.
     /// </summary>
-    internal static unsafe void dyz(VidPlayer* _This, int frame) {
+    internal static unsafe void GrabFrame(VidPlayer* _This, int frame) {
         tagBITMAPINFOHEADER* lpbi = (tagBITMAPINFOHEADER*) AVIStreamGetFrame((IGetFrame*) *(int*) ((byte*) _This + 232), frame);
         tagBITMAPINFOHEADER* next_frame = (tagBITMAPINFOHEADER*) ((byte*) lpbi + (*(int*) ((byte*) lpbi + 32) * 4 + *(int*) lpbi));
         *(int*) ((byte*) _This + 288) = (int) next_frame;
@@ -484,7 +484,7 @@ internal partial class Module1
     /// Releases the video resources in reverse order of acquisition: the bitmap, the DrawDib
     /// context, the frame getter, the stream, then the AVIFile library.
     /// </summary>
-    internal static unsafe void dza(VidPlayer* _This) {
+    internal static unsafe void DestroyVidPlayer(VidPlayer* _This) {
         DeleteObject((void*) *(int*) ((byte*) _This + 304));
         DrawDibClose((void*) *(int*) ((byte*) _This + 300));
         AVIStreamGetFrameClose((IGetFrame*) *(int*) ((byte*) _This + 232));
@@ -492,7 +492,7 @@ internal partial class Module1
         AVIFileExit();
     }
 
-    internal static unsafe void dzc(VidPlayer* _This) {
+    internal static unsafe void CloseAvi(VidPlayer* _This) {
         DeleteObject((void*) *(int*) ((byte*) _This + 304));
         DrawDibClose((void*) *(int*) ((byte*) _This + 300));
         AVIStreamGetFrameClose((IGetFrame*) *(int*) ((byte*) _This + 232));
@@ -504,7 +504,7 @@ internal partial class Module1
     /// Advances playback by the elapsed milliseconds. Offset 292 holds milliseconds per frame. For
     /// example, 1000 ms elapsed at 40 ms per frame gives frame 25.
     /// </summary>
-    internal static unsafe void dzd(VidPlayer* _This, uint milliseconds) {
+    internal static unsafe void AdvanceVideo(VidPlayer* _This, uint milliseconds) {
         float* t = (float*) _This;
         int* elapsedtime = (int*) ((byte*) _This + 4);
         int* current_frame = (int*) ((byte*) _This + 8);
@@ -524,8 +524,8 @@ internal partial class Module1
     /// Draws the current frame as a background quad. Depth testing is off while drawing so the quad
     /// does not occlude later 3D geometry, and it is switched back on afterwards.
     /// </summary>
-    internal static unsafe void dze(VidPlayer* _This) {
-        dyz(_This, *(int*) ((byte*) _This + 8));
+    internal static unsafe void DrawVideo(VidPlayer* _This) {
+        GrabFrame(_This, *(int*) ((byte*) _This + 8));
         glDisable(2929u);
 
         // The flag at offset 19 lets the texture update without drawing the quad.
@@ -550,7 +550,7 @@ internal partial class Module1
     /// Side-of-line test from the sign of a 2D cross product. With a at the origin it reduces to
     /// bx*cy - by*cx &gt;= 0, which is true when c is counterclockwise from b or collinear with it.
     /// </summary>
-    internal static bool dzg(float ax, float ay, float bx, float by, float cx, float cy) {
+    internal static bool IsCounterClockwise(float ax, float ay, float bx, float by, float cx, float cy) {
         return (((double) bx - cx) * -ay + ((double) by - cy) * ax + ((double) bx * cy - (double) by * cx) >= 0.0);
     }
 
@@ -558,7 +558,7 @@ internal partial class Module1
     /// Builds a quaternion from an axis and an angle in radians, stored as x, y, z, w. The result
     /// is unit length only if the axis is unit length.
     /// </summary>
-    internal static unsafe void dzh(float x, float y, float z, float angle, float* result) {
+    internal static unsafe void AxisAngleToQuaternion(float x, float y, float z, float angle, float* result) {
         float half = angle * 0.5f;
         float sa = (float) Math.Sin(half);
         result[3] = (float) Math.Cos(half);
@@ -572,7 +572,7 @@ internal partial class Module1
     /// identity. A null matrix pointer does nothing. The input quaternion should be unit length, or
     /// the result also scales.
     /// </summary>
-    internal static unsafe void dzi(float* pMatrix, float m_x, float m_y, float m_z, float m_w) {  // quaternion to matrix, fills a float[16]
+    internal static unsafe void QuaternionToGLMatrix(float* pMatrix, float m_x, float m_y, float m_z, float m_w) {  // quaternion to matrix, fills a float[16]
         if (pMatrix != null) {
             double fTx = m_x * 2.0;
 
@@ -632,34 +632,34 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe float dzl(float* z, float* x) {
+    internal static unsafe float Atan2Degrees(float* z, float* x) {
         // 57.2957... is degrees per radian. The inverse functions return degrees, and the forward
         // functions take degrees.
         return ((float) ((float) Math.Atan2(*z, *x) * 57.295780181884766));
     }
 
-    internal static unsafe float dzm(float* _Left) {
+    internal static unsafe float AcosDegrees(float* _Left) {
         // The input must lie in [-1, 1]; outside that range the result is NaN.
         return ((float) ((float) Math.Acos(*_Left) * 57.295780181884766));
     }
 
-    internal static unsafe float dzn(float* _Arg) {
+    internal static unsafe float CosDegrees(float* _Arg) {
         return ((float) Math.Cos((float) (*_Arg / 57.295780181884766)));
     }
 
-    internal static unsafe float dzo(float* _Left) {
+    internal static unsafe float AsinDegrees(float* _Left) {
         return ((float) ((float) Math.Asin(*_Left) * 57.295780181884766));
     }
 
-    internal static unsafe float dzp(float* _Arg) {
+    internal static unsafe float SinDegrees(float* _Arg) {
         return ((float) Math.Sin((float) (*_Arg / 57.295780181884766)));
     }
 
-    internal static unsafe float dzq(float* _Left) {
+    internal static unsafe float AtanDegrees(float* _Left) {
         return ((float) ((float) Math.Atan(*_Left) * 57.295780181884766));
     }
 
-    internal static unsafe float dzr(float* _Arg) {
+    internal static unsafe float TanDegrees(float* _Arg) {
         return ((float) Math.Tan((float) (*_Arg / 57.295780181884766)));
     }
 
@@ -668,7 +668,7 @@ internal partial class Module1
     /// to 2.5 with 2 decimals draws an integer in 150..250 and divides by 100. Scaling truncates
     /// toward zero, so 1.555 at 2 places becomes 155.
     /// </summary>
-    internal static unsafe float dzs(float* minvalue, float* maxvalue, int* decimalplaces) {
+    internal static unsafe float RandomBetween(float* minvalue, float* maxvalue, int* decimalplaces) {
         float scale = (float) Math.Pow(10.0, (float) *decimalplaces);
         int intMin = (int) (*minvalue * (double) scale);
         int intMax = (int) (*maxvalue * (double) scale);
@@ -679,7 +679,7 @@ internal partial class Module1
     /// <summary>
     /// Rounds half away from zero: 2.5 becomes 3 and -2.5 becomes -3.
     /// </summary>
-    internal static unsafe int dzt(float* v) {  // round to nearest integer
+    internal static unsafe int Round(float* v) {  // round to nearest integer
         if (*v < 0f) {
             float magnitude = -*v;
             int whole = (int) magnitude;
@@ -742,7 +742,7 @@ internal partial class Module1
     /// Uses 1-based indices: d[1..n] holds the values and v is an (n+1)-stride matrix whose row 0
     /// and column 0 are unused. This is a selection sort into descending order.
     /// </summary>
-    internal static unsafe void dzw(double* d, double* v, int n) {  // sort values descending and swap the matching columns of v
+    internal static unsafe void SortEigenvectors(double* d, double* v, int n) {  // sort values descending and swap the matching columns of v
         for (int i = 1; i < n; ++i) {
             int _Maxval1 = i;
             double _Maxval = d[i];
@@ -778,7 +778,7 @@ internal partial class Module1
     /// Clears the click and drag vectors and stores the scale that maps pixels to [-1, 1]. For
     /// example, a width of 640 gives 1/319.5. A width or height of 1 divides by zero.
     /// </summary>
-    internal static unsafe ArcBall_t* dzy(ArcBall_t* _This, float NewWidth, float NewHeight) {
+    internal static unsafe ArcBall_t* ArcBallInit(ArcBall_t* _This, float NewWidth, float NewHeight) {
         float* p = (float*) _This;
         p[5] = 0.0f;
         p[4] = 0.0f;
@@ -791,17 +791,17 @@ internal partial class Module1
         return (_This);
     }
 
-    internal static unsafe void dzz(ArcBall_t* _This, Tuple2f_t* _New_Pt) {
-        dzx(_This, _New_Pt, (Tuple3f_t*) _This);
+    internal static unsafe void ArcBallClick(ArcBall_t* _This, Tuple2f_t* _New_Pt) {
+        ArcBallMapToSphere(_This, _New_Pt, (Tuple3f_t*) _This);
     }
 
-    internal static unsafe float eab(Tuple3f_t* _NewObj, Tuple3f_t* _v1) {
+    internal static unsafe float Vector3fDot(Tuple3f_t* _NewObj, Tuple3f_t* _v1) {
         float* a = (float*) _NewObj;
         float* b = (float*) _v1;
         return ((float) ((double) a[1] * b[1] + (double) a[0] * b[0] + (double) a[2] * b[2]));
     }
 
-    internal static unsafe float eac(Tuple3f_t* _NewObj) {
+    internal static unsafe float Vector3fLengthSquared(Tuple3f_t* _NewObj) {
         float* p = (float*) _NewObj;
         double _Dw = p[1];
         double _Dy = p[0];
@@ -809,7 +809,7 @@ internal partial class Module1
         return ((float) (_Dy * _Dy + _Dw * _Dw + _Dz * _Dz));
     }
 
-    internal static unsafe float ead(Tuple3f_t* _NewObj) {
+    internal static unsafe float Vector3fLength(Tuple3f_t* _NewObj) {
         float* p = (float*) _NewObj;
         double _Dw = p[1];
         double _Dy = p[0];
@@ -820,34 +820,34 @@ internal partial class Module1
     /// <summary>
     /// Only the scale factors are recomputed, so a drag in progress keeps its stored vectors.
     /// </summary>
-    internal static unsafe void eaf(ArcBall_t* _This, float NewWidth, float NewHeight) {
+    internal static unsafe void ArcBallSetBounds(ArcBall_t* _This, float NewWidth, float NewHeight) {
         float* p = (float*) _This;
         p[6] = (float) (1.0 / ((NewWidth - 1.0) * 0.5));
         p[7] = (float) (1.0 / ((NewHeight - 1.0) * 0.5));
     }
 
-    internal static unsafe Vector2d* eag(Vector2d* _This) {  // constructor
+    internal static unsafe Vector2d* Vector2dInit(Vector2d* _This) {  // constructor
         float* p = (float*) _This;
         p[0] = 0.0f;
         p[1] = 0.0f;
         return (_This);
     }
 
-    internal static unsafe Vector2d* eag(Vector2d* _This, float* input) {
+    internal static unsafe Vector2d* Vector2dInit(Vector2d* _This, float* input) {
         float* p = (float*) _This;
         p[0] = input[0];
         p[1] = input[1];
         return (_This);
     }
 
-    internal static unsafe Vector2d* eag(Vector2d* _This, float newX, float newY) {
+    internal static unsafe Vector2d* Vector2dInit(Vector2d* _This, float newX, float newY) {
         float* p = (float*) _This;
         p[0] = newX;
         p[1] = newY;
         return (_This);
     }
 
-    internal static unsafe Vector2d* eah(Vector2d* _This, Vector2d* pvec, float scale) {
+    internal static unsafe Vector2d* Vector2dScale(Vector2d* _This, Vector2d* pvec, float scale) {
         float* p = (float*) _This;
         float* r = (float*) pvec;
         r[0] = (float) ((double) p[0] * scale);
@@ -855,7 +855,7 @@ internal partial class Module1
         return (pvec);
     }
 
-    internal static unsafe Vector2d* eai(Vector2d* _This, Vector2d* pvec, Vector2d* _Val) {
+    internal static unsafe Vector2d* Vector2dAdd(Vector2d* _This, Vector2d* pvec, Vector2d* _Val) {
         float* p = (float*) _This;
         float* r = (float*) pvec;
         float* q = (float*) _Val;
@@ -864,7 +864,7 @@ internal partial class Module1
         return (pvec);
     }
 
-    internal static unsafe Vector2d* eaj(Vector2d* _This, Vector2d* pvec, Vector2d* _Val) {
+    internal static unsafe Vector2d* Vector2dSubtract(Vector2d* _This, Vector2d* pvec, Vector2d* _Val) {
         float* p = (float*) _This;
         float* r = (float*) pvec;
         float* q = (float*) _Val;
@@ -878,7 +878,7 @@ internal partial class Module1
     /// mirrored to 2PI - angle so the result spans the full circle. A zero-length vector makes the
     /// division produce NaN.
     /// </summary>
-    internal static unsafe float eak(Vector2d* first, Vector2d* second) {  // returns the angle (in radians, 0 ~ 2PI) from [first] to [second]
+    internal static unsafe float Vector2dAngle(Vector2d* first, Vector2d* second) {  // returns the angle (in radians, 0 ~ 2PI) from [first] to [second]
         float* f = (float*) first;
         float* s = (float*) second;
         double fy = f[1];
@@ -891,7 +891,7 @@ internal partial class Module1
         float angle = (float) Math.Acos((float) (dot / (double) (float) ((double) secondLength * firstLength)));
         // For example, first (1,0) and second (0,-1): acos gives PI/2, the turn is clockwise, so
         // the result is 3PI/2.
-        if (dzg(0.0f, 0.0f, f[0], f[1], s[0], s[1]) == false) {
+        if (IsCounterClockwise(0.0f, 0.0f, f[0], f[1], s[0], s[1]) == false) {
             angle = (float) (6.283185307179586 - angle);
         }
 
@@ -901,7 +901,7 @@ internal partial class Module1
     /// <summary>
     /// Computes d - 2(d·n)n. The result is a true reflection only when the normal is unit length.
     /// </summary>
-    internal static unsafe Vector2d* eal(Vector2d* _This, Vector2d* pvec, Vector2d* V_incident, Vector2d* normal) {  // reflects [V_incident] about [normal]
+    internal static unsafe Vector2d* Vector2dReflect(Vector2d* _This, Vector2d* pvec, Vector2d* V_incident, Vector2d* normal) {  // reflects [V_incident] about [normal]
         float* d = (float*) V_incident;
         float* nrm = (float*) normal;
         float* r = (float*) pvec;
@@ -911,13 +911,13 @@ internal partial class Module1
         return (pvec);
     }
 
-    internal static unsafe float eam(Vector2d* first, Vector2d* second) {  // returns the dot product between the [first] and [second] vectors
+    internal static unsafe float Vector2dDot(Vector2d* first, Vector2d* second) {  // returns the dot product between the [first] and [second] vectors
         float* f = (float*) first;
         float* s = (float*) second;
         return ((float) ((double) f[1] * s[1] + (double) f[0] * s[0]));
     }
 
-    internal static unsafe float ean(Vector2d* _This) {
+    internal static unsafe float Vector2dLength(Vector2d* _This) {
         float* p = (float*) _This;
         double y = p[1];
         double x = p[0];
@@ -927,7 +927,7 @@ internal partial class Module1
     /// <summary>
     /// A zero-length vector divides by zero and leaves NaN components.
     /// </summary>
-    internal static unsafe void eao(Vector2d* _This) {
+    internal static unsafe void Vector2dNormalize(Vector2d* _This) {
         float* p = (float*) _This;
         double y = p[1];
         double x = p[0];
@@ -936,11 +936,11 @@ internal partial class Module1
         p[1] = (float) ((double) p[1] / length);
     }
 
-    internal static unsafe float* eap(Vector2d* _This) {
+    internal static unsafe float* Vector2dValues(Vector2d* _This) {
         return ((float*) _This);
     }
 
-    internal static unsafe Vector3d* eaq(Vector3d* _This) {  // constructor
+    internal static unsafe Vector3d* Vector3dInit(Vector3d* _This) {  // constructor
         float* p = (float*) _This;
         p[0] = 0.0f;
         p[1] = 0.0f;
@@ -948,7 +948,7 @@ internal partial class Module1
         return (_This);
     }
 
-    internal static unsafe Vector3d* eaq(Vector3d* _This, float newX, float newY, float newZ) {
+    internal static unsafe Vector3d* Vector3dInit(Vector3d* _This, float newX, float newY, float newZ) {
         float* p = (float*) _This;
         p[0] = newX;
         p[1] = newY;
@@ -956,12 +956,12 @@ internal partial class Module1
         return (_This);
     }
 
-    internal static unsafe Vector3d* eaq(Vector3d* _This, SphericalCoords sph) {
+    internal static unsafe Vector3d* Vector3dInit(Vector3d* _This, SphericalCoords sph) {
         ebo(_This, sph);
         return (_This);
     }
 
-    internal static unsafe Vector3d* eaq(Vector3d* _This, float* input) {
+    internal static unsafe Vector3d* Vector3dInit(Vector3d* _This, float* input) {
         float* p = (float*) _This;
         p[0] = input[0];
         p[1] = input[1];
@@ -972,7 +972,7 @@ internal partial class Module1
     /// <summary>
     /// Standard right-handed cross product of this vector and _Val, written into pvec.
     /// </summary>
-    internal static unsafe Vector3d* ear(Vector3d* _This, Vector3d* pvec, Vector3d* _Val) {  // returns the cross product between the receiver vector and [_Val]
+    internal static unsafe Vector3d* Vector3dMultiply(Vector3d* _This, Vector3d* pvec, Vector3d* _Val) {  // returns the cross product between the receiver vector and [_Val]
         float* p = (float*) _This;
         float* q = (float*) _Val;
         float* r = (float*) pvec;
@@ -982,7 +982,7 @@ internal partial class Module1
         return (pvec);
     }
 
-    internal static unsafe Vector3d* ear(Vector3d* _This, Vector3d* pvec, float scale) {
+    internal static unsafe Vector3d* Vector3dMultiply(Vector3d* _This, Vector3d* pvec, float scale) {
         float* p = (float*) _This;
         float* r = (float*) pvec;
         r[0] = (float) ((double) p[0] * scale);
@@ -994,7 +994,7 @@ internal partial class Module1
     /// <summary>
     /// A scale of 0 yields infinities or NaN, with no check.
     /// </summary>
-    internal static unsafe Vector3d* eas(Vector3d* _This, Vector3d* pvec, float scale) {
+    internal static unsafe Vector3d* Vector3dDivide(Vector3d* _This, Vector3d* pvec, float scale) {
         float* p = (float*) _This;
         float* r = (float*) pvec;
         r[0] = (float) ((double) p[0] / scale);
@@ -1003,7 +1003,7 @@ internal partial class Module1
         return (pvec);
     }
 
-    internal static unsafe Vector3d* eat(Vector3d* _This, Vector3d* pvec, Vector3d* _Val) {  // return a vector between this vector and [_Val]
+    internal static unsafe Vector3d* Vector3dSubtract(Vector3d* _This, Vector3d* pvec, Vector3d* _Val) {  // return a vector between this vector and [_Val]
         float* p = (float*) _This;
         float* q = (float*) _Val;
         float* r = (float*) pvec;
@@ -1013,7 +1013,7 @@ internal partial class Module1
         return (pvec);
     }
 
-    internal static unsafe Vector3d* eau(Vector3d* _This, Vector3d* pvec, Vector3d* _Val) {
+    internal static unsafe Vector3d* Vector3dAdd(Vector3d* _This, Vector3d* pvec, Vector3d* _Val) {
         float* p = (float*) _This;
         float* q = (float*) _Val;
         float* r = (float*) pvec;
@@ -1026,7 +1026,7 @@ internal partial class Module1
     /// <summary>
     /// Exact float comparison; values that differ only by rounding count as not equal.
     /// </summary>
-    internal static unsafe bool eav(Vector3d* _This, Vector3d* _Val) {
+    internal static unsafe bool Vector3dNotEquals(Vector3d* _This, Vector3d* _Val) {
         float* p = (float*) _This;
         float* q = (float*) _Val;
         if (p[0] == q[0] && p[1] == q[1] && p[2] == q[2]) {
@@ -1036,7 +1036,7 @@ internal partial class Module1
         return (true);
     }
 
-    internal static unsafe bool eaw(Vector3d* _This, Vector3d* _Val) {
+    internal static unsafe bool Vector3dIsEqual(Vector3d* _This, Vector3d* _Val) {
         float* p = (float*) _This;
         float* q = (float*) _Val;
         if (p[0] == q[0] && p[1] == q[1] && p[2] == q[2]) {
@@ -1049,7 +1049,7 @@ internal partial class Module1
     /// <summary>
     /// Index 0, 1 or 2 selects x, y or z. Any other index returns 0 instead of failing.
     /// </summary>
-    internal static unsafe float eax(Vector3d* _This, uint n) {
+    internal static unsafe float Vector3dComponent(Vector3d* _This, uint n) {
         float* p = (float*) _This;
         switch (n) {
             case 0:
@@ -1064,7 +1064,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe Vector3d* eat(Vector3d* _This, Vector3d* pvec) {
+    internal static unsafe Vector3d* Vector3dSubtract(Vector3d* _This, Vector3d* pvec) {
         float* p = (float*) _This;
         float* r = (float*) pvec;
         float dx = -p[0];

@@ -84,15 +84,15 @@ namespace DORNEMEX.Tests
         public void StringFindAndTokenCount()
         {
             std.o* s = NewString("ATOM  CA  ALA CA END");
-            Assert.Equal(6u, Module1.dyr(s, C("CA"), 0u, 2u));
-            Assert.Equal(14u, Module1.dyr(s, C("CA"), 7u, 2u));
-            Assert.Equal(uint.MaxValue, Module1.dyr(s, C("XYZ"), 0u, 3u));
-            Assert.Equal(14u, Module1.dys(s, C("CA"), uint.MaxValue, 2u));
+            Assert.Equal(6u, Module1.Find(s, C("CA"), 0u, 2u));
+            Assert.Equal(14u, Module1.Find(s, C("CA"), 7u, 2u));
+            Assert.Equal(uint.MaxValue, Module1.Find(s, C("XYZ"), 0u, 3u));
+            Assert.Equal(14u, Module1.ReverseFind(s, C("CA"), uint.MaxValue, 2u));
             var tokenizer = (StringTokenizer*)Module1.@new(56);
             Module1.MoveConstructString((std.o*)tokenizer, s);
             Module1.InitString((std.o*)((byte*)tokenizer + 28));
             Module1.AssignString((std.o*)((byte*)tokenizer + 28), C(" "));
-            Assert.Equal(7, Module1.dyj(tokenizer));
+            Assert.Equal(7, Module1.CountTokens(tokenizer));
         }
 
         [Fact]
@@ -176,15 +176,15 @@ namespace DORNEMEX.Tests
         public void VectorHelpers()
         {
             Vector3d a, b, c;
-            Module1.eaq(&a, 1f, 2f, 3f);
-            Module1.eaq(&b, 4f, 6f, 3f);
+            Module1.Vector3dInit(&a, 1f, 2f, 3f);
+            Module1.Vector3dInit(&b, 4f, 6f, 3f);
             Assert.Equal(5f, Module1.Vector3dDistance(&a, &b));
             Module1.Vector3dCross(&c, &a, &b);
             Assert.Equal(new[] { -12f, 9f, -2f }, new[] { ((float*)&c)[0], ((float*)&c)[1], ((float*)&c)[2] });
             Assert.Equal(0f, Module1.Vector3dDot(&c, &a));
             Module1.Vector3dNormalize(&b);
             Assert.Equal(1f, Module1.Vector3dLength(&b), 5);
-            Module1.eaq(&c, 0f, 0f, 0f);
+            Module1.Vector3dInit(&c, 0f, 0f, 0f);
             Module1.Vector3dNormalize(&c);
             Assert.True(Module1.IsZero(&c));
             Vector4d p, q;
