@@ -82,7 +82,7 @@ internal partial class Module1
                 flag = true;
                 return;
             }
-            egg(_Pdest, _Src);
+            InitVector(_Pdest, _Src);
             flag = true;
         }
         finally
@@ -107,7 +107,7 @@ internal partial class Module1
                 flag = true;
                 return;
             }
-            egg(_Pdest, _Src);
+            InitVector(_Pdest, _Src);
             flag = true;
         }
         finally
@@ -517,7 +517,7 @@ internal partial class Module1
                 flag = true;
                 return;
             }
-            egg(_Ptr, _Val);
+            InitVector(_Ptr, _Val);
             flag = true;
         }
         finally
@@ -829,7 +829,7 @@ internal partial class Module1
                 flag = true;
                 return;
             }
-            egg(_Ptr, _Val);
+            InitVector(_Ptr, _Val);
             flag = true;
         }
         finally
@@ -1065,7 +1065,7 @@ internal partial class Module1
                 flag = true;
                 return;
             }
-            egg(_Ptr, _Val);
+            InitVector(_Ptr, _Val);
             flag = true;
         }
         finally

@@ -630,7 +630,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.hq* egg(std.hq* self, std.hq* _Right)
+	internal unsafe static std.hq* InitVector(std.hq* self, std.hq* _Right)
 	{
 		CopyVector<ELNBackboneData>((int*)self, (int*)_Right, &etw);
 		return self;

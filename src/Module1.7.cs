@@ -742,7 +742,7 @@ internal partial class Module1
     /// Uses 1-based indices: d[1..n] holds the values and v is an (n+1)-stride matrix whose row 0
     /// and column 0 are unused. This is a selection sort into descending order.
     /// </summary>
-    internal static unsafe void SortEigenvectors(double* d, double* v, int n) {  // sort values descending and swap the matching columns of v
+    internal static unsafe void SortEigenDescending(double* d, double* v, int n) {  // sort values descending and swap the matching columns of v
         for (int i = 1; i < n; ++i) {
             int _Maxval1 = i;
             double _Maxval = d[i];

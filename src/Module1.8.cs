@@ -612,7 +612,7 @@ internal partial class Module1
           // before it overwrite live slots, and entries after it are appended.
           DistanceInfo* middle = (DistanceInfo*)(count * 8 + rightFirst);
           edq((DistanceInfo*)rightFirst, middle, (DistanceInfo*)first);
-          *(int*)((nint)a + 4) = (int)edr(a, middle, (DistanceInfo*)*(int*)((nint)_Right + 4), (DistanceInfo*)*(int*)((nint)a + 4));
+          *(int*)((nint)a + 4) = (int)UninitializedCopy(a, middle, (DistanceInfo*)*(int*)((nint)_Right + 4), (DistanceInfo*)*(int*)((nint)a + 4));
         }
         else
         {
@@ -622,7 +622,7 @@ internal partial class Module1
           uint unsignedCount = (uint)((*(int*)((nint)_Right + 4) - *(int*)_Right) >> 3);
           if (edc(a, unsignedCount))
           {
-            *(int*)((nint)a + 4) = (int)edr(a, (DistanceInfo*)*(int*)_Right, (DistanceInfo*)*(int*)((nint)_Right + 4), (DistanceInfo*)*(int*)a);
+            *(int*)((nint)a + 4) = (int)UninitializedCopy(a, (DistanceInfo*)*(int*)_Right, (DistanceInfo*)*(int*)((nint)_Right + 4), (DistanceInfo*)*(int*)a);
           }
         }
       }

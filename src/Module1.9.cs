@@ -4,35 +4,35 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal unsafe static std.qx* edj(std.qx* iterator, DistanceInfo* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.qx* InitIterator(std.qx* iterator, DistanceInfo* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool edk(std.qw* iterator, std.qw* _Right)
+	internal unsafe static bool IteratorNotEquals(std.qw* iterator, std.qw* _Right)
 	{
 		return *(int*)iterator != *(int*)_Right;
 	}
 
-	internal unsafe static std.qw* edl(std.qw* iterator, DistanceInfo* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.qw* InitIterator(std.qw* iterator, DistanceInfo* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool edm(std.qw* iterator, std.qw* _Right)
+	internal unsafe static bool IteratorEquals(std.qw* iterator, std.qw* _Right)
 	{
 		return *(int*)iterator == *(int*)_Right;
 	}
 
-	internal unsafe static void edn(std.qw* iterator, std.qw* other)
+	internal unsafe static void CheckCompatible(std.qw* iterator, std.qw* other)
 	{
 	}
 
-	internal unsafe static int* edo(int* _Arg)
+	internal unsafe static int* MoveValue(int* _Arg)
 	{
 		return _Arg;
 	}
@@ -40,7 +40,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies one int into place. The delete in finally runs only if the copy throws.
 	/// </summary>
-	internal unsafe static void edp(std.cj* _Alval, int* _Pdest, int* _Src)
+	internal unsafe static void ConstructElementCopy(std.cj* _Alval, int* _Pdest, int* _Src)
 	{
 		int* place = _Pdest;
 		bool constructed = false;
@@ -61,13 +61,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static DistanceInfo* edr(std.bv* vector, DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Ptr)
+	internal unsafe static DistanceInfo* UninitializedCopy(std.bv* vector, DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
 		return Module1.edu(_First, _Last, _Ptr, (std.cc*)((byte*)vector + 12), iteratorTag);
 	}
 
-	internal unsafe static void gth(std.cj* allocator, int* _Ptr, int* _Val)
+	internal unsafe static void ConstructAtMoved(std.cj* allocator, int* _Ptr, int* _Val)
 	{
 		int* place = _Ptr;
 		bool constructed = false;
@@ -88,18 +88,18 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static DistanceInfo* edt(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.cc* _Al)
+	internal unsafe static DistanceInfo* UninitializedCopy(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.cc* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
 		return Module1.edu(_First, _Last, _Dest, _Al, iteratorTag);
 	}
 
-	internal unsafe static DistanceInfo* edv(DistanceInfo* _Arg)
+	internal unsafe static DistanceInfo* ForwardArgument(DistanceInfo* _Arg)
 	{
 		return _Arg;
 	}
 
-	internal unsafe static int* edw(int* _Val)
+	internal unsafe static int* Unfancy(int* _Val)
 	{
 		return _Val;
 	}
@@ -108,7 +108,7 @@ internal partial class Module1
 	/// Raw field writes at fixed byte offsets; these must match the ElasticNetworkModel and
 	/// SuperAtom layouts.
 	/// </summary>
-	internal unsafe static void edz(ElasticNetworkModel* model, [MarshalAs(UnmanagedType.U1)] bool setUsingNMR)
+	internal unsafe static void SetUsingNMR(ElasticNetworkModel* model, [MarshalAs(UnmanagedType.U1)] bool setUsingNMR)
 	{
 		*(bool*)((byte*)model + 770) = setUsingNMR;
 	}
@@ -142,7 +142,7 @@ internal partial class Module1
 	/// Computes sqrt(a*a + b*b) without squaring the larger operand: e.g. a=3e200, b=4e200 becomes
 	/// 4e200 * sqrt(0.75^2 + 1) = 5e200 rather than overflowing. Both zero gives 0.
 	/// </summary>
-	internal static double eeo(double a, double b)
+	internal static double Pythagoras(double a, double b)
 	{
 		double absA = Math.Abs(a);
 		double absB = Math.Abs(b);
@@ -175,7 +175,7 @@ internal partial class Module1
 	/// the diagonal, e[2..n] the subdiagonal with e[1] = 0, and a is overwritten with the
 	/// orthogonal transform used.
 	/// </summary>
-	internal unsafe static void eep(double* a, int n, double* d, double* e)
+	internal unsafe static void Tridiagonalize(double* a, int n, double* d, double* e)
 	{
 		int stride = n + 1;
 		for (int i = n; i >= 2; i--)
@@ -291,11 +291,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// QL with implicit shifts on the tridiagonal matrix eep leaves: d[1..n] the diagonal and
+	/// QL with implicit shifts on the tridiagonal matrix Tridiagonalize leaves: d[1..n] the diagonal and
 	/// e[2..n] the subdiagonal. On return d holds the eigenvalues, unsorted, and column k of z (the
-	/// transform from eep, same 1-based stride) the eigenvector of d[k]; e is used up.
+	/// transform from Tridiagonalize, same 1-based stride) the eigenvector of d[k]; e is used up.
 	/// </summary>
-	internal unsafe static void eeq(double* d, double* e, int n, double* z)
+	internal unsafe static void TridiagonalQL(double* d, double* e, int n, double* z)
 	{
 		int stride = n + 1;
 		for (int i = 2; i <= n; i++)
@@ -327,7 +327,7 @@ internal partial class Module1
 					}
 					// The shift is the eigenvalue of the leading 2x2 block nearer to d[l].
 					double g = (d[l + 1] - d[l]) / (2.0 * e[l]);
-					double r = eeo(g, 1.0);
+					double r = Pythagoras(g, 1.0);
 					g = d[m] - d[l] + e[l] / (g + ((g >= 0.0) ? Math.Abs(r) : -Math.Abs(r)));
 					double s = 1.0;
 					double c = 1.0;
@@ -337,7 +337,7 @@ internal partial class Module1
 					{
 						double f = s * e[i];
 						double b = c * e[i];
-						e[i + 1] = (r = eeo(f, g));
+						e[i + 1] = (r = Pythagoras(f, g));
 						// A zero rotation means the matrix split early; the shift is taken back and
 						// the step starts again.
 						if (r == 0.0)
@@ -376,7 +376,7 @@ internal partial class Module1
 	/// Normal modes of the elastic network of count atoms, atom i at coordinates[3i..3i+2]: a
 	/// spring joins every two atoms no farther apart than cutoff. For each spring, with r the
 	/// vector between its atoms, the 3N x 3N Hessian gets -r r^T / |r|^2 in the two off-diagonal
-	/// blocks and r r^T / |r|^2 added to the two diagonal ones. It is laid out 1-based in a, as eep
+	/// blocks and r r^T / |r|^2 added to the two diagonal ones. It is laid out 1-based in a, as Tridiagonalize
 	/// reads it; on return d[1..3N] holds the eigenvalues ascending and column k of a the
 	/// eigenvector of d[k]. e takes 3N + 1 doubles of work space.
 	/// </summary>
@@ -416,16 +416,16 @@ internal partial class Module1
 				}
 			}
 		}
-		eep(a, n, d, e);
-		eeq(d, e, n, a);
-		eer(d, a, n);
+		Tridiagonalize(a, n, d, e);
+		TridiagonalQL(d, e, n, a);
+		SortEigenAscending(d, a, n);
 	}
 
 	/// <summary>
 	/// Selection sort of eigenvalues d[1..n] into ascending order, swapping the matching columns of
 	/// v (same 1-based (n+1) stride) so each vector stays with its value.
 	/// </summary>
-	internal unsafe static void eer(double* d, double* v, int n)
+	internal unsafe static void SortEigenAscending(double* d, double* v, int n)
 	{
 		int stride = n + 1;
 		for (int i = 1; i < n; i++)
@@ -456,7 +456,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal unsafe static FileHandle.CoordData* efb(FileHandle.CoordData* self, FileHandle.CoordData* other)
+	internal unsafe static FileHandle.CoordData* InitCoordData(FileHandle.CoordData* self, FileHandle.CoordData* other)
 	{
 		*(double*)self = *(double*)other;
 		*(double*)((byte*)self + 8) = *(double*)((byte*)other + 8);
@@ -481,7 +481,7 @@ internal partial class Module1
 	/// Only the embedded list at offset 24 is zeroed; the three coordinate doubles are left as they
 	/// were.
 	/// </summary>
-	internal unsafe static FileHandle.CoordData* efb(FileHandle.CoordData* self)
+	internal unsafe static FileHandle.CoordData* InitCoordData(FileHandle.CoordData* self)
 	{
 		int* list = (int*)((byte*)self + 24);
 		list[0] = 0;
@@ -494,7 +494,7 @@ internal partial class Module1
 	/// Releases the string's heap buffer, which is used only once capacity is at least 16. It then
 	/// leaves the string in the empty short form; line and amIAnAtom are otherwise ignored.
 	/// </summary>
-	internal unsafe static void efu(FileHandle* self, std.o* line, [MarshalAs(UnmanagedType.U1)] bool amIAnAtom)
+	internal unsafe static void ProcessLine(FileHandle* self, std.o* line, [MarshalAs(UnmanagedType.U1)] bool amIAnAtom)
 	{
 		if (16u <= (uint)(*(int*)((byte*)line + 20)))
 		{
@@ -511,12 +511,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.od* egb(std.nx* self)
+	internal unsafe static std.od* Dereference(std.nx* self)
 	{
 		return (std.od*)(*(int*)self + 12);
 	}
 
-	internal unsafe static std.of* egc(std.oa* self)
+	internal unsafe static std.of* Dereference(std.oa* self)
 	{
 		return (std.of*)(*(int*)self + 12);
 	}
@@ -525,7 +525,7 @@ internal partial class Module1
 	/// Appends a copy of *_Val to the float list laid out as first, last and end-of-storage
 	/// pointers.
 	/// </summary>
-	internal unsafe static void egd(std.bs* self, float* _Val)
+	internal unsafe static void PushBack(std.bs* self, float* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -590,7 +590,7 @@ internal partial class Module1
 	/// Copy-assigns one float list into another and keeps the existing buffer whenever it is big
 	/// enough.
 	/// </summary>
-	internal unsafe static std.bs* ege(std.bs* self, std.bs* _Right)
+	internal unsafe static std.bs* AssignVector(std.bs* self, std.bs* _Right)
 	{
 		if (self != _Right)
 		{
@@ -642,12 +642,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static float* egf(std.bs* self, uint _Pos)
+	internal unsafe static float* At(std.bs* self, uint _Pos)
 	{
 		return (float*)((int)(_Pos * 4u) + *(int*)self);
 	}
 
-	internal unsafe static void gtz(std.bs* self, float* _Val)
+	internal unsafe static void PushBackMoved(std.bs* self, float* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -705,7 +705,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.hq* egg(std.hq* self)
+	internal unsafe static std.hq* InitVector(std.hq* self)
 	{
 		int* fields = (int*)self;
 		fields[0] = 0;
@@ -715,9 +715,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same append as egd, for 120-byte ELNBackboneData records copied through eft.
+	/// Same append as PushBack, for 120-byte ELNBackboneData records copied through eft.
 	/// </summary>
-	internal unsafe static void egh(std.hq* self, ELNBackboneData* _Val)
+	internal unsafe static void PushBack(std.hq* self, ELNBackboneData* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -775,7 +775,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.gt* egi(std.gt* self)
+	internal unsafe static std.gt* InitVector(std.gt* self)
 	{
 		int* fields = (int*)self;
 		fields[0] = 0;
@@ -784,15 +784,15 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.hq* egj(std.gt* self, uint _Pos)
+	internal unsafe static std.hq* At(std.gt* self, uint _Pos)
 	{
 		return (std.hq*)((int)(_Pos * 16u) + *(int*)self);
 	}
 
 	/// <summary>
-	/// Same append as egd, for nested 16-byte lists copied through egg.
+	/// Same append as PushBack, for nested 16-byte lists copied through InitVector.
 	/// </summary>
-	internal unsafe static void egk(std.gt* self, std.hq* _Val)
+	internal unsafe static void PushBack(std.gt* self, std.hq* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -810,7 +810,7 @@ internal partial class Module1
 			{
 				if (slot != null)
 				{
-					Module1.egg(slot, source);
+					Module1.InitVector(slot, source);
 				}
 				constructed = true;
 			}
@@ -835,7 +835,7 @@ internal partial class Module1
 			{
 				if (slot != null)
 				{
-					Module1.egg(slot, _Val);
+					Module1.InitVector(slot, _Val);
 				}
 				constructed = true;
 			}
@@ -850,7 +850,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.gu* egl(std.gu* self)
+	internal unsafe static std.gu* InitVector(std.gu* self)
 	{
 		int* fields = (int*)self;
 		fields[0] = 0;
@@ -863,7 +863,7 @@ internal partial class Module1
 	/// Frees this list's own strings and buffer, then takes over _Right's buffer, leaving _Right
 	/// empty. Self-assignment leaves the list as it is.
 	/// </summary>
-	internal unsafe static std.gu* gub(std.gu* self, std.gu* _Right)
+	internal unsafe static std.gu* MoveAssignVector(std.gu* self, std.gu* _Right)
 	{
 		int* fields = (int*)self;
 		int* rightFields = (int*)_Right;
@@ -881,24 +881,24 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.ht* egn(std.gu* self, std.ht* result)
+	internal unsafe static std.ht* Begin(std.gu* self, std.ht* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static std.ht* ego(std.gu* self, std.ht* result)
+	internal unsafe static std.ht* End(std.gu* self, std.ht* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
 	}
 
-	internal unsafe static uint egp(std.gu* self)
+	internal unsafe static uint Size(std.gu* self)
 	{
 		return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 28);
 	}
 
-	internal unsafe static std.o* egq(std.gu* self, uint _Pos)
+	internal unsafe static std.o* At(std.gu* self, uint _Pos)
 	{
 		return (std.o*)((int)(_Pos * 28u) + *(int*)self);
 	}
@@ -907,7 +907,7 @@ internal partial class Module1
 	/// Appends a copy of a 28-byte string. The slot is first set to the empty short form (capacity
 	/// 15, length 0, terminator), and only then does AssignString copy into it.
 	/// </summary>
-	internal unsafe static void egr(std.gu* self, std.o* _Val)
+	internal unsafe static void PushBack(std.gu* self, std.o* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -972,9 +972,9 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Copy-assign for a list of 12-byte Vector3d entries, with the same three size cases as ege.
+	/// Copy-assign for a list of 12-byte Vector3d entries, with the same three size cases as AssignVector.
 	/// </summary>
-	internal unsafe static std.gw* egt(std.gw* self, std.gw* _Right)
+	internal unsafe static std.gw* AssignVector(std.gw* self, std.gw* _Right)
 	{
 		if (self != _Right)
 		{
@@ -1020,7 +1020,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.dm* ddd(std.dm* self)
+	internal unsafe static std.dm* InitVector(std.dm* self)
 	{
 		int* fields = (int*)self;
 		fields[0] = 0;
@@ -1029,7 +1029,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.hb* egu(std.hb* self)
+	internal unsafe static std.hb* InitVector(std.hb* self)
 	{
 		int* fields = (int*)self;
 		fields[0] = 0;
@@ -1038,13 +1038,13 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.rt* egv(std.hb* self, std.rt* result)
+	internal unsafe static std.rt* End(std.hb* self, std.rt* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
 	}
 
-	internal unsafe static std.hc* egw(std.hc* self)
+	internal unsafe static std.hc* InitVector(std.hc* self)
 	{
 		int* fields = (int*)self;
 		fields[0] = 0;
@@ -1053,12 +1053,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint egx(std.hc* self)
+	internal unsafe static uint Size(std.hc* self)
 	{
 		return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 40);
 	}
 
-	internal unsafe static FileHandle.CoordData* egy(std.hc* self, uint _Pos)
+	internal unsafe static FileHandle.CoordData* At(std.hc* self, uint _Pos)
 	{
 		return (FileHandle.CoordData*)((int)(_Pos * 40u) + *(int*)self);
 	}
@@ -1066,7 +1066,7 @@ internal partial class Module1
 	/// <summary>
 	/// Appends a 40-byte CoordData: three doubles followed by an embedded list copied through InitVector.
 	/// </summary>
-	internal unsafe static void egz(std.hc* self, FileHandle.CoordData* _Val)
+	internal unsafe static void PushBack(std.hc* self, FileHandle.CoordData* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -1126,13 +1126,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ehd(std.go* iterator, std.go* _Right)
+	internal unsafe static bool IteratorEquals(std.go* iterator, std.go* _Right)
 	{
 		return *(int*)iterator == *(int*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ehe(std.go* iterator, std.go* _Right)
+	internal unsafe static bool IteratorNotEquals(std.go* iterator, std.go* _Right)
 	{
 		return *(int*)iterator != *(int*)_Right;
 	}
@@ -1142,7 +1142,7 @@ internal partial class Module1
 	/// two buffers must not overlap, because each element is read after other writes may already
 	/// have landed.
 	/// </summary>
-	internal unsafe static void ehf(double* A, double* Atranspose, int m, int n)
+	internal unsafe static void Transpose(double* A, double* Atranspose, int m, int n)
 	{
 		for (int row = 0; row < m; row++)
 		{
@@ -1153,7 +1153,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.rt* ehg(std.rt* iterator)
+	internal unsafe static std.rt* InitIterator(std.rt* iterator)
 	{
 		*(int*)iterator = 0;
 		return iterator;

@@ -136,18 +136,18 @@ namespace DORNEMEX.Tests
         [Fact]
         public void StringListMoveAssignEndsItsOwnStringsAndKeepsItselfOnSelfAssign()
         {
-            var list = Module1.egl((std.gu*)Module1.@new(12));
-            Module1.egr(list, NewString("kept"));
-            Module1.gub(list, list);
-            Assert.Equal(1u, Module1.egp(list));
-            Assert.Equal("kept", Text(Module1.egq(list, 0u)));
-            var other = Module1.egl((std.gu*)Module1.@new(12));
-            Module1.egr(other, NewString("moved"));
-            std.o* old = Module1.egq(list, 0u);
-            Module1.gub(list, other);
+            var list = Module1.InitVector((std.gu*)Module1.@new(12));
+            Module1.PushBack(list, NewString("kept"));
+            Module1.MoveAssignVector(list, list);
+            Assert.Equal(1u, Module1.Size(list));
+            Assert.Equal("kept", Text(Module1.At(list, 0u)));
+            var other = Module1.InitVector((std.gu*)Module1.@new(12));
+            Module1.PushBack(other, NewString("moved"));
+            std.o* old = Module1.At(list, 0u);
+            Module1.MoveAssignVector(list, other);
             Assert.Equal(0u, Module1.StringSize(old));
-            Assert.Equal("moved", Text(Module1.egq(list, 0u)));
-            Assert.Equal(0u, Module1.egp(other));
+            Assert.Equal("moved", Text(Module1.At(list, 0u)));
+            Assert.Equal(0u, Module1.Size(other));
         }
 
         [Fact]
@@ -218,7 +218,7 @@ namespace DORNEMEX.Tests
             Module1.MultiplyMatrices(a, b, c, 2, 3, 3, 4, 2, 4);
             Assert.Equal(new double[] { 74, 80, 86, 92, 173, 188, 203, 218 }, new Span<double>(c, 8).ToArray());
             double* t = stackalloc double[6];
-            Module1.ehf(a, t, 2, 3);
+            Module1.Transpose(a, t, 2, 3);
             Assert.Equal(new double[] { 1, 4, 2, 5, 3, 6 }, new Span<double>(t, 6).ToArray());
         }
 
