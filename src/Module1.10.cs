@@ -8,7 +8,7 @@ internal partial class Module1
     /// Copy-constructs one backbone record in place at _Pdest. A null _Pdest means no storage, so
     /// nothing is built and the flag is set to skip cleanup.
     /// </summary>
-    internal static unsafe void eov(std.ih* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
+    internal static unsafe void ConstructElement(std.ih* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
     {
         ELNBackboneData* ptr = _Pdest;
         bool flag = false;
@@ -34,10 +34,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as eov, but it keeps the untyped destination pointer taken before the try and hands
+    /// Same as ConstructElement, but it keeps the untyped destination pointer taken before the try and hands
     /// that to the cleanup call.
     /// </summary>
-    internal static unsafe void eow(std.ih* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
+    internal static unsafe void ConstructElementCopy(std.ih* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
     {
         ELNBackboneData* ptr;
         void* pointer = (void*) _Pdest;
@@ -66,12 +66,12 @@ internal partial class Module1
     /// Forwards to ews using the allocator that sits 12 bytes into the container a. The tag selects
     /// the element-by-element copy path.
     /// </summary>
-    internal static unsafe std.hq* eox(std.gt* a, std.rd _First, std.rd _Last, std.hq* _Ptr) =>
+    internal static unsafe std.hq* UninitializedCopy(std.gt* a, std.rd _First, std.rd _Last, std.hq* _Ptr) =>
         ews(_First, _Last, _Ptr, (std.hr*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.hq* eoy(std.hq* _Val) => _Val;
+    internal static unsafe std.hq* MoveValue(std.hq* _Val) => _Val;
 
-    internal static unsafe void eoz(std.hr* _Alval, std.hq* _Pdest, std.hq* _Src)
+    internal static unsafe void ConstructElement(std.hr* _Alval, std.hq* _Pdest, std.hq* _Src)
     {
         std.hq* ptr = _Pdest;
         bool flag = false;
@@ -94,7 +94,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void epa(std.hr* _Alval, std.hq* _Pdest, std.hq* _Src)
+    internal static unsafe void ConstructElementCopy(std.hr* _Alval, std.hq* _Pdest, std.hq* _Src)
     {
         std.hq* ptr;
         void* pointer = (void*) _Pdest;
@@ -120,19 +120,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same forwarding pattern as eox, for string elements and the allocator at offset 12.
+    /// Same forwarding pattern as UninitializedCopy, for string elements and the allocator at offset 12.
     /// </summary>
-    internal static unsafe std.o* epb(std.gu* a, std.go _First, std.go _Last, std.o* _Ptr) =>
+    internal static unsafe std.o* UninitializedCopy(std.gu* a, std.go _First, std.go _Last, std.o* _Ptr) =>
         ewu(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.gu* epc(std.gu* _Arg) => _Arg;
+    internal static unsafe std.gu* ForwardArgument(std.gu* _Arg) => _Arg;
 
     /// <summary>
     /// Copy-assigns each string of [_First, _Last) onto the already-built strings at _Dest. Each
     /// element is 28 bytes wide. An empty range copies nothing and returns _Dest unchanged;
     /// otherwise it returns one past the last written element.
     /// </summary>
-    internal static unsafe std.o* epd(std.o* _First, std.o* _Last, std.o* _Dest)
+    internal static unsafe std.o* CopyRange(std.o* _First, std.o* _Last, std.o* _Dest)
     {
         std.o* ptr = _Dest;
         std.o* ptr2 = _First;
@@ -149,12 +149,12 @@ internal partial class Module1
         return ptr;
     }
 
-    internal static unsafe std.o* epe(std.gu* a, std.o* _First, std.o* _Last, std.o* _Ptr) =>
+    internal static unsafe std.o* UninitializedCopy(std.gu* a, std.o* _First, std.o* _Last, std.o* _Ptr) =>
         ewv(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.o* epf(std.o* _Val) => _Val;
+    internal static unsafe std.o* AddressOf(std.o* _Val) => _Val;
 
-    internal static unsafe void epg(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
+    internal static unsafe void ConstructElement(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
     {
         std.o* ptr = _Pdest;
         bool flag = false;
@@ -182,7 +182,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void eph(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
+    internal static unsafe void ConstructElementCopy(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
     {
         std.o* ptr;
         void* pointer = (void*) _Pdest;
@@ -210,23 +210,23 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe Vector3d* epi(std.gw* a, std.gp _First, std.gp _Last, Vector3d* _Ptr) =>
+    internal static unsafe Vector3d* UninitializedCopy(std.gw* a, std.gp _First, std.gp _Last, Vector3d* _Ptr) =>
         ewx(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe Vector3d* epj(Vector3d* _Val) => _Val;
+    internal static unsafe Vector3d* UncheckedArgument(Vector3d* _Val) => _Val;
 
-    internal static unsafe Vector3d* epm(std.gw* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
+    internal static unsafe Vector3d* UninitializedCopy(std.gw* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
         ewy(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe Vector3d* epn(Vector3d* _Val) => _Val;
+    internal static unsafe Vector3d* Unfancy(Vector3d* _Val) => _Val;
 
-    internal static unsafe FileHandle.CoordData* epq(FileHandle.CoordData* _Val) => _Val;
+    internal static unsafe FileHandle.CoordData* ForwardArgument(FileHandle.CoordData* _Val) => _Val;
 
     /// <summary>
     /// Copies a CoordData in place: the three doubles at offsets 0, 8 and 16 first, then the member
     /// at 24 through InitVector. If InitVector throws, the placement delete in finally runs.
     /// </summary>
-    internal static unsafe void epr(std.hy* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
+    internal static unsafe void ConstructElement(std.hy* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
     {
         FileHandle.CoordData* ptr = _Pdest;
         bool flag = false;
@@ -252,7 +252,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void eps(std.hy* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
+    internal static unsafe void ConstructElementCopy(std.hy* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
     {
         FileHandle.CoordData* ptr;
         void* pointer = (void*) _Pdest;
@@ -280,7 +280,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.rn* ept(std.rn* _Arg) => _Arg;
+    internal static unsafe std.rn* ForwardArgument(std.rn* _Arg) => _Arg;
 
     /// <summary>
     /// Returns the string stored at offset 80 inside f, the same one eqs writes through.
@@ -295,25 +295,25 @@ internal partial class Module1
         *(bool*) ((IntPtr) f + 76) = eqs((boost.ie*) f, (std.u*) ((IntPtr) f + 68), *(std.u*) ((IntPtr) f + 72),
             (std.o*) ((IntPtr) f + 80));
 
-    internal static unsafe std.o* epw(std.od* _Val) => (std.o*) _Val;
+    internal static unsafe std.o* PairFirst(std.od* _Val) => (std.o*) _Val;
 
-    internal static unsafe std.o* epx(std.of* _Val) => (std.o*) _Val;
+    internal static unsafe std.o* PairFirst(std.of* _Val) => (std.o*) _Val;
 
     /// <summary>
     /// Always false regardless of the arguments.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool epy(std.hh* _Left, std.hh* _Right) => false;
+    internal static unsafe bool AllocatorNotEquals(std.hh* _Left, std.hh* _Right) => false;
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool epz(std.ry* _Left, std.ry* _Right) => false;
+    internal static unsafe bool AllocatorNotEquals(std.ry* _Left, std.ry* _Right) => false;
 
-    internal static unsafe boost.ru* eqa(boost.ru* _Arg) => _Arg;
+    internal static unsafe boost.ru* ForwardArgument(boost.ru* _Arg) => _Arg;
 
     /// <summary>
     /// Copies a float range byte-wise. memmove is used so the source and destination may overlap.
     /// </summary>
-    internal static unsafe float* eqb(std.bs* a, float* _First, float* _Last, float* _Ptr)
+    internal static unsafe float* UninitializedMove(std.bs* a, float* _First, float* _Last, float* _Ptr)
     {
         // The byte count is the element count times 4, e.g. 3 floats give 12 bytes, and the result
         // points 12 bytes past _Ptr.
@@ -325,18 +325,18 @@ internal partial class Module1
     /// Forwards to exc with the allocator at offset 12 of a. The extra 0 argument is passed through
     /// unchanged.
     /// </summary>
-    internal static unsafe ELNBackboneData* eqc(std.hq* a, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr) =>
+    internal static unsafe ELNBackboneData* MoveToUninitialized(std.hq* a, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr) =>
         exc(_First, _Last, _Ptr, (std.ih*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.hq* eqd(std.gt* a, std.hq* _First, std.hq* _Last, std.hq* _Ptr) =>
+    internal static unsafe std.hq* MoveToUninitialized(std.gt* a, std.hq* _First, std.hq* _Last, std.hq* _Ptr) =>
         exe(_First, _Last, _Ptr, (std.hr*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.o* eqf(std.o* _Val) => _Val;
+    internal static unsafe std.o* Move(std.o* _Val) => _Val;
 
     /// <summary>
-    /// Like epg, but it fills the reset string with MoveAssignString instead of a full-range AssignString.
+    /// Like ConstructElement, but it fills the reset string with MoveAssignString instead of a full-range AssignString.
     /// </summary>
-    internal static unsafe void eqg(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
+    internal static unsafe void ConstructElementMoved(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
     {
         std.o* ptr = _Pdest;
         bool flag = false;
@@ -362,14 +362,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.o* eqh(std.gu* a, std.o* _First, std.o* _Last, std.o* _Ptr) =>
+    internal static unsafe std.o* UninitializedMove(std.gu* a, std.o* _First, std.o* _Last, std.o* _Ptr) =>
         exg(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
-    /// Same loop as epd, but each element is filled with MoveAssignString. It returns one past the last
+    /// Same loop as CopyRange, but each element is filled with MoveAssignString. It returns one past the last
     /// destination element, or _Dest when the range is empty.
     /// </summary>
-    internal static unsafe std.o* eqi(std.o* _First, std.o* _Last, std.o* _Dest)
+    internal static unsafe std.o* MoveRange(std.o* _First, std.o* _Last, std.o* _Dest)
     {
         std.o* ptr = _Dest;
         std.o* ptr2 = _First;
@@ -386,26 +386,26 @@ internal partial class Module1
         return ptr;
     }
 
-    internal static unsafe Vector3d* eqk(std.gw* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
+    internal static unsafe Vector3d* UninitializedMove(std.gw* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
         exi(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe FileHandle.CoordData* eqn(std.hc* a, FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Ptr) =>
+    internal static unsafe FileHandle.CoordData* UninitializedMove(std.hc* a, FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Ptr) =>
         exk(_First, _Last, _Ptr, (std.hy*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe boost.ru* eqo(boost.ru* _Val) => _Val;
+    internal static unsafe boost.ru* MoveValue(boost.ru* _Val) => _Val;
 
-    internal static unsafe void eqq(boost.ru* _First, boost.ru* _Last, std.ry* _Al)
+    internal static unsafe void DestroyRange(boost.ru* _First, boost.ru* _Last, std.ry* _Al)
     {
     }
 
-    internal static unsafe boost.ru* eqw(std.rn* a, boost.ru* _First, boost.ru* _Last, boost.ru* _Ptr) =>
+    internal static unsafe boost.ru* UninitializedMove(std.rn* a, boost.ru* _First, boost.ru* _Last, boost.ru* _Ptr) =>
         exo(_First, _Last, _Ptr, (std.ry*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
-    /// Releases storage only in the heap case (length over 8), mirroring ery. A zero address is
+    /// Releases storage only in the heap case (length over 8), mirroring InitIsAnyOf. A zero address is
     /// skipped.
     /// </summary>
-    internal static unsafe void eqy(boost.algorithm.detail.sc* a)
+    internal static unsafe void FreeIsAnyOf(boost.algorithm.detail.sc* a)
     {
         // Lengths of 8 or less were stored inline and must not be freed.
         if ((uint) *(int*) ((IntPtr) a + 8) > 8U)
@@ -432,7 +432,7 @@ internal partial class Module1
     /// <summary>
     /// Writes the begin address of the string's characters into the iterator b and returns b.
     /// </summary>
-    internal static unsafe std.u* crw(std.o* a, std.u* b)
+    internal static unsafe std.u* Begin(std.o* a, std.u* b)
     {
         // A capacity word (offset 20) of 16 or more means the characters live on the heap and
         // offset 0 holds their address. Below 16 they sit inline at offset 0. Every reader of the
@@ -446,7 +446,7 @@ internal partial class Module1
     /// Writes the end address, begin plus the size word at offset 16, into b. For example, a
     /// 5-character inline string at address A gives A+5.
     /// </summary>
-    internal static unsafe std.u* crg(std.o* a, std.u* b)
+    internal static unsafe std.u* End(std.o* a, std.u* b)
     {
         sbyte* numPtr = 16U <= (uint) *(int*) ((IntPtr) a + 20) ? (sbyte*) *(int*) a : (sbyte*) a;
         *(int*) b = *(int*) ((IntPtr) a + 16) + (int) numPtr;
@@ -456,7 +456,7 @@ internal partial class Module1
     /// <summary>
     /// Stores one float at _Ptr. A null _Ptr stores nothing.
     /// </summary>
-    internal static unsafe void gty(std.ce* a, float* _Ptr, float* _Val)
+    internal static unsafe void ConstructAtMoved(std.ce* a, float* _Ptr, float* _Val)
     {
         float* ptr = _Ptr;
         bool flag = false;
@@ -479,7 +479,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ere(std.ih* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
+    internal static unsafe void ConstructAt(std.ih* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
     {
         ELNBackboneData* ptr;
         void* pointer = (void*) _Ptr;
@@ -504,7 +504,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void erf(std.hr* a, std.hq* _Ptr, std.hq* _Val)
+    internal static unsafe void ConstructAt(std.hr* a, std.hq* _Ptr, std.hq* _Val)
     {
         std.hq* ptr;
         void* pointer = (void*) _Ptr;
@@ -529,7 +529,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void erg(std.hh* a, std.o* _Ptr, std.o* _Val)
+    internal static unsafe void ConstructAt(std.hh* a, std.o* _Ptr, std.o* _Val)
     {
         std.o* ptr;
         void* pointer = (void*) _Ptr;
@@ -557,7 +557,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void gui(std.hh* a, std.o* _Ptr, std.o* _Val)
+    internal static unsafe void ConstructAtMoved(std.hh* a, std.o* _Ptr, std.o* _Val)
     {
         std.o* ptr = _Ptr;
         bool flag = false;
@@ -583,7 +583,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void eri(std.hy* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
+    internal static unsafe void ConstructAt(std.hy* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
     {
         FileHandle.CoordData* ptr;
         void* pointer = (void*) _Ptr;
@@ -631,21 +631,21 @@ internal partial class Module1
     /// Classifies one byte with the C library isspace and turns its nonzero result into true.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool err(sbyte c) => isspace(c) != 0;
+    internal static bool IsSpace(sbyte c) => isspace(c) != 0;
 
     /// <summary>
-    /// Same as err, using ispunct.
+    /// Same as IsSpace, using ispunct.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool ers(sbyte c) => ispunct(c) != 0;
+    internal static bool IsPunct(sbyte c) => ispunct(c) != 0;
 
-    internal static unsafe std.o* ert(std.o* _Arg) => _Arg;
+    internal static unsafe std.o* Forward(std.o* _Arg) => _Arg;
 
     /// <summary>
     /// Builds a [begin, end) range over a zero-terminated byte string. The terminator is not
     /// included, and an empty string yields begin == end.
     /// </summary>
-    internal static unsafe boost.sh* erx(boost.sh* a, j.am* arr)
+    internal static unsafe boost.sh* MakeRange(boost.sh* a, j.am* arr)
     {
         j.am* ptr1 = arr;
         if (*(sbyte*) arr != 0)
@@ -666,10 +666,10 @@ internal partial class Module1
 
     /// <summary>
     /// Copies the bytes of Range into a buffer owned by a, then passes them to ezl. The length is
-    /// stored at offset 8 before the copy, because the storage choice and eqy's release test both
+    /// stored at offset 8 before the copy, because the storage choice and FreeIsAnyOf's release test both
     /// read it.
     /// </summary>
-    internal static unsafe boost.algorithm.detail.rl* ery(boost.algorithm.detail.rl* a, boost.sh* Range)
+    internal static unsafe boost.algorithm.detail.rl* InitIsAnyOf(boost.algorithm.detail.rl* a, boost.sh* Range)
     {
         *(int*) ((IntPtr) a + 8) = 0;
         *(int*) a = 0;
@@ -701,7 +701,7 @@ internal partial class Module1
     /// Linear search for the first 28-byte string in [_First, _Last) equal to _Val. It returns
     /// _Last when none matches or the range is empty.
     /// </summary>
-    internal static unsafe std.o* esi(std.o* _First, std.o* _Last, std.o* _Val)
+    internal static unsafe std.o* Find(std.o* _First, std.o* _Last, std.o* _Val)
     {
         if ((IntPtr) _First != (IntPtr) _Last)
         {
@@ -710,7 +710,7 @@ internal partial class Module1
             do
             {
                 // _Val's size and storage are read on every pass using the same inline-or-heap
-                // test as crw.
+                // test as Begin.
                 uint num = (uint) *(int*) ptr1;
                 sbyte* numPtr = 16U <= (uint) *(int*) ptr2 ? (sbyte*) *(int*) _Val : (sbyte*) _Val;
                 // csc returns 0 on a full match of _First's whole content against _Val's
@@ -727,7 +727,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the address of _Right in the iterator and returns it.
     /// </summary>
-    internal static unsafe std.ht* esj(std.ht* _Iter, std.o* _Right)
+    internal static unsafe std.ht* InitIterator(std.ht* _Iter, std.o* _Right)
     {
         *(int*) _Iter = (int) _Right;
         return _Iter;
@@ -743,10 +743,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same byte-count rule as eqb. The scalar tag marks that a raw memmove copy is valid for
+    /// Same byte-count rule as UninitializedMove. The scalar tag marks that a raw memmove copy is valid for
     /// floats.
     /// </summary>
-    internal static unsafe float* eoq(
+    internal static unsafe float* CopyRange(
       float* _First,
       float* _Last,
       float* _Dest,
@@ -757,13 +757,13 @@ internal partial class Module1
         return (float*) ((IntPtr) _Dest + (int) num);
     }
 
-    internal static unsafe float* eso(float* _First, float* _Last, float* _Dest, std.ce* _Al)
+    internal static unsafe float* UninitializedCopy(float* _First, float* _Last, float* _Dest, std.ce* _Al)
     {
         uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
         return (float*) ((IntPtr) memmove(_Dest, _First, num) + (int) num);
     }
 
-    internal static unsafe void esp(std.ce* a, float* _Ptr, float* _Val)
+    internal static unsafe void ConstructFloatAt(std.ce* a, float* _Ptr, float* _Val)
     {
         float* ptr = _Ptr;
         bool flag = false;
@@ -786,9 +786,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe ELNBackboneData* esq(ELNBackboneData* _Arg) => _Arg;
+    internal static unsafe ELNBackboneData* ForwardArgument(ELNBackboneData* _Arg) => _Arg;
 
-    internal static unsafe void esr(std.ih* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
+    internal static unsafe void ConstructAtMoved(std.ih* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
     {
         ELNBackboneData* ptr = _Ptr;
         bool flag = false;
@@ -811,14 +811,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe ELNBackboneData* ess(ELNBackboneData* _Arg) => _Arg;
+    internal static unsafe ELNBackboneData* MoveValue(ELNBackboneData* _Arg) => _Arg;
 
-    internal static unsafe std.hq* est(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al) =>
+    internal static unsafe std.hq* UninitializedCopy(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al) =>
         ews(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.hq* esu(std.hq* _Arg) => _Arg;
+    internal static unsafe std.hq* Forward(std.hq* _Arg) => _Arg;
 
-    internal static unsafe void esv(std.hr* a, std.hq* _Ptr, std.hq* _Val)
+    internal static unsafe void ConstructAtMoved(std.hr* a, std.hq* _Ptr, std.hq* _Val)
     {
         std.hq* ptr = _Ptr;
         bool flag = false;
@@ -841,15 +841,15 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.hq* esw(std.hq* _Arg) => _Arg;
+    internal static unsafe std.hq* UncheckedArgument(std.hq* _Arg) => _Arg;
 
-    internal static unsafe std.o* esx(std.go _First, std.go _Last, std.o* _Dest, std.hh* _Al) =>
+    internal static unsafe std.o* UninitializedCopy(std.go _First, std.go _Last, std.o* _Dest, std.hh* _Al) =>
         ewu(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
-    /// Tag-dispatched form of epd. It advances _Dest and _First directly and returns the new _Dest.
+    /// Tag-dispatched form of CopyRange. It advances _Dest and _First directly and returns the new _Dest.
     /// </summary>
-    internal static unsafe std.o* epd(
+    internal static unsafe std.o* CopyRange(
       std.o* _First,
       std.o* _Last,
       std.o* _Dest,
@@ -868,12 +868,12 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe std.o* esy(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al) =>
+    internal static unsafe std.o* UninitializedCopy(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al) =>
         ewv(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.o* esz(std.o* _Arg) => _Arg;
+    internal static unsafe std.o* Identity(std.o* _Arg) => _Arg;
 
-    internal static unsafe void eta(std.hh* a, std.o* _Ptr, std.o* _Val)
+    internal static unsafe void ConstructAtCopy(std.hh* a, std.o* _Ptr, std.o* _Val)
     {
         std.o* ptr = _Ptr;
         bool flag = false;
@@ -899,19 +899,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe Vector3d* etb(std.gp _First, std.gp _Last, Vector3d* _Dest, std.hk* _Al) =>
+    internal static unsafe Vector3d* UninitializedCopy(std.gp _First, std.gp _Last, Vector3d* _Dest, std.hk* _Al) =>
         ewx(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe Vector3d* etc(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al) =>
+    internal static unsafe Vector3d* UninitializedCopy(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al) =>
         ewy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe Vector3d* etd(Vector3d* _Arg) => _Arg;
+    internal static unsafe Vector3d* Forward(Vector3d* _Arg) => _Arg;
 
-    internal static unsafe Vector3d* etf(Vector3d* _Arg) => _Arg;
+    internal static unsafe Vector3d* Move(Vector3d* _Arg) => _Arg;
 
-    internal static unsafe FileHandle.CoordData* etg(FileHandle.CoordData* _Arg) => _Arg;
+    internal static unsafe FileHandle.CoordData* MoveValue(FileHandle.CoordData* _Arg) => _Arg;
 
-    internal static unsafe void eth(std.hy* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
+    internal static unsafe void ConstructAtMoved(std.hy* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
     {
         FileHandle.CoordData* ptr = _Ptr;
         bool flag = false;
@@ -937,36 +937,36 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe FileHandle.CoordData* eti(FileHandle.CoordData* _Arg) => _Arg;
+    internal static unsafe FileHandle.CoordData* UncheckedArgument(FileHandle.CoordData* _Arg) => _Arg;
 
     /// <summary>
     /// Always true regardless of the arguments.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool etj(std.hh* a, std.hh* b) => true;
+    internal static unsafe bool AllocatorEquals(std.hh* a, std.hh* b) => true;
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool etk(std.ry* a, std.ry* b) => true;
+    internal static unsafe bool AllocatorEquals(std.ry* a, std.ry* b) => true;
 
-    internal static unsafe float* etl(float* _First, float* _Last, float* _Dest, std.ce* _Al)
+    internal static unsafe float* UninitializedMove(float* _First, float* _Last, float* _Dest, std.ce* _Al)
     {
         uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
         return (float*) ((IntPtr) memmove(_Dest, _First, num) + (int) num);
     }
 
-    internal static unsafe ELNBackboneData* etm(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al) =>
+    internal static unsafe ELNBackboneData* MoveToUninitialized(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al) =>
         exc(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.hq* etn(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al) =>
+    internal static unsafe std.hq* MoveToUninitialized(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al) =>
         exe(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.o* eto(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al) =>
+    internal static unsafe std.o* UninitializedMove(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al) =>
         exg(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
-    /// Tag-dispatched form of eqi, with the same 28-byte stride and empty-range result.
+    /// Tag-dispatched form of MoveRange, with the same 28-byte stride and empty-range result.
     /// </summary>
-    internal static unsafe std.o* eqi(
+    internal static unsafe std.o* MoveRange(
       std.o* _First,
       std.o* _Last,
       std.o* _Dest,
@@ -985,21 +985,21 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe Vector3d* etp(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al) =>
+    internal static unsafe Vector3d* UninitializedMove(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al) =>
         exi(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe FileHandle.CoordData* etq(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.hy* _Al) =>
+    internal static unsafe FileHandle.CoordData* UninitializedMove(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.hy* _Al) =>
         exk(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Only the iterator category matters; a and b are not read.
     /// </summary>
-    internal static unsafe std._Nonscalar_ptr_iterator_tag etr(boost.ru* a, boost.ru* b)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(boost.ru* a, boost.ru* b)
     {
         return new std._Nonscalar_ptr_iterator_tag();
     }
 
-    internal static unsafe void eqq(
+    internal static unsafe void DestroyRange(
       boost.ru* _First,
       boost.ru* _Last,
       std.ry* _Al,
@@ -1018,16 +1018,16 @@ internal partial class Module1
     /// <summary>
     /// Assigns the characters [b, e) to the string t.
     /// </summary>
-    internal static unsafe void etu(std.u b, std.u e, std.o* t) => AssignString(t, b, e);
+    internal static unsafe void AssignRange(std.u b, std.u e, std.o* t) => AssignString(t, b, e);
 
-    internal static unsafe boost.ru* etv(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al) =>
+    internal static unsafe boost.ru* UninitializedMove(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al) =>
         exo(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// In-place copy of a backbone record with no allocator argument. The null and throw handling
-    /// matches eow.
+    /// matches ConstructElementCopy.
     /// </summary>
-    internal static unsafe void etw(ELNBackboneData* _Ptr, ELNBackboneData* _Val)
+    internal static unsafe void Construct(ELNBackboneData* _Ptr, ELNBackboneData* _Val)
     {
         ELNBackboneData* ptr;
         void* pointer = (void*) _Ptr;
@@ -1052,7 +1052,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void etx(std.hq* _Ptr, std.hq* _Val)
+    internal static unsafe void Construct(std.hq* _Ptr, std.hq* _Val)
     {
         std.hq* ptr;
         void* pointer = (void*) _Ptr;
@@ -1078,9 +1078,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Builds an empty inline string at _Ptr, then copies all of _Val into it, as erg does.
+    /// Builds an empty inline string at _Ptr, then copies all of _Val into it, as ConstructAt does.
     /// </summary>
-    internal static unsafe void ety(std.o* _Ptr, std.o* _Val)
+    internal static unsafe void Construct(std.o* _Ptr, std.o* _Val)
     {
         std.o* ptr;
         void* pointer = (void*) _Ptr;
@@ -1109,10 +1109,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies a CoordData in place without an allocator argument, in the same field order as eri:
+    /// Copies a CoordData in place without an allocator argument, in the same field order as ConstructAt:
     /// three doubles, then InitVector at offset 24.
     /// </summary>
-    internal static unsafe void eua(FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
+    internal static unsafe void Construct(FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
     {
         FileHandle.CoordData* ptr;
         void* pointer = (void*) _Ptr;

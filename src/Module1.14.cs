@@ -600,22 +600,22 @@ internal partial class Module1
 
 	internal unsafe static void eii(std.hq* self, uint _Count)
 	{
-		GrowVector<ELNBackboneData>((int*)self, _Count, &etw, &Destroy);
+		GrowVector<ELNBackboneData>((int*)self, _Count, &Construct, &Destroy);
 	}
 
 	internal unsafe static void eir(std.gt* self, uint _Count)
 	{
-		GrowVector<std.hq>((int*)self, _Count, &etx, &TidyVector);
+		GrowVector<std.hq>((int*)self, _Count, &Construct, &TidyVector);
 	}
 
 	internal unsafe static void eja(std.gu* self, uint _Count)
 	{
-		GrowVector<std.o>((int*)self, _Count, &ety, &Destroy);
+		GrowVector<std.o>((int*)self, _Count, &Construct, &Destroy);
 	}
 
 	internal unsafe static void ejq(std.hc* self, uint _Count)
 	{
-		GrowVector<FileHandle.CoordData>((int*)self, _Count, &eua, &Destroy);
+		GrowVector<FileHandle.CoordData>((int*)self, _Count, &Construct, &Destroy);
 	}
 
 	internal unsafe static std.br* InitVector(std.br* self, std.br* _Right)
@@ -632,7 +632,7 @@ internal partial class Module1
 
 	internal unsafe static std.hq* InitVector(std.hq* self, std.hq* _Right)
 	{
-		CopyVector<ELNBackboneData>((int*)self, (int*)_Right, &etw);
+		CopyVector<ELNBackboneData>((int*)self, (int*)_Right, &Construct);
 		return self;
 	}
 
@@ -720,17 +720,17 @@ internal partial class Module1
 
 	internal unsafe static std.hq* ews(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		return CopyRange<std.hq>((std.hq*)*(int*)&_First, (std.hq*)*(int*)&_Last, _Dest, &etx);
+		return CopyRange<std.hq>((std.hq*)*(int*)&_First, (std.hq*)*(int*)&_Last, _Dest, &Construct);
 	}
 
 	internal unsafe static std.o* ewu(std.go _First, std.go _Last, std.o* _Dest, std.hh* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		return CopyRange<std.o>((std.o*)*(int*)&_First, (std.o*)*(int*)&_Last, _Dest, &ety);
+		return CopyRange<std.o>((std.o*)*(int*)&_First, (std.o*)*(int*)&_Last, _Dest, &Construct);
 	}
 
 	internal unsafe static std.o* ewv(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		return CopyRange<std.o>(_First, _Last, _Dest, &ety);
+		return CopyRange<std.o>(_First, _Last, _Dest, &Construct);
 	}
 
 	internal unsafe static Vector3d* ewx(std.gp _First, std.gp _Last, Vector3d* _Dest, std.hk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
@@ -745,17 +745,17 @@ internal partial class Module1
 
 	internal unsafe static ELNBackboneData* exc(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
-		return CopyRange<ELNBackboneData>(_First, _Last, _Dest, &etw);
+		return CopyRange<ELNBackboneData>(_First, _Last, _Dest, &Construct);
 	}
 
 	internal unsafe static std.hq* exe(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
-		return CopyRange<std.hq>(_First, _Last, _Dest, &etx);
+		return CopyRange<std.hq>(_First, _Last, _Dest, &Construct);
 	}
 
 	internal unsafe static std.o* exg(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
-		return CopyRange<std.o>(_First, _Last, _Dest, &ety);
+		return CopyRange<std.o>(_First, _Last, _Dest, &Construct);
 	}
 
 	internal unsafe static Vector3d* exi(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
@@ -765,7 +765,7 @@ internal partial class Module1
 
 	internal unsafe static FileHandle.CoordData* exk(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.hy* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
-		return CopyRange<FileHandle.CoordData>(_First, _Last, _Dest, &eua);
+		return CopyRange<FileHandle.CoordData>(_First, _Last, _Dest, &Construct);
 	}
 
 	internal unsafe static boost.ru* exo(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
@@ -780,12 +780,12 @@ internal partial class Module1
 
 	internal unsafe static std.hq* gjq(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		return CopyRange<std.hq>(_First, _Last, _Dest, &etx);
+		return CopyRange<std.hq>(_First, _Last, _Dest, &Construct);
 	}
 
 	internal unsafe static ELNBackboneData* gkd(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		return CopyRange<ELNBackboneData>(_First, _Last, _Dest, &etw);
+		return CopyRange<ELNBackboneData>(_First, _Last, _Dest, &Construct);
 	}
 
 	internal unsafe static Vector3d* epl(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest)
@@ -798,9 +798,9 @@ internal partial class Module1
 		return CopyRange<float>(_First, _Last, _Ptr, null);
 	}
 
-	internal unsafe static float* eoq(float* _First, float* _Last, float* _Dest)
+	internal unsafe static float* CopyRange(float* _First, float* _Last, float* _Dest)
 	{
-		return eoq(_First, _Last, _Dest, default(std._Scalar_ptr_iterator_tag));
+		return CopyRange(_First, _Last, _Dest, default(std._Scalar_ptr_iterator_tag));
 	}
 
 	/// <summary>
@@ -897,7 +897,7 @@ internal partial class Module1
 	internal unsafe static void cwl(BackboneData* _Pdest, BackboneData* _Src)
 	{
 		*(Vector3d*)_Pdest = *(Vector3d*)_Src;
-		ety((std.o*)((byte*)_Pdest + 12), (std.o*)((byte*)_Src + 12));
+		Construct((std.o*)((byte*)_Pdest + 12), (std.o*)((byte*)_Src + 12));
 		*(int*)((byte*)_Pdest + 40) = *(int*)((byte*)_Src + 40);
 	}
 
@@ -948,7 +948,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void gut(std.oj* self, std.o* _Val1, std.bs* _Val2)
 	{
-		ety((std.o*)self, _Val1);
+		Construct((std.o*)self, _Val1);
 		CopyVector<float>((int*)((byte*)self + 28), (int*)_Val2, null);
 	}
 
@@ -966,7 +966,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void dxg(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
 	{
-		ety((std.o*)_Pdest, (std.o*)_Src);
+		Construct((std.o*)_Pdest, (std.o*)_Src);
 		*(int*)((byte*)_Pdest + 28) = *(int*)((byte*)_Src + 28);
 	}
 
@@ -981,7 +981,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void dpu(std.fs* _Alval, std.fq* _Pdest, std.fq* _Src)
 	{
-		ety((std.o*)_Pdest, (std.o*)_Src);
+		Construct((std.o*)_Pdest, (std.o*)_Src);
 		*(Vector3d*)((byte*)_Pdest + 28) = *(Vector3d*)((byte*)_Src + 28);
 	}
 
@@ -1505,11 +1505,11 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// A character set keeps up to 8 characters inline and more on the heap, as ehc releases it.
+	/// A character set keeps up to 8 characters inline and more on the heap, as FreeIsAnyOf releases it.
 	/// </summary>
 	internal unsafe static void dkq(boost.ie* self)
 	{
-		ehc((boost.algorithm.detail.rl*)self);
+		FreeIsAnyOf((boost.algorithm.detail.rl*)self);
 	}
 
 	internal unsafe static void efp(boost.rr* self)
@@ -1535,7 +1535,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Takes the next token of a split: the characters from *next up to the first one of the set in
-	/// the finder (kept as ery keeps it), which it steps over. True when there was nothing left.
+	/// the finder (kept as InitIsAnyOf keeps it), which it steps over. True when there was nothing left.
 	/// </summary>
 	internal unsafe static bool eqs(boost.ie* finder, std.u* next, std.u end, std.o* token)
 	{

@@ -620,7 +620,7 @@ internal partial class Module1
 				else if ((uint)count <= (uint)((fields[2] - first) >> 2))
 				{
 					float* middle = (float*)(size * 4 + rightFirst);
-					Module1.eoq((float*)rightFirst, middle, (float*)first);
+					Module1.CopyRange((float*)rightFirst, middle, (float*)first);
 					float* destination = (float*)fields[1];
 					uint byteCount = (uint)(((rightFields[1] - (int)middle) >> 2) * 4);
 					fields[1] = (int)Module1.memmove((void*)destination, (void*)middle, byteCount) + (int)byteCount;
@@ -1001,7 +1001,7 @@ internal partial class Module1
 				{
 					Vector3d* middle = (Vector3d*)(size * 12 + rightFirst);
 					Module1.epl((Vector3d*)rightFirst, middle, (Vector3d*)first);
-					fields[1] = (int)Module1.epm(self, middle, (Vector3d*)rightFields[1], (Vector3d*)fields[1]);
+					fields[1] = (int)Module1.UninitializedCopy(self, middle, (Vector3d*)rightFields[1], (Vector3d*)fields[1]);
 				}
 				else
 				{
@@ -1012,7 +1012,7 @@ internal partial class Module1
 					uint capacity = (uint)((rightFields[1] - rightFields[0]) / 12);
 					if (Module1.ejj(self, capacity))
 					{
-						fields[1] = (int)Module1.epm(self, (Vector3d*)rightFields[0], (Vector3d*)rightFields[1], (Vector3d*)fields[0]);
+						fields[1] = (int)Module1.UninitializedCopy(self, (Vector3d*)rightFields[0], (Vector3d*)rightFields[1], (Vector3d*)fields[0]);
 					}
 				}
 			}
@@ -1106,12 +1106,12 @@ internal partial class Module1
 			{
 				Module1.ejq(self, 1u);
 			}
-			Module1.eps((std.hy*)((byte*)self + 12), (FileHandle.CoordData*)fields[1], _Val);
+			Module1.ConstructElementCopy((std.hy*)((byte*)self + 12), (FileHandle.CoordData*)fields[1], _Val);
 			fields[1] += 40;
 		}
 	}
 
-	internal unsafe static void ehc(boost.algorithm.detail.rl* buffer)
+	internal unsafe static void FreeIsAnyOf(boost.algorithm.detail.rl* buffer)
 	{
 		// Storage is freed only when the capacity field exceeds 8; smaller capacities are taken to
 		// use the inline buffer.
