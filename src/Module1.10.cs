@@ -421,7 +421,7 @@ internal partial class Module1
     /// returning a, so a and b hold the same value afterwards.
     /// </summary>
     [SpecialName]
-    internal static unsafe boost.algorithm.is_iequal* erc(boost.algorithm.is_iequal* a, boost.algorithm.is_iequal* b)
+    internal static unsafe boost.algorithm.is_iequal* InitIsIequal(boost.algorithm.is_iequal* a, boost.algorithm.is_iequal* b)
     {
         int num = *(int*) b;
         *(int*) a = num;

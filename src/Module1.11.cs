@@ -8,13 +8,13 @@ using System.Diagnostics;
 internal partial class Module1
 {
 
-    internal static unsafe void fit(boost.bad_function_call* a)
+    internal static unsafe void Destruct(boost.bad_function_call* a)
     {
         gmx((std.exception*)a);
         return;
     }
 
-    internal static unsafe void fjb(std.exception* a)
+    internal static unsafe void Destruct(std.exception* a)
     {
         return;
     }
@@ -23,7 +23,7 @@ internal partial class Module1
     /// Counts bytes up to the first zero byte, so an empty string gives 0; the terminator is not
     /// counted.
     /// </summary>
-    internal static unsafe uint fjc(sbyte* s)
+    internal static unsafe uint CStringLength(sbyte* s)
     {
         sbyte* a = s;
         if (*s != 0)
@@ -40,7 +40,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fjd(boost.function_base* a)
+    internal static unsafe bool IsEmpty(boost.function_base* a)
     {
         return (byte)(*((int*)a) == 0 ? 1 : 0) != 0;
     }
@@ -51,13 +51,13 @@ internal partial class Module1
         return (byte)(*((int*)a) & 1) != 0;
     }
 
-    internal static unsafe boost.function_base* fjf(boost.function_base* a)
+    internal static unsafe boost.function_base* InitFunction(boost.function_base* a)
     {
         *((int*)a) = 0;
         return a;
     }
 
-    internal static unsafe std.u* cru(std.u* a)
+    internal static unsafe std.u* InitIterator(std.u* a)
     {
         *((int*)a) = 0;
         return a;
@@ -69,7 +69,7 @@ internal partial class Module1
         return true;
     }
 
-    internal static unsafe boost.algorithm.is_iequal* erc(boost.algorithm.is_iequal* a, std.locale* Loc)
+    internal static unsafe boost.algorithm.is_iequal* InitIsIequal(boost.algorithm.is_iequal* a, std.locale* Loc)
     {
         int b = *((int*)Loc);
         *((int*)a) = b;
@@ -77,13 +77,13 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void fjl(std.lz* a)
+    internal static unsafe void Destruct(std.lz* a)
     {
         dso((std.nk*)a);
         return;
     }
 
-    internal static unsafe void fjn(std.ly* a)
+    internal static unsafe void Destruct(std.ly* a)
     {
         dsm((std.nj*)a);
         return;
@@ -99,21 +99,21 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.od* fjx(std.od* a, std.o* _Val1, std.bs* _Val2)
+    internal static unsafe std.od* InitPair(std.od* a, std.o* _Val1, std.bs* _Val2)
     {
         fjz((std.oj*)a, _Val1, _Val2);
         return a;
     }
 
     /// <summary>
-    /// Move constructor: a starts empty so fkb has nothing of its own to free.
+    /// Move constructor: a starts empty so MoveAssignVector has nothing of its own to free.
     /// </summary>
-    internal static unsafe std.bs* gtx(std.bs* a, std.bs* _Right)
+    internal static unsafe std.bs* MoveConstructVector(std.bs* a, std.bs* _Right)
     {
         *((int*)a) = 0;
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
-        fkb(a, _Right);
+        MoveAssignVector(a, _Right);
         return a;
     }
 
@@ -121,7 +121,7 @@ internal partial class Module1
     /// Move assignment over three pointer words: frees any storage a already owns, takes _Right's
     /// three words and zeroes _Right so the storage has one owner.
     /// </summary>
-    internal static unsafe void fkb(std.bs* a, std.bs* _Right)
+    internal static unsafe void MoveAssignVector(std.bs* a, std.bs* _Right)
     {
         // Self-assignment would free the storage before copying it, so it is skipped.
         if (a != _Right)
@@ -146,23 +146,23 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.ce* fkc(std.bs* a, std.ce* b)
+    internal static unsafe std.ce* GetAllocator(std.bs* a, std.ce* b)
     {
         return b;
     }
 
-    internal static unsafe float* fkd(std.dw* a)
+    internal static unsafe float* Dereference(std.dw* a)
     {
         return (float*)*((int*)a);
     }
 
-    internal static unsafe std.dw* fke(std.dw* a)
+    internal static unsafe std.dw* Increment(std.dw* a)
     {
         *((int*)a) = *((int*)a) + 4;
         return a;
     }
 
-    internal static unsafe std.bs* fkf(std.bs* a, float* _First, float* _Last)
+    internal static unsafe std.bs* InitVector(std.bs* a, float* _First, float* _Last)
     {
         *((int*)a) = 0;
         *(int*)((nint)a + 4) = 0;
@@ -172,35 +172,35 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.nx* fkg(std.nj* a, std.nx* b, std.af _Where, std.od* _Val)
+    internal static unsafe std.nx* Insert(std.nj* a, std.nx* b, std.af _Where, std.od* _Val)
     {
         fkm(a, b, _Where, flh((std.np*)a, _Val));
         return b;
     }
 
-    internal static unsafe std.oa* fkh(std.nk* a, std.oa* b, std.ag _Where, std.of* _Val)
+    internal static unsafe std.oa* Insert(std.nk* a, std.oa* b, std.ag _Where, std.of* _Val)
     {
         fkn(a, b, _Where, flj((std.nq*)a, _Val));
         return b;
     }
 
-    internal static unsafe std.bs* fki(std.bs* _Arg)
+    internal static unsafe std.bs* Forward(std.bs* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe float* fkj(float* _Arg)
+    internal static unsafe float* UncheckedArgument(float* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.bs* fkk(std.bs* _Arg)
+    internal static unsafe std.bs* MoveValue(std.bs* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fkl(std.ce* _Left, std.ce* _Right)
+    internal static unsafe bool AllocatorNotEquals(std.ce* _Left, std.ce* _Right)
     {
         return false;
     }
@@ -223,12 +223,12 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe uint fks(std.nj* a)
+    internal static unsafe uint MaxSize(std.nj* a)
     {
         return 97612893u;
     }
 
-    internal static unsafe uint fkt(std.nk* a)
+    internal static unsafe uint MaxSize(std.nk* a)
     {
         return 134217727u;
     }
@@ -251,48 +251,48 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe uint fla(std.nr* a)
+    internal static unsafe uint MaxSize(std.nr* a)
     {
         return 97612893u;
     }
 
-    internal static unsafe uint flb(std.nu* a)
+    internal static unsafe uint MaxSize(std.nu* a)
     {
         return 134217727u;
     }
 
-    internal static unsafe std.random_access_iterator_tag* fle(std.random_access_iterator_tag* a, float** b)
+    internal static unsafe std.random_access_iterator_tag* IteratorCategory(std.random_access_iterator_tag* a, float** b)
     {
         return a;
     }
 
-    internal static unsafe std.od* flg(std.od* _Arg)
+    internal static unsafe std.od* Forward(std.od* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.of* fli(std.of* _Arg)
+    internal static unsafe std.of* Forward(std.of* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool flk(std.ce* a, std.ce* b)
+    internal static unsafe bool AllocatorEquals(std.ce* a, std.ce* b)
     {
         return true;
     }
 
-    internal static unsafe std.nx* fln(std.nx* _Arg)
+    internal static unsafe std.nx* ForwardArgument(std.nx* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.oa* flo(std.oa* _Arg)
+    internal static unsafe std.oa* ForwardArgument(std.oa* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void flp(std.bs* a, std.ai _Where, float* _First, float* _Last)
+    internal static unsafe void InsertRange(std.bs* a, std.ai _Where, float* _First, float* _Last)
     {
         std.forward_iterator_tag b = default(std.forward_iterator_tag);
         fly(a, _Where, _First, _Last, b);
@@ -303,7 +303,7 @@ internal partial class Module1
     /// If the copy into _Pdest throws, the finally block releases the slot, since b stays false; a
     /// null _Pdest is only marked done.
     /// </summary>
-    internal static unsafe void flq(std.nr* _Alval, std.od* _Pdest, std.od* _Src)
+    internal static unsafe void ConstructElementCopy(std.nr* _Alval, std.od* _Pdest, std.od* _Src)
     {
         std.od* a = _Pdest;
         bool b = false;
@@ -325,26 +325,26 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void flr(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
+    internal static unsafe void ConstructElementCopy(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
     {
         flx(_Alval, _Pdest, _Src);
         return;
     }
 
-    internal static unsafe std.nx* fls(std.nx* _Arg)
+    internal static unsafe std.nx* MoveValue(std.nx* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.oa* flu(std.oa* _Arg)
+    internal static unsafe std.oa* MoveValue(std.oa* _Arg)
     {
         return _Arg;
     }
 
     /// <summary>
-    /// Same guarded construction as flq: the slot at _Ptr is released only when the copy throws.
+    /// Same guarded construction as ConstructElementCopy: the slot at _Ptr is released only when the copy throws.
     /// </summary>
-    internal static unsafe void flw(std.nr* a, std.od* _Ptr, std.od* _Val)
+    internal static unsafe void ConstructAtCopy(std.nr* a, std.od* _Ptr, std.od* _Val)
     {
         std.od* b = _Ptr;
         bool c = false;
@@ -366,7 +366,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.od* gtv(std.od* a, std.od* _Right)
+    internal static unsafe std.od* CopyPair(std.od* a, std.od* _Right)
     {
         gut((std.oj*)a, (std.o*)_Right, (std.bs*)((nint)_Right + 28));
         return a;
@@ -376,7 +376,7 @@ internal partial class Module1
     /// Adds the distance between the pointers in floats, not bytes; the shift by 2 divides by
     /// sizeof(float).
     /// </summary>
-    internal static unsafe void flz(float* _First, float* _Last, uint* _Off)
+    internal static unsafe void Distance(float* _First, float* _Last, uint* _Off)
     {
         *((int*)_Off) = (int)(*((int*)_Off) + ((nint)_Last - (nint)_First >> 2));
         return;
@@ -386,11 +386,11 @@ internal partial class Module1
     /// Rotates so _Mid becomes the first element and returns where the old first element ends up;
     /// if either part is empty nothing moves and _First is returned.
     /// </summary>
-    internal static unsafe float* fma(float* _First, float* _Mid, float* _Last)
+    internal static unsafe float* Rotate(float* _First, float* _Mid, float* _Last)
     {
         if (_First != _Mid && _Mid != _Last)
         {
-            fmh(_First, _Mid, _Last, null, null);
+            Rotate(_First, _Mid, _Last, null, null);
             // New position of the old first element is _First + (_Last - _Mid), e.g. 5 elements
             // with _Mid at index 2 gives index 3.
             _First = (float*)(((nint)_Last - (nint)_Mid >> 2) * 4 + (nint)_First);
@@ -398,24 +398,24 @@ internal partial class Module1
         return _First;
     }
 
-    internal static unsafe void fmb(float* _First, float* _Last, uint* _Off, std.random_access_iterator_tag __unnamed003)
+    internal static unsafe void Distance(float* _First, float* _Last, uint* _Off, std.random_access_iterator_tag __unnamed003)
     {
         *((int*)_Off) = (int)(*((int*)_Off) + ((nint)_Last - (nint)_First >> 2));
         return;
     }
 
-    internal static unsafe float* fmc(float* _Src)
+    internal static unsafe float* Unfancy(float* _Src)
     {
         return _Src;
     }
 
-    internal static unsafe void fmd(float* _First, float* _Mid, float* _Last, std.random_access_iterator_tag __unnamed003)
+    internal static unsafe void Rotate(float* _First, float* _Mid, float* _Last, std.random_access_iterator_tag __unnamed003)
     {
-        fmh(_First, _Mid, _Last, null, null);
+        Rotate(_First, _Mid, _Last, null, null);
         return;
     }
 
-    internal static unsafe int fme(float* _First, float* _Last)
+    internal static unsafe int Distance(float* _First, float* _Last)
     {
         return (int)((nint)_Last - (nint)_First >> 2);
     }
@@ -423,13 +423,13 @@ internal partial class Module1
     /// <summary>
     /// Moves the pointer by _Off floats; the shift by 2 turns elements into bytes.
     /// </summary>
-    internal static unsafe void fmf(float** _Where, int _Off)
+    internal static unsafe void Advance(float** _Where, int _Off)
     {
         *((int*)_Where) = *((int*)_Where) + (_Off << 2);
         return;
     }
 
-    internal static unsafe int* fmg(float* a)
+    internal static unsafe int* DistanceType(float* a)
     {
         return null;
     }
@@ -438,7 +438,7 @@ internal partial class Module1
     /// Rotates the floats in [_First, _Last) so the element at _Mid moves to _First, using cycles
     /// of length count / gcd rather than a temporary buffer.
     /// </summary>
-    internal static unsafe void fmh(float* _First, float* _Mid, float* _Last, int* __unnamed003, float* __unnamed004)
+    internal static unsafe void Rotate(float* _First, float* _Mid, float* _Last, int* __unnamed003, float* __unnamed004)
     {
         int a;
         float* b;
@@ -513,19 +513,19 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void fmi(float* _First, float* _Last, int* _Off, std.random_access_iterator_tag __unnamed003)
+    internal static unsafe void Distance(float* _First, float* _Last, int* _Off, std.random_access_iterator_tag __unnamed003)
     {
         *((int*)_Off) = (int)(*((int*)_Off) + ((nint)_Last - (nint)_First >> 2));
         return;
     }
 
-    internal static unsafe void fmj(float** _Where, int _Off, std.random_access_iterator_tag __unnamed002)
+    internal static unsafe void Advance(float** _Where, int _Off, std.random_access_iterator_tag __unnamed002)
     {
         *((int*)_Where) = *((int*)_Where) + (_Off << 2);
         return;
     }
 
-    internal static unsafe void fmk(float* _Left, float* _Right)
+    internal static unsafe void Swap(float* _Left, float* _Right)
     {
         float a = *((float*)_Left);
         *((float*)_Left) = *((float*)_Right);
@@ -533,7 +533,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void fml(float* _Left, float* _Right)
+    internal static unsafe void IterSwap(float* _Left, float* _Right)
     {
         float a = *((float*)_Left);
         *((float*)_Left) = *((float*)_Right);
@@ -541,7 +541,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe float* fmm(float* _Arg)
+    internal static unsafe float* AddressOf(float* _Arg)
     {
         return _Arg;
     }
@@ -549,7 +549,7 @@ internal partial class Module1
     /// <summary>
     /// An empty cell: null list head at offset 0 and a count of 0 at offset 4.
     /// </summary>
-    internal static unsafe Cell* fmn(Cell* a)
+    internal static unsafe Cell* InitCell(Cell* a)
     {
         *((int*)a) = 0;
         *(int*)((nint)a + 4) = 0;
@@ -559,7 +559,7 @@ internal partial class Module1
     /// <summary>
     /// Frees the cell's list nodes; the atoms they point at belong to others.
     /// </summary>
-    internal static unsafe void fmo(Cell* a)
+    internal static unsafe void DestroyCell(Cell* a)
     {
         Cell.Node* b = (Cell.Node*)*((int*)a);
         while (b != null)
@@ -575,7 +575,7 @@ internal partial class Module1
     /// Pushes the atom on the front of the cell's singly linked list, so the newest atom is found
     /// first, and keeps the stored count in step.
     /// </summary>
-    internal static unsafe void fmp(Cell* a, Atom* newItem)
+    internal static unsafe void AddAtom(Cell* a, Atom* newItem)
     {
         Cell.Node* b = (Cell.Node*)@new(8u);
         *((int*)b) = (int)newItem;
@@ -589,7 +589,7 @@ internal partial class Module1
     /// Returns the first atom in the cell for which cig holds, or null when the cell is empty or no
     /// atom matches.
     /// </summary>
-    internal static unsafe Atom* fmu(Cell* a, Vector3d toBeTested)
+    internal static unsafe Atom* FindAtom(Cell* a, Vector3d toBeTested)
     {
         uint c = (uint)*((int*)a);
         if (c != 0u)
@@ -609,10 +609,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Walks the list to count nodes; the result is not kept by the caller fnf, so the stored count
+    /// Walks the list to count nodes; the result is not kept by the caller CountAtoms, so the stored count
     /// at offset 4 is left alone.
     /// </summary>
-    internal static unsafe int fmv(Cell* a)
+    internal static unsafe int CountAtoms(Cell* a)
     {
         int c;
         uint d = (uint)*((int*)a);
@@ -631,7 +631,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe int fmw(Cell* a)
+    internal static unsafe int DrawCell(Cell* a)
     {
         uint c = (uint)*((int*)a);
         if (c != 0u)
@@ -648,9 +648,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Stored count, kept by fmp; no list walk.
+    /// Stored count, kept by AddAtom; no list walk.
     /// </summary>
-    internal static unsafe int fmx(Cell* a)
+    internal static unsafe int GetAtomCount(Cell* a)
     {
         return *(int*)((nint)a + 4);
     }
@@ -659,7 +659,7 @@ internal partial class Module1
     /// Sets up a grid of 1000 cells with side 10, so 10 * 10 * 10 fills every slot; both values
     /// must change together.
     /// </summary>
-    internal static unsafe Grid* fmy(Grid* a)
+    internal static unsafe Grid* InitGrid(Grid* a)
     {
         *((int*)a) = 1000;
         *(int*)((nint)a + 4) = 10;
@@ -680,7 +680,7 @@ internal partial class Module1
                 {
                     if (b != null)
                     {
-                        e = fmn(b);
+                        e = InitCell(b);
                     }
                     else
                     {
@@ -705,14 +705,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Frees each of the cells that fmy made, with their list nodes.
+    /// Frees each of the cells that InitGrid made, with their list nodes.
     /// </summary>
-    internal static unsafe void fmz(Grid* a)
+    internal static unsafe void DestroyGrid(Grid* a)
     {
         for (int d = 0; d < *((int*)a); d++)
         {
             Cell* b = (Cell*)*(int*)((nint)a + 44 + d * 4);
-            fmo(b);
+            DestroyCell(b);
             delete(b);
         }
         return;
@@ -721,7 +721,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the cell at (x, y, z), or null when any index lies outside [0, side).
     /// </summary>
-    internal static unsafe Cell* fne(Grid* a, int x, int y, int z)
+    internal static unsafe Cell* GetCell(Grid* a, int x, int y, int z)
     {
         if (x >= 0)
         {
@@ -745,7 +745,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void fnf(Grid* a)
+    internal static unsafe void CountAtoms(Grid* a)
     {
         int b = 0;
         if (0 < *((int*)a))
@@ -753,7 +753,7 @@ internal partial class Module1
             Grid* c = (Grid*)((nint)a + 44);
             do
             {
-                fmv((Cell*)*((int*)c));
+                CountAtoms((Cell*)*((int*)c));
                 b = b + 1;
                 c = (Grid*)((nint)c + 4);
             }
@@ -762,7 +762,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void fng(Grid* a)
+    internal static unsafe void DrawCells(Grid* a)
     {
         int b = 0;
         if (0 < *((int*)a))
@@ -770,7 +770,7 @@ internal partial class Module1
             Grid* c = (Grid*)((nint)a + 44);
             do
             {
-                fmw((Cell*)*((int*)c));
+                DrawCell((Cell*)*((int*)c));
                 b = b + 1;
                 c = (Grid*)((nint)c + 4);
             }
@@ -782,7 +782,7 @@ internal partial class Module1
     /// <summary>
     /// Push and pop keep the grid's translations from leaking into later drawing.
     /// </summary>
-    internal static unsafe void fnh(Grid* a)
+    internal static unsafe void DrawGridLines(Grid* a)
     {
         glPushMatrix();
         glTranslatef(*((float*)a + 2), *(float*)((nint)a + 12), *(float*)((nint)a + 16));
@@ -852,7 +852,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fni(std.o* a)
+    internal static unsafe bool IsEmpty(std.o* a)
     {
         return (byte)(*((int*)a + 4) == 0 ? 1 : 0) != 0;
     }
@@ -861,7 +861,7 @@ internal partial class Module1
     /// Stores the geometry-shader input type, output type and vertex count, and sets the flag at
     /// offset 4 to mark them as given.
     /// </summary>
-    internal static unsafe void fnn(GLSL.GLShader* a, int GLGeometryInputType, int GLGeometryOutputType, int nOutputVerts)
+    internal static unsafe void SetGeometryParameters(GLSL.GLShader* a, int GLGeometryInputType, int GLGeometryOutputType, int nOutputVerts)
     {
         *(int*)((nint)a + 8) = GLGeometryInputType;
         *(int*)((nint)a + 12) = GLGeometryOutputType;
@@ -877,11 +877,11 @@ internal partial class Module1
 
 
     /// <summary>
-    /// The handle starts with no target; fqa points it at a GLChecks object later, and fpz frees
+    /// The handle starts with no target; AssignGcRoot points it at a GLChecks object later, and DestroyGcRoot frees
     /// it.
     /// </summary>
     [SecuritySafeCritical, DebuggerStepThrough]
-    internal static unsafe vz* fpy(vz* a)
+    internal static unsafe vz* CreateGcRoot(vz* a)
     {
         System.IntPtr value = (nint)GCHandle.Alloc(null);
         *((int*)a) = (int)value.ToPointer();
@@ -892,7 +892,7 @@ internal partial class Module1
     /// Frees the handle and zeroes the stored word so it is not freed twice.
     /// </summary>
     [SecurityCritical, DebuggerStepThrough]
-    internal static unsafe void fpz(vz* a)
+    internal static unsafe void DestroyGcRoot(vz* a)
     {
         System.IntPtr value = new System.IntPtr(*((int*)a));
         GCHandle gchandle = (GCHandle)value;
@@ -902,7 +902,7 @@ internal partial class Module1
     }
 
     [SecurityCritical, DebuggerStepThrough]
-    internal static unsafe vz* fqa(vz* a, GLChecks t)
+    internal static unsafe vz* AssignGcRoot(vz* a, GLChecks t)
     {
         System.IntPtr value = new System.IntPtr(*((int*)a));
         GCHandle gchandle = (GCHandle)value;
@@ -910,14 +910,14 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe long fqb(std.dr* a)
+    internal static unsafe long ToOffset(std.dr* a)
     {
         // Position is the base offset plus the low 32 bits of the second field, taken as a signed
         // int.
         return (int)(*((long*)a + 1)) + *((long*)a);
     }
 
-    internal static unsafe std.dr* fqd(std.dr* a, long _Off)
+    internal static unsafe std.dr* InitPosition(std.dr* a, long _Off)
     {
         *((long*)a) = _Off;
         *((long*)a + 1) = 0L;
@@ -925,12 +925,12 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void fqf(CirclePlane* a)
+    internal static unsafe void DestroyCirclePlane(CirclePlane* a)
     {
         return;
     }
 
-    internal static unsafe Cone* fqj(Cone* a)
+    internal static unsafe Cone* InitCone(Cone* a)
     {
         Vector3dInit((Vector3d*)((nint)a + 8));
         Vector3dInit((Vector3d*)((nint)a + 20));
@@ -941,12 +941,12 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe void fqk(Cone* a)
+    internal static unsafe void DestroyCone(Cone* a)
     {
         return;
     }
 
-    internal static unsafe void fqr(Cone* a)
+    internal static unsafe void DrawCone(Cone* a)
     {
         glPushMatrix();
         glTranslatef(*(float*)((nint)a + 76), *(float*)((nint)a + 80), *(float*)((nint)a + 84));
@@ -955,7 +955,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void fqv(std.wc* a)
+    internal static unsafe void Destruct(std.wc* a)
     {
         frs((std.wd*)a);
         return;
@@ -965,9 +965,9 @@ internal partial class Module1
     /// Destroys the plane and frees its memory only when bit 0 of b is set, so objects not on the
     /// heap are not freed.
     /// </summary>
-    internal static unsafe void* fqx(CirclePlane* a, uint b)
+    internal static unsafe void* DeleteCirclePlane(CirclePlane* a, uint b)
     {
-        fqf(a);
+        DestroyCirclePlane(a);
         if ((b & 1u) != 0u)
         {
             delete((void*)a);
@@ -980,14 +980,14 @@ internal partial class Module1
     /// counted at offset 648.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fqy(IntersectionPoint* a, IntersectionPoint* toTest)
+    internal static unsafe bool SharesIndices(IntersectionPoint* a, IntersectionPoint* toTest)
     {
         IntersectionPoint* b;
         int c, d, e, f, g;
         int h = *(int*)((nint)toTest + 88);
         g = *(int*)((nint)toTest + 92);
         f = *(int*)((nint)toTest + 96);
-        if (fro(a, h, g, f))
+        if (HasIndices(a, h, g, f))
         {
             return true;
         }
@@ -1001,7 +1001,7 @@ internal partial class Module1
                 b = (IntersectionPoint*)((nint)a + 248);
                 do
                 {
-                    if (fro((IntersectionPoint*)*(int*)b, h, g, f))
+                    if (HasIndices((IntersectionPoint*)*(int*)b, h, g, f))
                     {
                         return true;
                     }
@@ -1014,7 +1014,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe void frc(IntersectionPoint* a, int* firstIndex, int* secondIndex, int* thirdIndex)
+    internal static unsafe void GetIndices(IntersectionPoint* a, int* firstIndex, int* secondIndex, int* thirdIndex)
     {
         *((int*)firstIndex) = *(int*)((nint)a + 88);
         *((int*)secondIndex) = *(int*)((nint)a + 92);
@@ -1032,7 +1032,7 @@ internal partial class Module1
     /// not matter.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fro(IntersectionPoint* a, int first, int second, int third)
+    internal static unsafe bool HasIndices(IntersectionPoint* a, int first, int second, int third)
     {
         int b, c;
         int d = *(int*)((nint)a + 88);
@@ -1056,7 +1056,7 @@ internal partial class Module1
     /// <summary>
     /// A negative count at offset 648 skips drawing.
     /// </summary>
-    internal static unsafe void frp(IntersectionPoint* a)
+    internal static unsafe void DrawIntersectionPoint(IntersectionPoint* a)
     {
         if (*(int*)((nint)a + 648) >= 0)
         {
@@ -1087,138 +1087,138 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.wh* fru(std.wd* a, std.wh* b)
+    internal static unsafe std.wh* End(std.wd* a, std.wh* b)
     {
         *((int*)b) = *((int*)a + 1);
         return b;
     }
 
-    internal static unsafe std.wh* frv(std.wd* a, std.wh* b, int* _Keyval)
+    internal static unsafe std.wh* Find(std.wd* a, std.wh* b, int* _Keyval)
     {
         *((int*)b) = (int)fsh(a, _Keyval);
         return b;
     }
 
-    internal static unsafe void frx(std.wi* a)
+    internal static unsafe void FreeHead(std.wi* a)
     {
         delete((void*)*((int*)a + 1));
         return;
     }
 
-    internal static unsafe int* fry(std.wj._Node* _Pnode)
+    internal static unsafe int* NodeKey(std.wj._Node* _Pnode)
     {
         return (int*)((nint)_Pnode + 12);
     }
 
-    internal static unsafe std.we* frz(std.we* a)
+    internal static unsafe std.we* InitAllocator(std.we* a)
     {
         return a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fsa(std.wb* a, int* _Left, int* _Right)
+    internal static unsafe bool Less(std.wb* a, int* _Left, int* _Right)
     {
         return (byte)(*((int*)_Left) < *((int*)_Right) ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.wk* fsb(std.wh* a)
+    internal static unsafe std.wk* Dereference(std.wh* a)
     {
         return (std.wk*)(*((int*)a) + 12);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fsc(std.wa* a, std.wa* _Right)
+    internal static unsafe bool IteratorEquals(std.wa* a, std.wa* _Right)
     {
         return (byte)(*((int*)a) == *((int*)_Right) ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.wj._Node* fsd(std.wl* a)
+    internal static unsafe std.wj._Node* IteratorNode(std.wl* a)
     {
         return (std.wj._Node*)*((int*)a);
     }
 
-    internal static unsafe std.wk* fsj(std.wj._Node* _Pnode)
+    internal static unsafe std.wk* NodeValue(std.wj._Node* _Pnode)
     {
         return (std.wk*)((nint)_Pnode + 12);
     }
 
     [SpecialName]
-    internal static unsafe std.we* frz(std.we* a, std.we* b)
+    internal static unsafe std.we* InitAllocator(std.we* a, std.we* b)
     {
         return a;
     }
 
-    internal static unsafe void fsk(std.wm* a, std.wj._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.wm* a, std.wj._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
         return;
     }
 
-    internal static unsafe std.wh* fsl(std.wh* a, std.wj._Node* _Pnode, std.wi* _Plist)
+    internal static unsafe std.wh* InitIterator(std.wh* a, std.wj._Node* _Pnode, std.wi* _Plist)
     {
         *((int*)a) = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.wk* fsm(std.wa* a)
+    internal static unsafe std.wk* Dereference(std.wa* a)
     {
         return (std.wk*)(*((int*)a) + 12);
     }
 
-    internal static unsafe std.wj._Node** fsp(std.wd* a)
+    internal static unsafe std.wj._Node** TreeLeftmost(std.wd* a)
     {
         return (std.wj._Node**)*((int*)a + 1);
     }
 
-    internal static unsafe std.wj._Node** fsq(std.wd* a)
+    internal static unsafe std.wj._Node** TreeRoot(std.wd* a)
     {
         return (std.wj._Node**)(*((int*)a + 1) + 4);
     }
 
-    internal static unsafe sbyte* fsr(std.wj._Node* _Pnode)
+    internal static unsafe sbyte* NodeColor(std.wj._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 28);
     }
 
-    internal static unsafe sbyte* fss(std.wj._Node* _Pnode)
+    internal static unsafe sbyte* NodeIsNil(std.wj._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 29);
     }
 
-    internal static unsafe std.wj._Node** fst(std.wj._Node* _Pnode)
+    internal static unsafe std.wj._Node** NodeLeft(std.wj._Node* _Pnode)
     {
         return (std.wj._Node**)_Pnode;
     }
 
-    internal static unsafe std.wj._Node** fsu(std.wj._Node* _Pnode)
+    internal static unsafe std.wj._Node** NodeParent(std.wj._Node* _Pnode)
     {
         return (std.wj._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.wj._Node** fsv(std.wj._Node* _Pnode)
+    internal static unsafe std.wj._Node** NodeRight(std.wj._Node* _Pnode)
     {
         return (std.wj._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.wj* fsw(std.wj* a, std.wb* _Parg, std.we* _Al)
+    internal static unsafe std.wj* InitTreeValue(std.wj* a, std.wb* _Parg, std.we* _Al)
     {
         std.wb b = *((std.wb*)_Parg);
         return a;
     }
 
-    internal static unsafe std.wj._Node* fsx(std.wm* a, uint _Count)
+    internal static unsafe std.wj._Node* Allocate(std.wm* a, uint _Count)
     {
         return ftp(_Count, 0);
     }
 
-    internal static unsafe std.wa* fsy(std.wa* a, std.wj._Node* _Pnode, std.wi* _Plist)
+    internal static unsafe std.wa* InitIterator(std.wa* a, std.wj._Node* _Pnode, std.wi* _Plist)
     {
         *((int*)a) = (int)_Pnode;
         return a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool fta(std.wa* a, std.wa* _Right)
+    internal static unsafe bool IteratorNotEquals(std.wa* a, std.wa* _Right)
     {
         return (byte)((byte)(*((int*)a) == *((int*)_Right) ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
@@ -1227,14 +1227,14 @@ internal partial class Module1
     /// Frees a subtree: recurses on the right child, then steps to the left one; the loop stops at
     /// nodes whose flag byte at offset 29 is set.
     /// </summary>
-    internal static unsafe void ftb(std.wd* a, std.wj._Node* _Rootnode)
+    internal static unsafe void EraseTree(std.wd* a, std.wj._Node* _Rootnode)
     {
         std.wj._Node* b = _Rootnode;
         if (*((sbyte*)_Rootnode + 29) == 0)
         {
             do
             {
-                ftb(a, (std.wj._Node*)*(int*)((nint)b + 8));
+                EraseTree(a, (std.wj._Node*)*(int*)((nint)b + 8));
                 b = (std.wj._Node*)*((int*)b);
                 delete(_Rootnode);
                 _Rootnode = b;
@@ -1244,7 +1244,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.wj._Node** ftd(std.wd* a)
+    internal static unsafe std.wj._Node** TreeRightmost(std.wd* a)
     {
         return (std.wj._Node**)(*((int*)a + 1) + 8);
     }
@@ -1260,49 +1260,49 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.wl* fti(std.wl* a, std.wj._Node* _Pnode, std.wi* _Plist)
+    internal static unsafe std.wl* InitIterator(std.wl* a, std.wj._Node* _Pnode, std.wi* _Plist)
     {
         *((int*)a) = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.wh* ftk(std.wd* a, std.wh* b, std.wa _Where, std.wk* _Val)
+    internal static unsafe std.wh* Insert(std.wd* a, std.wh* b, std.wa _Where, std.wk* _Val)
     {
         ftq(a, b, _Where, fuc((std.wi*)a, _Val));
         return b;
     }
 
-    internal static unsafe int* ftl(std.wk* _Val)
+    internal static unsafe int* PairFirst(std.wk* _Val)
     {
         return (int*)_Val;
     }
 
-    internal static unsafe std.wk* ftm(std.wk* _Val)
+    internal static unsafe std.wk* ForwardArgument(std.wk* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void ftn(std.we* _Alval, std.wk* _Pdest)
+    internal static unsafe void DestroyElement(std.we* _Alval, std.wk* _Pdest)
     {
         return;
     }
 
-    internal static unsafe std.wm* fto(std.wm* a, std.we* b)
+    internal static unsafe std.wm* CopyAllocator(std.wm* a, std.we* b)
     {
         return a;
     }
 
-    internal static unsafe void ftr(std.we* a, std.wk* _Ptr)
+    internal static unsafe void DestroyAt(std.we* a, std.wk* _Ptr)
     {
         return;
     }
 
-    internal static unsafe uint fts(std.wd* a)
+    internal static unsafe uint Size(std.wd* a)
     {
         return (uint)*((int*)a + 2);
     }
 
-    internal static unsafe std.wa* fsy(std.wa* a)
+    internal static unsafe std.wa* InitIterator(std.wa* a)
     {
         *((int*)a) = 0;
         return a;
@@ -1314,7 +1314,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe uint ftv(std.wd* a)
+    internal static unsafe uint MaxSize(std.wd* a)
     {
         return 268435455u;
     }
@@ -1325,43 +1325,43 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.wl* fti(std.wl* a)
+    internal static unsafe std.wl* InitIterator(std.wl* a)
     {
         *((int*)a) = 0;
         return a;
     }
 
-    internal static unsafe uint ftz(std.we* a)
+    internal static unsafe uint MaxSize(std.we* a)
     {
         return 268435455u;
     }
 
-    internal static unsafe std.wk* fub(std.wk* _Arg)
+    internal static unsafe std.wk* MoveValue(std.wk* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void fud(std.wk* _Ptr)
+    internal static unsafe void Destroy(std.wk* _Ptr)
     {
         return;
     }
 
-    internal static unsafe std.wh* fuf(std.wh* _Arg)
+    internal static unsafe std.wh* ForwardArgument(std.wh* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.wh* fui(std.wh* _Arg)
+    internal static unsafe std.wh* MoveValue(std.wh* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe int* fum(int* _Arg)
+    internal static unsafe int* UncheckedArgument(int* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe int* fuo(int* _Arg)
+    internal static unsafe int* AddressOf(int* _Arg)
     {
         return _Arg;
     }
@@ -1370,7 +1370,7 @@ internal partial class Module1
     /// Force shown is the vector length over the view scale over the maximum force, e.g. length 4,
     /// scale 2 and max 8 give 0.25.
     /// </summary>
-    internal static unsafe void fuu(SuperAtom* a, float currentScale, float maxForce)
+    internal static unsafe void UpdateForceShown(SuperAtom* a, float currentScale, float maxForce)
     {
         *(float*)((nint)a + 8512) = (float)((double)Vector3dLength((Vector3d*)((nint)a + 124)) / (double)currentScale / (double)maxForce);
         return;
@@ -1395,7 +1395,7 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void fux(SuperAtom* a, int value)
+    internal static unsafe void SetValueCount(SuperAtom* a, int value)
     {
         *(int*)((nint)a + 40) = value;
         return;

@@ -469,7 +469,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Grows a vector (first, last and end words) so that _Count more elements fit: to one and a
+	/// Grows a vector (first, last and end words) so that _Count more elements Destruct: to one and a
 	/// half times its capacity, or to what is needed when that is more, as _Reserve does. Elements
 	/// move with memmove, or are built anew by construct and ended by destroy when those are given.
 	/// </summary>
@@ -828,7 +828,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Inserts the floats [_First, _Last) before _Where, growing the storage when they do not fit.
+	/// Inserts the floats [_First, _Last) before _Where, growing the storage when they do not Destruct.
 	/// </summary>
 	internal unsafe static void fly(std.bs* self, std.ai _Where, float* _First, float* _Last, std.forward_iterator_tag __unnamed004)
 	{
@@ -958,7 +958,7 @@ internal partial class Module1
 	internal unsafe static void fjz(std.oj* self, std.o* _Val1, std.bs* _Val2)
 	{
 		MoveConstructString((std.o*)self, _Val1);
-		gtx((std.bs*)((byte*)self + 28), _Val2);
+		MoveConstructVector((std.bs*)((byte*)self + 28), _Val2);
 	}
 
 	/// <summary>
@@ -1307,7 +1307,7 @@ internal partial class Module1
 
 	internal unsafe static void frs(std.wd* self)
 	{
-		ftb(self, (std.wj._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
+		EraseTree(self, (std.wj._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 

@@ -762,7 +762,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DeleteCone(Cone* self, uint flags)
 	{
-		fqk(self);
+		DestroyCone(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self);
@@ -794,7 +794,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// True if any stored intersection point, checked by fro against this atom's id at offset 384,
+	/// True if any stored intersection point, checked by HasIndices against this atom's id at offset 384,
 	/// refers to the given atom pair.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -808,7 +808,7 @@ internal partial class Module1
 			int* entry = (int*)((byte*)self + 4424);
 			do
 			{
-				if (fro((IntersectionPoint*)(*entry), *atomId, possibleAtom1, possibleAtom2))
+				if (HasIndices((IntersectionPoint*)(*entry), *atomId, possibleAtom1, possibleAtom2))
 				{
 					return true;
 				}
@@ -888,7 +888,7 @@ internal partial class Module1
 				Cone* cone = (Cone*)(*(int*)node);
 				if (cone != null)
 				{
-					fqk(cone);
+					DestroyCone(cone);
 					delete((void*)cone);
 				}
 				*(int*)node = 0;
@@ -904,7 +904,7 @@ internal partial class Module1
 
 	/// <summary>
 	/// Draws every intersection point in this atom's RGB colour. The count is read again on each
-	/// pass, so frp is expected not to change it.
+	/// pass, so DrawIntersectionPoint is expected not to change it.
 	/// </summary>
 	internal unsafe static void DrawIntersectionPoints(SuperAtom* self)
 	{
@@ -918,7 +918,7 @@ internal partial class Module1
 			do
 			{
 				glColor3f(*red, *green, *blue);
-				frp((IntersectionPoint*)(*entry));
+				DrawIntersectionPoint((IntersectionPoint*)(*entry));
 				index++;
 				entry++;
 			}
