@@ -19,12 +19,12 @@ internal partial class Module1
                 flag = true;
                 return;
             }
-            eft(_Pdest, _Src);
+            CopyElnBackboneData(_Pdest, _Src);
             flag = true;
         }
         finally
         {
-            // The flag stays false only if eft throws. Then the matching placement delete runs for
+            // The flag stays false only if CopyElnBackboneData throws. Then the matching placement delete runs for
             // the half-built slot, and the exception keeps propagating.
             if (!flag)
             {
@@ -50,7 +50,7 @@ internal partial class Module1
                 flag = true;
                 return;
             }
-            eft(_Pdest, _Src);
+            CopyElnBackboneData(_Pdest, _Src);
             flag = true;
         }
         finally
@@ -63,11 +63,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Forwards to ews using the allocator that sits 12 bytes into the container a. The tag selects
+    /// Forwards to UninitializedCopy using the allocator that sits 12 bytes into the container a. The tag selects
     /// the element-by-element copy path.
     /// </summary>
     internal static unsafe std.hq* UninitializedCopy(std.gt* a, std.rd _First, std.rd _Last, std.hq* _Ptr) =>
-        ews(_First, _Last, _Ptr, (std.hr*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Ptr, (std.hr*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.hq* MoveValue(std.hq* _Val) => _Val;
 
@@ -123,7 +123,7 @@ internal partial class Module1
     /// Same forwarding pattern as UninitializedCopy, for string elements and the allocator at offset 12.
     /// </summary>
     internal static unsafe std.o* UninitializedCopy(std.gu* a, std.go _First, std.go _Last, std.o* _Ptr) =>
-        ewu(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.gu* ForwardArgument(std.gu* _Arg) => _Arg;
 
@@ -150,7 +150,7 @@ internal partial class Module1
     }
 
     internal static unsafe std.o* UninitializedCopy(std.gu* a, std.o* _First, std.o* _Last, std.o* _Ptr) =>
-        ewv(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.o* AddressOf(std.o* _Val) => _Val;
 
@@ -211,12 +211,12 @@ internal partial class Module1
     }
 
     internal static unsafe Vector3d* UninitializedCopy(std.gw* a, std.gp _First, std.gp _Last, Vector3d* _Ptr) =>
-        ewx(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* UncheckedArgument(Vector3d* _Val) => _Val;
 
     internal static unsafe Vector3d* UninitializedCopy(std.gw* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
-        ewy(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* Unfancy(Vector3d* _Val) => _Val;
 
@@ -283,16 +283,16 @@ internal partial class Module1
     internal static unsafe std.rn* ForwardArgument(std.rn* _Arg) => _Arg;
 
     /// <summary>
-    /// Returns the string stored at offset 80 inside f, the same one eqs writes through.
+    /// Returns the string stored at offset 80 inside f, the same one NextToken writes through.
     /// </summary>
     internal static unsafe std.o* epu(boost.rq* f) => (std.o*) ((IntPtr) f + 80);
 
     /// <summary>
-    /// Re-evaluates eqs on the fields at offsets 68 and 72 and the string at 80, and caches the
+    /// Re-evaluates NextToken on the fields at offsets 68 and 72 and the string at 80, and caches the
     /// boolean result at offset 76.
     /// </summary>
     internal static unsafe void epv(boost.rq* f) =>
-        *(bool*) ((IntPtr) f + 76) = eqs((boost.ie*) f, (std.u*) ((IntPtr) f + 68), *(std.u*) ((IntPtr) f + 72),
+        *(bool*) ((IntPtr) f + 76) = NextToken((boost.ie*) f, (std.u*) ((IntPtr) f + 68), *(std.u*) ((IntPtr) f + 72),
             (std.o*) ((IntPtr) f + 80));
 
     internal static unsafe std.o* PairFirst(std.od* _Val) => (std.o*) _Val;
@@ -322,14 +322,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Forwards to exc with the allocator at offset 12 of a. The extra 0 argument is passed through
+    /// Forwards to UninitializedMove with the allocator at offset 12 of a. The extra 0 argument is passed through
     /// unchanged.
     /// </summary>
     internal static unsafe ELNBackboneData* MoveToUninitialized(std.hq* a, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr) =>
-        exc(_First, _Last, _Ptr, (std.ih*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.ih*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.hq* MoveToUninitialized(std.gt* a, std.hq* _First, std.hq* _Last, std.hq* _Ptr) =>
-        exe(_First, _Last, _Ptr, (std.hr*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.hr*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.o* Move(std.o* _Val) => _Val;
 
@@ -363,7 +363,7 @@ internal partial class Module1
     }
 
     internal static unsafe std.o* UninitializedMove(std.gu* a, std.o* _First, std.o* _Last, std.o* _Ptr) =>
-        exg(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Same loop as CopyRange, but each element is filled with MoveAssignString. It returns one past the last
@@ -387,10 +387,10 @@ internal partial class Module1
     }
 
     internal static unsafe Vector3d* UninitializedMove(std.gw* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
-        exi(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe FileHandle.CoordData* UninitializedMove(std.hc* a, FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Ptr) =>
-        exk(_First, _Last, _Ptr, (std.hy*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.hy*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe boost.ru* MoveValue(boost.ru* _Val) => _Val;
 
@@ -399,7 +399,7 @@ internal partial class Module1
     }
 
     internal static unsafe boost.ru* UninitializedMove(std.rn* a, boost.ru* _First, boost.ru* _Last, boost.ru* _Ptr) =>
-        exo(_First, _Last, _Ptr, (std.ry*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.ry*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Releases storage only in the heap case (length over 8), mirroring InitIsAnyOf. A zero address is
@@ -412,12 +412,12 @@ internal partial class Module1
         {
             uint num = (uint) *(int*) a;
             if (num != 0U)
-                gnx(num);
+                DeallocateBytes(num);
         }
     }
 
     /// <summary>
-    /// Assignment: copies the single int at b into a, then passes that value to gni before
+    /// Assignment: copies the single int at b into a, then passes that value to FacetIncref before
     /// returning a, so a and b hold the same value afterwards.
     /// </summary>
     [SpecialName]
@@ -425,7 +425,7 @@ internal partial class Module1
     {
         int num = *(int*) b;
         *(int*) a = num;
-        gni(num);
+        FacetIncref(num);
         return a;
     }
 
@@ -492,7 +492,7 @@ internal partial class Module1
                 flag = true;
                 return;
             }
-            eft(_Ptr, _Val);
+            CopyElnBackboneData(_Ptr, _Val);
             flag = true;
         }
         finally
@@ -612,10 +612,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as epv: refreshes the cached boolean at offset 76 from eqs.
+    /// Same as epv: refreshes the cached boolean at offset 76 from NextToken.
     /// </summary>
     internal static unsafe void ero(boost.rq* a) =>
-        *(bool*) ((IntPtr) a + 76) = eqs((boost.ie*) a, (std.u*) ((IntPtr) a + 68), *(std.u*) ((IntPtr) a + 72),
+        *(bool*) ((IntPtr) a + 76) = NextToken((boost.ie*) a, (std.u*) ((IntPtr) a + 68), *(std.u*) ((IntPtr) a + 72),
             (std.o*) ((IntPtr) a + 80));
 
     /// <summary>
@@ -665,7 +665,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copies the bytes of Range into a buffer owned by a, then passes them to ezl. The length is
+    /// Copies the bytes of Range into a buffer owned by a, then passes them to SortCharacters. The length is
     /// stored at offset 8 before the copy, because the storage choice and FreeIsAnyOf's release test both
     /// read it.
     /// </summary>
@@ -685,7 +685,7 @@ internal partial class Module1
         }
         else
         {
-            void* pointer = gng(num);
+            void* pointer = AllocateBytes(num);
             *(int*) a = (int) pointer;
             numPtr = (sbyte*) pointer;
         }
@@ -693,7 +693,7 @@ internal partial class Module1
         // The count is recomputed from the range ends, so it equals num.
         memmove(numPtr, numPtr2, (uint) (*(int*) ((IntPtr) Range + 4) - (int) numPtr2));
         sbyte* numPtr3 = numPtr + *(int*) ((IntPtr) a + 8);
-        ezl(numPtr, numPtr3, (int) (numPtr3 - numPtr));
+        SortCharacters(numPtr, numPtr3, (int) (numPtr3 - numPtr));
         return a;
     }
 
@@ -713,9 +713,9 @@ internal partial class Module1
                 // test as Begin.
                 uint num = (uint) *(int*) ptr1;
                 sbyte* numPtr = 16U <= (uint) *(int*) ptr2 ? (sbyte*) *(int*) _Val : (sbyte*) _Val;
-                // csc returns 0 on a full match of _First's whole content against _Val's
+                // Compare returns 0 on a full match of _First's whole content against _Val's
                 // characters.
-                if (csc(_First, 0U, (uint) *(int*) ((IntPtr) _First + 16), numPtr, num) == 0)
+                if (Compare(_First, 0U, (uint) *(int*) ((IntPtr) _First + 16), numPtr, num) == 0)
                     break;
                 _First = (std.o*) ((IntPtr) _First + 28);
             }
@@ -734,12 +734,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The third argument is only an overload selector; the comparison is entirely ewo's.
+    /// The third argument is only an overload selector; the comparison is entirely SplitPositionsEqual's.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool esm(boost.rq* f1, boost.rq* f2, boost.mpl.rg __unnamed002)
     {
-        return ewo(f1, f2);
+        return SplitPositionsEqual(f1, f2);
     }
 
     /// <summary>
@@ -799,7 +799,7 @@ internal partial class Module1
                 flag = true;
                 return;
             }
-            eft(_Ptr, _Val);
+            CopyElnBackboneData(_Ptr, _Val);
             flag = true;
         }
         finally
@@ -814,7 +814,7 @@ internal partial class Module1
     internal static unsafe ELNBackboneData* MoveValue(ELNBackboneData* _Arg) => _Arg;
 
     internal static unsafe std.hq* UninitializedCopy(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al) =>
-        ews(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.hq* Forward(std.hq* _Arg) => _Arg;
 
@@ -844,7 +844,7 @@ internal partial class Module1
     internal static unsafe std.hq* UncheckedArgument(std.hq* _Arg) => _Arg;
 
     internal static unsafe std.o* UninitializedCopy(std.go _First, std.go _Last, std.o* _Dest, std.hh* _Al) =>
-        ewu(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Tag-dispatched form of CopyRange. It advances _Dest and _First directly and returns the new _Dest.
@@ -869,7 +869,7 @@ internal partial class Module1
     }
 
     internal static unsafe std.o* UninitializedCopy(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al) =>
-        ewv(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.o* Identity(std.o* _Arg) => _Arg;
 
@@ -900,10 +900,10 @@ internal partial class Module1
     }
 
     internal static unsafe Vector3d* UninitializedCopy(std.gp _First, std.gp _Last, Vector3d* _Dest, std.hk* _Al) =>
-        ewx(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* UninitializedCopy(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al) =>
-        ewy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* Forward(Vector3d* _Arg) => _Arg;
 
@@ -955,13 +955,13 @@ internal partial class Module1
     }
 
     internal static unsafe ELNBackboneData* MoveToUninitialized(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al) =>
-        exc(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.hq* MoveToUninitialized(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al) =>
-        exe(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.o* UninitializedMove(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al) =>
-        exg(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Tag-dispatched form of MoveRange, with the same 28-byte stride and empty-range result.
@@ -986,10 +986,10 @@ internal partial class Module1
     }
 
     internal static unsafe Vector3d* UninitializedMove(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al) =>
-        exi(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe FileHandle.CoordData* UninitializedMove(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.hy* _Al) =>
-        exk(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Only the iterator category matters; a and b are not read.
@@ -1021,7 +1021,7 @@ internal partial class Module1
     internal static unsafe void AssignRange(std.u b, std.u e, std.o* t) => AssignString(t, b, e);
 
     internal static unsafe boost.ru* UninitializedMove(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al) =>
-        exo(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// In-place copy of a backbone record with no allocator argument. The null and throw handling
@@ -1040,7 +1040,7 @@ internal partial class Module1
                 flag = true;
                 return;
             }
-            eft(_Ptr, _Val);
+            CopyElnBackboneData(_Ptr, _Val);
             flag = true;
         }
         finally

@@ -10,7 +10,7 @@ internal partial class Module1
 
     internal static unsafe void Destruct(boost.bad_function_call* a)
     {
-        gmx((std.exception*)a);
+        DestroyException((std.exception*)a);
         return;
     }
 
@@ -73,19 +73,19 @@ internal partial class Module1
     {
         int b = *((int*)Loc);
         *((int*)a) = b;
-        gni(b);
+        FacetIncref(b);
         return a;
     }
 
     internal static unsafe void Destruct(std.lz* a)
     {
-        dso((std.nk*)a);
+        DestroyTree((std.nk*)a);
         return;
     }
 
     internal static unsafe void Destruct(std.ly* a)
     {
-        dsm((std.nj*)a);
+        DestroyTree((std.nj*)a);
         return;
     }
 
@@ -101,7 +101,7 @@ internal partial class Module1
 
     internal static unsafe std.od* InitPair(std.od* a, std.o* _Val1, std.bs* _Val2)
     {
-        fjz((std.oj*)a, _Val1, _Val2);
+        InitPairMoved((std.oj*)a, _Val1, _Val2);
         return a;
     }
 
@@ -128,14 +128,14 @@ internal partial class Module1
         {
             if (*((int*)a) != 0)
             {
-                gmy((std._Container_base0*)a);
+                OrphanIterators((std._Container_base0*)a);
                 delete((void*)*((int*)a));
             }
             *((int*)a) = 0;
             *(int*)((nint)a + 4) = 0;
             *(int*)((nint)a + 8) = 0;
             // Container bookkeeping is exchanged before the words are copied across.
-            gpm((std._Container_base0*)a, (std._Container_base0*)_Right);
+            SwapIterators((std._Container_base0*)a, (std._Container_base0*)_Right);
             *((int*)a) = *((int*)_Right);
             *(int*)((nint)a + 4) = *(int*)((nint)_Right + 4);
             *(int*)((nint)a + 8) = *(int*)((nint)_Right + 8);
@@ -168,19 +168,19 @@ internal partial class Module1
         *(int*)((nint)a + 4) = 0;
         *(int*)((nint)a + 8) = 0;
         std.input_iterator_tag b;
-        flf(a, _First, _Last, b);
+        ConstructRange(a, _First, _Last, b);
         return a;
     }
 
     internal static unsafe std.nx* Insert(std.nj* a, std.nx* b, std.af _Where, std.od* _Val)
     {
-        fkm(a, b, _Where, flh((std.np*)a, _Val));
+        InsertNode(a, b, _Where, BuyNode((std.np*)a, _Val));
         return b;
     }
 
     internal static unsafe std.oa* Insert(std.nk* a, std.oa* b, std.ag _Where, std.of* _Val)
     {
-        fkn(a, b, _Where, flj((std.nq*)a, _Val));
+        InsertNode(a, b, _Where, BuyNode((std.nq*)a, _Val));
         return b;
     }
 
@@ -207,7 +207,7 @@ internal partial class Module1
 
     internal static unsafe std.af* fkq(std.af* a)
     {
-        fkv((std.oh*)a);
+        Decrement((std.oh*)a);
         return a;
     }
 
@@ -219,7 +219,7 @@ internal partial class Module1
 
     internal static unsafe std.ag* fkr(std.ag* a)
     {
-        fkx((std.oi*)a);
+        Decrement((std.oi*)a);
         return a;
     }
 
@@ -235,13 +235,13 @@ internal partial class Module1
 
     internal static unsafe std.nx* fku(std.nx* a)
     {
-        fkv((std.oh*)a);
+        Decrement((std.oh*)a);
         return a;
     }
 
     internal static unsafe std.oa* fkw(std.oa* a)
     {
-        fkx((std.oi*)a);
+        Decrement((std.oi*)a);
         return a;
     }
 
@@ -295,7 +295,7 @@ internal partial class Module1
     internal static unsafe void InsertRange(std.bs* a, std.ai _Where, float* _First, float* _Last)
     {
         std.forward_iterator_tag b = default(std.forward_iterator_tag);
-        fly(a, _Where, _First, _Last, b);
+        InsertRange(a, _Where, _First, _Last, b);
         return;
     }
 
@@ -311,7 +311,7 @@ internal partial class Module1
         {
             if (_Pdest != null)
             {
-                gut((std.oj*)_Pdest, (std.o*)_Src, (std.bs*)((nint)_Src + 28));
+                InitPair((std.oj*)_Pdest, (std.o*)_Src, (std.bs*)((nint)_Src + 28));
             }
             b = true;
         }
@@ -327,7 +327,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructElementCopy(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
     {
-        flx(_Alval, _Pdest, _Src);
+        ConstructPairMoved(_Alval, _Pdest, _Src);
         return;
     }
 
@@ -352,7 +352,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                gut((std.oj*)_Ptr, (std.o*)_Val, (std.bs*)((nint)_Val + 28));
+                InitPair((std.oj*)_Ptr, (std.o*)_Val, (std.bs*)((nint)_Val + 28));
             }
             c = true;
         }
@@ -368,7 +368,7 @@ internal partial class Module1
 
     internal static unsafe std.od* CopyPair(std.od* a, std.od* _Right)
     {
-        gut((std.oj*)a, (std.o*)_Right, (std.bs*)((nint)_Right + 28));
+        InitPair((std.oj*)a, (std.o*)_Right, (std.bs*)((nint)_Right + 28));
         return a;
     }
 
@@ -586,7 +586,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns the first atom in the cell for which cig holds, or null when the cell is empty or no
+    /// Returns the first atom in the cell for which ContainsPoint holds, or null when the cell is empty or no
     /// atom matches.
     /// </summary>
     internal static unsafe Atom* FindAtom(Cell* a, Vector3d toBeTested)
@@ -597,7 +597,7 @@ internal partial class Module1
             Cell.Node* b = (Cell.Node*)c;
             do
             {
-                if (cig((Atom*)*((int*)b), toBeTested))
+                if (ContainsPoint((Atom*)*((int*)b), toBeTested))
                 {
                     return (Atom*)*((int*)b);
                 }
@@ -957,7 +957,7 @@ internal partial class Module1
 
     internal static unsafe void Destruct(std.wc* a)
     {
-        frs((std.wd*)a);
+        DestroyTree((std.wd*)a);
         return;
     }
 
@@ -1095,7 +1095,7 @@ internal partial class Module1
 
     internal static unsafe std.wh* Find(std.wd* a, std.wh* b, int* _Keyval)
     {
-        *((int*)b) = (int)fsh(a, _Keyval);
+        *((int*)b) = (int)LowerBound(a, _Keyval);
         return b;
     }
 
@@ -1208,7 +1208,7 @@ internal partial class Module1
 
     internal static unsafe std.wj._Node* Allocate(std.wm* a, uint _Count)
     {
-        return ftp(_Count, 0);
+        return AllocateIntNodes(_Count, 0);
     }
 
     internal static unsafe std.wa* InitIterator(std.wa* a, std.wj._Node* _Pnode, std.wi* _Plist)
@@ -1256,7 +1256,7 @@ internal partial class Module1
 
     internal static unsafe std.wa* fsz(std.wa* a)
     {
-        ftj((std.wl*)a);
+        Increment((std.wl*)a);
         return a;
     }
 
@@ -1268,7 +1268,7 @@ internal partial class Module1
 
     internal static unsafe std.wh* Insert(std.wd* a, std.wh* b, std.wa _Where, std.wk* _Val)
     {
-        ftq(a, b, _Where, fuc((std.wi*)a, _Val));
+        InsertNode(a, b, _Where, BuyNode((std.wi*)a, _Val));
         return b;
     }
 
@@ -1310,7 +1310,7 @@ internal partial class Module1
 
     internal static unsafe std.wa* ftu(std.wa* a)
     {
-        ftx((std.wl*)a);
+        Decrement((std.wl*)a);
         return a;
     }
 
@@ -1321,7 +1321,7 @@ internal partial class Module1
 
     internal static unsafe std.wh* ftw(std.wh* a)
     {
-        ftx((std.wl*)a);
+        Decrement((std.wl*)a);
         return a;
     }
 

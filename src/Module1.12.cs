@@ -685,7 +685,7 @@ partial class Module1
     {
         if (list != source)
         {
-            gmy((std._Container_base0*)list);
+            OrphanIterators((std._Container_base0*)list);
             int sourceLast = *(int*)((byte*)source + 4);
             int sourceFirst = *(int*)source;
             // Element counts are byte spans shifted right by 2, which assumes 4-byte pointers as
@@ -693,7 +693,7 @@ partial class Module1
             int sourceCount = sourceLast - sourceFirst >> 2;
             if (sourceCount == 0)
             {
-                fym(list);
+                Clear(list);
             }
             else
             {
@@ -724,7 +724,7 @@ partial class Module1
                     uint newCount = (uint)(*(int*)((byte*)source + 4) - *(int*)source >> 2);
                     // The end pointer is set only when the allocation call reports success;
                     // otherwise the list stays as the previous step left it.
-                    if (deb(list, newCount))
+                    if (Buy(list, newCount))
                     {
                         *(int*)((byte*)list + 4) = (int)CopyAtomsToList(list, (Atom**)*(int*)source, (Atom**)*(int*)((byte*)source + 4), (Atom**)*(int*)list);
                     }

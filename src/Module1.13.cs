@@ -27,7 +27,7 @@ internal partial class Module1
 			// can write.
 			if (last == *(uint*)((byte*)vector + 8))
 			{
-				ggg(vector, 1u);
+				Reserve(vector, 1u);
 			}
 			// The source address is rebuilt from the index against the base, which may have
 			// changed if the list just grew.
@@ -61,7 +61,7 @@ internal partial class Module1
 			// and the value is read straight from the pointer.
 			if (last == *(uint*)((byte*)vector + 8))
 			{
-				ggg(vector, 1u);
+				Reserve(vector, 1u);
 			}
 			void* target = (void*)(*(int*)((byte*)vector + 4));
 			bool constructed = false;
@@ -123,7 +123,7 @@ internal partial class Module1
 	{
 		if (*(int*)vector != 0)
 		{
-			gmy((_Container_base0*)vector);
+			OrphanIterators((_Container_base0*)vector);
 			delete((void*)(*(int*)vector));
 		}
 		*(int*)vector = 0;
@@ -217,7 +217,7 @@ internal partial class Module1
 	{
 		if (*(int*)vector != 0)
 		{
-			gmy((_Container_base0*)vector);
+			OrphanIterators((_Container_base0*)vector);
 			delete((void*)(*(int*)vector));
 		}
 		*(int*)vector = 0;
@@ -262,7 +262,7 @@ internal partial class Module1
 	{
 		if (*(int*)vector != 0)
 		{
-			gmy((_Container_base0*)vector);
+			OrphanIterators((_Container_base0*)vector);
 			delete((void*)(*(int*)vector));
 		}
 		*(int*)vector = 0;
@@ -301,7 +301,7 @@ internal partial class Module1
 	{
 		if (*(int*)vector != 0)
 		{
-			gmy((_Container_base0*)vector);
+			OrphanIterators((_Container_base0*)vector);
 			delete((void*)(*(int*)vector));
 		}
 		*(int*)vector = 0;
@@ -488,7 +488,7 @@ internal partial class Module1
 
 	internal unsafe static ELNBackboneRenderingModel** Allocate(xe* allocator, uint _Count)
 	{
-		return gip(_Count, null);
+		return AllocateRenderingModels(_Count, null);
 	}
 
 	internal unsafe static uint MaxSize(xe* allocator)
@@ -498,7 +498,7 @@ internal partial class Module1
 
 	internal unsafe static Vector3d** Allocate(xg* allocator, uint _Count)
 	{
-		return giq(_Count, null);
+		return AllocateVector3dPointers(_Count, null);
 	}
 
 	internal unsafe static uint MaxSize(xg* allocator)
@@ -511,8 +511,8 @@ internal partial class Module1
 		// Frees the block held in the first row pointer before freeing the row table itself.
 		// Calling this assumes all rows share that one block, and the reverse order would read
 		// freed memory.
-		gnx((void*)(*(int*)Array));
-		gnx(Array);
+		DeallocateBytes((void*)(*(int*)Array));
+		DeallocateBytes(Array);
 	}
 
 	internal unsafe static ELNBackboneRenderingModel** MoveValue(ELNBackboneRenderingModel** _Val)
@@ -565,12 +565,12 @@ internal partial class Module1
 
 	internal unsafe static hq* MoveBackward(hq* _First, hq* _Last, hq* _Dest)
 	{
-		return gie(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
+		return MoveBackward(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static hq* UninitializedMove(gt* vector, hq* _First, hq* _Last, hq* _Ptr)
 	{
-		return gjq(_First, _Last, _Ptr, (hr*)((byte*)(IntPtr)vector + 12), default(_Nonscalar_ptr_iterator_tag));
+		return UninitializedMove(_First, _Last, _Ptr, (hr*)((byte*)(IntPtr)vector + 12), default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static Vector3d** MoveValue(Vector3d** _Val)
@@ -655,7 +655,7 @@ internal partial class Module1
 
 	internal unsafe static o* InsertString(o* str, uint _Off, o* _Right)
 	{
-		return gir(str, _Off, _Right, 0u, uint.MaxValue);
+		return Insert(str, _Off, _Right, 0u, uint.MaxValue);
 	}
 
 	internal unsafe static uint StringCapacity(o* str)
@@ -740,7 +740,7 @@ internal partial class Module1
 
 	internal unsafe static hq* UninitializedMove(hq* _First, hq* _Last, hq* _Dest, hr* _Al)
 	{
-		return gjq(_First, _Last, _Dest, _Al, default(_Nonscalar_ptr_iterator_tag));
+		return UninitializedMove(_First, _Last, _Dest, _Al, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static Vector3d** ForwardArgument(Vector3d** _Arg)
@@ -805,7 +805,7 @@ internal partial class Module1
 				if (_Dest != _First)
 				{
 					TidyVector(_Dest);
-					gpm((_Container_base0*)_Dest, (_Container_base0*)_First);
+					SwapIterators((_Container_base0*)_Dest, (_Container_base0*)_First);
 					*(int*)_Dest = *(int*)_First;
 					*(int*)((byte*)_Dest + 4) = *(int*)((byte*)_First + 4);
 					*(int*)((byte*)_Dest + 8) = *(int*)((byte*)_First + 8);
@@ -899,7 +899,7 @@ internal partial class Module1
 		if (vector != _Right)
 		{
 			TidyVector(vector);
-			gpm((_Container_base0*)vector, (_Container_base0*)_Right);
+			SwapIterators((_Container_base0*)vector, (_Container_base0*)_Right);
 			*(int*)vector = *(int*)_Right;
 			*(int*)((byte*)(IntPtr)vector + 4) = *(int*)((byte*)(IntPtr)_Right + 4);
 			*(int*)((byte*)(IntPtr)vector + 8) = *(int*)((byte*)(IntPtr)_Right + 8);
@@ -960,29 +960,29 @@ internal partial class Module1
 
 	internal unsafe static ELNBackboneData* MoveBackward(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest)
 	{
-		return gjw(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
+		return MoveBackward(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static ELNBackboneData* UninitializedMove(hq* vector, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr)
 	{
-		return gkd(_First, _Last, _Ptr, (ih*)((byte*)(IntPtr)vector + 12), default(_Nonscalar_ptr_iterator_tag));
+		return UninitializedMove(_First, _Last, _Ptr, (ih*)((byte*)(IntPtr)vector + 12), default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void SetStreamPrecision(ios_base* stream, int* __unnamed001)
 	{
 		// The precision is 6 for int and 9 for float. Nine significant digits let a float read
 		// back to the same value.
-		gps(stream, 6L);
+		SetPrecision(stream, 6L);
 	}
 
 	internal unsafe static void SetStreamPrecision(ios_base* stream, float* __unnamed001)
 	{
-		gps(stream, 9L);
+		SetPrecision(stream, 9L);
 	}
 
 	internal unsafe static ELNBackboneData* UninitializedMove(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, ih* _Al)
 	{
-		return gkd(_First, _Last, _Dest, _Al, default(_Nonscalar_ptr_iterator_tag));
+		return UninitializedMove(_First, _Last, _Dest, _Al, default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static long GetStreamPrecision(int* value)
@@ -997,7 +997,7 @@ internal partial class Module1
 
 	internal unsafe static o* CopyAssignString(o* str, o* _Right)
 	{
-		return dlw(str, _Right, 0u, uint.MaxValue);
+		return Append(str, _Right, 0u, uint.MaxValue);
 	}
 
 	internal unsafe static o* ConstructString(o* str, sbyte* _Ptr, uint _Count)
@@ -1011,7 +1011,7 @@ internal partial class Module1
 
 	internal unsafe static o* AppendString(o* str, o* _Right)
 	{
-		return dlw(str, _Right, 0u, uint.MaxValue);
+		return Append(str, _Right, 0u, uint.MaxValue);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]

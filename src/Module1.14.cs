@@ -101,77 +101,77 @@ internal partial class Module1
 		return @new(count * size);
 	}
 
-	internal unsafe static SpringDirect** cef(uint _Count, int __unnamed001)
+	internal unsafe static SpringDirect** AllocateSpringDirects(uint _Count, int __unnamed001)
 	{
 		return (SpringDirect**)AllocateElements(_Count, 4u);
 	}
 
-	internal unsafe static int* cfq(uint _Count, int __unnamed001)
+	internal unsafe static int* AllocateInts(uint _Count, int __unnamed001)
 	{
 		return (int*)AllocateElements(_Count, 4u);
 	}
 
-	internal unsafe static double* cyc(uint _Count, int __unnamed001)
+	internal unsafe static double* AllocateDoubles(uint _Count, int __unnamed001)
 	{
 		return (double*)AllocateElements(_Count, 8u);
 	}
 
-	internal unsafe static BackboneData* cwb(uint _Count, BackboneData* __unnamed001)
+	internal unsafe static BackboneData* AllocateBackboneData(uint _Count, BackboneData* __unnamed001)
 	{
 		return (BackboneData*)AllocateElements(_Count, 44u);
 	}
 
-	internal unsafe static std.fp._Node* doz(uint _Count, int __unnamed001)
+	internal unsafe static std.fp._Node* AllocateNameVectorNodes(uint _Count, int __unnamed001)
 	{
 		return (std.fp._Node*)AllocateElements(_Count, 56u);
 	}
 
-	internal unsafe static std.nz._Node* dwi(uint _Count, int __unnamed001)
+	internal unsafe static std.nz._Node* AllocateNameFloatsNodes(uint _Count, int __unnamed001)
 	{
 		return (std.nz._Node*)AllocateElements(_Count, 60u);
 	}
 
-	internal unsafe static std.oc._Node* dwn(uint _Count, int __unnamed001)
+	internal unsafe static std.oc._Node* AllocateNameIntNodes(uint _Count, int __unnamed001)
 	{
 		return (std.oc._Node*)AllocateElements(_Count, 48u);
 	}
 
-	internal unsafe static char* dwo(uint _Count, int __unnamed001)
+	internal unsafe static char* AllocateWideChars(uint _Count, int __unnamed001)
 	{
 		return (char*)AllocateElements(_Count, 2u);
 	}
 
-	internal unsafe static float* dxv(uint _Count, int __unnamed001)
+	internal unsafe static float* AllocateFloats(uint _Count, int __unnamed001)
 	{
 		return (float*)AllocateElements(_Count, 4u);
 	}
 
-	internal unsafe static std.wj._Node* ftp(uint _Count, int __unnamed001)
+	internal unsafe static std.wj._Node* AllocateIntNodes(uint _Count, int __unnamed001)
 	{
 		return (std.wj._Node*)AllocateElements(_Count, 32u);
 	}
 
-	internal unsafe static ELNBackboneRenderingModel** gip(uint _Count, ELNBackboneRenderingModel** __unnamed001)
+	internal unsafe static ELNBackboneRenderingModel** AllocateRenderingModels(uint _Count, ELNBackboneRenderingModel** __unnamed001)
 	{
 		return (ELNBackboneRenderingModel**)AllocateElements(_Count, 4u);
 	}
 
-	internal unsafe static Vector3d** giq(uint _Count, Vector3d** __unnamed001)
+	internal unsafe static Vector3d** AllocateVector3dPointers(uint _Count, Vector3d** __unnamed001)
 	{
 		return (Vector3d**)AllocateElements(_Count, 4u);
 	}
 
-	internal unsafe static void* gng(uint _Count)
+	internal unsafe static void* AllocateBytes(uint _Count)
 	{
 		return @new(_Count);
 	}
 
-	internal unsafe static void gnx(void* _Ptr)
+	internal unsafe static void DeallocateBytes(void* _Ptr)
 	{
 		delete(_Ptr);
 	}
 
-	internal unsafe static void gnx(uint _Ptr)
+	internal unsafe static void DeallocateBytes(uint _Ptr)
 	{
 		delete((void*)_Ptr);
 	}
@@ -180,11 +180,11 @@ internal partial class Module1
 	/// _Container_base0 keeps no iterator list, so orphaning and swapping its iterators do
 	/// nothing.
 	/// </summary>
-	internal unsafe static void gmy(std._Container_base0* self)
+	internal unsafe static void OrphanIterators(std._Container_base0* self)
 	{
 	}
 
-	internal unsafe static void gpm(std._Container_base0* self, std._Container_base0* _Right)
+	internal unsafe static void SwapIterators(std._Container_base0* self, std._Container_base0* _Right)
 	{
 	}
 
@@ -313,7 +313,7 @@ internal partial class Module1
 	/// <summary>
 	/// Appends _Count copies of _Ch.
 	/// </summary>
-	internal unsafe static std.o* dlw(std.o* self, uint _Count, sbyte _Ch)
+	internal unsafe static std.o* Append(std.o* self, uint _Count, sbyte _Ch)
 	{
 		uint oldSize = self->_Mysize;
 		if (StringMaxSize(self) - oldSize < _Count)
@@ -335,16 +335,16 @@ internal partial class Module1
 	/// <summary>
 	/// Appends up to _Count characters of _Right from _Roff on.
 	/// </summary>
-	internal unsafe static std.o* dlw(std.o* self, std.o* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.o* Append(std.o* self, std.o* _Right, uint _Roff, uint _Count)
 	{
-		return gir(self, self->_Mysize, _Right, _Roff, _Count);
+		return Insert(self, self->_Mysize, _Right, _Roff, _Count);
 	}
 
 	/// <summary>
 	/// Inserts up to _Count characters of _Right from _Roff on at _Off; _Right may be the string
 	/// itself.
 	/// </summary>
-	internal unsafe static std.o* gir(std.o* self, uint _Off, std.o* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.o* Insert(std.o* self, uint _Off, std.o* _Right, uint _Roff, uint _Count)
 	{
 		if (self->_Mysize < _Off || _Right->_Mysize < _Roff)
 		{
@@ -378,7 +378,7 @@ internal partial class Module1
 	/// Compares _N0 characters of the string from _Off with _Count characters at _Ptr: a negative,
 	/// zero or positive result, the shorter text first when one is the start of the other.
 	/// </summary>
-	internal unsafe static int csc(std.o* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+	internal unsafe static int Compare(std.o* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
 	{
 		if (self->_Mysize < _Off)
 		{
@@ -445,7 +445,7 @@ internal partial class Module1
 	/// Wide string assignment: up to _Count two-byte characters of _Right from _Roff on, inline up
 	/// to 7 characters as ConstructWideString and DestroyWideString keep them.
 	/// </summary>
-	internal unsafe static std.lt* dsp(std.lt* self, std.lt* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.lt* AssignWideString(std.lt* self, std.lt* _Right, uint _Roff, uint _Count)
 	{
 		uint rightSize = WideStringSize(_Right);
 		if (rightSize < _Roff)
@@ -454,12 +454,12 @@ internal partial class Module1
 		}
 		uint num = Math.Min(_Count, rightSize - _Roff);
 		char* source = (8u <= *(uint*)((byte*)_Right + 20)) ? (char*)(*(int*)_Right) : (char*)_Right;
-		char* copy = dwo(num + 1u, 0);
+		char* copy = AllocateWideChars(num + 1u, 0);
 		memmove(copy, source + _Roff, num * 2u);
 		DestroyWideString(self);
 		if (7u < num)
 		{
-			*(int*)self = (int)dwo(num + 1u, 0);
+			*(int*)self = (int)AllocateWideChars(num + 1u, 0);
 			*(int*)((byte*)self + 20) = (int)num;
 		}
 		StringSetLength(self, num);
@@ -568,52 +568,52 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static void clo(std.br* self, uint _Count)
+	internal unsafe static void Reserve(std.br* self, uint _Count)
 	{
 		GrowVector<int>((int*)self, _Count, null, null);
 	}
 
-	internal unsafe static void cxi(std.fx* self, uint _Count)
+	internal unsafe static void Reserve(std.fx* self, uint _Count)
 	{
 		GrowVector<double>((int*)self, _Count, null, null);
 	}
 
-	internal unsafe static void eif(std.bs* self, uint _Count)
+	internal unsafe static void Reserve(std.bs* self, uint _Count)
 	{
 		GrowVector<float>((int*)self, _Count, null, null);
 	}
 
-	internal unsafe static void ggg(xb* self, uint _Count)
+	internal unsafe static void Reserve(xb* self, uint _Count)
 	{
 		GrowVector<int>((int*)self, _Count, null, null);
 	}
 
-	internal unsafe static void cue(std.fh* self, uint _Count)
+	internal unsafe static void Reserve(std.fh* self, uint _Count)
 	{
-		GrowVector<BackboneData>((int*)self, _Count, &cwl, &DestroyBackbone);
+		GrowVector<BackboneData>((int*)self, _Count, &CopyBackboneData, &DestroyBackbone);
 	}
 
-	internal unsafe static void dqu(std.gb* self, uint _Count)
+	internal unsafe static void Reserve(std.gb* self, uint _Count)
 	{
 		GrowVector<std.fx>((int*)self, _Count, &Construct, &Destroy);
 	}
 
-	internal unsafe static void eii(std.hq* self, uint _Count)
+	internal unsafe static void Reserve(std.hq* self, uint _Count)
 	{
 		GrowVector<ELNBackboneData>((int*)self, _Count, &Construct, &Destroy);
 	}
 
-	internal unsafe static void eir(std.gt* self, uint _Count)
+	internal unsafe static void Reserve(std.gt* self, uint _Count)
 	{
 		GrowVector<std.hq>((int*)self, _Count, &Construct, &TidyVector);
 	}
 
-	internal unsafe static void eja(std.gu* self, uint _Count)
+	internal unsafe static void Reserve(std.gu* self, uint _Count)
 	{
 		GrowVector<std.o>((int*)self, _Count, &Construct, &Destroy);
 	}
 
-	internal unsafe static void ejq(std.hc* self, uint _Count)
+	internal unsafe static void Reserve(std.hc* self, uint _Count)
 	{
 		GrowVector<FileHandle.CoordData>((int*)self, _Count, &Construct, &Destroy);
 	}
@@ -639,161 +639,161 @@ internal partial class Module1
 	/// <summary>
 	/// Vector assignment: the old elements end and the vector becomes a copy of _Right.
 	/// </summary>
-	internal unsafe static void ctx(std.fh* self, std.fh* _Right)
+	internal unsafe static void AssignVector(std.fh* self, std.fh* _Right)
 	{
 		if (self != _Right)
 		{
 			TidyBackboneVector(self);
-			CopyVector<BackboneData>((int*)self, (int*)_Right, &cwl);
+			CopyVector<BackboneData>((int*)self, (int*)_Right, &CopyBackboneData);
 		}
 	}
 
-	internal unsafe static void ckv(std.bs* self)
+	internal unsafe static void Clear(std.bs* self)
 	{
 		*(int*)((byte*)self + 4) = *(int*)self;
 	}
 
-	internal unsafe static void edb(std.bv* self)
+	internal unsafe static void Clear(std.bv* self)
 	{
 		*(int*)((byte*)self + 4) = *(int*)self;
 	}
 
-	internal unsafe static void eji(std.gw* self)
+	internal unsafe static void Clear(std.gw* self)
 	{
 		*(int*)((byte*)self + 4) = *(int*)self;
 	}
 
-	internal unsafe static void fym(std.bt* self)
+	internal unsafe static void Clear(std.bt* self)
 	{
 		*(int*)((byte*)self + 4) = *(int*)self;
 	}
 
-	internal unsafe static bool dxm(std.bs* self, uint _Capacity)
+	internal unsafe static bool Buy(std.bs* self, uint _Capacity)
 	{
 		return BuyVector((int*)self, _Capacity, 4u);
 	}
 
-	internal unsafe static bool deb(std.bt* self, uint _Capacity)
+	internal unsafe static bool Buy(std.bt* self, uint _Capacity)
 	{
 		return BuyVector((int*)self, _Capacity, 4u);
 	}
 
-	internal unsafe static bool edc(std.bv* self, uint _Capacity)
+	internal unsafe static bool Buy(std.bv* self, uint _Capacity)
 	{
 		return BuyVector((int*)self, _Capacity, 8u);
 	}
 
-	internal unsafe static bool ejj(std.gw* self, uint _Capacity)
+	internal unsafe static bool Buy(std.gw* self, uint _Capacity)
 	{
 		return BuyVector((int*)self, _Capacity, 12u);
 	}
 
-	internal unsafe static int* cek(std.bp _First, std.bp _Last, int* _Dest, std.cj* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static int* UninitializedCopy(std.bp _First, std.bp _Last, int* _Dest, std.cj* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<int>((int*)*(int*)&_First, (int*)*(int*)&_Last, _Dest, null);
 	}
 
-	internal unsafe static SpringDirect** cem(std.bq _First, std.bq _Last, SpringDirect** _Dest, std.ca* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static SpringDirect** UninitializedCopy(std.bq _First, std.bq _Last, SpringDirect** _Dest, std.ca* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return (SpringDirect**)CopyRange<int>((int*)*(int*)&_First, (int*)*(int*)&_Last, (int*)_Dest, null);
 	}
 
-	internal unsafe static float* dxy(std.ai _First, std.ai _Last, float* _Dest, std.ce* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static float* UninitializedCopy(std.ai _First, std.ai _Last, float* _Dest, std.ce* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<float>(_First._Ptr, _Last._Ptr, _Dest, null);
 	}
 
-	internal unsafe static DistanceInfo* edu(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.cc* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static DistanceInfo* UninitializedCopy(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.cc* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<DistanceInfo>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static DistanceInfo* edq(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest)
+	internal unsafe static DistanceInfo* CopyRange(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest)
 	{
 		return CopyRange<DistanceInfo>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static std.fx* drg(std.fx* _First, std.fx* _Last, std.fx* _Dest, std.hd* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static std.fx* UninitializedMove(std.fx* _First, std.fx* _Last, std.fx* _Dest, std.hd* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<std.fx>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static std.hq* ews(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static std.hq* UninitializedCopy(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<std.hq>((std.hq*)*(int*)&_First, (std.hq*)*(int*)&_Last, _Dest, &Construct);
 	}
 
-	internal unsafe static std.o* ewu(std.go _First, std.go _Last, std.o* _Dest, std.hh* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static std.o* UninitializedCopy(std.go _First, std.go _Last, std.o* _Dest, std.hh* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<std.o>((std.o*)*(int*)&_First, (std.o*)*(int*)&_Last, _Dest, &Construct);
 	}
 
-	internal unsafe static std.o* ewv(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static std.o* UninitializedCopy(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<std.o>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static Vector3d* ewx(std.gp _First, std.gp _Last, Vector3d* _Dest, std.hk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static Vector3d* UninitializedCopy(std.gp _First, std.gp _Last, Vector3d* _Dest, std.hk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<Vector3d>((Vector3d*)*(int*)&_First, (Vector3d*)*(int*)&_Last, _Dest, null);
 	}
 
-	internal unsafe static Vector3d* ewy(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static Vector3d* UninitializedCopy(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<Vector3d>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static ELNBackboneData* exc(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static ELNBackboneData* UninitializedMove(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<ELNBackboneData>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static std.hq* exe(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static std.hq* UninitializedMove(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<std.hq>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static std.o* exg(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static std.o* UninitializedMove(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<std.o>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static Vector3d* exi(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static Vector3d* UninitializedMove(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<Vector3d>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static FileHandle.CoordData* exk(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.hy* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static FileHandle.CoordData* UninitializedMove(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.hy* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<FileHandle.CoordData>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static boost.ru* exo(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static boost.ru* UninitializedMove(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<boost.ru>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static BackboneData* cwr(BackboneData* _First, BackboneData* _Last, BackboneData* _Dest, std.fj* _Al, BackboneData* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static BackboneData* UninitializedMove(BackboneData* _First, BackboneData* _Last, BackboneData* _Dest, std.fj* _Al, BackboneData* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
-		return CopyRange<BackboneData>(_First, _Last, _Dest, &cwl);
+		return CopyRange<BackboneData>(_First, _Last, _Dest, &CopyBackboneData);
 	}
 
-	internal unsafe static std.hq* gjq(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static std.hq* UninitializedMove(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<std.hq>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static ELNBackboneData* gkd(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static ELNBackboneData* UninitializedMove(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<ELNBackboneData>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static Vector3d* epl(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest)
+	internal unsafe static Vector3d* CopyRange(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest)
 	{
 		return CopyRange<Vector3d>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static float* eor(std.bs* self, float* _First, float* _Last, float* _Ptr)
+	internal unsafe static float* UninitializedCopy(std.bs* self, float* _First, float* _Last, float* _Ptr)
 	{
 		return CopyRange<float>(_First, _Last, _Ptr, null);
 	}
@@ -807,7 +807,7 @@ internal partial class Module1
 	/// Moves [_First, _Last) backward so that it ends at _Dest, each element assigned by
 	/// MoveAssign, and returns the new start.
 	/// </summary>
-	internal unsafe static std.hq* gie(std.hq* _First, std.hq* _Last, std.hq* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static std.hq* MoveBackward(std.hq* _First, std.hq* _Last, std.hq* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		while (_First != _Last)
 		{
@@ -816,27 +816,27 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static ELNBackboneData* gjw(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static ELNBackboneData* MoveBackward(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		uint byteCount = (uint)((byte*)_Last - (byte*)_First);
 		return (ELNBackboneData*)memmove((byte*)_Dest - byteCount, _First, byteCount);
 	}
 
-	internal unsafe static void flf(std.bs* self, float* _First, float* _Last, std.input_iterator_tag __unnamed003)
+	internal unsafe static void ConstructRange(std.bs* self, float* _First, float* _Last, std.input_iterator_tag __unnamed003)
 	{
-		fly(self, *(std.ai*)((byte*)self + 4), _First, _Last, default(std.forward_iterator_tag));
+		InsertRange(self, *(std.ai*)((byte*)self + 4), _First, _Last, default(std.forward_iterator_tag));
 	}
 
 	/// <summary>
 	/// Inserts the floats [_First, _Last) before _Where, growing the storage when they do not Destruct.
 	/// </summary>
-	internal unsafe static void fly(std.bs* self, std.ai _Where, float* _First, float* _Last, std.forward_iterator_tag __unnamed004)
+	internal unsafe static void InsertRange(std.bs* self, std.ai _Where, float* _First, float* _Last, std.forward_iterator_tag __unnamed004)
 	{
 		uint count = (uint)(_Last - _First);
 		uint offset = (uint)(_Where._Ptr - self->_Myfirst);
-		float* copy = dxv(count, 0);
+		float* copy = AllocateFloats(count, 0);
 		memmove(copy, _First, count * 4u);
-		eif(self, count);
+		Reserve(self, count);
 		float* where = self->_Myfirst + offset;
 		memmove(where + count, where, (uint)(self->_Mylast - where) * 4u);
 		memmove(where, copy, count * 4u);
@@ -844,7 +844,7 @@ internal partial class Module1
 		delete(copy);
 	}
 
-	internal unsafe static void dgf(std.gb* self, std.fx* _First, std.fx* _Last)
+	internal unsafe static void DestroyElements(std.gb* self, std.fx* _First, std.fx* _Last)
 	{
 		for (; _First != _Last; _First++)
 		{
@@ -852,7 +852,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void dhb(Axis* _First, Axis* _Last, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(Axis* _First, Axis* _Last, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		for (std.hq* element = (std.hq*)_First; element != (std.hq*)_Last; element++)
 		{
@@ -860,7 +860,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void dhd(Bond* _First, Bond* _Last, std.hy* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(Bond* _First, Bond* _Last, std.hy* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		for (FileHandle.CoordData* element = (FileHandle.CoordData*)_First; element != (FileHandle.CoordData*)_Last; element++)
 		{
@@ -868,7 +868,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void deo(std.gu* self)
+	internal unsafe static void TidyVector(std.gu* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -883,7 +883,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 8) = 0;
 	}
 
-	internal unsafe static void dfg(std.hb* self)
+	internal unsafe static void TidyVector(std.hb* self)
 	{
 		delete((void*)*(int*)self);
 		*(int*)self = 0;
@@ -894,22 +894,22 @@ internal partial class Module1
 	/// <summary>
 	/// Copies a BackboneData in place: its Vector3d, its name string at 12 and the word at 40.
 	/// </summary>
-	internal unsafe static void cwl(BackboneData* _Pdest, BackboneData* _Src)
+	internal unsafe static void CopyBackboneData(BackboneData* _Pdest, BackboneData* _Src)
 	{
 		*(Vector3d*)_Pdest = *(Vector3d*)_Src;
 		Construct((std.o*)((byte*)_Pdest + 12), (std.o*)((byte*)_Src + 12));
 		*(int*)((byte*)_Pdest + 40) = *(int*)((byte*)_Src + 40);
 	}
 
-	internal unsafe static void cwh(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
+	internal unsafe static void ConstructElement(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
 	{
-		cwl(_Pdest, _Src);
+		CopyBackboneData(_Pdest, _Src);
 	}
 
 	/// <summary>
 	/// Builds a BackboneData in place from _Src, taking over _Src's name.
 	/// </summary>
-	internal unsafe static void gto(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
+	internal unsafe static void ConstructElementMoved(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
 	{
 		*(Vector3d*)_Pdest = *(Vector3d*)_Src;
 		MoveConstructString((std.o*)((byte*)_Pdest + 12), (std.o*)((byte*)_Src + 12));
@@ -920,33 +920,33 @@ internal partial class Module1
 	/// An ELNBackboneData holds plain values only, so a copy is the 120 bytes and ending one
 	/// releases nothing.
 	/// </summary>
-	internal unsafe static void eft(ELNBackboneData* _Pdest, ELNBackboneData* _Src)
+	internal unsafe static void CopyElnBackboneData(ELNBackboneData* _Pdest, ELNBackboneData* _Src)
 	{
 		*_Pdest = *_Src;
 	}
 
-	internal unsafe static void dll(ELNBackboneData* self)
+	internal unsafe static void DestroyElnBackboneData(ELNBackboneData* self)
 	{
 	}
 
 	/// <summary>
 	/// The pair of a name and its float list: ending it releases both.
 	/// </summary>
-	internal unsafe static void dxd(std.oj* self)
+	internal unsafe static void DestroyPair(std.oj* self)
 	{
 		Destroy((std.o*)self);
 		DestroyFloatVector((std.bs*)((byte*)self + 28));
 	}
 
-	internal unsafe static void dxh(std.od* _Pdest, std.od* _Src)
+	internal unsafe static void ConstructPair(std.od* _Pdest, std.od* _Src)
 	{
-		gut((std.oj*)_Pdest, (std.o*)_Src, (std.bs*)((byte*)_Src + 28));
+		InitPair((std.oj*)_Pdest, (std.o*)_Src, (std.bs*)((byte*)_Src + 28));
 	}
 
 	/// <summary>
 	/// Builds the pair from copies of the name and the float list.
 	/// </summary>
-	internal unsafe static void gut(std.oj* self, std.o* _Val1, std.bs* _Val2)
+	internal unsafe static void InitPair(std.oj* self, std.o* _Val1, std.bs* _Val2)
 	{
 		Construct((std.o*)self, _Val1);
 		CopyVector<float>((int*)((byte*)self + 28), (int*)_Val2, null);
@@ -955,7 +955,7 @@ internal partial class Module1
 	/// <summary>
 	/// Builds the pair by taking over the name and the float list.
 	/// </summary>
-	internal unsafe static void fjz(std.oj* self, std.o* _Val1, std.bs* _Val2)
+	internal unsafe static void InitPairMoved(std.oj* self, std.o* _Val1, std.bs* _Val2)
 	{
 		MoveConstructString((std.o*)self, _Val1);
 		MoveConstructVector((std.bs*)((byte*)self + 28), _Val2);
@@ -964,13 +964,13 @@ internal partial class Module1
 	/// <summary>
 	/// The pair of a name and a number: copied, or built by taking over the name.
 	/// </summary>
-	internal unsafe static void dxg(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
+	internal unsafe static void ConstructPair(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
 	{
 		Construct((std.o*)_Pdest, (std.o*)_Src);
 		*(int*)((byte*)_Pdest + 28) = *(int*)((byte*)_Src + 28);
 	}
 
-	internal unsafe static void flx(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
+	internal unsafe static void ConstructPairMoved(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
 	{
 		MoveConstructString((std.o*)_Pdest, (std.o*)_Src);
 		*(int*)((byte*)_Pdest + 28) = *(int*)((byte*)_Src + 28);
@@ -979,7 +979,7 @@ internal partial class Module1
 	/// <summary>
 	/// The pair of a name and a Vector3d.
 	/// </summary>
-	internal unsafe static void dpu(std.fs* _Alval, std.fq* _Pdest, std.fq* _Src)
+	internal unsafe static void ConstructPair(std.fs* _Alval, std.fq* _Pdest, std.fq* _Src)
 	{
 		Construct((std.o*)_Pdest, (std.o*)_Src);
 		*(Vector3d*)((byte*)_Pdest + 28) = *(Vector3d*)((byte*)_Src + 28);
@@ -1222,30 +1222,30 @@ internal partial class Module1
 
 	internal unsafe static void DestroyNamedFloats(void* _Val)
 	{
-		dxd((std.oj*)_Val);
+		DestroyPair((std.oj*)_Val);
 	}
 
-	internal unsafe static int don(std.fi* self, std.o* _Keyval)
+	internal unsafe static int LowerBound(std.fi* self, std.o* _Keyval)
 	{
 		return TreeLowerBound(self, _Keyval, 52, &NameLess);
 	}
 
-	internal unsafe static void dpa(std.fi* self, std.fn* result, std.ff _Where, std.fp._Node* _Node)
+	internal unsafe static void InsertNode(std.fi* self, std.fn* result, std.ff _Where, std.fp._Node* _Node)
 	{
 		*(int*)result = TreeInsert(self, (int)_Node, 52, &NameLess, &DestroyName);
 	}
 
-	internal unsafe static std.fp._Node* dpl(std.fm* self, std.fq* _Val)
+	internal unsafe static std.fp._Node* BuyNode(std.fm* self, std.fq* _Val)
 	{
 		int node = TreeBuyNode(*(int*)((byte*)self + 4), 56u, 52);
-		dpu(null, (std.fq*)(node + 12), _Val);
+		ConstructPair(null, (std.fq*)(node + 12), _Val);
 		return (std.fp._Node*)node;
 	}
 
 	/// <summary>
 	/// Ends every node of the map from its root (the head's parent), then its head.
 	/// </summary>
-	internal unsafe static void cuc(std.fi* self)
+	internal unsafe static void DestroyTree(std.fi* self)
 	{
 		EraseTree(self, (std.fp._Node*)*TreeLink((int)self->_Myhead, 4));
 		delete(self->_Myhead);
@@ -1253,59 +1253,59 @@ internal partial class Module1
 		*(int*)((byte*)self + 8) = 0;
 	}
 
-	internal unsafe static void cvv(std.fr* self)
+	internal unsafe static void Increment(std.fr* self)
 	{
 		*(int*)self = TreeNext(*(int*)self, 52);
 	}
 
-	internal unsafe static void dpg(std.fr* self)
+	internal unsafe static void Decrement(std.fr* self)
 	{
 		*(int*)self = TreePrevious(*(int*)self, 52);
 	}
 
-	internal unsafe static void dwb(std.oh* self)
+	internal unsafe static void Increment(std.oh* self)
 	{
 		*(int*)self = TreeNext(*(int*)self, 56);
 	}
 
-	internal unsafe static void fkv(std.oh* self)
+	internal unsafe static void Decrement(std.oh* self)
 	{
 		*(int*)self = TreePrevious(*(int*)self, 56);
 	}
 
-	internal unsafe static void dwd(std.oi* self)
+	internal unsafe static void Increment(std.oi* self)
 	{
 		*(int*)self = TreeNext(*(int*)self, 44);
 	}
 
-	internal unsafe static void fkx(std.oi* self)
+	internal unsafe static void Decrement(std.oi* self)
 	{
 		*(int*)self = TreePrevious(*(int*)self, 44);
 	}
 
-	internal unsafe static void ftj(std.wl* self)
+	internal unsafe static void Increment(std.wl* self)
 	{
 		*(int*)self = TreeNext(*(int*)self, 28);
 	}
 
-	internal unsafe static void ftx(std.wl* self)
+	internal unsafe static void Decrement(std.wl* self)
 	{
 		*(int*)self = TreePrevious(*(int*)self, 28);
 	}
 
-	internal unsafe static void dsm(std.nj* self)
+	internal unsafe static void DestroyTree(std.nj* self)
 	{
 		EraseTree(self, (std.nz._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 
-	internal unsafe static void dso(std.nk* self)
+	internal unsafe static void DestroyTree(std.nk* self)
 	{
 		EraseTree(self, (std.oc._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 
-	internal unsafe static void frs(std.wd* self)
+	internal unsafe static void DestroyTree(std.wd* self)
 	{
 		EraseTree(self, (std.wj._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
@@ -1314,65 +1314,65 @@ internal partial class Module1
 	/// <summary>
 	/// Builds the tree as a copy of _Right, node by node in key order.
 	/// </summary>
-	internal unsafe static void dsw(std.nj* self, std.nj* _Right)
+	internal unsafe static void CopyTree(std.nj* self, std.nj* _Right)
 	{
 		*(int*)((byte*)self + 4) = TreeBuyHead(60u, 56);
 		*(int*)((byte*)self + 8) = 0;
 		int head = *(int*)((byte*)_Right + 4);
 		for (int node = *TreeLink(head, 0); node != head; node = TreeNext(node, 56))
 		{
-			TreeInsert(self, (int)flh((std.np*)self, (std.od*)(node + 12)), 56, &NameLess, &DestroyNamedFloats);
+			TreeInsert(self, (int)BuyNode((std.np*)self, (std.od*)(node + 12)), 56, &NameLess, &DestroyNamedFloats);
 		}
 	}
 
-	internal unsafe static void dsz(std.nk* self, std.nk* _Right)
+	internal unsafe static void CopyTree(std.nk* self, std.nk* _Right)
 	{
 		*(int*)((byte*)self + 4) = TreeBuyHead(48u, 44);
 		*(int*)((byte*)self + 8) = 0;
 		int head = *(int*)((byte*)_Right + 4);
 		for (int node = *TreeLink(head, 0); node != head; node = TreeNext(node, 44))
 		{
-			TreeInsert(self, (int)flj((std.nq*)self, (std.of*)(node + 12)), 44, &NameLess, &DestroyName);
+			TreeInsert(self, (int)BuyNode((std.nq*)self, (std.of*)(node + 12)), 44, &NameLess, &DestroyName);
 		}
 	}
 
-	internal unsafe static void fkm(std.nj* self, std.nx* result, std.af _Where, std.nz._Node* _Node)
+	internal unsafe static void InsertNode(std.nj* self, std.nx* result, std.af _Where, std.nz._Node* _Node)
 	{
 		*(int*)result = TreeInsert(self, (int)_Node, 56, &NameLess, &DestroyNamedFloats);
 	}
 
-	internal unsafe static std.nz._Node* flh(std.np* self, std.od* _Val)
+	internal unsafe static std.nz._Node* BuyNode(std.np* self, std.od* _Val)
 	{
 		int node = TreeBuyNode(*(int*)((byte*)self + 4), 60u, 56);
-		dxh((std.od*)(node + 12), _Val);
+		ConstructPair((std.od*)(node + 12), _Val);
 		return (std.nz._Node*)node;
 	}
 
-	internal unsafe static void fkn(std.nk* self, std.oa* result, std.ag _Where, std.oc._Node* _Node)
+	internal unsafe static void InsertNode(std.nk* self, std.oa* result, std.ag _Where, std.oc._Node* _Node)
 	{
 		*(int*)result = TreeInsert(self, (int)_Node, 44, &NameLess, &DestroyName);
 	}
 
-	internal unsafe static std.oc._Node* flj(std.nq* self, std.of* _Val)
+	internal unsafe static std.oc._Node* BuyNode(std.nq* self, std.of* _Val)
 	{
 		int node = TreeBuyNode(*(int*)((byte*)self + 4), 48u, 44);
-		dxg(null, (std.of*)(node + 12), _Val);
+		ConstructPair(null, (std.of*)(node + 12), _Val);
 		return (std.oc._Node*)node;
 	}
 
-	internal unsafe static void ftq(std.wd* self, std.wh* result, std.wa _Where, std.wj._Node* _Node)
+	internal unsafe static void InsertNode(std.wd* self, std.wh* result, std.wa _Where, std.wj._Node* _Node)
 	{
 		*(int*)result = TreeInsert(self, (int)_Node, 28, &IntLess, null);
 	}
 
-	internal unsafe static std.wj._Node* fuc(std.wi* self, std.wk* _Val)
+	internal unsafe static std.wj._Node* BuyNode(std.wi* self, std.wk* _Val)
 	{
 		int node = TreeBuyNode(*(int*)((byte*)self + 4), 32u, 28);
 		*(std.wk*)(node + 12) = *_Val;
 		return (std.wj._Node*)node;
 	}
 
-	internal unsafe static std.wj._Node* fsh(std.wd* self, int* _Keyval)
+	internal unsafe static std.wj._Node* LowerBound(std.wd* self, int* _Keyval)
 	{
 		return (std.wj._Node*)TreeLowerBound(self, _Keyval, 28, &IntLess);
 	}
@@ -1380,25 +1380,25 @@ internal partial class Module1
 	/// <summary>
 	/// The locale, stream and exception wrappers that hand on to the C++ runtime.
 	/// </summary>
-	internal unsafe static int gnd()
+	internal unsafe static int LocaleInitialize()
 	{
 		return (int)LocaleInit();
 	}
 
-	internal unsafe static std.locale._Locimp* gnf()
+	internal unsafe static std.locale._Locimp* GlobalLocale()
 	{
 		return GetGlobalLocale();
 	}
 
-	internal unsafe static void gni(int facet)
+	internal unsafe static void FacetIncref(int facet)
 	{
-		gni((std.locale.facet*)facet);
+		FacetIncref((std.locale.facet*)facet);
 	}
 
 	/// <summary>
 	/// Counts one more user of the facet; the count is the word after its table pointer.
 	/// </summary>
-	internal unsafe static void gni(std.locale.facet* facet)
+	internal unsafe static void FacetIncref(std.locale.facet* facet)
 	{
 		uint* refs = (uint*)((byte*)facet + 4);
 		if (*refs < uint.MaxValue)
@@ -1407,7 +1407,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void gmd(std.locale.facet* facet)
+	internal unsafe static void FacetRelease(std.locale.facet* facet)
 	{
 		std.locale.facet* unused = FacetDecref(facet);
 		if (unused != null)
@@ -1416,51 +1416,51 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void gmx(std.exception* self)
+	internal unsafe static void DestroyException(std.exception* self)
 	{
 		ExceptionDestruct(self);
 	}
 
-	internal unsafe static std.ej* crf(std.locale* _Loc)
+	internal unsafe static std.ej* UseCtype(std.locale* _Loc)
 	{
 		std.locale.facet* facet = null;
 		GetCtypeCategory(&facet, _Loc);
 		return (std.ej*)facet;
 	}
 
-	internal unsafe static bool gnc(std.ej* self, short _Maskval, sbyte _Ch)
+	internal unsafe static bool CtypeIsClass(std.ej* self, short _Maskval, sbyte _Ch)
 	{
 		return CtypeIs(self, _Maskval, _Ch);
 	}
 
-	internal unsafe static std.dt* dgu(std.locale* _Loc)
+	internal unsafe static std.dt* UseCodecvt(std.locale* _Loc)
 	{
 		std.locale.facet* facet = null;
 		GetCodecvtCategory(&facet, _Loc);
 		return (std.dt*)facet;
 	}
 
-	internal unsafe static bool got(std.codecvt_base* self)
+	internal unsafe static bool AlwaysNoconv(std.codecvt_base* self)
 	{
 		return CodecvtAlwaysNoconv(self);
 	}
 
-	internal unsafe static sbyte* goc(std.ds* self)
+	internal unsafe static sbyte* Eback(std.ds* self)
 	{
 		return StreambufEback(self);
 	}
 
-	internal unsafe static sbyte* gpb(std.ds* self)
+	internal unsafe static sbyte* Gptr(std.ds* self)
 	{
 		return StreambufGptr(self);
 	}
 
-	internal unsafe static void gof(std.ds* self)
+	internal unsafe static void GetDecrement(std.ds* self)
 	{
 		StreambufGetDecrement(self);
 	}
 
-	internal unsafe static void gon(std.ds* self)
+	internal unsafe static void InitStreambuf(std.ds* self)
 	{
 		StreambufInit(self);
 	}
@@ -1468,7 +1468,7 @@ internal partial class Module1
 	/// <summary>
 	/// Reads next from the one-byte put-back slot at 72.
 	/// </summary>
-	internal unsafe static void dem(std.dq* self)
+	internal unsafe static void SetBackBuffer(std.dq* self)
 	{
 		sbyte* slot = (sbyte*)self + 72;
 		StreambufSetGet((std.ds*)self, slot, slot, slot + 1);
@@ -1477,29 +1477,29 @@ internal partial class Module1
 	/// <summary>
 	/// Attaches the C file at 84 with no conversion facet at 68.
 	/// </summary>
-	internal unsafe static void dei(std.dq* self, _iobuf* _File, std.dq._Initfl _Which)
+	internal unsafe static void InitFilebuf(std.dq* self, _iobuf* _File, std.dq._Initfl _Which)
 	{
 		StreambufInit((std.ds*)self);
 		*(int*)((byte*)self + 68) = 0;
 		*(int*)((byte*)self + 84) = (int)_File;
 	}
 
-	internal unsafe static void gpf(std.eo* self)
+	internal unsafe static void DestroyIos(std.eo* self)
 	{
 		IosDestruct(self);
 	}
 
-	internal unsafe static void eht(std.rs* self)
+	internal unsafe static void DestroyOstream(std.rs* self)
 	{
 		OstreamDestruct((std.dn*)self);
 	}
 
-	internal unsafe static void gpg(std.ios_base* self, int _Newfmtflags, int _Mask)
+	internal unsafe static void SetFlags(std.ios_base* self, int _Newfmtflags, int _Mask)
 	{
 		IosSetFlags(self, _Newfmtflags, _Mask);
 	}
 
-	internal unsafe static void gps(std.ios_base* self, long _Newprecision)
+	internal unsafe static void SetPrecision(std.ios_base* self, long _Newprecision)
 	{
 		IosPrecision(self, _Newprecision);
 	}
@@ -1507,7 +1507,7 @@ internal partial class Module1
 	/// <summary>
 	/// A character set keeps up to 8 characters inline and more on the heap, as FreeIsAnyOf releases it.
 	/// </summary>
-	internal unsafe static void dkq(boost.ie* self)
+	internal unsafe static void DestroyIsAnyOf(boost.ie* self)
 	{
 		FreeIsAnyOf((boost.algorithm.detail.rl*)self);
 	}
@@ -1519,7 +1519,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sorts the characters [first, last) of a set, so that membership can be looked up in order.
 	/// </summary>
-	internal unsafe static void ezl(sbyte* first, sbyte* last, int count)
+	internal unsafe static void SortCharacters(sbyte* first, sbyte* last, int count)
 	{
 		for (sbyte* next = first + 1; next < last; next++)
 		{
@@ -1537,7 +1537,7 @@ internal partial class Module1
 	/// Takes the next token of a split: the characters from *next up to the first one of the set in
 	/// the finder (kept as InitIsAnyOf keeps it), which it steps over. True when there was nothing left.
 	/// </summary>
-	internal unsafe static bool eqs(boost.ie* finder, std.u* next, std.u end, std.o* token)
+	internal unsafe static bool NextToken(boost.ie* finder, std.u* next, std.u end, std.o* token)
 	{
 		if (next->_Ptr == end._Ptr)
 		{
@@ -1558,7 +1558,7 @@ internal partial class Module1
 	/// <summary>
 	/// Two split positions are equal when both are done, or both stand at the same place.
 	/// </summary>
-	internal unsafe static bool ewo(boost.rq* f1, boost.rq* f2)
+	internal unsafe static bool SplitPositionsEqual(boost.rq* f1, boost.rq* f2)
 	{
 		bool end1 = *(bool*)((byte*)f1 + 76);
 		bool end2 = *(bool*)((byte*)f2 + 76);
@@ -1572,7 +1572,7 @@ internal partial class Module1
 	/// <summary>
 	/// Whether the point lies inside the atom's sphere: centre at 252, radius at 300.
 	/// </summary>
-	internal unsafe static bool cig(Atom* self, Vector3d toBeTested)
+	internal unsafe static bool ContainsPoint(Atom* self, Vector3d toBeTested)
 	{
 		float radius = *(float*)((byte*)self + 300);
 		return Vector3dDistanceSquared((Vector3d*)((byte*)self + 252), &toBeTested) < radius * radius;
@@ -1581,7 +1581,7 @@ internal partial class Module1
 	/// <summary>
 	/// Whether the cone's point at 76 lies within the tolerance of HIP on every axis.
 	/// </summary>
-	internal unsafe static bool fqo(Cone* self, Vector3d HIP, float tolerance)
+	internal unsafe static bool ConeNearPoint(Cone* self, Vector3d HIP, float tolerance)
 	{
 		return Vector3dNearlyEquals((Vector3d*)((byte*)self + 76), &HIP, tolerance);
 	}
@@ -1590,12 +1590,12 @@ internal partial class Module1
 	/// Whether SCP comes within the tolerance of the intersection point, once subtractionAmount is
 	/// taken off the distance.
 	/// </summary>
-	internal unsafe static bool fre(IntersectionPoint* self, Vector3d SCP, float tolerance, float subtractionAmount)
+	internal unsafe static bool IsNear(IntersectionPoint* self, Vector3d SCP, float tolerance, float subtractionAmount)
 	{
 		return Vector3dDistance((Vector3d*)self, &SCP) - subtractionAmount < tolerance;
 	}
 
-	internal unsafe static bool frf(IntersectionPoint* self, Vector3d SCP)
+	internal unsafe static bool IsAt(IntersectionPoint* self, Vector3d SCP)
 	{
 		return Vector3dEquals((Vector3d*)self, &SCP);
 	}
@@ -1604,7 +1604,7 @@ internal partial class Module1
 	/// The point of the spherical coordinates that Vector3dToSpherical gives: radius, angle from +z,
 	/// and angle in the x-y plane.
 	/// </summary>
-	internal unsafe static void ebo(Vector3d* self, SphericalCoords sph)
+	internal unsafe static void Vector3dFromSpherical(Vector3d* self, SphericalCoords sph)
 	{
 		float* coords = (float*)&sph;
 		double planar = coords[0] * Math.Sin(coords[1]);
@@ -1617,7 +1617,7 @@ internal partial class Module1
 	/// index is below bottom, so both parts shrink. The distance is the float at 0 of each 8-byte
 	/// entry.
 	/// </summary>
-	internal unsafe static float ecy(DistanceInfo* list, float top, float bottom)
+	internal unsafe static float Partition(DistanceInfo* list, float top, float bottom)
 	{
 		long* entries = (long*)list;
 		float pivot = *(float*)(entries + (int)top);
@@ -1641,9 +1641,9 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static float ecy(std.bv* list, float top, float bottom)
+	internal unsafe static float Partition(std.bv* list, float top, float bottom)
 	{
-		return ecy((DistanceInfo*)*(int*)list, top, bottom);
+		return Partition((DistanceInfo*)*(int*)list, top, bottom);
 	}
 
 	/// <summary>
@@ -1673,7 +1673,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void fzh(Mass* self)
+	internal unsafe static void DestroyMass(Mass* self)
 	{
 	}
 }

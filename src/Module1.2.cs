@@ -100,7 +100,7 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			gmy((std._Container_base0*)self);
+			OrphanIterators((std._Container_base0*)self);
 			delete(*(void**)self);
 		}
 		*(int*)self = 0;
@@ -151,7 +151,7 @@ internal partial class Module1
 
 	internal unsafe static SpringDirect** Allocate(std.ca* self, uint _Count)
 	{
-		return cef(_Count, 0);
+		return AllocateSpringDirects(_Count, 0);
 	}
 
 	internal unsafe static std.bp* InitIterator(std.bp* self, int* _Parg, std._Container_base0* _Pvector)
@@ -174,13 +174,13 @@ internal partial class Module1
 	internal unsafe static int* UninitializedCopy(std.br* self, std.bp _First, std.bp _Last, int* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-		return cek(_First, _Last, _Ptr, (std.cj*)((byte*)self + 12), category);
+		return UninitializedCopy(_First, _Last, _Ptr, (std.cj*)((byte*)self + 12), category);
 	}
 
 	internal unsafe static SpringDirect** UninitializedCopy(std.bu* self, std.bq _First, std.bq _Last, SpringDirect** _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-		return cem(_First, _Last, _Ptr, (std.ca*)((byte*)self + 12), category);
+		return UninitializedCopy(_First, _Last, _Ptr, (std.ca*)((byte*)self + 12), category);
 	}
 
 	internal unsafe static void DestroyRange(SpringDirect** _First, SpringDirect** _Last, std.ca* _Al)
@@ -190,13 +190,13 @@ internal partial class Module1
 	internal unsafe static int* UninitializedCopy(std.bp _First, std.bp _Last, int* _Dest, std.cj* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-		return cek(_First, _Last, _Dest, _Al, category);
+		return UninitializedCopy(_First, _Last, _Dest, _Al, category);
 	}
 
 	internal unsafe static SpringDirect** UninitializedCopy(std.bq _First, std.bq _Last, SpringDirect** _Dest, std.ca* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-		return cem(_First, _Last, _Dest, _Al, category);
+		return UninitializedCopy(_First, _Last, _Dest, _Al, category);
 	}
 
 	internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(SpringDirect** first, SpringDirect** last)
@@ -500,7 +500,7 @@ internal partial class Module1
 
 	internal unsafe static int* Allocate(std.cj* self, uint _Count)
 	{
-		return cfq(_Count, 0);
+		return AllocateInts(_Count, 0);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
@@ -585,7 +585,7 @@ internal partial class Module1
 	{
 		if (*(int*)self != 0)
 		{
-			gmy((std._Container_base0*)self);
+			OrphanIterators((std._Container_base0*)self);
 			delete(*(void**)self);
 		}
 		*(int*)self = 0;
@@ -771,7 +771,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Returns the first cone in the list at offset 8548 that fqo matches against HIP within the
+	/// Returns the first cone in the list at offset 8548 that ConeNearPoint matches against HIP within the
 	/// tolerance at offset 8668, or null when the list is empty or nothing matches.
 	/// </summary>
 	internal unsafe static Cone* FindCone(SuperAtom* self, Vector3d HIP)
@@ -782,7 +782,7 @@ internal partial class Module1
 			float* tolerance = (float*)((byte*)self + 8668);
 			do
 			{
-				if (fqo((Cone*)(*(int*)node), HIP, *tolerance))
+				if (ConeNearPoint((Cone*)(*(int*)node), HIP, *tolerance))
 				{
 					return (Cone*)(*(int*)node);
 				}
@@ -821,7 +821,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// First intersection point that fre accepts for SCP, using the stored tolerance and
+	/// First intersection point that IsNear accepts for SCP, using the stored tolerance and
 	/// subtractionAmount, or null when none match or the count is zero.
 	/// </summary>
 	internal unsafe static IntersectionPoint* FindIntersectionPoint(SuperAtom* self, Vector3d SCP, float subtractionAmount)
@@ -835,7 +835,7 @@ internal partial class Module1
 			do
 			{
 				IntersectionPoint* point = (IntersectionPoint*)(*entry);
-				if (fre(point, SCP, *tolerance, subtractionAmount))
+				if (IsNear(point, SCP, *tolerance, subtractionAmount))
 				{
 					return point;
 				}
@@ -848,7 +848,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same search as above, but the match test is frf, which takes no tolerance.
+	/// Same search as above, but the match test is IsAt, which takes no tolerance.
 	/// </summary>
 	internal unsafe static IntersectionPoint* FindIntersectionPoint(SuperAtom* self, Vector3d SCP)
 	{
@@ -860,7 +860,7 @@ internal partial class Module1
 			do
 			{
 				IntersectionPoint* point = (IntersectionPoint*)(*entry);
-				if (frf(point, SCP))
+				if (IsAt(point, SCP))
 				{
 					return point;
 				}
@@ -1189,7 +1189,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DeleteMass(Mass* self, uint flags)
 	{
-		fzh(self);
+		DestroyMass(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self);
@@ -1238,9 +1238,9 @@ internal partial class Module1
 			int index = (int)_Val - *(int*)self >> 2;
 			if (end == *(int*)((byte*)self + 8))
 			{
-				clo(self, 1u);
+				Reserve(self, 1u);
 			}
-			// Re-derived from the current base, since clo may have reallocated the storage.
+			// Re-derived from the current base, since Reserve may have reallocated the storage.
 			int* source = (int*)(index * 4 + *(int*)self);
 			int* slot = (int*)(*(int*)((byte*)self + 4));
 			int* slotCopy = slot;
@@ -1270,7 +1270,7 @@ internal partial class Module1
 		{
 			if (end == *(int*)((byte*)self + 8))
 			{
-				clo(self, 1u);
+				Reserve(self, 1u);
 			}
 			void* place = (void*)(*(int*)((byte*)self + 4));
 			int* slot = (int*)place;

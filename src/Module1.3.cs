@@ -131,7 +131,7 @@ internal partial class Module1
     internal unsafe static bool IsClassified(boost.algorithm.detail.is_classifiedF* classifier, sbyte Ch)
     {
         // The locale is stored 4 bytes into the classifier, after the short in f0.
-        return gnc(crf((std.locale*)((byte*)classifier + 4)), classifier->f0, Ch);
+        return CtypeIsClass(UseCtype((std.locale*)((byte*)classifier + 4)), classifier->f0, Ch);
     }
 
     internal unsafe static DistanceInfo* ForwardDistanceInfo(DistanceInfo* _Arg)
@@ -208,7 +208,7 @@ internal partial class Module1
         // The facet handle is shared with Loc, not duplicated.
         int facet = Loc->_Ptr;
         loc->_Ptr = facet;
-        gni(facet);
+        FacetIncref(facet);
         return _Seq;
     }
 
@@ -287,8 +287,8 @@ internal partial class Module1
 
     internal unsafe static std.locale* InitLocale(std.locale* loc)
     {
-        loc->_Ptr = gnd();
-        gni((std.locale.facet*)gnf());
+        loc->_Ptr = LocaleInitialize();
+        FacetIncref((std.locale.facet*)GlobalLocale());
         return loc;
     }
 
@@ -346,19 +346,19 @@ internal partial class Module1
 
         int length = (int)(end - _Ptr);
         // Searches the whole text, starting at position 0.
-        return csc(text, 0u, text->_Get_data()._Mysize, _Ptr, (uint)length);
+        return Compare(text, 0u, text->_Get_data()._Mysize, _Ptr, (uint)length);
     }
 
     internal unsafe static void ReleaseFacet(std.locale.facet* facet)
     {
-        gmd(facet);
+        FacetRelease(facet);
     }
 
     internal unsafe static std.locale* InitLocale(std.locale* loc, std.locale* _Right)
     {
         int facet = _Right->_Ptr;
         loc->_Ptr = facet;
-        gni(facet);
+        FacetIncref(facet);
         return loc;
     }
 
@@ -408,17 +408,17 @@ internal partial class Module1
 
     internal unsafe static void DestroyException(std.ios_base.failure* _Object)
     {
-        gmx((std.exception*)_Object);
+        DestroyException((std.exception*)_Object);
     }
 
     internal unsafe static void DestroyException(std.system_error* _Object)
     {
-        gmx((std.exception*)_Object);
+        DestroyException((std.exception*)_Object);
     }
 
     internal unsafe static void DestroyException(std.runtime_error* _Object)
     {
-        gmx((std.exception*)_Object);
+        DestroyException((std.exception*)_Object);
     }
 
     internal static float sqrtf(float _X)
@@ -483,7 +483,7 @@ internal partial class Module1
         {
             // The pointers are cleared below whether or not storage existed, so the vector always
             // ends up empty.
-            gmy((std._Container_base0*)vector);
+            OrphanIterators((std._Container_base0*)vector);
             delete(vector->_Myfirst);
         }
 
@@ -496,7 +496,7 @@ internal partial class Module1
     {
         if (vector->_Myfirst != null)
         {
-            gmy((std._Container_base0*)vector);
+            OrphanIterators((std._Container_base0*)vector);
             delete(vector->_Myfirst);
         }
 
@@ -509,7 +509,7 @@ internal partial class Module1
     {
         if (vector->_Myfirst != null)
         {
-            gmy((std._Container_base0*)vector);
+            OrphanIterators((std._Container_base0*)vector);
             delete(vector->_Myfirst);
         }
 
@@ -561,7 +561,7 @@ internal partial class Module1
         std.fh* data = (std.fh*)((byte*)backbone + 16);
         if (data->_Myfirst != null)
         {
-            gmy((std._Container_base0*)data);
+            OrphanIterators((std._Container_base0*)data);
             // The vector's allocator sits 12 bytes in, after its three 4-byte pointers. Element
             // names are released before the block is freed, and the elements' memory is freed in
             // one piece.
@@ -626,7 +626,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyMap(std.fg* map)
     {
-        cuc((std.fi*)map);
+        DestroyTree((std.fi*)map);
     }
 
     internal unsafe static std.fh* InitBackboneVector(std.fh* vector)
@@ -641,7 +641,7 @@ internal partial class Module1
     {
         if (vector->_Myfirst != null)
         {
-            gmy((std._Container_base0*)vector);
+            OrphanIterators((std._Container_base0*)vector);
             DestroyBackboneRange(vector->_Myfirst, vector->_Mylast, (std.fj*)((byte*)vector + 12), new std._Nonscalar_ptr_iterator_tag());
             delete(vector->_Myfirst);
         }
@@ -675,22 +675,22 @@ internal partial class Module1
             uint index = (uint)(_Val - vector->_Myfirst);
             if (mylast == vector->_Myend)
             {
-                cue(vector, 1u);
+                Reserve(vector, 1u);
             }
 
             // Copies from the recomputed slot, not from _Val, so pushing one of the vector's own
             // elements still works after a reallocation.
-            cwh((std.fj*)((byte*)vector + 12), vector->_Mylast, vector->_Myfirst + index);
+            ConstructElement((std.fj*)((byte*)vector + 12), vector->_Mylast, vector->_Myfirst + index);
             vector->_Mylast++;
         }
         else
         {
             if (mylast == vector->_Myend)
             {
-                cue(vector, 1u);
+                Reserve(vector, 1u);
             }
 
-            cwl(vector->_Mylast, _Val);
+            CopyBackboneData(vector->_Mylast, _Val);
             vector->_Mylast++;
         }
     }
@@ -705,7 +705,7 @@ internal partial class Module1
     {
         if (vector->_Myfirst != null)
         {
-            gmy((std._Container_base0*)vector);
+            OrphanIterators((std._Container_base0*)vector);
             DestroyBackboneRange(vector->_Myfirst, vector->_Mylast, (std.fj*)((byte*)vector + 12), new std._Nonscalar_ptr_iterator_tag());
             delete(vector->_Myfirst);
         }
@@ -801,7 +801,7 @@ internal partial class Module1
 
     internal unsafe static BackboneData* AllocateBackbones(std.fj* allocator, uint _Count)
     {
-        return cwb(_Count, null);
+        return AllocateBackboneData(_Count, null);
     }
 
     internal unsafe static uint MaxBackboneCount(std.fj* allocator)
@@ -913,7 +913,7 @@ internal partial class Module1
 
     internal unsafe static std.ff* IncrementIterator(std.ff* iterator)
     {
-        cvv((std.fr*)iterator);
+        Increment((std.fr*)iterator);
         return iterator;
     }
 
@@ -935,17 +935,17 @@ internal partial class Module1
 
     internal unsafe static void ConstructBackbone(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
     {
-        cwh(_Alval, _Pdest, _Src);
+        ConstructElement(_Alval, _Pdest, _Src);
     }
 
     internal unsafe static void CopyConstructBackbone(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
     {
-        cwl(_Pdest, _Src);
+        CopyBackboneData(_Pdest, _Src);
     }
 
     internal unsafe static BackboneData* MoveBackbones(std.fh* vector, BackboneData* _First, BackboneData* _Last, BackboneData* _Ptr)
     {
-        return cwr(_First, _Last, _Ptr, (std.fj*)((byte*)vector + 12), null, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMove(_First, _Last, _Ptr, (std.fj*)((byte*)vector + 12), null, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal unsafe static void DestroyBackboneRange(BackboneData* _First, BackboneData* _Last, std.fj* _Al)
@@ -973,7 +973,7 @@ internal partial class Module1
 
     internal unsafe static void AllocatorConstructBackbone(std.fj* allocator, BackboneData* _Ptr, BackboneData* _Val)
     {
-        cwl(_Ptr, _Val);
+        CopyBackboneData(_Ptr, _Val);
     }
 
     internal unsafe static void AllocatorDestroyPair(std.fs* allocator, std.fq* _Ptr)
@@ -1001,7 +1001,7 @@ internal partial class Module1
 
     internal unsafe static BackboneData* UninitializedMoveBackbones(BackboneData* _First, BackboneData* _Last, BackboneData* _Dest, std.fj* _Al)
     {
-        return cwr(_First, _Last, _Dest, _Al, null, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMove(_First, _Last, _Dest, _Al, null, new std._Nonscalar_ptr_iterator_tag());
     }
 
     internal unsafe static std._Nonscalar_ptr_iterator_tag BackboneIteratorCategory(BackboneData* first, BackboneData* last)
@@ -1130,7 +1130,7 @@ internal partial class Module1
 
     internal unsafe static void MoveConstructBackbone(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
     {
-        gto(_Alval, _Pdest, _Src);
+        ConstructElementMoved(_Alval, _Pdest, _Src);
     }
 
     internal unsafe static void DestroyBackbone(BackboneData* _Ptr)
@@ -1199,6 +1199,6 @@ internal partial class Module1
         }
 
         // Searches the whole of text for all count characters of _Right, starting at position 0.
-        return csc(text, 0u, text->_Get_data()._Mysize, data, count);
+        return Compare(text, 0u, text->_Get_data()._Mysize, data, count);
     }
 }

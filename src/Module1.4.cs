@@ -21,7 +21,7 @@ internal partial class Module1
             while (*ii != 0);
         }
         int n = (int)(ii - _Right);
-        return csc(_Left, 0U, (uint)(*(int*)((byte*)_Left + 16)), _Right, (uint)(n)) == 0;
+        return Compare(_Left, 0U, (uint)(*(int*)((byte*)_Left + 16)), _Right, (uint)(n)) == 0;
     }
     
     /// <summary>
@@ -156,7 +156,7 @@ internal partial class Module1
         // calling this twice is harmless.
         if (*(int*)a != 0)
         {
-            gmy((std._Container_base0*)a);
+            OrphanIterators((std._Container_base0*)a);
             delete((void*)(*(int*)a));
         }
         *(int*)a = 0;
@@ -179,7 +179,7 @@ internal partial class Module1
     
     /// <summary>
     /// Appends *_Val to the double vector, growing it first when last equals end. When _Val points
-    /// into this vector's own storage, the growth call cxi may move the storage and leave _Val
+    /// into this vector's own storage, the growth call Reserve may move the storage and leave _Val
     /// dangling, so this path saves the element index before growing.
     /// </summary>
     internal static unsafe void PushBack(std.fx* a, double* _Val)
@@ -190,10 +190,10 @@ internal partial class Module1
             int i = ((int)_Val - *(int*)a) >> 3;
             if ((int)last == *(int*)((byte*)a + 8))
             {
-                cxi(a, 1U);
+                Reserve(a, 1U);
             }
             // Re-derives the source pointer from the index and the current base, because the base
-            // read before cxi may no longer be valid. Example: index 2 on a base of 4000 gives
+            // read before Reserve may no longer be valid. Example: index 2 on a base of 4000 gives
             // 4016.
             double* p = (double*)(i * 8 + *(int*)a);
             double* p1 = (double*)(*(int*)((byte*)a + 4));
@@ -221,7 +221,7 @@ internal partial class Module1
         }
         if ((int)last == *(int*)((byte*)a + 8))
         {
-            cxi(a, 1U);
+            Reserve(a, 1U);
         }
         double* p3 = (double*)(*(int*)((byte*)a + 4));
         double* p4 = p3;
@@ -254,7 +254,7 @@ internal partial class Module1
     {
         if (*(int*)a != 0)
         {
-            gmy((std._Container_base0*)a);
+            OrphanIterators((std._Container_base0*)a);
             delete((void*)(*(int*)a));
         }
         *(int*)a = 0;
@@ -341,7 +341,7 @@ internal partial class Module1
     
     internal static unsafe double* Allocate(std.fy* a, uint _Count)
     {
-        return (double*)(cyc(_Count, 0));
+        return (double*)(AllocateDoubles(_Count, 0));
     }
     
     internal static unsafe uint MaxSize(std.fy* a)
@@ -981,7 +981,7 @@ internal partial class Module1
     }
     
     /// <summary>
-    /// Copies the four leading words directly and then copies the sub-object at offset 16 with ctx.
+    /// Copies the four leading words directly and then copies the sub-object at offset 16 with AssignVector.
     /// </summary>
     [global::System.Runtime.CompilerServices.SpecialName]
     internal static unsafe Backbone* CopyBackbone(Backbone* a, Backbone* b)
@@ -990,7 +990,7 @@ internal partial class Module1
         *(int*)((byte*)a + 4) = *(int*)((byte*)b + 4);
         *(int*)((byte*)a + 8) = *(int*)((byte*)b + 8);
         *(int*)((byte*)a + 12) = *(int*)((byte*)b + 12);
-        ctx((std.fh*)((byte*)a + 16), 
+        AssignVector((std.fh*)((byte*)a + 16), 
             (std.fh*)((byte*)b + 16));
         return a;
     }
@@ -1043,9 +1043,9 @@ internal partial class Module1
         // then zeroed so a repeated call does nothing.
         if (*(int*)a != 0)
         {
-            gmy((std._Container_base0*)a);
+            OrphanIterators((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag __formal = new std._Nonscalar_ptr_iterator_tag();
-            dhb((Axis*)(*(int*)a), (Axis*)(*(int*)((byte*)a + 4)), 
+            DestroyRange((Axis*)(*(int*)a), (Axis*)(*(int*)((byte*)a + 4)), 
                 (std.hr*)((byte*)a + 12), __formal);
             delete((void*)(*(int*)a));
         }
@@ -1086,11 +1086,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int PutBack(std.dq* a, int _Meta)
     {
-        if (gpb((std.ds*)a) != null && (uint)goc((std.ds*)a) < (uint)gpb((std.ds*)a))
+        if (Gptr((std.ds*)a) != null && (uint)Eback((std.ds*)a) < (uint)Gptr((std.ds*)a))
         {
-            if (-1 == _Meta || (byte)(*((sbyte*)gpb((std.ds*)a) - 1)) == _Meta)
+            if (-1 == _Meta || (byte)(*((sbyte*)Gptr((std.ds*)a) - 1)) == _Meta)
             {
-                gof((std.ds*)a);
+                GetDecrement((std.ds*)a);
                 return -1 != _Meta ? _Meta : 0;
             }
         }
@@ -1107,10 +1107,10 @@ internal partial class Module1
             // position already points at that slot, a character is already pushed back there and
             // the call fails with -1.
             sbyte* p = (sbyte*)a + 72;
-            if ((int)gpb((std.ds*)a) != (int)p)
+            if ((int)Gptr((std.ds*)a) != (int)p)
             {
                 *p = (sbyte)(_Meta);
-                dem(a);
+                SetBackBuffer(a);
                 return _Meta;
             }
             return -1;
@@ -1128,7 +1128,7 @@ internal partial class Module1
             _Buffer != null || _Count != 0 ? 0 : 4, 
             (uint)(_Count)) == 0)
         {
-            dei(a, (_iobuf*)(*(int*)((byte*)a + 84)), std.dq._Initfl._Openfl);
+            InitFilebuf(a, (_iobuf*)(*(int*)((byte*)a + 84)), std.dq._Initfl._Openfl);
             return (std.ds*)(a);
         }
         return null;
@@ -1136,28 +1136,28 @@ internal partial class Module1
     
     internal static unsafe void InitCodecvt(std.dq* a, std.locale* _Loc)
     {
-        std.dt* ptr = dgu(_Loc);
+        std.dt* ptr = UseCodecvt(_Loc);
         // If the facet needs no conversion, offset 68 is cleared so later reads and writes pass
         // bytes straight through. Otherwise the facet pointer is kept there.
-        if (got((std.codecvt_base*)ptr))
+        if (AlwaysNoconv((std.codecvt_base*)ptr))
         {
             *(int*)((byte*)a + 68) = 0;
             return;
         }
         *(int*)((byte*)a + 68) = (int)ptr;
-        gon((std.ds*)a);
+        InitStreambuf((std.ds*)a);
     }
     
     internal static unsafe void DestroyVector(std.gu* a)
     {
-        deo((std.gu*)(a));
+        TidyVector((std.gu*)(a));
     }
     
     internal static unsafe void TidyVector(std.gw* a)
     {
         if (*(int*)a != 0)
         {
-            gmy((std._Container_base0*)a);
+            OrphanIterators((std._Container_base0*)a);
             delete((void*)(*(int*)a));
         }
         *(int*)a = 0;
@@ -1169,7 +1169,7 @@ internal partial class Module1
     {
         if (*(int*)a != 0)
         {
-            gmy((std._Container_base0*)a);
+            OrphanIterators((std._Container_base0*)a);
             delete((void*)(*(int*)a));
         }
         *(int*)a = 0;
@@ -1206,16 +1206,16 @@ internal partial class Module1
     
     internal static unsafe void ddj(std.hb* a)
     {
-        dfg((std.hb*)(a));
+        TidyVector((std.hb*)(a));
     }
     
     internal static unsafe void TidyVector(std.hc* a)
     {
         if (*(int*)a != 0)
         {
-            gmy((std._Container_base0*)a);
+            OrphanIterators((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag __formal = new std._Nonscalar_ptr_iterator_tag();
-            dhd((Bond*)(*(int*)a), (Bond*)(*(int*)((byte*)a + 4)), 
+            DestroyRange((Bond*)(*(int*)a), (Bond*)(*(int*)((byte*)a + 4)), 
                 (std.hy*)((byte*)a + 12), __formal);
             delete((void*)(*(int*)a));
         }
@@ -1228,10 +1228,10 @@ internal partial class Module1
     {
         if (*(int*)a != 0)
         {
-            gmy((std._Container_base0*)a);
-            // Each element owns its own storage, so dgf runs over the range before the outer block
+            OrphanIterators((std._Container_base0*)a);
+            // Each element owns its own storage, so DestroyElements runs over the range before the outer block
             // is freed.
-            dgf(a, (std.fx*)(*(int*)a), 
+            DestroyElements(a, (std.fx*)(*(int*)a), 
                 (std.fx*)(*(int*)((byte*)a + 4)));
             delete((void*)(*(int*)a));
         }

@@ -183,7 +183,7 @@ internal unsafe static void Destroy(Vector3d* _Ptr)
 
 internal unsafe static void Destroy(boost.hv* _Ptr)
 {
-  Module1.dkq((boost.ie*) ((sbyte*) _Ptr + 8));
+  Module1.DestroyIsAnyOf((boost.ie*) ((sbyte*) _Ptr + 8));
 }
 
 /// <summary>
@@ -194,7 +194,7 @@ internal unsafe static void Destroy(FileHandle.CoordData* _Ptr)
   std.br* pointer = (std.br*) ((sbyte*) _Ptr + 24);
   if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
   {
-    Module1.gmy((std._Container_base0*) pointer);
+    Module1.OrphanIterators((std._Container_base0*) pointer);
     int num = *(int*) pointer;
     Module1.delete((void*) num);
   }
@@ -211,7 +211,7 @@ internal unsafe static void Destroy(std.fx* _Ptr)
 {
   if ((IntPtr) (*(int*) _Ptr) != (IntPtr) 0)
   {
-    Module1.gmy((std._Container_base0*) _Ptr);
+    Module1.OrphanIterators((std._Container_base0*) _Ptr);
     int num = *(int*) _Ptr;
     Module1.delete((void*) num);
   }
@@ -256,7 +256,7 @@ internal unsafe static void* Delete(std.o* self, uint flags)
 
 internal unsafe static void* Delete(boost.hv* self, uint flags)
 {
-  Module1.dkq((boost.ie*) ((sbyte*) self + 8));
+  Module1.DestroyIsAnyOf((boost.ie*) ((sbyte*) self + 8));
   if (((int) flags & 1) != 0)
   {
     Module1.delete((void*) self);
@@ -269,7 +269,7 @@ internal unsafe static void* Delete(FileHandle.CoordData* self, uint flags)
   std.br* pointer = (std.br*) ((sbyte*) self + 24);
   if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
   {
-    Module1.gmy((std._Container_base0*) pointer);
+    Module1.OrphanIterators((std._Container_base0*) pointer);
     int num = *(int*) pointer;
     Module1.delete((void*) num);
   }
@@ -287,7 +287,7 @@ internal unsafe static void* Delete(std.fx* self, uint flags)
 {
   if ((IntPtr) (*(int*) self) != (IntPtr) 0)
   {
-    Module1.gmy((std._Container_base0*) self);
+    Module1.OrphanIterators((std._Container_base0*) self);
     int num = *(int*) self;
     Module1.delete((void*) num);
   }
@@ -303,7 +303,7 @@ internal unsafe static void* Delete(std.fx* self, uint flags)
 
 internal unsafe static void Destruct(boost.hv* self)
 {
-  Module1.dkq((boost.ie*) ((sbyte*) self + 8));
+  Module1.DestroyIsAnyOf((boost.ie*) ((sbyte*) self + 8));
 }
 
 internal unsafe static void Destruct(FileHandle.CoordData* self)
@@ -311,7 +311,7 @@ internal unsafe static void Destruct(FileHandle.CoordData* self)
   std.br* pointer = (std.br*) ((sbyte*) self + 24);
   if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
   {
-    Module1.gmy((std._Container_base0*) pointer);
+    Module1.OrphanIterators((std._Container_base0*) pointer);
     int num = *(int*) pointer;
     Module1.delete((void*) num);
   }
@@ -364,7 +364,7 @@ internal unsafe static void ConstructAt(std.hd* self, std.fx* _Ptr, std.fx* _Val
 }
 
 /// <summary>
-/// Runs dll on every 120-byte ELNBackboneData from the first word up to the second. Only after that
+/// Runs DestroyElnBackboneData on every 120-byte ELNBackboneData from the first word up to the second. Only after that
 /// is the block freed, so elements are cleaned while their storage is still valid. With a null
 /// first word, only the three words are zeroed.
 /// </summary>
@@ -372,11 +372,11 @@ internal unsafe static void TidyVector(std.hq* self)
 {
   if ((IntPtr) (*(int*) self) != (IntPtr) 0)
   {
-    Module1.gmy((std._Container_base0*) self);
+    Module1.OrphanIterators((std._Container_base0*) self);
     ELNBackboneData* elnBackboneDataPtr = (ELNBackboneData*) *(int*) ((sbyte*) self + 4);
     for (ELNBackboneData* pNode = (ELNBackboneData*) *(int*) self; (IntPtr) pNode != (IntPtr) elnBackboneDataPtr; pNode = (ELNBackboneData*) ((sbyte*) pNode + 120))
     {
-      Module1.dll(pNode);
+      Module1.DestroyElnBackboneData(pNode);
     }
     ELNBackboneData* ptr = (ELNBackboneData*) *(int*) self;
     Module1.delete(ptr);
@@ -402,7 +402,7 @@ internal unsafe static void DestroyElements(std.hq* self, ELNBackboneData* _Firs
   {
     do
     {
-      Module1.dll(pNode);
+      Module1.DestroyElnBackboneData(pNode);
       pNode = (ELNBackboneData*) ((sbyte*) pNode + 120);
     }
     while ((IntPtr) pNode != (IntPtr) _Last);
@@ -464,7 +464,7 @@ internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneDat
   {
     do
     {
-      Module1.dll(pNode);
+      Module1.DestroyElnBackboneData(pNode);
       pNode = (ELNBackboneData*) ((sbyte*) pNode + 120);
     }
     while ((IntPtr) pNode != (IntPtr) _Last);
@@ -482,7 +482,7 @@ internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneDat
   {
     do
     {
-      Module1.dll(_First);
+      Module1.DestroyElnBackboneData(_First);
       _First = (ELNBackboneData*) ((sbyte*) _First + 120);
     }
     while ((IntPtr) _First != (IntPtr) _Last);
@@ -491,25 +491,25 @@ internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneDat
 
 internal unsafe static void DestroyElement(std.ih* _Alval, ELNBackboneData* _Pdest)
 {
-  Module1.dll(_Pdest);
+  Module1.DestroyElnBackboneData(_Pdest);
 }
 
 internal unsafe static void DestroyAt(std.ih* self, ELNBackboneData* _Ptr)
 {
-  Module1.dll(_Ptr);
+  Module1.DestroyElnBackboneData(_Ptr);
 }
 
 internal unsafe static void Destroy(ELNBackboneData* _Ptr)
 {
-  Module1.dll(_Ptr);
+  Module1.DestroyElnBackboneData(_Ptr);
 }
 
 /// <summary>
-/// Runs dll on the element, then frees its storage when bit 0 of flags is set.
+/// Runs DestroyElnBackboneData on the element, then frees its storage when bit 0 of flags is set.
 /// </summary>
 internal unsafe static void* Delete(ELNBackboneData* self, uint flags)
 {
-  Module1.dll(self);
+  Module1.DestroyElnBackboneData(self);
   if (((int) flags & 1) != 0)
   {
     Module1.delete((void*) self);
@@ -519,7 +519,7 @@ internal unsafe static void* Delete(ELNBackboneData* self, uint flags)
 
 internal unsafe static std.o* PushBackChar(std.o* self, sbyte _Ch)
 {
-  return Module1.dlw(self, 1U, _Ch);
+  return Module1.Append(self, 1U, _Ch);
 }
 
 /// <summary>
@@ -542,7 +542,7 @@ internal unsafe static sbyte ToChar(int* _Meta)
 
 internal unsafe static std.ios_base* Decimal(std.ios_base* _Iosbase)
 {
-  Module1.gpg(_Iosbase, 512, 3584);
+  Module1.SetFlags(_Iosbase, 512, 3584);
   return _Iosbase;
 }
 
@@ -923,18 +923,18 @@ internal unsafe static bool Less(std.ah* self, std.o* _Left, std.o* _Right)
   uint _First = (uint) ns.ToInt32();
   IntPtr ns1 = new IntPtr(*(int*) ((sbyte*) _Left + 16));
   uint _count = (uint) ns1.ToInt32();
-  int num1 = Module1.csc(_Left, _First, _count, (sbyte*) rightData, (uint) num);
-  // Only a negative result from csc counts as "less"; zero and positive both map to false.
+  int num1 = Module1.Compare(_Left, _First, _count, (sbyte*) rightData, (uint) num);
+  // Only a negative result from Compare counts as "less"; zero and positive both map to false.
   int num2 = num1 < 0 ? 1 : 0;
   return num2 != 0;
 }
 
 /// <summary>
-/// Stores the node pointer returned by don in result's first word and returns result for chaining.
+/// Stores the node pointer returned by LowerBound in result's first word and returns result for chaining.
 /// </summary>
 internal unsafe static std.fn* doi(std.fi* self, std.fn* result, std.o* _Keyval)
 {
-  *(int*) result = Module1.don(self, _Keyval);
+  *(int*) result = Module1.LowerBound(self, _Keyval);
   return result;
 }
 
@@ -955,7 +955,7 @@ internal unsafe static std.fq* MemberAccess(std.fn* self)
 
 internal unsafe static std.fn* dod(std.fn* self)
 {
-  Module1.cvv((std.fr*) self);
+  Module1.Increment((std.fr*) self);
   return self;
 }
 
@@ -978,7 +978,7 @@ internal unsafe static std.fp* InitTreeValue(std.fp* self, std.ah* _Parg, std.fs
 
 internal unsafe static std.fp._Node* Allocate(std.fo* self, uint _Count)
 {
-  return Module1.doz(_Count, 0);
+  return Module1.AllocateNameVectorNodes(_Count, 0);
 }
 
 internal unsafe static std.jh* dot(std.jh* self, std.ah _Parg)
@@ -988,7 +988,7 @@ internal unsafe static std.jh* dot(std.jh* self, std.ah _Parg)
 
 internal unsafe static std.fn* Insert(std.fi* self, std.fn* result, std.ff _Where, std.fq* _Val)
 {
-  Module1.dpa(self, result, _Where, Module1.dpl((std.fm*) self, _Val));
+  Module1.InsertNode(self, result, _Where, Module1.BuyNode((std.fm*) self, _Val));
   return result;
 }
 
@@ -1007,7 +1007,7 @@ internal unsafe static bool StringLess(std.o* _Left, std.o* _Right)
   }
   IntPtr ns = new IntPtr(0);
   uint _First = (uint) ns.ToInt32();
-  int num1 = Module1.csc(_Left, _First, *(uint*) ((sbyte*) _Left + 16), (sbyte*) rightData, (uint) num);
+  int num1 = Module1.Compare(_Left, _First, *(uint*) ((sbyte*) _Left + 16), (sbyte*) rightData, (uint) num);
   int num2 = num1 < 0 ? 1 : 0;
   return num2 != 0;
 }
@@ -1040,7 +1040,7 @@ internal unsafe static std.ff* InitIterator(std.ff* self)
 
 internal unsafe static std.ff* dpd(std.ff* self)
 {
-  Module1.dpg((std.fr*) self);
+  Module1.Decrement((std.fr*) self);
   return self;
 }
 
@@ -1051,7 +1051,7 @@ internal unsafe static uint MaxSize(std.fi* self)
 
 internal unsafe static std.fn* dpf(std.fn* self)
 {
-  Module1.dpg((std.fr*) self);
+  Module1.Decrement((std.fr*) self);
   return self;
 }
 
@@ -1083,7 +1083,7 @@ internal unsafe static bool* ForwardArgument(bool* _Arg)
 
 internal unsafe static void ConstructElement(std.fs* _Alval, std.fq* _Pdest, std.fq* _Src)
 {
-  Module1.dpu(_Alval, _Pdest, _Src);
+  Module1.ConstructPair(_Alval, _Pdest, _Src);
 }
 
 internal unsafe static std.fn* MoveValue(std.fn* _Arg)

@@ -211,7 +211,7 @@ internal partial class Module1
             {
                 // The vector is full because last equals end, so capacity is grown by at least one
                 // before constructing at last.
-                dqu(a, 1u);
+                Reserve(a, 1u);
             }
             std.fx* ptr = (std.fx*)(num3 * 16 + *(int*)a);
             // The new element is constructed in place at the old last pointer, and the size is
@@ -237,7 +237,7 @@ internal partial class Module1
         {
             if ((int)num == *(int*)((nint)a + 8))
             {
-                dqu(a, 1u);
+                Reserve(a, 1u);
             }
             std.fx* ptr;
             std.fx* a3 = ptr = (std.fx*)(*(int*)((nint)a + 4));
@@ -276,7 +276,7 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe void DestroyElements(std.gb* a, std.fx* b, std.fx* c)
+    internal static unsafe void OrphanRange(std.gb* a, std.fx* b, std.fx* c)
     {
     }
 
@@ -347,7 +347,7 @@ internal partial class Module1
     internal static unsafe std.fx* UninitializedCopy(std.gb* a, std.fx* _First, std.fx* _Last, std.fx* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        return drg(_First, _Last, _Ptr, (std.hd*)((nint)a + 12), 0, tag);
+        return UninitializedMove(_First, _Last, _Ptr, (std.hd*)((nint)a + 12), 0, tag);
     }
 
     internal static unsafe std.fx* UncheckedArgument(std.fx* _Arg)
@@ -376,7 +376,7 @@ internal partial class Module1
     internal static unsafe std.fx* UninitializedCopy(std.fx* _First, std.fx* _Last, std.fx* _Dest, std.hd* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        return drg(_First, _Last, _Dest, _Al, 0, tag);
+        return UninitializedMove(_First, _Last, _Dest, _Al, 0, tag);
     }
 
     internal static unsafe std.fx* NoDoubleVector(std.fx* a)
@@ -445,14 +445,14 @@ internal partial class Module1
         {
             if (*(int*)a != 0)
             {
-                gmy((std._Container_base0*)a);
+                OrphanIterators((std._Container_base0*)a);
                 delete((void*)(*(int*)a));
             }
             *(int*)a = 0;
             *(int*)((nint)a + 4) = 0;
             *(int*)((nint)a + 8) = 0;
             // Container bookkeeping is transferred before the pointers are moved.
-            gpm((std._Container_base0*)a, (std._Container_base0*)_Right);
+            SwapIterators((std._Container_base0*)a, (std._Container_base0*)_Right);
             *(int*)a = *(int*)_Right;
             *(int*)((nint)a + 4) = *(int*)((nint)_Right + 4);
             *(int*)((nint)a + 8) = *(int*)((nint)_Right + 8);
@@ -480,12 +480,12 @@ internal partial class Module1
         }
         if ((byte)num2 != 0)
         {
-            // The index is saved because cxi may reallocate and move the element that _Val refers
+            // The index is saved because Reserve may reallocate and move the element that _Val refers
             // to.
             nint num3 = (nint)_Val - *(int*)a >> 3;
             if ((int)num == *(int*)((nint)a + 8))
             {
-                cxi(a, 1u);
+                Reserve(a, 1u);
             }
             double* ptr = (double*)(num3 * 8 + *(int*)a);
             double* _Ptr = (double*)(*(int*)((nint)a + 4));
@@ -509,7 +509,7 @@ internal partial class Module1
         {
             if ((int)num == *(int*)((nint)a + 8))
             {
-                cxi(a, 1u);
+                Reserve(a, 1u);
             }
             double* ptr3 = (double*)(*(int*)((nint)a + 4));
             double* ptr4 = ptr3;
@@ -686,7 +686,7 @@ internal partial class Module1
         *(int*)((nint)a + 20) = 7;
         *(int*)((nint)a + 16) = 0;
         *(short*)a = 0;
-        dsp(a, _Right, 0u, uint.MaxValue);
+        AssignWideString(a, _Right, 0u, uint.MaxValue);
         return a;
     }
 
@@ -727,13 +727,13 @@ internal partial class Module1
 
     internal static unsafe std.ly* dsl(std.ly* a, std.ly* _Right)
     {
-        dsw((std.nj*)a, (std.nj*)_Right);
+        CopyTree((std.nj*)a, (std.nj*)_Right);
         return a;
     }
 
     internal static unsafe std.lz* dsn(std.lz* a, std.lz* _Right)
     {
-        dsz((std.nk*)a, (std.nk*)_Right);
+        CopyTree((std.nk*)a, (std.nk*)_Right);
         return a;
     }
 
@@ -885,7 +885,7 @@ internal partial class Module1
 
     internal static unsafe std.nz._Node* Allocate(std.ny* a, uint _Count)
     {
-        return dwi(_Count, 0);
+        return AllocateNameFloatsNodes(_Count, 0);
     }
 
     internal static unsafe uint Size(std.nk* a)
@@ -941,7 +941,7 @@ internal partial class Module1
 
     internal static unsafe std.oc._Node* Allocate(std.ob* a, uint _Count)
     {
-        return dwn(_Count, 0);
+        return AllocateNameIntNodes(_Count, 0);
     }
 
     internal static unsafe std.nx* InitIterator(std.nx* a, std.nz._Node* _Pnode, std.np* _Plist)
@@ -978,7 +978,7 @@ internal partial class Module1
 
     internal static unsafe char* Allocate(std.nl* a, uint _Count)
     {
-        return dwo(_Count, 0);
+        return AllocateWideChars(_Count, 0);
     }
 
     internal static unsafe uint MaxSize(std.nl* a)
@@ -1002,7 +1002,7 @@ internal partial class Module1
                 ptr = (std.nz._Node*)(*(int*)ptr);
                 // The payload at offset 12 is destroyed before its node is freed.
                 std.od* _Val = (std.od*)((nint)_Rootnode + 12);
-                dxd((std.oj*)_Val);
+                DestroyPair((std.oj*)_Val);
                 delete(_Rootnode);
                 _Rootnode = ptr;
             }
@@ -1068,7 +1068,7 @@ internal partial class Module1
 
     internal static unsafe std.af* dvd(std.af* a)
     {
-        dwb((std.oh*)a);
+        Increment((std.oh*)a);
         return a;
     }
 
@@ -1085,7 +1085,7 @@ internal partial class Module1
 
     internal static unsafe std.ag* dvh(std.ag* a)
     {
-        dwd((std.oi*)a);
+        Increment((std.oi*)a);
         return a;
     }
 
@@ -1113,7 +1113,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyElement(std.nr* _Alval, std.od* _Pdest)
     {
-        dxd((std.oj*)_Pdest);
+        DestroyPair((std.oj*)_Pdest);
     }
 
     internal static unsafe std.ny* CopyAllocator(std.ny* a, std.nr* b)

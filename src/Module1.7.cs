@@ -29,7 +29,7 @@ internal partial class Module1
     }
 
     internal static unsafe void DestroyAt(std.nr* _Alval, std.od* _Ptr) {
-        dxd((std.oj*) _Ptr);
+        DestroyPair((std.oj*) _Ptr);
     }
 
     internal static unsafe void DestroyAt(std.nu* _Alval, std.of* _Ptr) {
@@ -58,7 +58,7 @@ internal partial class Module1
         {
             if (_Pdest != null)
             {
-                dxh(_Pdest, _Src);
+                ConstructPair(_Pdest, _Src);
             }
 
             _Success = true;
@@ -77,11 +77,11 @@ internal partial class Module1
     }
 
     internal static unsafe void ConstructElement(std.nu* _Alval, std.of* _Pdest, std.of* _Src) {
-        dxg(_Alval, _Pdest, _Src);
+        ConstructPair(_Alval, _Pdest, _Src);
     }
 
     internal static unsafe void Destroy(std.od* _Ptr) {
-        dxd((std.oj*) _Ptr);
+        DestroyPair((std.oj*) _Ptr);
     }
 
     internal static unsafe void Destroy(std.of* _Ptr) {
@@ -100,7 +100,7 @@ internal partial class Module1
     /// is returned either way so the caller can tell which object was handled.
     /// </summary>
     internal static unsafe void* Delete(std.od* _Ptr, uint _Size) {
-        dxd((std.oj*) _Ptr);
+        DestroyPair((std.oj*) _Ptr);
         if ((_Size & 1u) != 0u) {
             delete((void*) _Ptr);
         }
@@ -129,7 +129,7 @@ internal partial class Module1
     }
 
     internal static unsafe void Destruct(std.od* _Ptr) {
-        dxd((std.oj*) _Ptr);
+        DestroyPair((std.oj*) _Ptr);
     }
 
     internal static unsafe void Destruct(std.of* _Ptr) {
@@ -161,7 +161,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                dxh(_Ptr, _Val);
+                ConstructPair(_Ptr, _Val);
             }
 
             _Success = true;
@@ -202,7 +202,7 @@ internal partial class Module1
     }
 
     internal static unsafe float* Allocate(std.ce* _Al, uint _Count) {
-        return (dxv(_Count, 0));
+        return (AllocateFloats(_Count, 0));
     }
 
     internal static unsafe uint MaxSize(std.ce* _Al) {
@@ -226,13 +226,13 @@ internal partial class Module1
         std._Nonscalar_ptr_iterator_tag _Scalar = default(std._Nonscalar_ptr_iterator_tag);
         std.ai _Last_ = _Last;
         std.ai _First_ = _First;
-        return (dxy(_First_, _Last_, _Ptr, (std.ce*) ((byte*) _This + 12), _Scalar));
+        return (UninitializedCopy(_First_, _Last_, _Ptr, (std.ce*) ((byte*) _This + 12), _Scalar));
     }
 
     internal static unsafe float* UninitializedCopy(std.ai _First, std.ai _Last, float* _Dest, std.ce* _Al) {
         // copy [_First, _Last) to [_Dest, ...) with allocator
         std._Nonscalar_ptr_iterator_tag _Scalar = default(std._Nonscalar_ptr_iterator_tag);
-        return (dxy(_First, _Last, _Dest, _Al, _Scalar));
+        return (UninitializedCopy(_First, _Last, _Dest, _Al, _Scalar));
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.ai* _It, float** _Result) {
@@ -957,7 +957,7 @@ internal partial class Module1
     }
 
     internal static unsafe Vector3d* Vector3dInit(Vector3d* _This, SphericalCoords sph) {
-        ebo(_This, sph);
+        Vector3dFromSpherical(_This, sph);
         return (_This);
     }
 

@@ -518,7 +518,7 @@ internal partial class Module1
       do
       {
         // The returned pivot index marks the split; the next range starts one past it.
-        float pivot = ecy(list, top, bottom);
+        float pivot = Partition(list, top, bottom);
         SortDistances(list, top, pivot);
         top = pivot + 1f;
       }
@@ -532,7 +532,7 @@ internal partial class Module1
     {
       do
       {
-        float pivot = ecy(list, top, bottom);
+        float pivot = Partition(list, top, bottom);
         SortDistances(list, top, pivot);
         top = pivot + 1f;
       }
@@ -554,12 +554,12 @@ internal partial class Module1
       // before growing, because growing moves the storage and the old pointer would dangle; the
       // source is then rebuilt from the new base.
       if (full)
-        clo(vector, 1u);
+        Reserve(vector, 1u);
       source = (int*)(index * 4 + *(int*)vector);
     }
     else if (full)
     {
-      clo(vector, 1u);
+      Reserve(vector, 1u);
     }
     int* target = (int*)(*(int*)((nint)vector + 4));
     bool stored = false;
@@ -584,7 +584,7 @@ internal partial class Module1
     // Self-assignment returns at once without touching the storage.
     if (a != _Right)
     {
-      gmy((std._Container_base0*)a);
+      OrphanIterators((std._Container_base0*)a);
       int rightLast = *(int*)((nint)_Right + 4);
       int rightFirst = *(int*)_Right;
       // Elements are eight bytes each, so the count is the byte span shifted right by three, for
@@ -592,7 +592,7 @@ internal partial class Module1
       int rightCount = (rightLast - rightFirst) >> 3;
       if (rightCount == 0)
       {
-        edb(a);
+        Clear(a);
       }
       else
       {
@@ -603,7 +603,7 @@ internal partial class Module1
         // constructed past last; or it needs new storage, so the old block is freed first.
         if ((uint)rightCount <= (uint)count)
         {
-          edq((DistanceInfo*)rightFirst, (DistanceInfo*)rightLast, (DistanceInfo*)first);
+          CopyRange((DistanceInfo*)rightFirst, (DistanceInfo*)rightLast, (DistanceInfo*)first);
           *(int*)((nint)a + 4) = ((*(int*)((nint)_Right + 4) - *(int*)_Right) >> 3) * 8 + *(int*)a;
         }
         else if ((uint)rightCount <= (uint)((*(int*)((nint)a + 8) - first) >> 3))
@@ -611,7 +611,7 @@ internal partial class Module1
           // The split point is the source element at the destination's current count; entries
           // before it overwrite live slots, and entries after it are appended.
           DistanceInfo* middle = (DistanceInfo*)(count * 8 + rightFirst);
-          edq((DistanceInfo*)rightFirst, middle, (DistanceInfo*)first);
+          CopyRange((DistanceInfo*)rightFirst, middle, (DistanceInfo*)first);
           *(int*)((nint)a + 4) = (int)UninitializedCopy(a, middle, (DistanceInfo*)*(int*)((nint)_Right + 4), (DistanceInfo*)*(int*)((nint)a + 4));
         }
         else
@@ -620,7 +620,7 @@ internal partial class Module1
           if (first != 0)
             delete((void*)first);
           uint unsignedCount = (uint)((*(int*)((nint)_Right + 4) - *(int*)_Right) >> 3);
-          if (edc(a, unsignedCount))
+          if (Buy(a, unsignedCount))
           {
             *(int*)((nint)a + 4) = (int)UninitializedCopy(a, (DistanceInfo*)*(int*)_Right, (DistanceInfo*)*(int*)((nint)_Right + 4), (DistanceInfo*)*(int*)a);
           }

@@ -64,7 +64,7 @@ internal partial class Module1
 	internal unsafe static DistanceInfo* UninitializedCopy(std.bv* vector, DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.edu(_First, _Last, _Ptr, (std.cc*)((byte*)vector + 12), iteratorTag);
+		return Module1.UninitializedCopy(_First, _Last, _Ptr, (std.cc*)((byte*)vector + 12), iteratorTag);
 	}
 
 	internal unsafe static void ConstructAtMoved(std.cj* allocator, int* _Ptr, int* _Val)
@@ -91,7 +91,7 @@ internal partial class Module1
 	internal unsafe static DistanceInfo* UninitializedCopy(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.cc* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.edu(_First, _Last, _Dest, _Al, iteratorTag);
+		return Module1.UninitializedCopy(_First, _Last, _Dest, _Al, iteratorTag);
 	}
 
 	internal unsafe static DistanceInfo* ForwardArgument(DistanceInfo* _Arg)
@@ -473,8 +473,8 @@ internal partial class Module1
 	internal unsafe static void efs(std.rs* self)
 	{
 		std.rs* member = (std.rs*)((byte*)self + 96);
-		Module1.eht(member);
-		Module1.gpf((std.eo*)member);
+		Module1.DestroyOstream(member);
+		Module1.DestroyIos((std.eo*)member);
 	}
 
 	/// <summary>
@@ -536,7 +536,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) >> 2;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.eif(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			float* source = (float*)(index * 4 + fields[0]);
 			float* slot = (float*)fields[1];
@@ -563,7 +563,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.eif(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			float* slot = (float*)fields[1];
 			bool constructed = false;
@@ -594,7 +594,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			Module1.gmy((std._Container_base0*)self);
+			Module1.OrphanIterators((std._Container_base0*)self);
 			int* fields = (int*)self;
 			int* rightFields = (int*)_Right;
 			int rightLast = rightFields[1];
@@ -602,7 +602,7 @@ internal partial class Module1
 			int count = (rightLast - rightFirst) >> 2;
 			if (count == 0)
 			{
-				Module1.ckv(self);
+				Module1.Clear(self);
 			}
 			else
 			{
@@ -632,9 +632,9 @@ internal partial class Module1
 						Module1.delete((void*)first);
 					}
 					uint capacity = (uint)((rightFields[1] - rightFields[0]) >> 2);
-					if (Module1.dxm(self, capacity))
+					if (Module1.Buy(self, capacity))
 					{
-						fields[1] = (int)Module1.eor(self, (float*)rightFields[0], (float*)rightFields[1], (float*)fields[0]);
+						fields[1] = (int)Module1.UninitializedCopy(self, (float*)rightFields[0], (float*)rightFields[1], (float*)fields[0]);
 					}
 				}
 			}
@@ -656,7 +656,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) >> 2;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.eif(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			float* source = (float*)(index * 4 + fields[0]);
 			float* slot = (float*)fields[1];
@@ -682,7 +682,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.eif(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			float* slot = (float*)fields[1];
 			bool constructed = false;
@@ -715,7 +715,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Same append as PushBack, for 120-byte ELNBackboneData records copied through eft.
+	/// Same append as PushBack, for 120-byte ELNBackboneData records copied through CopyElnBackboneData.
 	/// </summary>
 	internal unsafe static void PushBack(std.hq* self, ELNBackboneData* _Val)
 	{
@@ -726,7 +726,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) / 120;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.eii(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			ELNBackboneData* source = (ELNBackboneData*)(index * 120 + fields[0]);
 			ELNBackboneData* slot = (ELNBackboneData*)fields[1];
@@ -735,7 +735,7 @@ internal partial class Module1
 			{
 				if (slot != null)
 				{
-					Module1.eft(slot, source);
+					Module1.CopyElnBackboneData(slot, source);
 				}
 				constructed = true;
 			}
@@ -752,7 +752,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.eii(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			ELNBackboneData* slot = (ELNBackboneData*)fields[1];
 			bool constructed = false;
@@ -760,7 +760,7 @@ internal partial class Module1
 			{
 				if (slot != null)
 				{
-					Module1.eft(slot, _Val);
+					Module1.CopyElnBackboneData(slot, _Val);
 				}
 				constructed = true;
 			}
@@ -801,7 +801,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) >> 4;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.eir(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			std.hq* source = (std.hq*)(index * 16 + fields[0]);
 			std.hq* slot = (std.hq*)fields[1];
@@ -827,7 +827,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.eir(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			std.hq* slot = (std.hq*)fields[1];
 			bool constructed = false;
@@ -869,8 +869,8 @@ internal partial class Module1
 		int* rightFields = (int*)_Right;
 		if (self != _Right)
 		{
-			Module1.deo(self);
-			Module1.gpm((std._Container_base0*)self, (std._Container_base0*)_Right);
+			Module1.TidyVector(self);
+			Module1.SwapIterators((std._Container_base0*)self, (std._Container_base0*)_Right);
 			fields[0] = rightFields[0];
 			fields[1] = rightFields[1];
 			fields[2] = rightFields[2];
@@ -916,7 +916,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) / 28;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.eja(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			std.o* source = (std.o*)(index * 28 + fields[0]);
 			std.o* slot = (std.o*)fields[1];
@@ -945,7 +945,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.eja(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			std.o* slot = (std.o*)fields[1];
 			bool constructed = false;
@@ -978,7 +978,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			Module1.gmy((std._Container_base0*)self);
+			Module1.OrphanIterators((std._Container_base0*)self);
 			int* fields = (int*)self;
 			int* rightFields = (int*)_Right;
 			int rightLast = rightFields[1];
@@ -986,7 +986,7 @@ internal partial class Module1
 			int count = (rightLast - rightFirst) / 12;
 			if (count == 0)
 			{
-				Module1.eji(self);
+				Module1.Clear(self);
 			}
 			else
 			{
@@ -994,13 +994,13 @@ internal partial class Module1
 				int size = (fields[1] - first) / 12;
 				if ((uint)count <= (uint)size)
 				{
-					Module1.epl((Vector3d*)rightFirst, (Vector3d*)rightLast, (Vector3d*)first);
+					Module1.CopyRange((Vector3d*)rightFirst, (Vector3d*)rightLast, (Vector3d*)first);
 					fields[1] = (rightFields[1] - rightFields[0]) / 12 * 12 + fields[0];
 				}
 				else if ((uint)count <= (uint)((fields[2] - first) / 12))
 				{
 					Vector3d* middle = (Vector3d*)(size * 12 + rightFirst);
-					Module1.epl((Vector3d*)rightFirst, middle, (Vector3d*)first);
+					Module1.CopyRange((Vector3d*)rightFirst, middle, (Vector3d*)first);
 					fields[1] = (int)Module1.UninitializedCopy(self, middle, (Vector3d*)rightFields[1], (Vector3d*)fields[1]);
 				}
 				else
@@ -1010,7 +1010,7 @@ internal partial class Module1
 						Module1.delete((void*)first);
 					}
 					uint capacity = (uint)((rightFields[1] - rightFields[0]) / 12);
-					if (Module1.ejj(self, capacity))
+					if (Module1.Buy(self, capacity))
 					{
 						fields[1] = (int)Module1.UninitializedCopy(self, (Vector3d*)rightFields[0], (Vector3d*)rightFields[1], (Vector3d*)fields[0]);
 					}
@@ -1075,7 +1075,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) / 40;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.ejq(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			FileHandle.CoordData* source = (FileHandle.CoordData*)(index * 40 + fields[0]);
 			FileHandle.CoordData* slot = (FileHandle.CoordData*)fields[1];
@@ -1104,7 +1104,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.ejq(self, 1u);
+				Module1.Reserve(self, 1u);
 			}
 			Module1.ConstructElementCopy((std.hy*)((byte*)self + 12), (FileHandle.CoordData*)fields[1], _Val);
 			fields[1] += 40;
@@ -1120,7 +1120,7 @@ internal partial class Module1
 			uint storage = (uint)(*(int*)buffer);
 			if (storage != 0u)
 			{
-				Module1.gnx(storage);
+				Module1.DeallocateBytes(storage);
 			}
 		}
 	}

@@ -60,7 +60,7 @@ namespace DORNEMEX.Tests
             Module1.AssignString(s, s, 5u, 10u);
             Assert.Equal("56789abcde", Text(s));
             std.o* tail = NewString("-and a tail that makes it long");
-            Module1.dlw(s, tail, 0u, uint.MaxValue);
+            Module1.Append(s, tail, 0u, uint.MaxValue);
             Module1.PushBackChar(s, (sbyte)'!');
             Assert.Equal("56789abcde-and a tail that makes it long!", Text(s));
         }
