@@ -285,13 +285,13 @@ internal partial class Module1
     /// <summary>
     /// Returns the string stored at offset 80 inside f, the same one NextToken writes through.
     /// </summary>
-    internal static unsafe std.o* epu(boost.rq* f) => (std.o*) ((IntPtr) f + 80);
+    internal static unsafe std.o* CurrentToken(boost.rq* f) => (std.o*) ((IntPtr) f + 80);
 
     /// <summary>
     /// Re-evaluates NextToken on the fields at offsets 68 and 72 and the string at 80, and caches the
     /// boolean result at offset 76.
     /// </summary>
-    internal static unsafe void epv(boost.rq* f) =>
+    internal static unsafe void NextSplit(boost.rq* f) =>
         *(bool*) ((IntPtr) f + 76) = NextToken((boost.ie*) f, (std.u*) ((IntPtr) f + 68), *(std.u*) ((IntPtr) f + 72),
             (std.o*) ((IntPtr) f + 80));
 
@@ -612,16 +612,16 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same as epv: refreshes the cached boolean at offset 76 from NextToken.
+    /// Same as NextSplit: refreshes the cached boolean at offset 76 from NextToken.
     /// </summary>
-    internal static unsafe void ero(boost.rq* a) =>
+    internal static unsafe void Increment(boost.rq* a) =>
         *(bool*) ((IntPtr) a + 76) = NextToken((boost.ie*) a, (std.u*) ((IntPtr) a + 68), *(std.u*) ((IntPtr) a + 72),
             (std.o*) ((IntPtr) a + 80));
 
     /// <summary>
-    /// Same accessor as epu, for the string at offset 80.
+    /// Same accessor as CurrentToken, for the string at offset 80.
     /// </summary>
-    internal static unsafe std.o* erp(boost.rq* a) => (std.o*) ((IntPtr) a + 80);
+    internal static unsafe std.o* Dereference(boost.rq* a) => (std.o*) ((IntPtr) a + 80);
 
     internal static void erq()
     {
@@ -737,7 +737,7 @@ internal partial class Module1
     /// The third argument is only an overload selector; the comparison is entirely SplitPositionsEqual's.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool esm(boost.rq* f1, boost.rq* f2, boost.mpl.rg __unnamed002)
+    internal static unsafe bool SplitPositionsEqual(boost.rq* f1, boost.rq* f2, boost.mpl.rg __unnamed002)
     {
         return SplitPositionsEqual(f1, f2);
     }

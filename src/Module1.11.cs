@@ -205,7 +205,7 @@ internal partial class Module1
         return false;
     }
 
-    internal static unsafe std.af* fkq(std.af* a)
+    internal static unsafe std.af* Decrement(std.af* a)
     {
         Decrement((std.oh*)a);
         return a;
@@ -217,7 +217,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.ag* fkr(std.ag* a)
+    internal static unsafe std.ag* Decrement(std.ag* a)
     {
         Decrement((std.oi*)a);
         return a;
@@ -233,13 +233,13 @@ internal partial class Module1
         return 134217727u;
     }
 
-    internal static unsafe std.nx* fku(std.nx* a)
+    internal static unsafe std.nx* Decrement(std.nx* a)
     {
         Decrement((std.oh*)a);
         return a;
     }
 
-    internal static unsafe std.oa* fkw(std.oa* a)
+    internal static unsafe std.oa* Decrement(std.oa* a)
     {
         Decrement((std.oi*)a);
         return a;
@@ -1249,12 +1249,12 @@ internal partial class Module1
         return (std.wj._Node**)(*((int*)a + 1) + 8);
     }
 
-    internal static unsafe std.wo* fth(std.wo* a, std.wb _Parg)
+    internal static unsafe std.wo* InitAllocator(std.wo* a, std.wb _Parg)
     {
         return a;
     }
 
-    internal static unsafe std.wa* fsz(std.wa* a)
+    internal static unsafe std.wa* Increment(std.wa* a)
     {
         Increment((std.wl*)a);
         return a;
@@ -1308,7 +1308,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.wa* ftu(std.wa* a)
+    internal static unsafe std.wa* Decrement(std.wa* a)
     {
         Decrement((std.wl*)a);
         return a;
@@ -1319,7 +1319,7 @@ internal partial class Module1
         return 268435455u;
     }
 
-    internal static unsafe std.wh* ftw(std.wh* a)
+    internal static unsafe std.wh* Decrement(std.wh* a)
     {
         Decrement((std.wl*)a);
         return a;

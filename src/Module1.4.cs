@@ -1204,7 +1204,7 @@ internal partial class Module1
         return (int*)(*(int*)a);
     }
     
-    internal static unsafe void ddj(std.hb* a)
+    internal static unsafe void DestroyVector(std.hb* a)
     {
         TidyVector((std.hb*)(a));
     }

@@ -932,7 +932,7 @@ internal unsafe static bool Less(std.ah* self, std.o* _Left, std.o* _Right)
 /// <summary>
 /// Stores the node pointer returned by LowerBound in result's first word and returns result for chaining.
 /// </summary>
-internal unsafe static std.fn* doi(std.fi* self, std.fn* result, std.o* _Keyval)
+internal unsafe static std.fn* LowerBound(std.fi* self, std.fn* result, std.o* _Keyval)
 {
   *(int*) result = Module1.LowerBound(self, _Keyval);
   return result;
@@ -953,7 +953,7 @@ internal unsafe static std.fq* MemberAccess(std.fn* self)
   return (std.fq*) (*(int*) self + 12);
 }
 
-internal unsafe static std.fn* dod(std.fn* self)
+internal unsafe static std.fn* Increment(std.fn* self)
 {
   Module1.Increment((std.fr*) self);
   return self;
@@ -981,7 +981,7 @@ internal unsafe static std.fp._Node* Allocate(std.fo* self, uint _Count)
   return Module1.AllocateNameVectorNodes(_Count, 0);
 }
 
-internal unsafe static std.jh* dot(std.jh* self, std.ah _Parg)
+internal unsafe static std.jh* InitAllocator(std.jh* self, std.ah _Parg)
 {
   return self;
 }
@@ -1038,7 +1038,7 @@ internal unsafe static std.ff* InitIterator(std.ff* self)
   return self;
 }
 
-internal unsafe static std.ff* dpd(std.ff* self)
+internal unsafe static std.ff* Decrement(std.ff* self)
 {
   Module1.Decrement((std.fr*) self);
   return self;
@@ -1049,7 +1049,7 @@ internal unsafe static uint MaxSize(std.fi* self)
   return 107374182U;
 }
 
-internal unsafe static std.fn* dpf(std.fn* self)
+internal unsafe static std.fn* Decrement(std.fn* self)
 {
   Module1.Decrement((std.fr*) self);
   return self;

@@ -725,13 +725,13 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.ly* dsl(std.ly* a, std.ly* _Right)
+    internal static unsafe std.ly* CopyMap(std.ly* a, std.ly* _Right)
     {
         CopyTree((std.nj*)a, (std.nj*)_Right);
         return a;
     }
 
-    internal static unsafe std.lz* dsn(std.lz* a, std.lz* _Right)
+    internal static unsafe std.lz* CopyMap(std.lz* a, std.lz* _Right)
     {
         CopyTree((std.nk*)a, (std.nk*)_Right);
         return a;
@@ -1015,7 +1015,7 @@ internal partial class Module1
         return (std.od*)((nint)_Pnode + 12);
     }
 
-    internal static unsafe std.oe* dvq(std.oe* a, std.ah _Parg)
+    internal static unsafe std.oe* InitAllocator(std.oe* a, std.ah _Parg)
     {
         return a;
     }
@@ -1055,7 +1055,7 @@ internal partial class Module1
         return (std.of*)((nint)_Pnode + 12);
     }
 
-    internal static unsafe std.og* dvv(std.og* a, std.ah _Parg)
+    internal static unsafe std.og* InitAllocator(std.og* a, std.ah _Parg)
     {
         return a;
     }
@@ -1066,7 +1066,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.af* dvd(std.af* a)
+    internal static unsafe std.af* Increment(std.af* a)
     {
         Increment((std.oh*)a);
         return a;
@@ -1083,7 +1083,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.ag* dvh(std.ag* a)
+    internal static unsafe std.ag* Increment(std.ag* a)
     {
         Increment((std.oi*)a);
         return a;

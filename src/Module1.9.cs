@@ -470,7 +470,7 @@ internal partial class Module1
 		Module1.efp((boost.rr*)((byte*)self + 8));
 	}
 
-	internal unsafe static void efs(std.rs* self)
+	internal unsafe static void Destruct(std.rs* self)
 	{
 		std.rs* member = (std.rs*)((byte*)self + 96);
 		Module1.DestroyOstream(member);
