@@ -52,41 +52,41 @@ internal partial class Module1
 	/// <summary>
 	/// Element count of a 4-byte-element vector: (end - begin) / 4.
 	/// </summary>
-	internal unsafe static uint IntVectorSize(std.br* self)
+	internal unsafe static uint IntVectorSize(std.vector_int* self)
 	{
 		return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 2);
 	}
 
-	internal unsafe static uint SpringDirectVectorSize(std.bu* self)
+	internal unsafe static uint SpringDirectVectorSize(std.vector_spring_direct_ptr* self)
 	{
 		return (uint)(*(int*)((byte*)self + 4) - *(int*)self >> 2);
 	}
 
-	internal unsafe static std.bp* IntVectorBegin(std.br* self, std.bp* result)
+	internal unsafe static std.vector_int_iterator* IntVectorBegin(std.vector_int* self, std.vector_int_iterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static std.bp* IntVectorEnd(std.br* self, std.bp* result)
+	internal unsafe static std.vector_int_iterator* IntVectorEnd(std.vector_int* self, std.vector_int_iterator* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.bw* CopyAllocator(std.bw* self, std.bw* other)
+	internal unsafe static std.allocator_atom_ptr* CopyAllocator(std.allocator_atom_ptr* self, std.allocator_atom_ptr* other)
 	{
 		return self;
 	}
 
-	internal unsafe static std.bq* SpringDirectVectorBegin(std.bu* self, std.bq* result)
+	internal unsafe static std.vector_spring_direct_ptr_iterator* SpringDirectVectorBegin(std.vector_spring_direct_ptr* self, std.vector_spring_direct_ptr_iterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static std.bq* SpringDirectVectorEnd(std.bu* self, std.bq* result)
+	internal unsafe static std.vector_spring_direct_ptr_iterator* SpringDirectVectorEnd(std.vector_spring_direct_ptr* self, std.vector_spring_direct_ptr_iterator* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
@@ -96,7 +96,7 @@ internal partial class Module1
 	/// Releases the buffer if one exists, then nulls begin, end and capacity so a second call does
 	/// nothing.
 	/// </summary>
-	internal unsafe static void TidyVector(std.bu* self)
+	internal unsafe static void TidyVector(std.vector_spring_direct_ptr* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -108,7 +108,7 @@ internal partial class Module1
 		*(int*)((byte*)self + 8) = 0;
 	}
 
-	internal unsafe static std.ch* InitVectorValue(std.ch* self, std.ca* _Al)
+	internal unsafe static std.vector_spring_direct_ptr_val* InitVectorValue(std.vector_spring_direct_ptr_val* self, std.allocator_spring_direct_ptr* _Al)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -116,18 +116,18 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void DestroyVectorValue(std.ch* self)
+	internal unsafe static void DestroyVectorValue(std.vector_spring_direct_ptr_val* self)
 	{
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.ca* CopyAllocator(std.ca* self, std.ca* other)
+	internal unsafe static std.allocator_spring_direct_ptr* CopyAllocator(std.allocator_spring_direct_ptr* self, std.allocator_spring_direct_ptr* other)
 	{
 		return self;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.cc* CopyAllocator(std.cc* self, std.cc* other)
+	internal unsafe static std.allocator_distance_info* CopyAllocator(std.allocator_distance_info* self, std.allocator_distance_info* other)
 	{
 		return self;
 	}
@@ -135,65 +135,65 @@ internal partial class Module1
 	/// <summary>
 	/// Max element count for 4-byte elements on a 32-bit heap: 2^32/4 - 1.
 	/// </summary>
-	internal unsafe static uint MaxSize(std.bu* self)
+	internal unsafe static uint MaxSize(std.vector_spring_direct_ptr* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static void DestroyElements(std.bu* self, SpringDirect** _First, SpringDirect** _Last)
+	internal unsafe static void DestroyElements(std.vector_spring_direct_ptr* self, SpringDirect** _First, SpringDirect** _Last)
 	{
 	}
 
-	internal unsafe static void Deallocate(std.ca* self, SpringDirect** _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(std.allocator_spring_direct_ptr* self, SpringDirect** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static SpringDirect** Allocate(std.ca* self, uint _Count)
+	internal unsafe static SpringDirect** Allocate(std.allocator_spring_direct_ptr* self, uint _Count)
 	{
 		return AllocateSpringDirects(_Count, 0);
 	}
 
-	internal unsafe static std.bp* InitIterator(std.bp* self, int* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.vector_int_iterator* InitIterator(std.vector_int_iterator* self, int* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)self = (int)_Parg;
 		return self;
 	}
 
-	internal unsafe static std.bq* InitIterator(std.bq* self, SpringDirect** _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.vector_spring_direct_ptr_iterator* InitIterator(std.vector_spring_direct_ptr_iterator* self, SpringDirect** _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)self = (int)_Parg;
 		return self;
 	}
 
-	internal unsafe static uint MaxSize(std.ca* self)
+	internal unsafe static uint MaxSize(std.allocator_spring_direct_ptr* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static int* UninitializedCopy(std.br* self, std.bp _First, std.bp _Last, int* _Ptr)
+	internal unsafe static int* UninitializedCopy(std.vector_int* self, std.vector_int_iterator _First, std.vector_int_iterator _Last, int* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopy(_First, _Last, _Ptr, (std.cj*)((byte*)self + 12), category);
+		return UninitializedCopy(_First, _Last, _Ptr, (std.allocator_int*)((byte*)self + 12), category);
 	}
 
-	internal unsafe static SpringDirect** UninitializedCopy(std.bu* self, std.bq _First, std.bq _Last, SpringDirect** _Ptr)
+	internal unsafe static SpringDirect** UninitializedCopy(std.vector_spring_direct_ptr* self, std.vector_spring_direct_ptr_iterator _First, std.vector_spring_direct_ptr_iterator _Last, SpringDirect** _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopy(_First, _Last, _Ptr, (std.ca*)((byte*)self + 12), category);
+		return UninitializedCopy(_First, _Last, _Ptr, (std.allocator_spring_direct_ptr*)((byte*)self + 12), category);
 	}
 
-	internal unsafe static void DestroyRange(SpringDirect** _First, SpringDirect** _Last, std.ca* _Al)
+	internal unsafe static void DestroyRange(SpringDirect** _First, SpringDirect** _Last, std.allocator_spring_direct_ptr* _Al)
 	{
 	}
 
-	internal unsafe static int* UninitializedCopy(std.bp _First, std.bp _Last, int* _Dest, std.cj* _Al)
+	internal unsafe static int* UninitializedCopy(std.vector_int_iterator _First, std.vector_int_iterator _Last, int* _Dest, std.allocator_int* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
 		return UninitializedCopy(_First, _Last, _Dest, _Al, category);
 	}
 
-	internal unsafe static SpringDirect** UninitializedCopy(std.bq _First, std.bq _Last, SpringDirect** _Dest, std.ca* _Al)
+	internal unsafe static SpringDirect** UninitializedCopy(std.vector_spring_direct_ptr_iterator _First, std.vector_spring_direct_ptr_iterator _Last, SpringDirect** _Dest, std.allocator_spring_direct_ptr* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
 		return UninitializedCopy(_First, _Last, _Dest, _Al, category);
@@ -205,73 +205,73 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DestroyRange(SpringDirect** _First, SpringDirect** _Last, std.ca* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(SpringDirect** _First, SpringDirect** _Last, std.allocator_spring_direct_ptr* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
-	internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.bp* iterator, int** pointer)
-	{
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
-	}
-
-	internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.bq* iterator, SpringDirect*** pointer)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.vector_int_iterator* iterator, int** pointer)
 	{
 		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
 		return result;
 	}
 
-	internal unsafe static int* Dereference(std.bp* self)
+	internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.vector_spring_direct_ptr_iterator* iterator, SpringDirect*** pointer)
+	{
+		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+		return result;
+	}
+
+	internal unsafe static int* Dereference(std.vector_int_iterator* self)
 	{
 		return (int*)(*(int*)self);
 	}
 
-	internal unsafe static std.bp* Increment(std.bp* self)
+	internal unsafe static std.vector_int_iterator* Increment(std.vector_int_iterator* self)
 	{
 		*(int*)self = *(int*)self + 4;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorNotEquals(std.bp* self, std.bp* _Right)
+	internal unsafe static bool IteratorNotEquals(std.vector_int_iterator* self, std.vector_int_iterator* _Right)
 	{
 		return ((!(*(int*)self == *(int*)_Right)) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static SpringDirect** Dereference(std.bq* self)
+	internal unsafe static SpringDirect** Dereference(std.vector_spring_direct_ptr_iterator* self)
 	{
 		return (SpringDirect**)(*(int*)self);
 	}
 
-	internal unsafe static std.bq* Increment(std.bq* self)
+	internal unsafe static std.vector_spring_direct_ptr_iterator* Increment(std.vector_spring_direct_ptr_iterator* self)
 	{
 		*(int*)self = *(int*)self + 4;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorNotEquals(std.bq* self, std.bq* _Right)
+	internal unsafe static bool IteratorNotEquals(std.vector_spring_direct_ptr_iterator* self, std.vector_spring_direct_ptr_iterator* _Right)
 	{
 		return ((!(*(int*)self == *(int*)_Right)) ? 1 : 0) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorEquals(std.bp* self, std.bp* _Right)
+	internal unsafe static bool IteratorEquals(std.vector_int_iterator* self, std.vector_int_iterator* _Right)
 	{
 		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorEquals(std.bq* self, std.bq* _Right)
+	internal unsafe static bool IteratorEquals(std.vector_spring_direct_ptr_iterator* self, std.vector_spring_direct_ptr_iterator* _Right)
 	{
 		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static void CheckCompatible(std.bp* self, std.bp* other)
+	internal unsafe static void CheckCompatible(std.vector_int_iterator* self, std.vector_int_iterator* other)
 	{
 	}
 
-	internal unsafe static void CheckCompatible(std.bq* self, std.bq* other)
+	internal unsafe static void CheckCompatible(std.vector_spring_direct_ptr_iterator* self, std.vector_spring_direct_ptr_iterator* other)
 	{
 	}
 
@@ -279,7 +279,7 @@ internal partial class Module1
 	/// Copy-constructs one int in place. A null destination is skipped, and the guard only deletes
 	/// if the copy throws.
 	/// </summary>
-	internal unsafe static void ConstructElement(std.cj* _Alval, int* _Pdest, int* _Src)
+	internal unsafe static void ConstructElement(std.allocator_int* _Alval, int* _Pdest, int* _Src)
 	{
 		int* target = _Pdest;
 		void* place = (void*)_Pdest;
@@ -305,11 +305,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyElement(std.cj* _Alval, int* _Pdest)
+	internal unsafe static void DestroyElement(std.allocator_int* _Alval, int* _Pdest)
 	{
 	}
 
-	internal unsafe static void ConstructElement(std.ca* _Alval, SpringDirect** _Pdest, SpringDirect** _Src)
+	internal unsafe static void ConstructElement(std.allocator_spring_direct_ptr* _Alval, SpringDirect** _Pdest, SpringDirect** _Src)
 	{
 		SpringDirect** target = _Pdest;
 		void* place = (void*)_Pdest;
@@ -335,11 +335,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyElement(std.ca* _Alval, SpringDirect** _Pdest)
+	internal unsafe static void DestroyElement(std.allocator_spring_direct_ptr* _Alval, SpringDirect** _Pdest)
 	{
 	}
 
-	internal unsafe static void ConstructAt(std.cj* self, int* _Ptr, int* _Val)
+	internal unsafe static void ConstructAt(std.allocator_int* self, int* _Ptr, int* _Val)
 	{
 		int* target = _Ptr;
 		void* place = (void*)_Ptr;
@@ -365,11 +365,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyAt(std.cj* self, int* _Ptr)
+	internal unsafe static void DestroyAt(std.allocator_int* self, int* _Ptr)
 	{
 	}
 
-	internal unsafe static void ConstructAt(std.ca* self, SpringDirect** _Ptr, SpringDirect** _Val)
+	internal unsafe static void ConstructAt(std.allocator_spring_direct_ptr* self, SpringDirect** _Ptr, SpringDirect** _Val)
 	{
 		SpringDirect** target = _Ptr;
 		void* place = (void*)_Ptr;
@@ -395,7 +395,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyAt(std.ca* self, SpringDirect** _Ptr)
+	internal unsafe static void DestroyAt(std.allocator_spring_direct_ptr* self, SpringDirect** _Ptr)
 	{
 	}
 
@@ -483,33 +483,33 @@ internal partial class Module1
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.ce* CopyAllocator(std.ce* self, std.ce* other)
+	internal unsafe static std.allocator_float* CopyAllocator(std.allocator_float* self, std.allocator_float* other)
 	{
 		return self;
 	}
 
-	internal unsafe static uint MaxSize(std.cj* self)
+	internal unsafe static uint MaxSize(std.allocator_int* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static uint MaxSize(std.br* self)
+	internal unsafe static uint MaxSize(std.vector_int* self)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static int* Allocate(std.cj* self, uint _Count)
+	internal unsafe static int* Allocate(std.allocator_int* self, uint _Count)
 	{
 		return AllocateInts(_Count, 0);
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.cj* CopyAllocator(std.cj* self, std.cj* other)
+	internal unsafe static std.allocator_int* CopyAllocator(std.allocator_int* self, std.allocator_int* other)
 	{
 		return self;
 	}
 
-	internal unsafe static std.co* InitVectorValue(std.co* self, std.cj* _Al)
+	internal unsafe static std.vector_int_val* InitVectorValue(std.vector_int_val* self, std.allocator_int* _Al)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -517,7 +517,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint StringSize(std.o* self)
+	internal unsafe static uint StringSize(std.@string* self)
 	{
 		return (uint)(*(int*)((byte*)self + 16));
 	}
@@ -527,12 +527,12 @@ internal partial class Module1
 		return (sbyte*)memmove((void*)_First1, (void*)_First2, _Count);
 	}
 
-	internal unsafe static uint MaxSize(std.cl* self)
+	internal unsafe static uint MaxSize(std.allocator_char* self)
 	{
 		return 4294967295u;
 	}
 
-	internal unsafe static uint StringMaxSize(std.o* self)
+	internal unsafe static uint StringMaxSize(std.@string* self)
 	{
 		return 4294967294u;
 	}
@@ -542,7 +542,7 @@ internal partial class Module1
 	/// AssignString starts from a known state.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.o* ConstructString(std.o* self, std.o* _Right)
+	internal unsafe static std.@string* ConstructString(std.@string* self, std.@string* _Right)
 	{
 		*(int*)((byte*)self + 20) = 15;
 		*(int*)((byte*)self + 16) = 0;
@@ -551,11 +551,11 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static void DestroyVectorValue(std.co* self)
+	internal unsafe static void DestroyVectorValue(std.vector_int_val* self)
 	{
 	}
 
-	internal unsafe static void DestroyRange(int* _First, int* _Last, std.cj* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(int* _First, int* _Last, std.allocator_int* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
@@ -565,15 +565,15 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DestroyRange(int* _First, int* _Last, std.cj* _Al)
+	internal unsafe static void DestroyRange(int* _First, int* _Last, std.allocator_int* _Al)
 	{
 	}
 
-	internal unsafe static void DestroyElements(std.br* self, int* _First, int* _Last)
+	internal unsafe static void DestroyElements(std.vector_int* self, int* _First, int* _Last)
 	{
 	}
 
-	internal unsafe static void Deallocate(std.cj* self, int* _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(std.allocator_int* self, int* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -581,7 +581,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same release-and-reset as the other vector teardown.
 	/// </summary>
-	internal unsafe static void DestroyIntVector(std.br* self)
+	internal unsafe static void DestroyIntVector(std.vector_int* self)
 	{
 		if (*(int*)self != 0)
 		{
@@ -594,21 +594,21 @@ internal partial class Module1
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal unsafe static std.cl* CopyAllocator(std.cl* self, std.cl* other)
+	internal unsafe static std.allocator_char* CopyAllocator(std.allocator_char* self, std.allocator_char* other)
 	{
 		return self;
 	}
 
-	internal unsafe static std.da* InitStringValue(std.da* self, std.cl* _Al)
+	internal unsafe static std.string_val* InitStringValue(std.string_val* self, std.allocator_char* _Al)
 	{
 		return self;
 	}
 
-	internal unsafe static void DestroyStringValue(std.da* self)
+	internal unsafe static void DestroyStringValue(std.string_val* self)
 	{
 	}
 
-	internal unsafe static void Deallocate(std.cl* self, sbyte* _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(std.allocator_char* self, sbyte* _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -1197,7 +1197,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.br* InitVector(std.br* self)
+	internal unsafe static std.vector_int* InitVector(std.vector_int* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -1208,7 +1208,7 @@ internal partial class Module1
 	/// <summary>
 	/// No bounds check; _Pos must be below the count.
 	/// </summary>
-	internal unsafe static int* IntVectorAt(std.br* self, uint _Pos)
+	internal unsafe static int* IntVectorAt(std.vector_int* self, uint _Pos)
 	{
 		return (int*)((int)(_Pos * 4u) + *(int*)self);
 	}
@@ -1219,7 +1219,7 @@ internal partial class Module1
 	/// growing can move the storage and leave _Val dangling; the value is then read again from the
 	/// new buffer at that index.
 	/// </summary>
-	internal unsafe static void PushBack(std.br* self, int* _Val)
+	internal unsafe static void PushBack(std.vector_int* self, int* _Val)
 	{
 		int end = *(int*)((byte*)self + 4);
 		bool inside;
@@ -1298,7 +1298,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.bs* InitVector(std.bs* self)
+	internal unsafe static std.vector_float* InitVector(std.vector_float* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;
@@ -1306,7 +1306,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.bt* InitVector(std.bt* self)
+	internal unsafe static std.vector_atom_ptr* InitVector(std.vector_atom_ptr* self)
 	{
 		*(int*)self = 0;
 		*(int*)((byte*)self + 4) = 0;

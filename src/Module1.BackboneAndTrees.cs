@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal unsafe static Atom** CopyAtomPointers(Atom** _First, Atom** _Last, Atom** _Dest, std.bw* allocator, Atom** unused, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static Atom** CopyAtomPointers(Atom** _First, Atom** _Last, Atom** _Dest, std.allocator_atom_ptr* allocator, Atom** unused, std._Scalar_ptr_iterator_tag tag)
     {
         // Element count times 4 bytes per pointer, matching a 32-bit process. Example: 5 pointers
         // move 20 bytes. memmove allows the ranges to overlap. An empty range moves nothing and
@@ -18,7 +18,7 @@ internal partial class Module1
         return null;
     }
 
-    internal unsafe static SpringDirect** CopySpringDirectPointers(SpringDirect** _First, SpringDirect** _Last, SpringDirect** _Dest, std.ca* allocator, SpringDirect** unused, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static SpringDirect** CopySpringDirectPointers(SpringDirect** _First, SpringDirect** _Last, SpringDirect** _Dest, std.allocator_spring_direct_ptr* allocator, SpringDirect** unused, std._Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)((_Last - _First) * 4);
         return (SpringDirect**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
@@ -29,7 +29,7 @@ internal partial class Module1
         return null;
     }
 
-    internal unsafe static void DestroyDistanceInfo(std.cc* _Alval, DistanceInfo* _Pdest)
+    internal unsafe static void DestroyDistanceInfo(std.allocator_distance_info* _Alval, DistanceInfo* _Pdest)
     {
     }
 
@@ -38,17 +38,17 @@ internal partial class Module1
         return null;
     }
 
-    internal unsafe static Mass** CopyMassPointers(Mass** _First, Mass** _Last, Mass** _Dest, std.dx* allocator, Mass** unused, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static Mass** CopyMassPointers(Mass** _First, Mass** _Last, Mass** _Dest, std.allocator_mass_ptr* allocator, Mass** unused, std._Scalar_ptr_iterator_tag tag)
     {
         uint byteCount = (uint)((_Last - _First) * 4);
         return (Mass**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
     }
 
-    internal unsafe static void AllocatorDestroyDistanceInfo(std.cc* allocator, DistanceInfo* _Ptr)
+    internal unsafe static void AllocatorDestroyDistanceInfo(std.allocator_distance_info* allocator, DistanceInfo* _Ptr)
     {
     }
 
-    internal unsafe static std.dk* BeginIterator(std.dk* iterator, std.o* text)
+    internal unsafe static std.string_const_iterator* BeginIterator(std.string_const_iterator* iterator, std.@string* text)
     {
         sbyte* value;
         // A capacity of 15 or less means the characters sit in the buffer inside the string object
@@ -67,7 +67,7 @@ internal partial class Module1
         return iterator;
     }
 
-    internal unsafe static std.dk* EndIterator(std.dk* iterator, std.o* text)
+    internal unsafe static std.string_const_iterator* EndIterator(std.string_const_iterator* iterator, std.@string* text)
     {
         sbyte* value;
         if (15u >= (uint)text->_Get_data()._Myres)
@@ -89,13 +89,13 @@ internal partial class Module1
     {
     }
 
-    internal unsafe static std.dk* IncrementIterator(std.dk* iterator)
+    internal unsafe static std.string_const_iterator* IncrementIterator(std.string_const_iterator* iterator)
     {
         iterator->_Ptr = iterator->_Ptr + 1;
         return iterator;
     }
 
-    internal unsafe static std.dk* BeginConstIterator(std.dk* iterator, std.o* text)
+    internal unsafe static std.string_const_iterator* BeginConstIterator(std.string_const_iterator* iterator, std.@string* text)
     {
         sbyte* value;
         if (15u >= (uint)text->_Get_data()._Myres)
@@ -111,7 +111,7 @@ internal partial class Module1
         return iterator;
     }
 
-    internal unsafe static std.dk* EndConstIterator(std.dk* iterator, std.o* text)
+    internal unsafe static std.string_const_iterator* EndConstIterator(std.string_const_iterator* iterator, std.@string* text)
     {
         sbyte* value;
         if (15u >= (uint)text->_Get_data()._Myres)
@@ -139,19 +139,19 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static std.dk* DecrementIterator(std.dk* iterator)
+    internal unsafe static std.string_const_iterator* DecrementIterator(std.string_const_iterator* iterator)
     {
         iterator->_Ptr = iterator->_Ptr - 1;
         return iterator;
     }
 
-    internal unsafe static std.u* DecrementIterator(std.u* iterator)
+    internal unsafe static std.string_iterator* DecrementIterator(std.string_iterator* iterator)
     {
         iterator->_Ptr = iterator->_Ptr - 1;
         return iterator;
     }
 
-    internal unsafe static std.dk* StringEnd(std.o* text, std.dk* result)
+    internal unsafe static std.string_const_iterator* StringEnd(std.@string* text, std.string_const_iterator* result)
     {
         sbyte* value;
         if (15u >= (uint)text->_Get_data()._Myres)
@@ -167,29 +167,29 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static std.u* IncrementIterator(std.u* iterator)
+    internal unsafe static std.string_iterator* IncrementIterator(std.string_iterator* iterator)
     {
         iterator->_Ptr = iterator->_Ptr + 1;
         return iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IteratorEquals(std.u* iterator, std.u* _Right)
+    internal unsafe static bool IteratorEquals(std.string_iterator* iterator, std.string_iterator* _Right)
     {
         return iterator->_Ptr == _Right->_Ptr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IteratorNotEquals(std.u* iterator, std.u* _Right)
+    internal unsafe static bool IteratorNotEquals(std.string_iterator* iterator, std.string_iterator* _Right)
     {
         return iterator->_Ptr != _Right->_Ptr;
     }
 
-    internal unsafe static void CompatibleIterators(std.u* iterator, std.u* other)
+    internal unsafe static void CompatibleIterators(std.string_iterator* iterator, std.string_iterator* other)
     {
     }
 
-    internal unsafe static int IteratorDifference(std.u* iterator, std.u* _Right)
+    internal unsafe static int IteratorDifference(std.string_iterator* iterator, std.string_iterator* _Right)
     {
         // Distance in characters. It is negative when iterator lies before _Right.
         return (int)(iterator->_Ptr - _Right->_Ptr);
@@ -212,41 +212,41 @@ internal partial class Module1
         return _Seq;
     }
 
-    internal unsafe static std.ai* InitIterator(std.ai* iterator, float* _Parg, std._Container_base0* _Pvector)
+    internal unsafe static std.vector_float_iterator* InitIterator(std.vector_float_iterator* iterator, float* _Parg, std._Container_base0* _Pvector)
     {
         iterator->_Ptr = _Parg;
         return iterator;
     }
 
-    internal unsafe static void CompatibleIterators(std.ai* iterator, std.ai* other)
+    internal unsafe static void CompatibleIterators(std.vector_float_iterator* iterator, std.vector_float_iterator* other)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IteratorEquals(std.ai* iterator, std.ai* _Right)
+    internal unsafe static bool IteratorEquals(std.vector_float_iterator* iterator, std.vector_float_iterator* _Right)
     {
         return iterator->_Ptr == _Right->_Ptr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IteratorNotEquals(std.ai* iterator, std.ai* _Right)
+    internal unsafe static bool IteratorNotEquals(std.vector_float_iterator* iterator, std.vector_float_iterator* _Right)
     {
         return iterator->_Ptr != _Right->_Ptr;
     }
 
-    internal unsafe static std.u* InitIterator(std.u* iterator, sbyte* _Parg, std._Container_base0* _Pstring)
+    internal unsafe static std.string_iterator* InitIterator(std.string_iterator* iterator, sbyte* _Parg, std._Container_base0* _Pstring)
     {
         iterator->_Ptr = _Parg;
         return iterator;
     }
 
-    internal unsafe static std.dk* InitIterator(std.dk* iterator, sbyte* _Parg, std._Container_base0* _Pstring)
+    internal unsafe static std.string_const_iterator* InitIterator(std.string_const_iterator* iterator, sbyte* _Parg, std._Container_base0* _Pstring)
     {
         iterator->_Ptr = _Parg;
         return iterator;
     }
 
-    internal unsafe static std.dk* StringBegin(std.o* text, std.dk* _Result)
+    internal unsafe static std.string_const_iterator* StringBegin(std.@string* text, std.string_const_iterator* _Result)
     {
         sbyte* value;
         if (15u >= (uint)text->_Get_data()._Myres)
@@ -262,17 +262,17 @@ internal partial class Module1
         return _Result;
     }
 
-    internal unsafe static sbyte* IteratorPointer(std.u* iterator)
+    internal unsafe static sbyte* IteratorPointer(std.string_iterator* iterator)
     {
         return iterator->_Ptr;
     }
 
-    internal unsafe static sbyte* IteratorPointer(std.dk* iterator)
+    internal unsafe static sbyte* IteratorPointer(std.string_const_iterator* iterator)
     {
         return iterator->_Ptr;
     }
 
-    internal unsafe static std.cn* InitVectorValue(std.cn* vector, std.ce* _Al)
+    internal unsafe static std.vector_float_val* InitVectorValue(std.vector_float_val* vector, std.allocator_float* _Al)
     {
         vector->_Myfirst = null;
         vector->_Mylast = null;
@@ -280,7 +280,7 @@ internal partial class Module1
         return vector;
     }
 
-    internal unsafe static std.cj* InitAllocator(std.cj* allocator)
+    internal unsafe static std.allocator_int* InitAllocator(std.allocator_int* allocator)
     {
         return allocator;
     }
@@ -330,7 +330,7 @@ internal partial class Module1
         return 0;
     }
 
-    internal unsafe static int FindString(std.o* text, sbyte* _Ptr)
+    internal unsafe static int FindString(std.@string* text, sbyte* _Ptr)
     {
         // Scans to the terminating zero. The terminator is not counted, and an empty string gives
         // length 0. _Ptr is dereferenced, so it must not be null.
@@ -362,12 +362,12 @@ internal partial class Module1
         return loc;
     }
 
-    internal unsafe static std.o* AssignString(std.o* text, std.o* _Right)
+    internal unsafe static std.@string* AssignString(std.@string* text, std.@string* _Right)
     {
         return AssignString(text, _Right, 0u, uint.MaxValue);
     }
 
-    internal unsafe static std.o* SetString(std.o* text, std.o* _Right)
+    internal unsafe static std.@string* SetString(std.@string* text, std.@string* _Right)
     {
         return AssignString(text, _Right, 0u, uint.MaxValue);
     }
@@ -450,11 +450,11 @@ internal partial class Module1
         return components[0] == 0f && components[1] == 0f && components[2] == 0f;
     }
 
-    internal unsafe static void FreeVectorValue(std.cn* _U_block)
+    internal unsafe static void FreeVectorValue(std.vector_float_val* _U_block)
     {
     }
 
-    internal unsafe static void DestroyFloats(float* _First, float* _Last, std.ce* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal unsafe static void DestroyFloats(float* _First, float* _Last, std.allocator_float* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -463,21 +463,21 @@ internal partial class Module1
         return new std._Scalar_ptr_iterator_tag();
     }
 
-    internal unsafe static void DestroyFloats(float* _First, float* _Last, std.ce* _Al)
+    internal unsafe static void DestroyFloats(float* _First, float* _Last, std.allocator_float* _Al)
     {
     }
 
-    internal unsafe static void DestroyFloatRange(std.bs* vector, float* _First, float* _Last)
+    internal unsafe static void DestroyFloatRange(std.vector_float* vector, float* _First, float* _Last)
     {
     }
 
-    internal unsafe static void DeallocateFloats(std.ce* allocator, float* _Ptr, uint count)
+    internal unsafe static void DeallocateFloats(std.allocator_float* allocator, float* _Ptr, uint count)
     {
         // The count is not used; the whole block is freed at once.
         delete(_Ptr);
     }
 
-    internal unsafe static void TidyFloatVector(std.bs* vector)
+    internal unsafe static void TidyFloatVector(std.vector_float* vector)
     {
         if (vector->_Myfirst != null)
         {
@@ -492,7 +492,7 @@ internal partial class Module1
         vector->_Myend = null;
     }
 
-    internal unsafe static void DestroyFloatVector(std.bs* vector)
+    internal unsafe static void DestroyFloatVector(std.vector_float* vector)
     {
         if (vector->_Myfirst != null)
         {
@@ -505,7 +505,7 @@ internal partial class Module1
         vector->_Myend = null;
     }
 
-    internal unsafe static void TidyVector(std.br* vector)
+    internal unsafe static void TidyVector(std.vector_int* vector)
     {
         if (vector->_Myfirst != null)
         {
@@ -518,7 +518,7 @@ internal partial class Module1
         vector->_Myend = null;
     }
 
-    internal unsafe static void TidyString(std.o* _Myptr)
+    internal unsafe static void TidyString(std.@string* _Myptr)
     {
         // Only a capacity above 15 owns a heap block. The inline buffer must not be freed.
         if (15u < _Myptr->_Get_data()._Myres)
@@ -533,12 +533,12 @@ internal partial class Module1
         _Myptr->_Get_data()._Bx._Buf[0] = 0;
     }
 
-    internal unsafe static std.cl* InitAllocator(std.cl* allocator)
+    internal unsafe static std.allocator_char* InitAllocator(std.allocator_char* allocator)
     {
         return allocator;
     }
 
-    internal unsafe static std.o* InitString(std.o* _Myptr)
+    internal unsafe static std.@string* InitString(std.@string* _Myptr)
     {
         _Myptr->_Get_data()._Myres = 15u;
         _Myptr->_Get_data()._Mysize = 0u;
@@ -549,7 +549,7 @@ internal partial class Module1
     internal unsafe static Backbone* InitBackbone(Backbone* backbone)
     {
         // The backbone's element vector begins 16 bytes into the Backbone.
-        std.fh* data = (std.fh*)((byte*)backbone + 16);
+        std.vector_backbone_data* data = (std.vector_backbone_data*)((byte*)backbone + 16);
         data->_Myfirst = null;
         data->_Mylast = null;
         data->_Myend = null;
@@ -558,14 +558,14 @@ internal partial class Module1
 
     internal unsafe static void DestroyBackbone(Backbone* backbone)
     {
-        std.fh* data = (std.fh*)((byte*)backbone + 16);
+        std.vector_backbone_data* data = (std.vector_backbone_data*)((byte*)backbone + 16);
         if (data->_Myfirst != null)
         {
             OrphanIterators((std._Container_base0*)data);
             // The vector's allocator sits 12 bytes in, after its three 4-byte pointers. Element
             // names are released before the block is freed, and the elements' memory is freed in
             // one piece.
-            DestroyBackboneRange(data->_Myfirst, data->_Mylast, (std.fj*)((byte*)data + 12), new std._Nonscalar_ptr_iterator_tag());
+            DestroyBackboneRange(data->_Myfirst, data->_Mylast, (std.allocator_backbone_data*)((byte*)data + 12), new std._Nonscalar_ptr_iterator_tag());
             delete(data->_Myfirst);
         }
 
@@ -604,7 +604,7 @@ internal partial class Module1
     {
         Vector3dInit((Vector3d*)data);
         // The name string starts at byte 12, right after a Vector3d read as three 4-byte floats.
-        std.o* name = (std.o*)((byte*)data + 12);
+        std.@string* name = (std.@string*)((byte*)data + 12);
         name->_Get_data()._Myres = 15u;
         name->_Get_data()._Mysize = 0u;
         name->_Get_data()._Bx._Buf[0] = 0;
@@ -613,7 +613,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyBackboneData(BackboneData* data)
     {
-        std.o* name = (std.o*)((byte*)data + 12);
+        std.@string* name = (std.@string*)((byte*)data + 12);
         if (15u < name->_Get_data()._Myres)
         {
             delete(name->_Get_data()._Bx._Ptr);
@@ -626,10 +626,10 @@ internal partial class Module1
 
     internal unsafe static void DestroyMap(std.fg* map)
     {
-        DestroyTree((std.fi*)map);
+        DestroyTree((std.map_string_vector3d*)map);
     }
 
-    internal unsafe static std.fh* InitBackboneVector(std.fh* vector)
+    internal unsafe static std.vector_backbone_data* InitBackboneVector(std.vector_backbone_data* vector)
     {
         vector->_Myfirst = null;
         vector->_Mylast = null;
@@ -637,12 +637,12 @@ internal partial class Module1
         return vector;
     }
 
-    internal unsafe static void DestroyBackboneVector(std.fh* vector)
+    internal unsafe static void DestroyBackboneVector(std.vector_backbone_data* vector)
     {
         if (vector->_Myfirst != null)
         {
             OrphanIterators((std._Container_base0*)vector);
-            DestroyBackboneRange(vector->_Myfirst, vector->_Mylast, (std.fj*)((byte*)vector + 12), new std._Nonscalar_ptr_iterator_tag());
+            DestroyBackboneRange(vector->_Myfirst, vector->_Mylast, (std.allocator_backbone_data*)((byte*)vector + 12), new std._Nonscalar_ptr_iterator_tag());
             delete(vector->_Myfirst);
         }
 
@@ -651,13 +651,13 @@ internal partial class Module1
         vector->_Myend = null;
     }
 
-    internal unsafe static uint BackboneCount(std.fh* vector)
+    internal unsafe static uint BackboneCount(std.vector_backbone_data* vector)
     {
         // Pointer difference counts elements, not bytes.
         return (uint)(vector->_Mylast - vector->_Myfirst);
     }
 
-    internal unsafe static BackboneData* BackboneAt(std.fh* vector, uint _Pos)
+    internal unsafe static BackboneData* BackboneAt(std.vector_backbone_data* vector, uint _Pos)
     {
         return vector->_Myfirst + _Pos;
     }
@@ -667,7 +667,7 @@ internal partial class Module1
     /// can move the elements and leave _Val pointing at freed memory, so the copy is then made from
     /// the element's new address.
     /// </summary>
-    internal unsafe static void PushBackBackbone(std.fh* vector, BackboneData* _Val)
+    internal unsafe static void PushBackBackbone(std.vector_backbone_data* vector, BackboneData* _Val)
     {
         BackboneData* mylast = vector->_Mylast;
         if (_Val < mylast && vector->_Myfirst <= _Val)
@@ -680,7 +680,7 @@ internal partial class Module1
 
             // Copies from the recomputed slot, not from _Val, so pushing one of the vector's own
             // elements still works after a reallocation.
-            ConstructElement((std.fj*)((byte*)vector + 12), vector->_Mylast, vector->_Myfirst + index);
+            ConstructElement((std.allocator_backbone_data*)((byte*)vector + 12), vector->_Mylast, vector->_Myfirst + index);
             vector->_Mylast++;
         }
         else
@@ -696,17 +696,17 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ContainsBackbone(std.fh* vector, BackboneData* _Ptr)
+    internal unsafe static bool ContainsBackbone(std.vector_backbone_data* vector, BackboneData* _Ptr)
     {
         return _Ptr < vector->_Mylast && vector->_Myfirst <= _Ptr;
     }
 
-    internal unsafe static void TidyBackboneVector(std.fh* vector)
+    internal unsafe static void TidyBackboneVector(std.vector_backbone_data* vector)
     {
         if (vector->_Myfirst != null)
         {
             OrphanIterators((std._Container_base0*)vector);
-            DestroyBackboneRange(vector->_Myfirst, vector->_Mylast, (std.fj*)((byte*)vector + 12), new std._Nonscalar_ptr_iterator_tag());
+            DestroyBackboneRange(vector->_Myfirst, vector->_Mylast, (std.allocator_backbone_data*)((byte*)vector + 12), new std._Nonscalar_ptr_iterator_tag());
             delete(vector->_Myfirst);
         }
 
@@ -715,11 +715,11 @@ internal partial class Module1
         vector->_Myend = null;
     }
 
-    internal unsafe static void OrphanRange(std.fh* vector, BackboneData* first, BackboneData* last)
+    internal unsafe static void OrphanRange(std.vector_backbone_data* vector, BackboneData* first, BackboneData* last)
     {
     }
 
-    internal unsafe static std.fl* InitBackboneVectorValue(std.fl* vector, std.fj* _Al)
+    internal unsafe static std.vector_backbone_data_val* InitBackboneVectorValue(std.vector_backbone_data_val* vector, std.allocator_backbone_data* _Al)
     {
         vector->_Myfirst = null;
         vector->_Mylast = null;
@@ -727,39 +727,39 @@ internal partial class Module1
         return vector;
     }
 
-    internal unsafe static void FreeBackboneVectorValue(std.fl* _U_block)
+    internal unsafe static void FreeBackboneVectorValue(std.vector_backbone_data_val* _U_block)
     {
     }
 
-    internal unsafe static std.fj* InitAllocator(std.fj* allocator)
-    {
-        return allocator;
-    }
-
-    internal unsafe static std.fj* AssignAllocator(std.fj* allocator, std.fj* _Al)
+    internal unsafe static std.allocator_backbone_data* InitAllocator(std.allocator_backbone_data* allocator)
     {
         return allocator;
     }
 
-    internal unsafe static void FreeHead(std.fm* list)
+    internal unsafe static std.allocator_backbone_data* AssignAllocator(std.allocator_backbone_data* allocator, std.allocator_backbone_data* _Al)
+    {
+        return allocator;
+    }
+
+    internal unsafe static void FreeHead(std.map_string_vector3d_val* list)
     {
         delete(list->_Myhead);
     }
 
-    internal unsafe static uint BackboneCapacity(std.fh* vector)
+    internal unsafe static uint BackboneCapacity(std.vector_backbone_data* vector)
     {
         // Capacity in elements, from the start of storage to its reserved end.
         return (uint)(vector->_Myend - vector->_Myfirst);
     }
 
-    internal unsafe static uint MaxBackboneCount(std.fh* vector)
+    internal unsafe static uint MaxBackboneCount(std.vector_backbone_data* vector)
     {
         return 97612893u;
     }
 
-    internal unsafe static void DestroyBackbones(std.fh* vector, BackboneData* _First, BackboneData* _Last)
+    internal unsafe static void DestroyBackbones(std.vector_backbone_data* vector, BackboneData* _First, BackboneData* _Last)
     {
-        DestroyBackboneRange(_First, _Last, (std.fj*)((byte*)vector + 12), new std._Nonscalar_ptr_iterator_tag());
+        DestroyBackboneRange(_First, _Last, (std.allocator_backbone_data*)((byte*)vector + 12), new std._Nonscalar_ptr_iterator_tag());
     }
 
     /// <summary>
@@ -767,7 +767,7 @@ internal partial class Module1
     /// than _Count. Example: capacity 10 and _Count 11 give 15. Capacity 0 gives 0, so the result
     /// is _Count.
     /// </summary>
-    internal unsafe static uint GrowBackboneCapacity(std.fh* vector, uint _Count)
+    internal unsafe static uint GrowBackboneCapacity(std.vector_backbone_data* vector, uint _Count)
     {
         uint capacity = (uint)(vector->_Myend - vector->_Myfirst);
         uint half = capacity >> 1;
@@ -783,51 +783,51 @@ internal partial class Module1
         return result;
     }
 
-    internal unsafe static void DeallocateBackbones(std.fj* allocator, BackboneData* _Ptr, uint count)
+    internal unsafe static void DeallocateBackbones(std.allocator_backbone_data* allocator, BackboneData* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    internal unsafe static std.fn* TreeEnd(std.fi* tree, std.fn* _Result)
+    internal unsafe static std.map_string_vector3d_iterator* TreeEnd(std.map_string_vector3d* tree, std.map_string_vector3d_iterator* _Result)
     {
         _Result->_Ptr = tree->_Myhead;
         return _Result;
     }
 
-    internal unsafe static void DeallocateNode(std.fo* allocator, std.fp._Node* _Ptr, uint count)
+    internal unsafe static void DeallocateNode(std.allocator_map_string_vector3d_node* allocator, std.map_string_vector3d_node._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
 
-    internal unsafe static BackboneData* AllocateBackbones(std.fj* allocator, uint _Count)
+    internal unsafe static BackboneData* AllocateBackbones(std.allocator_backbone_data* allocator, uint _Count)
     {
         return AllocateBackboneData(_Count, null);
     }
 
-    internal unsafe static uint MaxBackboneCount(std.fj* allocator)
+    internal unsafe static uint MaxBackboneCount(std.allocator_backbone_data* allocator)
     {
         return 97612893u;
     }
 
-    internal unsafe static std.fp._Node** TreeHead(std.fi* tree)
+    internal unsafe static std.map_string_vector3d_node._Node** TreeHead(std.map_string_vector3d* tree)
     {
-        return (std.fp._Node**)tree->_Myhead;
+        return (std.map_string_vector3d_node._Node**)tree->_Myhead;
     }
 
-    internal unsafe static std.fn* InitIterator(std.fn* iterator, std.fp._Node* _Pnode, std.fm* _Plist)
+    internal unsafe static std.map_string_vector3d_iterator* InitIterator(std.map_string_vector3d_iterator* iterator, std.map_string_vector3d_node._Node* _Pnode, std.map_string_vector3d_val* _Plist)
     {
         iterator->_Ptr = _Pnode;
         return iterator;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IteratorEquals(std.ff* iterator, std.ff* _Right)
+    internal unsafe static bool IteratorEquals(std.map_string_vector3d_const_iterator* iterator, std.map_string_vector3d_const_iterator* _Right)
     {
         return iterator->_Ptr == _Right->_Ptr;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IteratorNotEquals(std.ff* iterator, std.ff* _Right)
+    internal unsafe static bool IteratorNotEquals(std.map_string_vector3d_const_iterator* iterator, std.map_string_vector3d_const_iterator* _Right)
     {
         return iterator->_Ptr != _Right->_Ptr;
     }
@@ -836,18 +836,18 @@ internal partial class Module1
     /// Recurses down right children and loops down left ones, so recursion depth follows right
     /// branches only. It stops at a node whose nil flag is set and leaves that node in place.
     /// </summary>
-    internal unsafe static void EraseTree(std.fi* tree, std.fp._Node* _Rootnode)
+    internal unsafe static void EraseTree(std.map_string_vector3d* tree, std.map_string_vector3d_node._Node* _Rootnode)
     {
-        std.fp._Node* node = _Rootnode;
+        std.map_string_vector3d_node._Node* node = _Rootnode;
         while (*NodeIsNil(node) == 0)
         {
             EraseTree(tree, *NodeRight(node));
             // The left child is read before the node is deleted, because the node's memory is not
             // touched after delete.
-            std.fp._Node* left = *NodeLeft(node);
+            std.map_string_vector3d_node._Node* left = *NodeLeft(node);
             // The node's value starts with a string key, which is reset here before the node
             // itself is freed.
-            std.o* key = (std.o*)NodeValue(node);
+            std.@string* key = (std.@string*)NodeValue(node);
             if (15u < key->_Get_data()._Myres)
             {
                 delete(key->_Get_data()._Bx._Ptr);
@@ -861,68 +861,68 @@ internal partial class Module1
         }
     }
 
-    internal unsafe static std.fp._Node** TreeRoot(std.fi* tree)
+    internal unsafe static std.map_string_vector3d_node._Node** TreeRoot(std.map_string_vector3d* tree)
     {
-        return (std.fp._Node**)((byte*)tree->_Myhead + 8);
+        return (std.map_string_vector3d_node._Node**)((byte*)tree->_Myhead + 8);
     }
 
-    internal unsafe static std.fp._Node** TreeParent(std.fi* tree)
+    internal unsafe static std.map_string_vector3d_node._Node** TreeParent(std.map_string_vector3d* tree)
     {
-        return (std.fp._Node**)((byte*)tree->_Myhead + 4);
+        return (std.map_string_vector3d_node._Node**)((byte*)tree->_Myhead + 4);
     }
 
     /// <summary>
     /// Node layout used by these accessors: left at 0, parent at 4, right at 8, value from 12, then
     /// a color byte at 52 and a nil flag byte at 53.
     /// </summary>
-    internal unsafe static sbyte* NodeColor(std.fp._Node* _Pnode)
+    internal unsafe static sbyte* NodeColor(std.map_string_vector3d_node._Node* _Pnode)
     {
         return (sbyte*)_Pnode + 52;
     }
 
-    internal unsafe static sbyte* NodeIsNil(std.fp._Node* _Pnode)
+    internal unsafe static sbyte* NodeIsNil(std.map_string_vector3d_node._Node* _Pnode)
     {
         return (sbyte*)_Pnode + 53;
     }
 
-    internal unsafe static std.fp._Node** NodeLeft(std.fp._Node* _Pnode)
+    internal unsafe static std.map_string_vector3d_node._Node** NodeLeft(std.map_string_vector3d_node._Node* _Pnode)
     {
-        return (std.fp._Node**)_Pnode;
+        return (std.map_string_vector3d_node._Node**)_Pnode;
     }
 
-    internal unsafe static std.fp._Node** NodeParent(std.fp._Node* _Pnode)
+    internal unsafe static std.map_string_vector3d_node._Node** NodeParent(std.map_string_vector3d_node._Node* _Pnode)
     {
-        return (std.fp._Node**)((byte*)_Pnode + 4);
+        return (std.map_string_vector3d_node._Node**)((byte*)_Pnode + 4);
     }
 
-    internal unsafe static std.fp._Node** NodeRight(std.fp._Node* _Pnode)
+    internal unsafe static std.map_string_vector3d_node._Node** NodeRight(std.map_string_vector3d_node._Node* _Pnode)
     {
-        return (std.fp._Node**)((byte*)_Pnode + 8);
+        return (std.map_string_vector3d_node._Node**)((byte*)_Pnode + 8);
     }
 
-    internal unsafe static std.fq* NodeValue(std.fp._Node* _Pnode)
+    internal unsafe static std.pair_string_vector3d* NodeValue(std.map_string_vector3d_node._Node* _Pnode)
     {
-        return (std.fq*)((byte*)_Pnode + 12);
+        return (std.pair_string_vector3d*)((byte*)_Pnode + 12);
     }
 
-    internal unsafe static std.ff* InitIterator(std.ff* iterator, std.fp._Node* _Pnode, std.fm* _Plist)
+    internal unsafe static std.map_string_vector3d_const_iterator* InitIterator(std.map_string_vector3d_const_iterator* iterator, std.map_string_vector3d_node._Node* _Pnode, std.map_string_vector3d_val* _Plist)
     {
         iterator->_Ptr = _Pnode;
         return iterator;
     }
 
-    internal unsafe static std.ff* IncrementIterator(std.ff* iterator)
+    internal unsafe static std.map_string_vector3d_const_iterator* IncrementIterator(std.map_string_vector3d_const_iterator* iterator)
     {
-        Increment((std.fr*)iterator);
+        Increment((std.map_string_vector3d_unchecked_iterator*)iterator);
         return iterator;
     }
 
-    internal unsafe static std.fp._Node* IteratorNode(std.fr* iterator)
+    internal unsafe static std.map_string_vector3d_node._Node* IteratorNode(std.map_string_vector3d_unchecked_iterator* iterator)
     {
         return iterator->_Ptr;
     }
 
-    internal unsafe static std.fr* InitIterator(std.fr* iterator, std.fp._Node* _Pnode, std.fm* _Plist)
+    internal unsafe static std.map_string_vector3d_unchecked_iterator* InitIterator(std.map_string_vector3d_unchecked_iterator* iterator, std.map_string_vector3d_node._Node* _Pnode, std.map_string_vector3d_val* _Plist)
     {
         iterator->_Ptr = _Pnode;
         return iterator;
@@ -933,34 +933,34 @@ internal partial class Module1
         return _Val;
     }
 
-    internal unsafe static void ConstructBackbone(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
+    internal unsafe static void ConstructBackbone(std.allocator_backbone_data* _Alval, BackboneData* _Pdest, BackboneData* _Src)
     {
         ConstructElement(_Alval, _Pdest, _Src);
     }
 
-    internal unsafe static void CopyConstructBackbone(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
+    internal unsafe static void CopyConstructBackbone(std.allocator_backbone_data* _Alval, BackboneData* _Pdest, BackboneData* _Src)
     {
         CopyBackboneData(_Pdest, _Src);
     }
 
-    internal unsafe static BackboneData* MoveBackbones(std.fh* vector, BackboneData* _First, BackboneData* _Last, BackboneData* _Ptr)
+    internal unsafe static BackboneData* MoveBackbones(std.vector_backbone_data* vector, BackboneData* _First, BackboneData* _Last, BackboneData* _Ptr)
     {
-        return UninitializedMove(_First, _Last, _Ptr, (std.fj*)((byte*)vector + 12), null, new std._Nonscalar_ptr_iterator_tag());
+        return UninitializedMove(_First, _Last, _Ptr, (std.allocator_backbone_data*)((byte*)vector + 12), null, new std._Nonscalar_ptr_iterator_tag());
     }
 
-    internal unsafe static void DestroyBackboneRange(BackboneData* _First, BackboneData* _Last, std.fj* _Al)
+    internal unsafe static void DestroyBackboneRange(BackboneData* _First, BackboneData* _Last, std.allocator_backbone_data* _Al)
     {
         DestroyBackboneRange(_First, _Last, _Al, new std._Nonscalar_ptr_iterator_tag());
     }
 
-    internal unsafe static std.fq* ForwardPair(std.fq* _Val)
+    internal unsafe static std.pair_string_vector3d* ForwardPair(std.pair_string_vector3d* _Val)
     {
         return _Val;
     }
 
-    internal unsafe static void DestroyPair(std.fs* _Alval, std.fq* _Pdest)
+    internal unsafe static void DestroyPair(std.allocator_pair_string_vector3d* _Alval, std.pair_string_vector3d* _Pdest)
     {
-        std.o* key = (std.o*)_Pdest;
+        std.@string* key = (std.@string*)_Pdest;
         if (15u < key->_Get_data()._Myres)
         {
             delete(key->_Get_data()._Bx._Ptr);
@@ -971,14 +971,14 @@ internal partial class Module1
         key->_Get_data()._Bx._Buf[0] = 0;
     }
 
-    internal unsafe static void AllocatorConstructBackbone(std.fj* allocator, BackboneData* _Ptr, BackboneData* _Val)
+    internal unsafe static void AllocatorConstructBackbone(std.allocator_backbone_data* allocator, BackboneData* _Ptr, BackboneData* _Val)
     {
         CopyBackboneData(_Ptr, _Val);
     }
 
-    internal unsafe static void AllocatorDestroyPair(std.fs* allocator, std.fq* _Ptr)
+    internal unsafe static void AllocatorDestroyPair(std.allocator_pair_string_vector3d* allocator, std.pair_string_vector3d* _Ptr)
     {
-        std.o* key = (std.o*)_Ptr;
+        std.@string* key = (std.@string*)_Ptr;
         if (15u < key->_Get_data()._Myres)
         {
             delete(key->_Get_data()._Bx._Ptr);
@@ -999,7 +999,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal unsafe static BackboneData* UninitializedMoveBackbones(BackboneData* _First, BackboneData* _Last, BackboneData* _Dest, std.fj* _Al)
+    internal unsafe static BackboneData* UninitializedMoveBackbones(BackboneData* _First, BackboneData* _Last, BackboneData* _Dest, std.allocator_backbone_data* _Al)
     {
         return UninitializedMove(_First, _Last, _Dest, _Al, null, new std._Nonscalar_ptr_iterator_tag());
     }
@@ -1013,7 +1013,7 @@ internal partial class Module1
     /// An empty range returns at once. Only each element's name string is released; the elements'
     /// memory itself is not freed here.
     /// </summary>
-    internal unsafe static void DestroyBackboneRange(BackboneData* _First, BackboneData* _Last, std.fj* _Al, std._Nonscalar_ptr_iterator_tag tag)
+    internal unsafe static void DestroyBackboneRange(BackboneData* _First, BackboneData* _Last, std.allocator_backbone_data* _Al, std._Nonscalar_ptr_iterator_tag tag)
     {
         if (_First == _Last)
         {
@@ -1023,7 +1023,7 @@ internal partial class Module1
         do
         {
             // Same 12-byte offset to the name as in InitBackboneData.
-            std.o* name = (std.o*)((byte*)_First + 12);
+            std.@string* name = (std.@string*)((byte*)_First + 12);
             if (15u < name->_Get_data()._Myres)
             {
                 delete(name->_Get_data()._Bx._Ptr);
@@ -1037,9 +1037,9 @@ internal partial class Module1
         while (_First != _Last);
     }
 
-    internal unsafe static void DestroyPair(std.fq* _Ptr)
+    internal unsafe static void DestroyPair(std.pair_string_vector3d* _Ptr)
     {
-        std.o* key = (std.o*)_Ptr;
+        std.@string* key = (std.@string*)_Ptr;
         if (15u < key->_Get_data()._Myres)
         {
             delete(key->_Get_data()._Bx._Ptr);
@@ -1050,9 +1050,9 @@ internal partial class Module1
         key->_Get_data()._Bx._Buf[0] = 0;
     }
 
-    internal unsafe static void* DeletePair(std.fq* pair, uint _Flags)
+    internal unsafe static void* DeletePair(std.pair_string_vector3d* pair, uint _Flags)
     {
-        std.o* key = (std.o*)pair;
+        std.@string* key = (std.@string*)pair;
         if (15u < key->_Get_data()._Myres)
         {
             delete(key->_Get_data()._Bx._Ptr);
@@ -1071,9 +1071,9 @@ internal partial class Module1
         return pair;
     }
 
-    internal unsafe static void DestroyPairValue(std.fq* _Ptr)
+    internal unsafe static void DestroyPairValue(std.pair_string_vector3d* _Ptr)
     {
-        std.o* key = (std.o*)_Ptr;
+        std.@string* key = (std.@string*)_Ptr;
         if (15u < key->_Get_data()._Myres)
         {
             delete(key->_Get_data()._Bx._Ptr);
@@ -1086,7 +1086,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyEntry(std.fv* entry)
     {
-        std.o* key = (std.o*)entry;
+        std.@string* key = (std.@string*)entry;
         if (15u < key->_Get_data()._Myres)
         {
             delete(key->_Get_data()._Bx._Ptr);
@@ -1102,9 +1102,9 @@ internal partial class Module1
         return null;
     }
 
-    internal unsafe static void DestroyBackbone(std.fj* _Alval, BackboneData* _Pdest)
+    internal unsafe static void DestroyBackbone(std.allocator_backbone_data* _Alval, BackboneData* _Pdest)
     {
-        std.o* name = (std.o*)((byte*)_Pdest + 12);
+        std.@string* name = (std.@string*)((byte*)_Pdest + 12);
         if (15u < name->_Get_data()._Myres)
         {
             delete(name->_Get_data()._Bx._Ptr);
@@ -1115,9 +1115,9 @@ internal partial class Module1
         name->_Get_data()._Bx._Buf[0] = 0;
     }
 
-    internal unsafe static void AllocatorDestroyBackbone(std.fj* allocator, BackboneData* _Ptr)
+    internal unsafe static void AllocatorDestroyBackbone(std.allocator_backbone_data* allocator, BackboneData* _Ptr)
     {
-        std.o* name = (std.o*)((byte*)_Ptr + 12);
+        std.@string* name = (std.@string*)((byte*)_Ptr + 12);
         if (15u < name->_Get_data()._Myres)
         {
             delete(name->_Get_data()._Bx._Ptr);
@@ -1128,14 +1128,14 @@ internal partial class Module1
         name->_Get_data()._Bx._Buf[0] = 0;
     }
 
-    internal unsafe static void MoveConstructBackbone(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
+    internal unsafe static void MoveConstructBackbone(std.allocator_backbone_data* _Alval, BackboneData* _Pdest, BackboneData* _Src)
     {
         ConstructElementMoved(_Alval, _Pdest, _Src);
     }
 
     internal unsafe static void DestroyBackbone(BackboneData* _Ptr)
     {
-        std.o* name = (std.o*)((byte*)_Ptr + 12);
+        std.@string* name = (std.@string*)((byte*)_Ptr + 12);
         if (15u < name->_Get_data()._Myres)
         {
             delete(name->_Get_data()._Bx._Ptr);
@@ -1148,7 +1148,7 @@ internal partial class Module1
 
     internal unsafe static void* DeleteBackboneData(BackboneData* data, uint _Flags)
     {
-        std.o* name = (std.o*)((byte*)data + 12);
+        std.@string* name = (std.@string*)((byte*)data + 12);
         if (15u < name->_Get_data()._Myres)
         {
             delete(name->_Get_data()._Bx._Ptr);
@@ -1184,7 +1184,7 @@ internal partial class Module1
         *_Right = temp;
     }
 
-    internal unsafe static int FindString(std.o* text, std.o* _Right)
+    internal unsafe static int FindString(std.@string* text, std.@string* _Right)
     {
         // Uses the same 15-character rule as StringBegin to find where _Right's characters live.
         uint count = _Right->_Get_data()._Mysize;

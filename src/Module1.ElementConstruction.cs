@@ -8,7 +8,7 @@ internal partial class Module1
     /// Copy-constructs one backbone record in place at _Pdest. A null _Pdest means no storage, so
     /// nothing is built and the flag is set to skip cleanup.
     /// </summary>
-    internal static unsafe void ConstructElement(std.ih* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
+    internal static unsafe void ConstructElement(std.allocator_eln_backbone_data* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
     {
         ELNBackboneData* ptr = _Pdest;
         bool flag = false;
@@ -37,7 +37,7 @@ internal partial class Module1
     /// Same as ConstructElement, but it keeps the untyped destination pointer taken before the try and hands
     /// that to the cleanup call.
     /// </summary>
-    internal static unsafe void ConstructElementCopy(std.ih* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
+    internal static unsafe void ConstructElementCopy(std.allocator_eln_backbone_data* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
     {
         ELNBackboneData* ptr;
         void* pointer = (void*) _Pdest;
@@ -66,14 +66,14 @@ internal partial class Module1
     /// Forwards to UninitializedCopy using the allocator that sits 12 bytes into the container a. The tag selects
     /// the element-by-element copy path.
     /// </summary>
-    internal static unsafe std.hq* UninitializedCopy(std.gt* a, std.rd _First, std.rd _Last, std.hq* _Ptr) =>
-        UninitializedCopy(_First, _Last, _Ptr, (std.hr*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe std.vector_eln_backbone_data* UninitializedCopy(std.vector_axis* a, std.vector_axis_iterator _First, std.vector_axis_iterator _Last, std.vector_eln_backbone_data* _Ptr) =>
+        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_axis*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.hq* MoveValue(std.hq* _Val) => _Val;
+    internal static unsafe std.vector_eln_backbone_data* MoveValue(std.vector_eln_backbone_data* _Val) => _Val;
 
-    internal static unsafe void ConstructElement(std.hr* _Alval, std.hq* _Pdest, std.hq* _Src)
+    internal static unsafe void ConstructElement(std.allocator_axis* _Alval, std.vector_eln_backbone_data* _Pdest, std.vector_eln_backbone_data* _Src)
     {
-        std.hq* ptr = _Pdest;
+        std.vector_eln_backbone_data* ptr = _Pdest;
         bool flag = false;
         try
         {
@@ -94,9 +94,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructElementCopy(std.hr* _Alval, std.hq* _Pdest, std.hq* _Src)
+    internal static unsafe void ConstructElementCopy(std.allocator_axis* _Alval, std.vector_eln_backbone_data* _Pdest, std.vector_eln_backbone_data* _Src)
     {
-        std.hq* ptr;
+        std.vector_eln_backbone_data* ptr;
         void* pointer = (void*) _Pdest;
         ptr = _Pdest;
         bool flag = false;
@@ -122,41 +122,41 @@ internal partial class Module1
     /// <summary>
     /// Same forwarding pattern as UninitializedCopy, for string elements and the allocator at offset 12.
     /// </summary>
-    internal static unsafe std.o* UninitializedCopy(std.gu* a, std.go _First, std.go _Last, std.o* _Ptr) =>
-        UninitializedCopy(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe std.@string* UninitializedCopy(std.vector_string* a, std.vector_string_const_iterator _First, std.vector_string_const_iterator _Last, std.@string* _Ptr) =>
+        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_string*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.gu* ForwardArgument(std.gu* _Arg) => _Arg;
+    internal static unsafe std.vector_string* ForwardArgument(std.vector_string* _Arg) => _Arg;
 
     /// <summary>
     /// Copy-assigns each string of [_First, _Last) onto the already-built strings at _Dest. Each
     /// element is 28 bytes wide. An empty range copies nothing and returns _Dest unchanged;
     /// otherwise it returns one past the last written element.
     /// </summary>
-    internal static unsafe std.o* CopyRange(std.o* _First, std.o* _Last, std.o* _Dest)
+    internal static unsafe std.@string* CopyRange(std.@string* _First, std.@string* _Last, std.@string* _Dest)
     {
-        std.o* ptr = _Dest;
-        std.o* ptr2 = _First;
+        std.@string* ptr = _Dest;
+        std.@string* ptr2 = _First;
         if ((IntPtr) _First != (IntPtr) _Last)
         {
             do
             {
                 AssignString(ptr, ptr2, 0, uint.MaxValue);
-                ptr = (std.o*) ((IntPtr) ptr + 28);
-                ptr2 = (std.o*) ((IntPtr) ptr2 + 28);
+                ptr = (std.@string*) ((IntPtr) ptr + 28);
+                ptr2 = (std.@string*) ((IntPtr) ptr2 + 28);
             }
             while ((IntPtr) ptr2 != (IntPtr) _Last);
         }
         return ptr;
     }
 
-    internal static unsafe std.o* UninitializedCopy(std.gu* a, std.o* _First, std.o* _Last, std.o* _Ptr) =>
-        UninitializedCopy(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe std.@string* UninitializedCopy(std.vector_string* a, std.@string* _First, std.@string* _Last, std.@string* _Ptr) =>
+        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_string*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.o* AddressOf(std.o* _Val) => _Val;
+    internal static unsafe std.@string* AddressOf(std.@string* _Val) => _Val;
 
-    internal static unsafe void ConstructElement(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
+    internal static unsafe void ConstructElement(std.allocator_string* _Alval, std.@string* _Pdest, std.@string* _Src)
     {
-        std.o* ptr = _Pdest;
+        std.@string* ptr = _Pdest;
         bool flag = false;
         try
         {
@@ -182,9 +182,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructElementCopy(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
+    internal static unsafe void ConstructElementCopy(std.allocator_string* _Alval, std.@string* _Pdest, std.@string* _Src)
     {
-        std.o* ptr;
+        std.@string* ptr;
         void* pointer = (void*) _Pdest;
         ptr = _Pdest;
         bool flag = false;
@@ -210,13 +210,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe Vector3d* UninitializedCopy(std.gw* a, std.gp _First, std.gp _Last, Vector3d* _Ptr) =>
-        UninitializedCopy(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe Vector3d* UninitializedCopy(std.vector_vector3d* a, std.vector_vector3d_const_iterator _First, std.vector_vector3d_const_iterator _Last, Vector3d* _Ptr) =>
+        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_vector3d*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* UncheckedArgument(Vector3d* _Val) => _Val;
 
-    internal static unsafe Vector3d* UninitializedCopy(std.gw* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
-        UninitializedCopy(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe Vector3d* UninitializedCopy(std.vector_vector3d* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
+        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_vector3d*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* Unfancy(Vector3d* _Val) => _Val;
 
@@ -226,7 +226,7 @@ internal partial class Module1
     /// Copies a CoordData in place: the three doubles at offsets 0, 8 and 16 first, then the member
     /// at 24 through InitVector. If InitVector throws, the placement delete in finally runs.
     /// </summary>
-    internal static unsafe void ConstructElement(std.hy* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
+    internal static unsafe void ConstructElement(std.allocator_coord_data* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
     {
         FileHandle.CoordData* ptr = _Pdest;
         bool flag = false;
@@ -240,7 +240,7 @@ internal partial class Module1
             *(double*) _Pdest = *(double*) _Src;
             *(double*) ((IntPtr) _Pdest + 8) = *(double*) ((IntPtr) _Src + 8);
             *(double*) ((IntPtr) _Pdest + 16) = *(double*) ((IntPtr) _Src + 16);
-            InitVector((std.br*) ((IntPtr) _Pdest + 24), (std.br*) ((IntPtr) _Src + 24));
+            InitVector((std.vector_int*) ((IntPtr) _Pdest + 24), (std.vector_int*) ((IntPtr) _Src + 24));
             flag = true;
         }
         finally
@@ -252,7 +252,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructElementCopy(std.hy* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
+    internal static unsafe void ConstructElementCopy(std.allocator_coord_data* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
     {
         FileHandle.CoordData* ptr;
         void* pointer = (void*) _Pdest;
@@ -268,7 +268,7 @@ internal partial class Module1
             *(double*) _Pdest = *(double*) _Src;
             *(double*) ((IntPtr) _Pdest + 8) = *(double*) ((IntPtr) _Src + 8);
             *(double*) ((IntPtr) _Pdest + 16) = *(double*) ((IntPtr) _Src + 16);
-            InitVector((std.br*) ((IntPtr) _Pdest + 24), (std.br*) ((IntPtr) _Src + 24));
+            InitVector((std.vector_int*) ((IntPtr) _Pdest + 24), (std.vector_int*) ((IntPtr) _Src + 24));
             flag = true;
         }
         finally
@@ -285,25 +285,25 @@ internal partial class Module1
     /// <summary>
     /// Returns the string stored at offset 80 inside f, the same one NextToken writes through.
     /// </summary>
-    internal static unsafe std.o* CurrentToken(boost.rq* f) => (std.o*) ((IntPtr) f + 80);
+    internal static unsafe std.@string* CurrentToken(boost.split_iterator* f) => (std.@string*) ((IntPtr) f + 80);
 
     /// <summary>
     /// Re-evaluates NextToken on the fields at offsets 68 and 72 and the string at 80, and caches the
     /// boolean result at offset 76.
     /// </summary>
-    internal static unsafe void NextSplit(boost.rq* f) =>
-        *(bool*) ((IntPtr) f + 76) = NextToken((boost.ie*) f, (std.u*) ((IntPtr) f + 68), *(std.u*) ((IntPtr) f + 72),
-            (std.o*) ((IntPtr) f + 80));
+    internal static unsafe void NextSplit(boost.split_iterator* f) =>
+        *(bool*) ((IntPtr) f + 76) = NextToken((boost.token_finderF*) f, (std.string_iterator*) ((IntPtr) f + 68), *(std.string_iterator*) ((IntPtr) f + 72),
+            (std.@string*) ((IntPtr) f + 80));
 
-    internal static unsafe std.o* PairFirst(std.od* _Val) => (std.o*) _Val;
+    internal static unsafe std.@string* PairFirst(std.pair_string_floats* _Val) => (std.@string*) _Val;
 
-    internal static unsafe std.o* PairFirst(std.of* _Val) => (std.o*) _Val;
+    internal static unsafe std.@string* PairFirst(std.pair_string_int* _Val) => (std.@string*) _Val;
 
     /// <summary>
     /// Always false regardless of the arguments.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AllocatorNotEquals(std.hh* _Left, std.hh* _Right) => false;
+    internal static unsafe bool AllocatorNotEquals(std.allocator_string* _Left, std.allocator_string* _Right) => false;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AllocatorNotEquals(std.ry* _Left, std.ry* _Right) => false;
@@ -313,7 +313,7 @@ internal partial class Module1
     /// <summary>
     /// Copies a float range byte-wise. memmove is used so the source and destination may overlap.
     /// </summary>
-    internal static unsafe float* UninitializedMove(std.bs* a, float* _First, float* _Last, float* _Ptr)
+    internal static unsafe float* UninitializedMove(std.vector_float* a, float* _First, float* _Last, float* _Ptr)
     {
         // The byte count is the element count times 4, e.g. 3 floats give 12 bytes, and the result
         // points 12 bytes past _Ptr.
@@ -325,20 +325,20 @@ internal partial class Module1
     /// Forwards to UninitializedMove with the allocator at offset 12 of a. The extra 0 argument is passed through
     /// unchanged.
     /// </summary>
-    internal static unsafe ELNBackboneData* MoveToUninitialized(std.hq* a, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.ih*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe ELNBackboneData* MoveToUninitialized(std.vector_eln_backbone_data* a, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr) =>
+        UninitializedMove(_First, _Last, _Ptr, (std.allocator_eln_backbone_data*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.hq* MoveToUninitialized(std.gt* a, std.hq* _First, std.hq* _Last, std.hq* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.hr*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe std.vector_eln_backbone_data* MoveToUninitialized(std.vector_axis* a, std.vector_eln_backbone_data* _First, std.vector_eln_backbone_data* _Last, std.vector_eln_backbone_data* _Ptr) =>
+        UninitializedMove(_First, _Last, _Ptr, (std.allocator_axis*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.o* Move(std.o* _Val) => _Val;
+    internal static unsafe std.@string* Move(std.@string* _Val) => _Val;
 
     /// <summary>
     /// Like ConstructElement, but it fills the reset string with MoveAssignString instead of a full-range AssignString.
     /// </summary>
-    internal static unsafe void ConstructElementMoved(std.hh* _Alval, std.o* _Pdest, std.o* _Src)
+    internal static unsafe void ConstructElementMoved(std.allocator_string* _Alval, std.@string* _Pdest, std.@string* _Src)
     {
-        std.o* ptr = _Pdest;
+        std.@string* ptr = _Pdest;
         bool flag = false;
         try
         {
@@ -362,35 +362,35 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.o* UninitializedMove(std.gu* a, std.o* _First, std.o* _Last, std.o* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.hh*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe std.@string* UninitializedMove(std.vector_string* a, std.@string* _First, std.@string* _Last, std.@string* _Ptr) =>
+        UninitializedMove(_First, _Last, _Ptr, (std.allocator_string*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Same loop as CopyRange, but each element is filled with MoveAssignString. It returns one past the last
     /// destination element, or _Dest when the range is empty.
     /// </summary>
-    internal static unsafe std.o* MoveRange(std.o* _First, std.o* _Last, std.o* _Dest)
+    internal static unsafe std.@string* MoveRange(std.@string* _First, std.@string* _Last, std.@string* _Dest)
     {
-        std.o* ptr = _Dest;
-        std.o* ptr2 = _First;
+        std.@string* ptr = _Dest;
+        std.@string* ptr2 = _First;
         if ((IntPtr) _First != (IntPtr) _Last)
         {
             do
             {
                 MoveAssignString(ptr, ptr2);
-                ptr = (std.o*) ((IntPtr) ptr + 28);
-                ptr2 = (std.o*) ((IntPtr) ptr2 + 28);
+                ptr = (std.@string*) ((IntPtr) ptr + 28);
+                ptr2 = (std.@string*) ((IntPtr) ptr2 + 28);
             }
             while ((IntPtr) ptr2 != (IntPtr) _Last);
         }
         return ptr;
     }
 
-    internal static unsafe Vector3d* UninitializedMove(std.gw* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.hk*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe Vector3d* UninitializedMove(std.vector_vector3d* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
+        UninitializedMove(_First, _Last, _Ptr, (std.allocator_vector3d*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe FileHandle.CoordData* UninitializedMove(std.hc* a, FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.hy*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe FileHandle.CoordData* UninitializedMove(std.vector_coord_data* a, FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Ptr) =>
+        UninitializedMove(_First, _Last, _Ptr, (std.allocator_coord_data*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe boost.ru* MoveValue(boost.ru* _Val) => _Val;
 
@@ -432,7 +432,7 @@ internal partial class Module1
     /// <summary>
     /// Writes the begin address of the string's characters into the iterator b and returns b.
     /// </summary>
-    internal static unsafe std.u* Begin(std.o* a, std.u* b)
+    internal static unsafe std.string_iterator* Begin(std.@string* a, std.string_iterator* b)
     {
         // A capacity word (offset 20) of 16 or more means the characters live on the heap and
         // offset 0 holds their address. Below 16 they sit inline at offset 0. Every reader of the
@@ -446,7 +446,7 @@ internal partial class Module1
     /// Writes the end address, begin plus the size word at offset 16, into b. For example, a
     /// 5-character inline string at address A gives A+5.
     /// </summary>
-    internal static unsafe std.u* End(std.o* a, std.u* b)
+    internal static unsafe std.string_iterator* End(std.@string* a, std.string_iterator* b)
     {
         sbyte* numPtr = 16U <= (uint) *(int*) ((IntPtr) a + 20) ? (sbyte*) *(int*) a : (sbyte*) a;
         *(int*) b = *(int*) ((IntPtr) a + 16) + (int) numPtr;
@@ -456,7 +456,7 @@ internal partial class Module1
     /// <summary>
     /// Stores one float at _Ptr. A null _Ptr stores nothing.
     /// </summary>
-    internal static unsafe void ConstructAtMoved(std.ce* a, float* _Ptr, float* _Val)
+    internal static unsafe void ConstructAtMoved(std.allocator_float* a, float* _Ptr, float* _Val)
     {
         float* ptr = _Ptr;
         bool flag = false;
@@ -479,7 +479,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructAt(std.ih* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
+    internal static unsafe void ConstructAt(std.allocator_eln_backbone_data* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
     {
         ELNBackboneData* ptr;
         void* pointer = (void*) _Ptr;
@@ -504,9 +504,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructAt(std.hr* a, std.hq* _Ptr, std.hq* _Val)
+    internal static unsafe void ConstructAt(std.allocator_axis* a, std.vector_eln_backbone_data* _Ptr, std.vector_eln_backbone_data* _Val)
     {
-        std.hq* ptr;
+        std.vector_eln_backbone_data* ptr;
         void* pointer = (void*) _Ptr;
         ptr = _Ptr;
         bool flag = false;
@@ -529,9 +529,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructAt(std.hh* a, std.o* _Ptr, std.o* _Val)
+    internal static unsafe void ConstructAt(std.allocator_string* a, std.@string* _Ptr, std.@string* _Val)
     {
-        std.o* ptr;
+        std.@string* ptr;
         void* pointer = (void*) _Ptr;
         ptr = _Ptr;
         bool flag = false;
@@ -557,9 +557,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructAtMoved(std.hh* a, std.o* _Ptr, std.o* _Val)
+    internal static unsafe void ConstructAtMoved(std.allocator_string* a, std.@string* _Ptr, std.@string* _Val)
     {
-        std.o* ptr = _Ptr;
+        std.@string* ptr = _Ptr;
         bool flag = false;
         try
         {
@@ -583,7 +583,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructAt(std.hy* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
+    internal static unsafe void ConstructAt(std.allocator_coord_data* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
     {
         FileHandle.CoordData* ptr;
         void* pointer = (void*) _Ptr;
@@ -599,7 +599,7 @@ internal partial class Module1
             *(double*) _Ptr = *(double*) _Val;
             *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
             *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
-            InitVector((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
+            InitVector((std.vector_int*) ((IntPtr) _Ptr + 24), (std.vector_int*) ((IntPtr) _Val + 24));
             flag = true;
         }
         finally
@@ -614,14 +614,14 @@ internal partial class Module1
     /// <summary>
     /// Same as NextSplit: refreshes the cached boolean at offset 76 from NextToken.
     /// </summary>
-    internal static unsafe void Increment(boost.rq* a) =>
-        *(bool*) ((IntPtr) a + 76) = NextToken((boost.ie*) a, (std.u*) ((IntPtr) a + 68), *(std.u*) ((IntPtr) a + 72),
-            (std.o*) ((IntPtr) a + 80));
+    internal static unsafe void Increment(boost.split_iterator* a) =>
+        *(bool*) ((IntPtr) a + 76) = NextToken((boost.token_finderF*) a, (std.string_iterator*) ((IntPtr) a + 68), *(std.string_iterator*) ((IntPtr) a + 72),
+            (std.@string*) ((IntPtr) a + 80));
 
     /// <summary>
     /// Same accessor as CurrentToken, for the string at offset 80.
     /// </summary>
-    internal static unsafe std.o* Dereference(boost.rq* a) => (std.o*) ((IntPtr) a + 80);
+    internal static unsafe std.@string* Dereference(boost.split_iterator* a) => (std.@string*) ((IntPtr) a + 80);
 
     internal static void erq()
     {
@@ -639,13 +639,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsPunct(sbyte c) => ispunct(c) != 0;
 
-    internal static unsafe std.o* Forward(std.o* _Arg) => _Arg;
+    internal static unsafe std.@string* Forward(std.@string* _Arg) => _Arg;
 
     /// <summary>
     /// Builds a [begin, end) range over a zero-terminated byte string. The terminator is not
     /// included, and an empty string yields begin == end.
     /// </summary>
-    internal static unsafe boost.sh* MakeRange(boost.sh* a, j.am* arr)
+    internal static unsafe boost.iterator_range* MakeRange(boost.iterator_range* a, j.am* arr)
     {
         j.am* ptr1 = arr;
         if (*(sbyte*) arr != 0)
@@ -669,7 +669,7 @@ internal partial class Module1
     /// stored at offset 8 before the copy, because the storage choice and FreeIsAnyOf's release test both
     /// read it.
     /// </summary>
-    internal static unsafe boost.algorithm.detail.rl* InitIsAnyOf(boost.algorithm.detail.rl* a, boost.sh* Range)
+    internal static unsafe boost.algorithm.detail.is_any_ofF* InitIsAnyOf(boost.algorithm.detail.is_any_ofF* a, boost.iterator_range* Range)
     {
         *(int*) ((IntPtr) a + 8) = 0;
         *(int*) a = 0;
@@ -701,12 +701,12 @@ internal partial class Module1
     /// Linear search for the first 28-byte string in [_First, _Last) equal to _Val. It returns
     /// _Last when none matches or the range is empty.
     /// </summary>
-    internal static unsafe std.o* Find(std.o* _First, std.o* _Last, std.o* _Val)
+    internal static unsafe std.@string* Find(std.@string* _First, std.@string* _Last, std.@string* _Val)
     {
         if ((IntPtr) _First != (IntPtr) _Last)
         {
-            std.o* ptr1 = (std.o*) ((IntPtr) _Val + 16);
-            std.o* ptr2 = (std.o*) ((IntPtr) _Val + 20);
+            std.@string* ptr1 = (std.@string*) ((IntPtr) _Val + 16);
+            std.@string* ptr2 = (std.@string*) ((IntPtr) _Val + 20);
             do
             {
                 // _Val's size and storage are read on every pass using the same inline-or-heap
@@ -717,7 +717,7 @@ internal partial class Module1
                 // characters.
                 if (Compare(_First, 0U, (uint) *(int*) ((IntPtr) _First + 16), numPtr, num) == 0)
                     break;
-                _First = (std.o*) ((IntPtr) _First + 28);
+                _First = (std.@string*) ((IntPtr) _First + 28);
             }
             while ((IntPtr) _First != (IntPtr) _Last);
         }
@@ -727,7 +727,7 @@ internal partial class Module1
     /// <summary>
     /// Stores the address of _Right in the iterator and returns it.
     /// </summary>
-    internal static unsafe std.ht* InitIterator(std.ht* _Iter, std.o* _Right)
+    internal static unsafe std.vector_string_iterator* InitIterator(std.vector_string_iterator* _Iter, std.@string* _Right)
     {
         *(int*) _Iter = (int) _Right;
         return _Iter;
@@ -737,7 +737,7 @@ internal partial class Module1
     /// The third argument is only an overload selector; the comparison is entirely SplitPositionsEqual's.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool SplitPositionsEqual(boost.rq* f1, boost.rq* f2, boost.mpl.rg __unnamed002)
+    internal static unsafe bool SplitPositionsEqual(boost.split_iterator* f1, boost.split_iterator* f2, boost.mpl.rg __unnamed002)
     {
         return SplitPositionsEqual(f1, f2);
     }
@@ -757,13 +757,13 @@ internal partial class Module1
         return (float*) ((IntPtr) _Dest + (int) num);
     }
 
-    internal static unsafe float* UninitializedCopy(float* _First, float* _Last, float* _Dest, std.ce* _Al)
+    internal static unsafe float* UninitializedCopy(float* _First, float* _Last, float* _Dest, std.allocator_float* _Al)
     {
         uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
         return (float*) ((IntPtr) memmove(_Dest, _First, num) + (int) num);
     }
 
-    internal static unsafe void ConstructFloatAt(std.ce* a, float* _Ptr, float* _Val)
+    internal static unsafe void ConstructFloatAt(std.allocator_float* a, float* _Ptr, float* _Val)
     {
         float* ptr = _Ptr;
         bool flag = false;
@@ -788,7 +788,7 @@ internal partial class Module1
 
     internal static unsafe ELNBackboneData* ForwardArgument(ELNBackboneData* _Arg) => _Arg;
 
-    internal static unsafe void ConstructAtMoved(std.ih* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
+    internal static unsafe void ConstructAtMoved(std.allocator_eln_backbone_data* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
     {
         ELNBackboneData* ptr = _Ptr;
         bool flag = false;
@@ -813,14 +813,14 @@ internal partial class Module1
 
     internal static unsafe ELNBackboneData* MoveValue(ELNBackboneData* _Arg) => _Arg;
 
-    internal static unsafe std.hq* UninitializedCopy(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al) =>
+    internal static unsafe std.vector_eln_backbone_data* UninitializedCopy(std.vector_axis_iterator _First, std.vector_axis_iterator _Last, std.vector_eln_backbone_data* _Dest, std.allocator_axis* _Al) =>
         UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.hq* Forward(std.hq* _Arg) => _Arg;
+    internal static unsafe std.vector_eln_backbone_data* Forward(std.vector_eln_backbone_data* _Arg) => _Arg;
 
-    internal static unsafe void ConstructAtMoved(std.hr* a, std.hq* _Ptr, std.hq* _Val)
+    internal static unsafe void ConstructAtMoved(std.allocator_axis* a, std.vector_eln_backbone_data* _Ptr, std.vector_eln_backbone_data* _Val)
     {
-        std.hq* ptr = _Ptr;
+        std.vector_eln_backbone_data* ptr = _Ptr;
         bool flag = false;
         try
         {
@@ -841,18 +841,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.hq* UncheckedArgument(std.hq* _Arg) => _Arg;
+    internal static unsafe std.vector_eln_backbone_data* UncheckedArgument(std.vector_eln_backbone_data* _Arg) => _Arg;
 
-    internal static unsafe std.o* UninitializedCopy(std.go _First, std.go _Last, std.o* _Dest, std.hh* _Al) =>
+    internal static unsafe std.@string* UninitializedCopy(std.vector_string_const_iterator _First, std.vector_string_const_iterator _Last, std.@string* _Dest, std.allocator_string* _Al) =>
         UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Tag-dispatched form of CopyRange. It advances _Dest and _First directly and returns the new _Dest.
     /// </summary>
-    internal static unsafe std.o* CopyRange(
-      std.o* _First,
-      std.o* _Last,
-      std.o* _Dest,
+    internal static unsafe std.@string* CopyRange(
+      std.@string* _First,
+      std.@string* _Last,
+      std.@string* _Dest,
       std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
         if ((IntPtr) _First != (IntPtr) _Last)
@@ -860,22 +860,22 @@ internal partial class Module1
             do
             {
                 AssignString(_Dest, _First, 0, uint.MaxValue);
-                _Dest = (std.o*) ((IntPtr) _Dest + 28);
-                _First = (std.o*) ((IntPtr) _First + 28);
+                _Dest = (std.@string*) ((IntPtr) _Dest + 28);
+                _First = (std.@string*) ((IntPtr) _First + 28);
             }
             while ((IntPtr) _First != (IntPtr) _Last);
         }
         return _Dest;
     }
 
-    internal static unsafe std.o* UninitializedCopy(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al) =>
+    internal static unsafe std.@string* UninitializedCopy(std.@string* _First, std.@string* _Last, std.@string* _Dest, std.allocator_string* _Al) =>
         UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.o* Identity(std.o* _Arg) => _Arg;
+    internal static unsafe std.@string* Identity(std.@string* _Arg) => _Arg;
 
-    internal static unsafe void ConstructAtCopy(std.hh* a, std.o* _Ptr, std.o* _Val)
+    internal static unsafe void ConstructAtCopy(std.allocator_string* a, std.@string* _Ptr, std.@string* _Val)
     {
-        std.o* ptr = _Ptr;
+        std.@string* ptr = _Ptr;
         bool flag = false;
         try
         {
@@ -899,10 +899,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe Vector3d* UninitializedCopy(std.gp _First, std.gp _Last, Vector3d* _Dest, std.hk* _Al) =>
+    internal static unsafe Vector3d* UninitializedCopy(std.vector_vector3d_const_iterator _First, std.vector_vector3d_const_iterator _Last, Vector3d* _Dest, std.allocator_vector3d* _Al) =>
         UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe Vector3d* UninitializedCopy(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al) =>
+    internal static unsafe Vector3d* UninitializedCopy(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.allocator_vector3d* _Al) =>
         UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* Forward(Vector3d* _Arg) => _Arg;
@@ -911,7 +911,7 @@ internal partial class Module1
 
     internal static unsafe FileHandle.CoordData* MoveValue(FileHandle.CoordData* _Arg) => _Arg;
 
-    internal static unsafe void ConstructAtMoved(std.hy* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
+    internal static unsafe void ConstructAtMoved(std.allocator_coord_data* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
     {
         FileHandle.CoordData* ptr = _Ptr;
         bool flag = false;
@@ -925,7 +925,7 @@ internal partial class Module1
             *(double*) _Ptr = *(double*) _Val;
             *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
             *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
-            InitVector((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
+            InitVector((std.vector_int*) ((IntPtr) _Ptr + 24), (std.vector_int*) ((IntPtr) _Val + 24));
             flag = true;
         }
         finally
@@ -943,33 +943,33 @@ internal partial class Module1
     /// Always true regardless of the arguments.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AllocatorEquals(std.hh* a, std.hh* b) => true;
+    internal static unsafe bool AllocatorEquals(std.allocator_string* a, std.allocator_string* b) => true;
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AllocatorEquals(std.ry* a, std.ry* b) => true;
 
-    internal static unsafe float* UninitializedMove(float* _First, float* _Last, float* _Dest, std.ce* _Al)
+    internal static unsafe float* UninitializedMove(float* _First, float* _Last, float* _Dest, std.allocator_float* _Al)
     {
         uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
         return (float*) ((IntPtr) memmove(_Dest, _First, num) + (int) num);
     }
 
-    internal static unsafe ELNBackboneData* MoveToUninitialized(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al) =>
+    internal static unsafe ELNBackboneData* MoveToUninitialized(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.allocator_eln_backbone_data* _Al) =>
         UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.hq* MoveToUninitialized(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al) =>
+    internal static unsafe std.vector_eln_backbone_data* MoveToUninitialized(std.vector_eln_backbone_data* _First, std.vector_eln_backbone_data* _Last, std.vector_eln_backbone_data* _Dest, std.allocator_axis* _Al) =>
         UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.o* UninitializedMove(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al) =>
+    internal static unsafe std.@string* UninitializedMove(std.@string* _First, std.@string* _Last, std.@string* _Dest, std.allocator_string* _Al) =>
         UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Tag-dispatched form of MoveRange, with the same 28-byte stride and empty-range result.
     /// </summary>
-    internal static unsafe std.o* MoveRange(
-      std.o* _First,
-      std.o* _Last,
-      std.o* _Dest,
+    internal static unsafe std.@string* MoveRange(
+      std.@string* _First,
+      std.@string* _Last,
+      std.@string* _Dest,
       std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
         if ((IntPtr) _First != (IntPtr) _Last)
@@ -977,18 +977,18 @@ internal partial class Module1
             do
             {
                 MoveAssignString(_Dest, _First);
-                _Dest = (std.o*) ((IntPtr) _Dest + 28);
-                _First = (std.o*) ((IntPtr) _First + 28);
+                _Dest = (std.@string*) ((IntPtr) _Dest + 28);
+                _First = (std.@string*) ((IntPtr) _First + 28);
             }
             while ((IntPtr) _First != (IntPtr) _Last);
         }
         return _Dest;
     }
 
-    internal static unsafe Vector3d* UninitializedMove(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al) =>
+    internal static unsafe Vector3d* UninitializedMove(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.allocator_vector3d* _Al) =>
         UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe FileHandle.CoordData* UninitializedMove(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.hy* _Al) =>
+    internal static unsafe FileHandle.CoordData* UninitializedMove(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.allocator_coord_data* _Al) =>
         UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
@@ -1007,18 +1007,18 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void ets(std.o* a)
+    internal static unsafe void ets(std.@string* a)
     {
     }
 
-    internal static unsafe void ett(std.o* a, sbyte* b)
+    internal static unsafe void ett(std.@string* a, sbyte* b)
     {
     }
 
     /// <summary>
     /// Assigns the characters [b, e) to the string t.
     /// </summary>
-    internal static unsafe void AssignRange(std.u b, std.u e, std.o* t) => AssignString(t, b, e);
+    internal static unsafe void AssignRange(std.string_iterator b, std.string_iterator e, std.@string* t) => AssignString(t, b, e);
 
     internal static unsafe boost.ru* UninitializedMove(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al) =>
         UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
@@ -1052,9 +1052,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Construct(std.hq* _Ptr, std.hq* _Val)
+    internal static unsafe void Construct(std.vector_eln_backbone_data* _Ptr, std.vector_eln_backbone_data* _Val)
     {
-        std.hq* ptr;
+        std.vector_eln_backbone_data* ptr;
         void* pointer = (void*) _Ptr;
         ptr = _Ptr;
         bool flag = false;
@@ -1080,9 +1080,9 @@ internal partial class Module1
     /// <summary>
     /// Builds an empty inline string at _Ptr, then copies all of _Val into it, as ConstructAt does.
     /// </summary>
-    internal static unsafe void Construct(std.o* _Ptr, std.o* _Val)
+    internal static unsafe void Construct(std.@string* _Ptr, std.@string* _Val)
     {
-        std.o* ptr;
+        std.@string* ptr;
         void* pointer = (void*) _Ptr;
         ptr = _Ptr;
         bool flag = false;
@@ -1128,7 +1128,7 @@ internal partial class Module1
             *(double*) _Ptr = *(double*) _Val;
             *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
             *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
-            InitVector((std.br*) ((IntPtr) _Ptr + 24), (std.br*) ((IntPtr) _Val + 24));
+            InitVector((std.vector_int*) ((IntPtr) _Ptr + 24), (std.vector_int*) ((IntPtr) _Val + 24));
             flag = true;
         }
         finally

@@ -57,7 +57,7 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.u* InitIterator(std.u* a)
+    internal static unsafe std.string_iterator* InitIterator(std.string_iterator* a)
     {
         *((int*)a) = 0;
         return a;
@@ -79,36 +79,36 @@ internal partial class Module1
 
     internal static unsafe void Destruct(std.lz* a)
     {
-        DestroyTree((std.nk*)a);
+        DestroyTree((std.map_string_int*)a);
         return;
     }
 
     internal static unsafe void Destruct(std.ly* a)
     {
-        DestroyTree((std.nj*)a);
+        DestroyTree((std.map_string_floats*)a);
         return;
     }
 
-    internal static unsafe std.nr* CopyAllocator(std.nr* a)
+    internal static unsafe std.allocator_pair_string_floats* CopyAllocator(std.allocator_pair_string_floats* a)
     {
         return a;
     }
 
-    internal static unsafe std.nu* CopyAllocator(std.nu* a)
+    internal static unsafe std.allocator_pair_string_int* CopyAllocator(std.allocator_pair_string_int* a)
     {
         return a;
     }
 
-    internal static unsafe std.od* InitPair(std.od* a, std.o* _Val1, std.bs* _Val2)
+    internal static unsafe std.pair_string_floats* InitPair(std.pair_string_floats* a, std.@string* _Val1, std.vector_float* _Val2)
     {
-        InitPairMoved((std.oj*)a, _Val1, _Val2);
+        InitPairMoved((std.pair_string_floats_value*)a, _Val1, _Val2);
         return a;
     }
 
     /// <summary>
     /// Move constructor: a starts empty so MoveAssignVector has nothing of its own to free.
     /// </summary>
-    internal static unsafe std.bs* MoveConstructVector(std.bs* a, std.bs* _Right)
+    internal static unsafe std.vector_float* MoveConstructVector(std.vector_float* a, std.vector_float* _Right)
     {
         *((int*)a) = 0;
         *(int*)((nint)a + 4) = 0;
@@ -121,7 +121,7 @@ internal partial class Module1
     /// Move assignment over three pointer words: frees any storage a already owns, takes _Right's
     /// three words and zeroes _Right so the storage has one owner.
     /// </summary>
-    internal static unsafe void MoveAssignVector(std.bs* a, std.bs* _Right)
+    internal static unsafe void MoveAssignVector(std.vector_float* a, std.vector_float* _Right)
     {
         // Self-assignment would free the storage before copying it, so it is skipped.
         if (a != _Right)
@@ -146,23 +146,23 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.ce* GetAllocator(std.bs* a, std.ce* b)
+    internal static unsafe std.allocator_float* GetAllocator(std.vector_float* a, std.allocator_float* b)
     {
         return b;
     }
 
-    internal static unsafe float* Dereference(std.dw* a)
+    internal static unsafe float* Dereference(std.vector_float_const_iterator* a)
     {
         return (float*)*((int*)a);
     }
 
-    internal static unsafe std.dw* Increment(std.dw* a)
+    internal static unsafe std.vector_float_const_iterator* Increment(std.vector_float_const_iterator* a)
     {
         *((int*)a) = *((int*)a) + 4;
         return a;
     }
 
-    internal static unsafe std.bs* InitVector(std.bs* a, float* _First, float* _Last)
+    internal static unsafe std.vector_float* InitVector(std.vector_float* a, float* _First, float* _Last)
     {
         *((int*)a) = 0;
         *(int*)((nint)a + 4) = 0;
@@ -172,19 +172,19 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.nx* Insert(std.nj* a, std.nx* b, std.af _Where, std.od* _Val)
+    internal static unsafe std.map_string_floats_iterator* Insert(std.map_string_floats* a, std.map_string_floats_iterator* b, std.map_string_floats_const_iterator _Where, std.pair_string_floats* _Val)
     {
-        InsertNode(a, b, _Where, BuyNode((std.np*)a, _Val));
+        InsertNode(a, b, _Where, BuyNode((std.map_string_floats_val*)a, _Val));
         return b;
     }
 
-    internal static unsafe std.oa* Insert(std.nk* a, std.oa* b, std.ag _Where, std.of* _Val)
+    internal static unsafe std.map_string_int_iterator* Insert(std.map_string_int* a, std.map_string_int_iterator* b, std.map_string_int_const_iterator _Where, std.pair_string_int* _Val)
     {
-        InsertNode(a, b, _Where, BuyNode((std.nq*)a, _Val));
+        InsertNode(a, b, _Where, BuyNode((std.map_string_int_val*)a, _Val));
         return b;
     }
 
-    internal static unsafe std.bs* Forward(std.bs* _Arg)
+    internal static unsafe std.vector_float* Forward(std.vector_float* _Arg)
     {
         return _Arg;
     }
@@ -194,69 +194,69 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.bs* MoveValue(std.bs* _Arg)
+    internal static unsafe std.vector_float* MoveValue(std.vector_float* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AllocatorNotEquals(std.ce* _Left, std.ce* _Right)
+    internal static unsafe bool AllocatorNotEquals(std.allocator_float* _Left, std.allocator_float* _Right)
     {
         return false;
     }
 
-    internal static unsafe std.af* Decrement(std.af* a)
+    internal static unsafe std.map_string_floats_const_iterator* Decrement(std.map_string_floats_const_iterator* a)
     {
-        Decrement((std.oh*)a);
+        Decrement((std.map_string_floats_unchecked_iterator*)a);
         return a;
     }
 
-    internal static unsafe std.ag* InitIterator(std.ag* a)
+    internal static unsafe std.map_string_int_const_iterator* InitIterator(std.map_string_int_const_iterator* a)
     {
         *((int*)a) = 0;
         return a;
     }
 
-    internal static unsafe std.ag* Decrement(std.ag* a)
+    internal static unsafe std.map_string_int_const_iterator* Decrement(std.map_string_int_const_iterator* a)
     {
-        Decrement((std.oi*)a);
+        Decrement((std.map_string_int_unchecked_iterator*)a);
         return a;
     }
 
-    internal static unsafe uint MaxSize(std.nj* a)
+    internal static unsafe uint MaxSize(std.map_string_floats* a)
     {
         return 97612893u;
     }
 
-    internal static unsafe uint MaxSize(std.nk* a)
+    internal static unsafe uint MaxSize(std.map_string_int* a)
     {
         return 134217727u;
     }
 
-    internal static unsafe std.nx* Decrement(std.nx* a)
+    internal static unsafe std.map_string_floats_iterator* Decrement(std.map_string_floats_iterator* a)
     {
-        Decrement((std.oh*)a);
+        Decrement((std.map_string_floats_unchecked_iterator*)a);
         return a;
     }
 
-    internal static unsafe std.oa* Decrement(std.oa* a)
+    internal static unsafe std.map_string_int_iterator* Decrement(std.map_string_int_iterator* a)
     {
-        Decrement((std.oi*)a);
+        Decrement((std.map_string_int_unchecked_iterator*)a);
         return a;
     }
 
-    internal static unsafe std.oi* InitIterator(std.oi* a)
+    internal static unsafe std.map_string_int_unchecked_iterator* InitIterator(std.map_string_int_unchecked_iterator* a)
     {
         *((int*)a) = 0;
         return a;
     }
 
-    internal static unsafe uint MaxSize(std.nr* a)
+    internal static unsafe uint MaxSize(std.allocator_pair_string_floats* a)
     {
         return 97612893u;
     }
 
-    internal static unsafe uint MaxSize(std.nu* a)
+    internal static unsafe uint MaxSize(std.allocator_pair_string_int* a)
     {
         return 134217727u;
     }
@@ -266,33 +266,33 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe std.od* Forward(std.od* _Arg)
+    internal static unsafe std.pair_string_floats* Forward(std.pair_string_floats* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.of* Forward(std.of* _Arg)
+    internal static unsafe std.pair_string_int* Forward(std.pair_string_int* _Arg)
     {
         return _Arg;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool AllocatorEquals(std.ce* a, std.ce* b)
+    internal static unsafe bool AllocatorEquals(std.allocator_float* a, std.allocator_float* b)
     {
         return true;
     }
 
-    internal static unsafe std.nx* ForwardArgument(std.nx* _Arg)
+    internal static unsafe std.map_string_floats_iterator* ForwardArgument(std.map_string_floats_iterator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.oa* ForwardArgument(std.oa* _Arg)
+    internal static unsafe std.map_string_int_iterator* ForwardArgument(std.map_string_int_iterator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void InsertRange(std.bs* a, std.ai _Where, float* _First, float* _Last)
+    internal static unsafe void InsertRange(std.vector_float* a, std.vector_float_iterator _Where, float* _First, float* _Last)
     {
         std.forward_iterator_tag b = default(std.forward_iterator_tag);
         InsertRange(a, _Where, _First, _Last, b);
@@ -303,15 +303,15 @@ internal partial class Module1
     /// If the copy into _Pdest throws, the finally block releases the slot, since b stays false; a
     /// null _Pdest is only marked done.
     /// </summary>
-    internal static unsafe void ConstructElementCopy(std.nr* _Alval, std.od* _Pdest, std.od* _Src)
+    internal static unsafe void ConstructElementCopy(std.allocator_pair_string_floats* _Alval, std.pair_string_floats* _Pdest, std.pair_string_floats* _Src)
     {
-        std.od* a = _Pdest;
+        std.pair_string_floats* a = _Pdest;
         bool b = false;
         try
         {
             if (_Pdest != null)
             {
-                InitPair((std.oj*)_Pdest, (std.o*)_Src, (std.bs*)((nint)_Src + 28));
+                InitPair((std.pair_string_floats_value*)_Pdest, (std.@string*)_Src, (std.vector_float*)((nint)_Src + 28));
             }
             b = true;
         }
@@ -325,18 +325,18 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe void ConstructElementCopy(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
+    internal static unsafe void ConstructElementCopy(std.allocator_pair_string_int* _Alval, std.pair_string_int* _Pdest, std.pair_string_int* _Src)
     {
         ConstructPairMoved(_Alval, _Pdest, _Src);
         return;
     }
 
-    internal static unsafe std.nx* MoveValue(std.nx* _Arg)
+    internal static unsafe std.map_string_floats_iterator* MoveValue(std.map_string_floats_iterator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.oa* MoveValue(std.oa* _Arg)
+    internal static unsafe std.map_string_int_iterator* MoveValue(std.map_string_int_iterator* _Arg)
     {
         return _Arg;
     }
@@ -344,15 +344,15 @@ internal partial class Module1
     /// <summary>
     /// Same guarded construction as ConstructElementCopy: the slot at _Ptr is released only when the copy throws.
     /// </summary>
-    internal static unsafe void ConstructAtCopy(std.nr* a, std.od* _Ptr, std.od* _Val)
+    internal static unsafe void ConstructAtCopy(std.allocator_pair_string_floats* a, std.pair_string_floats* _Ptr, std.pair_string_floats* _Val)
     {
-        std.od* b = _Ptr;
+        std.pair_string_floats* b = _Ptr;
         bool c = false;
         try
         {
             if (_Ptr != null)
             {
-                InitPair((std.oj*)_Ptr, (std.o*)_Val, (std.bs*)((nint)_Val + 28));
+                InitPair((std.pair_string_floats_value*)_Ptr, (std.@string*)_Val, (std.vector_float*)((nint)_Val + 28));
             }
             c = true;
         }
@@ -366,9 +366,9 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.od* CopyPair(std.od* a, std.od* _Right)
+    internal static unsafe std.pair_string_floats* CopyPair(std.pair_string_floats* a, std.pair_string_floats* _Right)
     {
-        InitPair((std.oj*)a, (std.o*)_Right, (std.bs*)((nint)_Right + 28));
+        InitPair((std.pair_string_floats_value*)a, (std.@string*)_Right, (std.vector_float*)((nint)_Right + 28));
         return a;
     }
 
@@ -852,7 +852,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsEmpty(std.o* a)
+    internal static unsafe bool IsEmpty(std.@string* a)
     {
         return (byte)(*((int*)a + 4) == 0 ? 1 : 0) != 0;
     }
@@ -910,14 +910,14 @@ internal partial class Module1
         return a;
     }
 
-    internal static unsafe long ToOffset(std.dr* a)
+    internal static unsafe long ToOffset(std.fpos* a)
     {
         // Position is the base offset plus the low 32 bits of the second field, taken as a signed
         // int.
         return (int)(*((long*)a + 1)) + *((long*)a);
     }
 
-    internal static unsafe std.dr* InitPosition(std.dr* a, long _Off)
+    internal static unsafe std.fpos* InitPosition(std.fpos* a, long _Off)
     {
         *((long*)a) = _Off;
         *((long*)a + 1) = 0L;
@@ -957,7 +957,7 @@ internal partial class Module1
 
     internal static unsafe void Destruct(std.wc* a)
     {
-        DestroyTree((std.wd*)a);
+        DestroyTree((std.map_int*)a);
         return;
     }
 
@@ -1087,138 +1087,138 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.wh* End(std.wd* a, std.wh* b)
+    internal static unsafe std.map_int_iterator* End(std.map_int* a, std.map_int_iterator* b)
     {
         *((int*)b) = *((int*)a + 1);
         return b;
     }
 
-    internal static unsafe std.wh* Find(std.wd* a, std.wh* b, int* _Keyval)
+    internal static unsafe std.map_int_iterator* Find(std.map_int* a, std.map_int_iterator* b, int* _Keyval)
     {
         *((int*)b) = (int)LowerBound(a, _Keyval);
         return b;
     }
 
-    internal static unsafe void FreeHead(std.wi* a)
+    internal static unsafe void FreeHead(std.map_int_val* a)
     {
         delete((void*)*((int*)a + 1));
         return;
     }
 
-    internal static unsafe int* NodeKey(std.wj._Node* _Pnode)
+    internal static unsafe int* NodeKey(std.map_int_node._Node* _Pnode)
     {
         return (int*)((nint)_Pnode + 12);
     }
 
-    internal static unsafe std.we* InitAllocator(std.we* a)
+    internal static unsafe std.allocator_pair_int* InitAllocator(std.allocator_pair_int* a)
     {
         return a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool Less(std.wb* a, int* _Left, int* _Right)
+    internal static unsafe bool Less(std.less_int* a, int* _Left, int* _Right)
     {
         return (byte)(*((int*)_Left) < *((int*)_Right) ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.wk* Dereference(std.wh* a)
+    internal static unsafe std.pair_int* Dereference(std.map_int_iterator* a)
     {
-        return (std.wk*)(*((int*)a) + 12);
+        return (std.pair_int*)(*((int*)a) + 12);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorEquals(std.wa* a, std.wa* _Right)
+    internal static unsafe bool IteratorEquals(std.map_int_const_iterator* a, std.map_int_const_iterator* _Right)
     {
         return (byte)(*((int*)a) == *((int*)_Right) ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.wj._Node* IteratorNode(std.wl* a)
+    internal static unsafe std.map_int_node._Node* IteratorNode(std.map_int_unchecked_iterator* a)
     {
-        return (std.wj._Node*)*((int*)a);
+        return (std.map_int_node._Node*)*((int*)a);
     }
 
-    internal static unsafe std.wk* NodeValue(std.wj._Node* _Pnode)
+    internal static unsafe std.pair_int* NodeValue(std.map_int_node._Node* _Pnode)
     {
-        return (std.wk*)((nint)_Pnode + 12);
+        return (std.pair_int*)((nint)_Pnode + 12);
     }
 
     [SpecialName]
-    internal static unsafe std.we* InitAllocator(std.we* a, std.we* b)
+    internal static unsafe std.allocator_pair_int* InitAllocator(std.allocator_pair_int* a, std.allocator_pair_int* b)
     {
         return a;
     }
 
-    internal static unsafe void Deallocate(std.wm* a, std.wj._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.allocator_map_int_node* a, std.map_int_node._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
         return;
     }
 
-    internal static unsafe std.wh* InitIterator(std.wh* a, std.wj._Node* _Pnode, std.wi* _Plist)
+    internal static unsafe std.map_int_iterator* InitIterator(std.map_int_iterator* a, std.map_int_node._Node* _Pnode, std.map_int_val* _Plist)
     {
         *((int*)a) = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.wk* Dereference(std.wa* a)
+    internal static unsafe std.pair_int* Dereference(std.map_int_const_iterator* a)
     {
-        return (std.wk*)(*((int*)a) + 12);
+        return (std.pair_int*)(*((int*)a) + 12);
     }
 
-    internal static unsafe std.wj._Node** TreeLeftmost(std.wd* a)
+    internal static unsafe std.map_int_node._Node** TreeLeftmost(std.map_int* a)
     {
-        return (std.wj._Node**)*((int*)a + 1);
+        return (std.map_int_node._Node**)*((int*)a + 1);
     }
 
-    internal static unsafe std.wj._Node** TreeRoot(std.wd* a)
+    internal static unsafe std.map_int_node._Node** TreeRoot(std.map_int* a)
     {
-        return (std.wj._Node**)(*((int*)a + 1) + 4);
+        return (std.map_int_node._Node**)(*((int*)a + 1) + 4);
     }
 
-    internal static unsafe sbyte* NodeColor(std.wj._Node* _Pnode)
+    internal static unsafe sbyte* NodeColor(std.map_int_node._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 28);
     }
 
-    internal static unsafe sbyte* NodeIsNil(std.wj._Node* _Pnode)
+    internal static unsafe sbyte* NodeIsNil(std.map_int_node._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 29);
     }
 
-    internal static unsafe std.wj._Node** NodeLeft(std.wj._Node* _Pnode)
+    internal static unsafe std.map_int_node._Node** NodeLeft(std.map_int_node._Node* _Pnode)
     {
-        return (std.wj._Node**)_Pnode;
+        return (std.map_int_node._Node**)_Pnode;
     }
 
-    internal static unsafe std.wj._Node** NodeParent(std.wj._Node* _Pnode)
+    internal static unsafe std.map_int_node._Node** NodeParent(std.map_int_node._Node* _Pnode)
     {
-        return (std.wj._Node**)((nint)_Pnode + 4);
+        return (std.map_int_node._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.wj._Node** NodeRight(std.wj._Node* _Pnode)
+    internal static unsafe std.map_int_node._Node** NodeRight(std.map_int_node._Node* _Pnode)
     {
-        return (std.wj._Node**)((nint)_Pnode + 8);
+        return (std.map_int_node._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.wj* InitTreeValue(std.wj* a, std.wb* _Parg, std.we* _Al)
+    internal static unsafe std.map_int_node* InitTreeValue(std.map_int_node* a, std.less_int* _Parg, std.allocator_pair_int* _Al)
     {
-        std.wb b = *((std.wb*)_Parg);
+        std.less_int b = *((std.less_int*)_Parg);
         return a;
     }
 
-    internal static unsafe std.wj._Node* Allocate(std.wm* a, uint _Count)
+    internal static unsafe std.map_int_node._Node* Allocate(std.allocator_map_int_node* a, uint _Count)
     {
         return AllocateIntNodes(_Count, 0);
     }
 
-    internal static unsafe std.wa* InitIterator(std.wa* a, std.wj._Node* _Pnode, std.wi* _Plist)
+    internal static unsafe std.map_int_const_iterator* InitIterator(std.map_int_const_iterator* a, std.map_int_node._Node* _Pnode, std.map_int_val* _Plist)
     {
         *((int*)a) = (int)_Pnode;
         return a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IteratorNotEquals(std.wa* a, std.wa* _Right)
+    internal static unsafe bool IteratorNotEquals(std.map_int_const_iterator* a, std.map_int_const_iterator* _Right)
     {
         return (byte)((byte)(*((int*)a) == *((int*)_Right) ? 1 : 0) == 0 ? 1 : 0) != 0;
     }
@@ -1227,15 +1227,15 @@ internal partial class Module1
     /// Frees a subtree: recurses on the right child, then steps to the left one; the loop stops at
     /// nodes whose flag byte at offset 29 is set.
     /// </summary>
-    internal static unsafe void EraseTree(std.wd* a, std.wj._Node* _Rootnode)
+    internal static unsafe void EraseTree(std.map_int* a, std.map_int_node._Node* _Rootnode)
     {
-        std.wj._Node* b = _Rootnode;
+        std.map_int_node._Node* b = _Rootnode;
         if (*((sbyte*)_Rootnode + 29) == 0)
         {
             do
             {
-                EraseTree(a, (std.wj._Node*)*(int*)((nint)b + 8));
-                b = (std.wj._Node*)*((int*)b);
+                EraseTree(a, (std.map_int_node._Node*)*(int*)((nint)b + 8));
+                b = (std.map_int_node._Node*)*((int*)b);
                 delete(_Rootnode);
                 _Rootnode = b;
             }
@@ -1244,114 +1244,114 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.wj._Node** TreeRightmost(std.wd* a)
+    internal static unsafe std.map_int_node._Node** TreeRightmost(std.map_int* a)
     {
-        return (std.wj._Node**)(*((int*)a + 1) + 8);
+        return (std.map_int_node._Node**)(*((int*)a + 1) + 8);
     }
 
-    internal static unsafe std.wo* InitAllocator(std.wo* a, std.wb _Parg)
+    internal static unsafe std.wo* InitAllocator(std.wo* a, std.less_int _Parg)
     {
         return a;
     }
 
-    internal static unsafe std.wa* Increment(std.wa* a)
+    internal static unsafe std.map_int_const_iterator* Increment(std.map_int_const_iterator* a)
     {
-        Increment((std.wl*)a);
+        Increment((std.map_int_unchecked_iterator*)a);
         return a;
     }
 
-    internal static unsafe std.wl* InitIterator(std.wl* a, std.wj._Node* _Pnode, std.wi* _Plist)
+    internal static unsafe std.map_int_unchecked_iterator* InitIterator(std.map_int_unchecked_iterator* a, std.map_int_node._Node* _Pnode, std.map_int_val* _Plist)
     {
         *((int*)a) = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.wh* Insert(std.wd* a, std.wh* b, std.wa _Where, std.wk* _Val)
+    internal static unsafe std.map_int_iterator* Insert(std.map_int* a, std.map_int_iterator* b, std.map_int_const_iterator _Where, std.pair_int* _Val)
     {
-        InsertNode(a, b, _Where, BuyNode((std.wi*)a, _Val));
+        InsertNode(a, b, _Where, BuyNode((std.map_int_val*)a, _Val));
         return b;
     }
 
-    internal static unsafe int* PairFirst(std.wk* _Val)
+    internal static unsafe int* PairFirst(std.pair_int* _Val)
     {
         return (int*)_Val;
     }
 
-    internal static unsafe std.wk* ForwardArgument(std.wk* _Val)
+    internal static unsafe std.pair_int* ForwardArgument(std.pair_int* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void DestroyElement(std.we* _Alval, std.wk* _Pdest)
+    internal static unsafe void DestroyElement(std.allocator_pair_int* _Alval, std.pair_int* _Pdest)
     {
         return;
     }
 
-    internal static unsafe std.wm* CopyAllocator(std.wm* a, std.we* b)
+    internal static unsafe std.allocator_map_int_node* CopyAllocator(std.allocator_map_int_node* a, std.allocator_pair_int* b)
     {
         return a;
     }
 
-    internal static unsafe void DestroyAt(std.we* a, std.wk* _Ptr)
+    internal static unsafe void DestroyAt(std.allocator_pair_int* a, std.pair_int* _Ptr)
     {
         return;
     }
 
-    internal static unsafe uint Size(std.wd* a)
+    internal static unsafe uint Size(std.map_int* a)
     {
         return (uint)*((int*)a + 2);
     }
 
-    internal static unsafe std.wa* InitIterator(std.wa* a)
+    internal static unsafe std.map_int_const_iterator* InitIterator(std.map_int_const_iterator* a)
     {
         *((int*)a) = 0;
         return a;
     }
 
-    internal static unsafe std.wa* Decrement(std.wa* a)
+    internal static unsafe std.map_int_const_iterator* Decrement(std.map_int_const_iterator* a)
     {
-        Decrement((std.wl*)a);
+        Decrement((std.map_int_unchecked_iterator*)a);
         return a;
     }
 
-    internal static unsafe uint MaxSize(std.wd* a)
+    internal static unsafe uint MaxSize(std.map_int* a)
     {
         return 268435455u;
     }
 
-    internal static unsafe std.wh* Decrement(std.wh* a)
+    internal static unsafe std.map_int_iterator* Decrement(std.map_int_iterator* a)
     {
-        Decrement((std.wl*)a);
+        Decrement((std.map_int_unchecked_iterator*)a);
         return a;
     }
 
-    internal static unsafe std.wl* InitIterator(std.wl* a)
+    internal static unsafe std.map_int_unchecked_iterator* InitIterator(std.map_int_unchecked_iterator* a)
     {
         *((int*)a) = 0;
         return a;
     }
 
-    internal static unsafe uint MaxSize(std.we* a)
+    internal static unsafe uint MaxSize(std.allocator_pair_int* a)
     {
         return 268435455u;
     }
 
-    internal static unsafe std.wk* MoveValue(std.wk* _Arg)
+    internal static unsafe std.pair_int* MoveValue(std.pair_int* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void Destroy(std.wk* _Ptr)
+    internal static unsafe void Destroy(std.pair_int* _Ptr)
     {
         return;
     }
 
-    internal static unsafe std.wh* ForwardArgument(std.wh* _Arg)
+    internal static unsafe std.map_int_iterator* ForwardArgument(std.map_int_iterator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.wh* MoveValue(std.wh* _Arg)
+    internal static unsafe std.map_int_iterator* MoveValue(std.map_int_iterator* _Arg)
     {
         return _Arg;
     }

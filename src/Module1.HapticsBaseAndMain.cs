@@ -1,13 +1,13 @@
 internal partial class Module1
 {
     /// <summary>
-    /// All offsets in these helpers assume 4-byte pointers, as in a 32-bit process. In std.o, bytes
+    /// All offsets in these helpers assume 4-byte pointers, as in a 32-bit process. In std.@string, bytes
     /// 0 to 15 hold the text inline, or the first 4 of them hold a heap pointer once the capacity
     /// at 20 is 16 or more. The size is at 16. This method returns true when the string and the C
     /// string _Right have equal contents.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool StringEquals(std.o* _Left, sbyte* _Right)
+    internal static unsafe bool StringEquals(std.@string* _Left, sbyte* _Right)
     {
         // Counts the bytes before the terminator. An empty C string leaves ii at _Right, which
         // gives a length of 0.
@@ -47,7 +47,7 @@ internal partial class Module1
         return (float)global::System.Math.Asin((double)(_X));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsInside(std.o* a, sbyte* _Ptr)
+    internal static unsafe bool IsInside(std.@string* a, sbyte* _Ptr)
     {
         // True only when _Ptr lies inside the string's current text, from its start up to but not
         // including start plus size. A null pointer is always false.
@@ -85,7 +85,7 @@ internal partial class Module1
         return false;
     }
     
-    internal static unsafe std.o* AssignString(std.o* a, sbyte* _Ptr)
+    internal static unsafe std.@string* AssignString(std.@string* a, sbyte* _Ptr)
     {
         sbyte* ii = _Ptr;
         if (*_Ptr != 0)
@@ -104,7 +104,7 @@ internal partial class Module1
     /// Writes capacity 15, size 0 and a terminator before anything is read, so a may point at
     /// uninitialized storage.
     /// </summary>
-    internal static unsafe std.o* ConstructString(std.o* a, sbyte* _Ptr)
+    internal static unsafe std.@string* ConstructString(std.@string* a, sbyte* _Ptr)
     {
         *(int*)((byte*)a + 20) = 15;
         *(int*)((byte*)a + 16) = 0;
@@ -123,7 +123,7 @@ internal partial class Module1
         return a;
     }
     
-    internal static unsafe std.o* AssignCString(std.o* a, sbyte* _Ptr)
+    internal static unsafe std.@string* AssignCString(std.@string* a, sbyte* _Ptr)
     {
         sbyte* ii = _Ptr;
         if (*_Ptr != 0)
@@ -142,7 +142,7 @@ internal partial class Module1
     /// The three words are the first, last and end pointers of the double vector. All zero means
     /// empty with no storage.
     /// </summary>
-    internal static unsafe std.fx* InitVector(std.fx* a)
+    internal static unsafe std.vector_double* InitVector(std.vector_double* a)
     {
         *(int*)a = 0;
         *(int*)((byte*)a + 4) = 0;
@@ -150,7 +150,7 @@ internal partial class Module1
         return a;
     }
     
-    internal static unsafe void TidyVector(std.fx* a)
+    internal static unsafe void TidyVector(std.vector_double* a)
     {
         // The delete runs only when storage exists. All three pointers are reset either way, so
         // calling this twice is harmless.
@@ -164,14 +164,14 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     
-    internal static unsafe uint Size(std.fx* a)
+    internal static unsafe uint Size(std.vector_double* a)
     {
         // Element count is the byte distance divided by 8. Example: first 1000 and last 1024 give
         // 3.
         return (uint)((*(int*)((byte*)a + 4) - *(int*)a) >> 3);
     }
     
-    internal static unsafe double* At(std.fx* a, uint _Pos)
+    internal static unsafe double* At(std.vector_double* a, uint _Pos)
     {
         // No bounds check. _Pos must be less than the count from Size.
         return (double*)((int)(_Pos * 8U) + *(int*)a);
@@ -182,7 +182,7 @@ internal partial class Module1
     /// into this vector's own storage, the growth call Reserve may move the storage and leave _Val
     /// dangling, so this path saves the element index before growing.
     /// </summary>
-    internal static unsafe void PushBack(std.fx* a, double* _Val)
+    internal static unsafe void PushBack(std.vector_double* a, double* _Val)
     {
         uint last = (uint)(*(int*)((byte*)a + 4));
         if (!((uint)_Val >= last) && !((uint)(*(int*)a) > (uint)_Val))
@@ -244,13 +244,13 @@ internal partial class Module1
         *(int*)((byte*)a + 4) = *(int*)((byte*)a + 4) + 8;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsInside(std.fx* a, double* _Ptr)
+    internal static unsafe bool IsInside(std.vector_double* a, double* _Ptr)
     {
         // True when _Ptr lies in [first, last) of this vector. PushBack uses the same test.
         return !((uint)_Ptr >= (uint)(*(int*)((byte*)a + 4))) && !((uint)(*(int*)a) > (uint)_Ptr);
     }
     
-    internal static unsafe void DestroyVector(std.fx* a)
+    internal static unsafe void DestroyVector(std.vector_double* a)
     {
         if (*(int*)a != 0)
         {
@@ -262,11 +262,11 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     
-    internal static unsafe void OrphanRange(std.fx* a, double* b, double* c)
+    internal static unsafe void OrphanRange(std.vector_double* a, double* b, double* c)
     {
     }
     
-    internal static unsafe std.ga* InitVectorValue(std.ga* a, std.fy* _Al)
+    internal static unsafe std.vector_double_val* InitVectorValue(std.vector_double_val* a, std.allocator_double* _Al)
     {
         *(int*)a = 0;
         *(int*)((byte*)a + 4) = 0;
@@ -274,35 +274,35 @@ internal partial class Module1
         return a;
     }
     
-    internal static unsafe void DestroyVectorValue(std.ga* a)
+    internal static unsafe void DestroyVectorValue(std.vector_double_val* a)
     {
     }
     
-    internal static unsafe std.fy* InitAllocator(std.fy* a)
+    internal static unsafe std.allocator_double* InitAllocator(std.allocator_double* a)
     {
         return a;
     }
     
     [global::System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.fy* InitAllocator(std.fy* a, std.fy* b)
+    internal static unsafe std.allocator_double* InitAllocator(std.allocator_double* a, std.allocator_double* b)
     {
         return a;
     }
     
-    internal static unsafe uint Capacity(std.fx* a)
+    internal static unsafe uint Capacity(std.vector_double* a)
     {
         // Capacity in doubles: the distance from first to end, divided by 8.
         return (uint)((*(int*)((byte*)a + 8) - *(int*)a) >> 3);
     }
     
-    internal static unsafe uint MaxSize(std.fx* a)
+    internal static unsafe uint MaxSize(std.vector_double* a)
     {
         // 0x1FFFFFFF is the largest element count whose size in 8-byte doubles, 0xFFFFFFF8 bytes,
         // still fits in 32 bits.
         return 0x1FFFFFFF;
     }
     
-    internal static unsafe void DestroyElements(std.fx* a, double* _First, double* _Last)
+    internal static unsafe void DestroyElements(std.vector_double* a, double* _First, double* _Last)
     {
     }
     
@@ -310,7 +310,7 @@ internal partial class Module1
     /// Returns the capacity to grow to: the current capacity plus half of it, but never less than
     /// _Count. Example: capacity 10 with _Count 11 gives 15; with _Count 20 gives 20.
     /// </summary>
-    internal static unsafe uint GrowTo(std.fx* a, uint _Count)
+    internal static unsafe uint GrowTo(std.vector_double* a, uint _Count)
     {
         uint cch = (uint)((*(int*)((byte*)a + 8) - *(int*)a) >> 3);
         uint n = cch >> 1;
@@ -333,18 +333,18 @@ internal partial class Module1
         return a2;
     }
     
-    internal static unsafe void Deallocate(std.fy* a, double* _Ptr, uint 
+    internal static unsafe void Deallocate(std.allocator_double* a, double* _Ptr, uint 
          __unnamed001)
     {
         delete((void*)(double*)(_Ptr));
     }
     
-    internal static unsafe double* Allocate(std.fy* a, uint _Count)
+    internal static unsafe double* Allocate(std.allocator_double* a, uint _Count)
     {
         return (double*)(AllocateDoubles(_Count, 0));
     }
     
-    internal static unsafe uint MaxSize(std.fy* a)
+    internal static unsafe uint MaxSize(std.allocator_double* a)
     {
         return 0x1FFFFFFF;
     }
@@ -354,7 +354,7 @@ internal partial class Module1
         return _Val;
     }
     
-    internal static unsafe void ConstructElement(std.fy* _Alval, double* _Pdest, double* _Src)
+    internal static unsafe void ConstructElement(std.allocator_double* _Alval, double* _Pdest, double* _Src)
     {
         double* p = ((double*)(_Pdest));
         bool flag = false;
@@ -375,7 +375,7 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe void ConstructElementCopy(std.fy* _Alval, double* _Pdest, double* _Src)
+    internal static unsafe void ConstructElementCopy(std.allocator_double* _Alval, double* _Pdest, double* _Src)
     {
         double* p1 = _Pdest;
         double* p = p1;
@@ -397,7 +397,7 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe double* UninitializedMove(std.fx* a, double* _First, double* _Last, 
+    internal static unsafe double* UninitializedMove(std.vector_double* a, double* _First, double* _Last, 
                 double* _Ptr)
     {
         // Byte count is the number of doubles times 8. memmove allows the source and destination
@@ -407,11 +407,11 @@ internal partial class Module1
         return (double*)((byte*)memmove((void*)_Ptr, (void*)_First, n) + (int)(n));
     }
     
-    internal static unsafe void DestroyRange(double* _First, double* _Last, std.fy* _Al)
+    internal static unsafe void DestroyRange(double* _First, double* _Last, std.allocator_double* _Al)
     {
     }
     
-    internal static unsafe void ConstructAt(std.fy* a, double* _Ptr, double* _Val)
+    internal static unsafe void ConstructAt(std.allocator_double* a, double* _Ptr, double* _Val)
     {
         double* p1 = ((double*)(_Ptr));
         double* p = p1;
@@ -438,7 +438,7 @@ internal partial class Module1
         return (double*)(_Arg);
     }
     
-    internal static unsafe void ConstructAtMoved(std.fy* a, double* _Ptr, double* _Val)
+    internal static unsafe void ConstructAtMoved(std.allocator_double* a, double* _Ptr, double* _Val)
     {
         double* p = ((double*)(_Ptr));
         bool flag = false;
@@ -465,7 +465,7 @@ internal partial class Module1
     }
     
     internal static unsafe double* UninitializedMove(double* _First, double* _Last, 
-                double* _Dest, std.fy* _Al)
+                double* _Dest, std.allocator_double* _Al)
     {
         uint n = (uint)((int)(_Last - _First) * 8);
         return (double*)((byte*)memmove((void*)_Dest, (void*)_First, n) + (int)(n));
@@ -477,7 +477,7 @@ internal partial class Module1
         return __result0;
     }
     
-    internal static unsafe void DestroyRange(double* _First, double* _Last, std.fy* _Al, 
+    internal static unsafe void DestroyRange(double* _First, double* _Last, std.allocator_double* _Al, 
                 std._Scalar_ptr_iterator_tag 
          __unnamed003)
     {
@@ -510,7 +510,7 @@ internal partial class Module1
     }
     
     internal static unsafe double* UninitializedMove(double* _First, double* _Last, 
-                double* _Dest, std.fy* 
+                double* _Dest, std.allocator_double* 
          __unnamed003, double* 
          __unnamed004, 
                 std._Scalar_ptr_iterator_tag 
@@ -520,22 +520,22 @@ internal partial class Module1
         return (double*)((byte*)memmove((void*)_Dest, (void*)_First, n) + (int)(n));
     }
     
-    internal static unsafe std.cl* ForwardArgument(std.cl* _Arg)
+    internal static unsafe std.allocator_char* ForwardArgument(std.allocator_char* _Arg)
     {
         return _Arg;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool AllocatorEquals(std.cl* a, std.cl* b)
+    internal static unsafe bool AllocatorEquals(std.allocator_char* a, std.allocator_char* b)
     {
         return true;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool AllocatorNotEquals(std.cl* _Left, std.cl* _Right)
+    internal static unsafe bool AllocatorNotEquals(std.allocator_char* _Left, std.allocator_char* _Right)
     {
         return false;
     }
     
-    internal static unsafe std.cl* GetAllocator(std.o* a, std.cl* b)
+    internal static unsafe std.allocator_char* GetAllocator(std.@string* a, std.allocator_char* b)
     {
         return b;
     }
@@ -544,7 +544,7 @@ internal partial class Module1
     /// Move assignment between strings. It does nothing when both are the same object, because
     /// freeing a's buffer first would destroy the source.
     /// </summary>
-    internal static unsafe std.o* MoveAssignString(std.o* a, std.o* _Right)
+    internal static unsafe std.@string* MoveAssignString(std.@string* a, std.@string* _Right)
     {
         if (_Right != a)
         {
@@ -577,21 +577,21 @@ internal partial class Module1
         return a;
     }
     
-    internal static unsafe std.o* MoveValue(std.o* _Arg)
+    internal static unsafe std.@string* MoveValue(std.@string* _Arg)
     {
-        return (std.o*)(_Arg);
+        return (std.@string*)(_Arg);
     }
     
     /// <summary>
     /// Puts a into the empty inline state first, because MoveAssignString reads a's capacity to decide whether
     /// to free.
     /// </summary>
-    internal static unsafe std.o* MoveConstructString(std.o* a, std.o* _Right)
+    internal static unsafe std.@string* MoveConstructString(std.@string* a, std.@string* _Right)
     {
         *(int*)((byte*)a + 20) = 15;
         *(int*)((byte*)a + 16) = 0;
         *((sbyte*)a) = 0;
-        MoveAssignString((std.o*)(a), (std.o*)(_Right));
+        MoveAssignString((std.@string*)(a), (std.@string*)(_Right));
         return a;
     }
     
@@ -712,7 +712,7 @@ internal partial class Module1
         return *((byte*)a + 238) != 0;
     }
     
-    internal static unsafe void SetAtomList(Haptics* a, std.bt* theList)
+    internal static unsafe void SetAtomList(Haptics* a, std.vector_atom_ptr* theList)
     {
     }
     
@@ -990,8 +990,8 @@ internal partial class Module1
         *(int*)((byte*)a + 4) = *(int*)((byte*)b + 4);
         *(int*)((byte*)a + 8) = *(int*)((byte*)b + 8);
         *(int*)((byte*)a + 12) = *(int*)((byte*)b + 12);
-        AssignVector((std.fh*)((byte*)a + 16), 
-            (std.fh*)((byte*)b + 16));
+        AssignVector((std.vector_backbone_data*)((byte*)a + 16), 
+            (std.vector_backbone_data*)((byte*)b + 16));
         return a;
     }
     
@@ -1014,7 +1014,7 @@ internal partial class Module1
         return 0;
     }
     
-    internal static unsafe void PopBack(std.br* a)
+    internal static unsafe void PopBack(std.vector_int* a)
     {
         // Removes the last 4-byte element by moving the end pointer back 4 bytes. An empty list,
         // where first equals last, is left as it is.
@@ -1025,19 +1025,19 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe std.gs* Begin(std.bt* a, std.gs* b)
+    internal static unsafe std.vector_atom_ptr_iterator* Begin(std.vector_atom_ptr* a, std.vector_atom_ptr_iterator* b)
     {
         *(int*)b = *(int*)a;
         return b;
     }
     
-    internal static unsafe std.gs* End(std.bt* a, std.gs* b)
+    internal static unsafe std.vector_atom_ptr_iterator* End(std.vector_atom_ptr* a, std.vector_atom_ptr_iterator* b)
     {
         *(int*)b = *(int*)((byte*)a + 4);
         return b;
     }
     
-    internal static unsafe void TidyVector(std.gt* a)
+    internal static unsafe void TidyVector(std.vector_axis* a)
     {
         // Elements are destroyed over [first, last) before the storage is freed. The pointers are
         // then zeroed so a repeated call does nothing.
@@ -1046,7 +1046,7 @@ internal partial class Module1
             OrphanIterators((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag __formal = new std._Nonscalar_ptr_iterator_tag();
             DestroyRange((Axis*)(*(int*)a), (Axis*)(*(int*)((byte*)a + 4)), 
-                (std.hr*)((byte*)a + 12), __formal);
+                (std.allocator_axis*)((byte*)a + 12), __formal);
             delete((void*)(*(int*)a));
         }
         *(int*)a = 0;
@@ -1054,12 +1054,12 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsOpen(std.gq* a)
+    internal static unsafe bool IsOpen(std.basic_ifstream* a)
     {
         return *(int*)((byte*)a + 100) != 0;
     }
     
-    internal static unsafe void LockFile(std.dq* a)
+    internal static unsafe void LockFile(std.basic_filebuf* a)
     {
         // Locks only when a file is attached at offset 84. UnlockFile must be called on the same object
         // to release the lock.
@@ -1070,7 +1070,7 @@ internal partial class Module1
         }
     }
     
-    internal static unsafe void UnlockFile(std.dq* a)
+    internal static unsafe void UnlockFile(std.basic_filebuf* a)
     {
         uint n = (uint)(*(int*)((byte*)a + 84));
         if (n != 0U)
@@ -1084,13 +1084,13 @@ internal partial class Module1
     /// over a matching character already in the buffer. With -1 it steps back without a match and
     /// returns 0.
     /// </summary>
-    internal static unsafe int PutBack(std.dq* a, int _Meta)
+    internal static unsafe int PutBack(std.basic_filebuf* a, int _Meta)
     {
-        if (Gptr((std.ds*)a) != null && (uint)Eback((std.ds*)a) < (uint)Gptr((std.ds*)a))
+        if (Gptr((std.basic_streambuf*)a) != null && (uint)Eback((std.basic_streambuf*)a) < (uint)Gptr((std.basic_streambuf*)a))
         {
-            if (-1 == _Meta || (byte)(*((sbyte*)Gptr((std.ds*)a) - 1)) == _Meta)
+            if (-1 == _Meta || (byte)(*((sbyte*)Gptr((std.basic_streambuf*)a) - 1)) == _Meta)
             {
-                GetDecrement((std.ds*)a);
+                GetDecrement((std.basic_streambuf*)a);
                 return -1 != _Meta ? _Meta : 0;
             }
         }
@@ -1107,7 +1107,7 @@ internal partial class Module1
             // position already points at that slot, a character is already pushed back there and
             // the call fails with -1.
             sbyte* p = (sbyte*)a + 72;
-            if ((int)Gptr((std.ds*)a) != (int)p)
+            if ((int)Gptr((std.basic_streambuf*)a) != (int)p)
             {
                 *p = (sbyte)(_Meta);
                 SetBackBuffer(a);
@@ -1118,7 +1118,7 @@ internal partial class Module1
         return -1;
     }
     
-    internal static unsafe std.ds* SetBuffer(std.dq* a, sbyte* _Buffer, long _Count)
+    internal static unsafe std.basic_streambuf* SetBuffer(std.basic_filebuf* a, sbyte* _Buffer, long _Count)
     {
         // Uses mode 0, full buffering, when a buffer or a nonzero count is given, and mode 4, no
         // buffering, otherwise. Returns null when no file is attached or setvbuf fails.
@@ -1128,15 +1128,15 @@ internal partial class Module1
             _Buffer != null || _Count != 0 ? 0 : 4, 
             (uint)(_Count)) == 0)
         {
-            InitFilebuf(a, (_iobuf*)(*(int*)((byte*)a + 84)), std.dq._Initfl._Openfl);
-            return (std.ds*)(a);
+            InitFilebuf(a, (_iobuf*)(*(int*)((byte*)a + 84)), std.basic_filebuf._Initfl._Openfl);
+            return (std.basic_streambuf*)(a);
         }
         return null;
     }
     
-    internal static unsafe void InitCodecvt(std.dq* a, std.locale* _Loc)
+    internal static unsafe void InitCodecvt(std.basic_filebuf* a, std.locale* _Loc)
     {
-        std.dt* ptr = UseCodecvt(_Loc);
+        std.codecvt* ptr = UseCodecvt(_Loc);
         // If the facet needs no conversion, offset 68 is cleared so later reads and writes pass
         // bytes straight through. Otherwise the facet pointer is kept there.
         if (AlwaysNoconv((std.codecvt_base*)ptr))
@@ -1145,15 +1145,15 @@ internal partial class Module1
             return;
         }
         *(int*)((byte*)a + 68) = (int)ptr;
-        InitStreambuf((std.ds*)a);
+        InitStreambuf((std.basic_streambuf*)a);
     }
     
-    internal static unsafe void DestroyVector(std.gu* a)
+    internal static unsafe void DestroyVector(std.vector_string* a)
     {
-        TidyVector((std.gu*)(a));
+        TidyVector((std.vector_string*)(a));
     }
     
-    internal static unsafe void TidyVector(std.gw* a)
+    internal static unsafe void TidyVector(std.vector_vector3d* a)
     {
         if (*(int*)a != 0)
         {
@@ -1209,14 +1209,14 @@ internal partial class Module1
         TidyVector((std.hb*)(a));
     }
     
-    internal static unsafe void TidyVector(std.hc* a)
+    internal static unsafe void TidyVector(std.vector_coord_data* a)
     {
         if (*(int*)a != 0)
         {
             OrphanIterators((std._Container_base0*)a);
             std._Nonscalar_ptr_iterator_tag __formal = new std._Nonscalar_ptr_iterator_tag();
             DestroyRange((Bond*)(*(int*)a), (Bond*)(*(int*)((byte*)a + 4)), 
-                (std.hy*)((byte*)a + 12), __formal);
+                (std.allocator_coord_data*)((byte*)a + 12), __formal);
             delete((void*)(*(int*)a));
         }
         *(int*)a = 0;
@@ -1224,15 +1224,15 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     
-    internal static unsafe void TidyVector(std.gb* a)
+    internal static unsafe void TidyVector(std.vector_vector_double* a)
     {
         if (*(int*)a != 0)
         {
             OrphanIterators((std._Container_base0*)a);
             // Each element owns its own storage, so DestroyElements runs over the range before the outer block
             // is freed.
-            DestroyElements(a, (std.fx*)(*(int*)a), 
-                (std.fx*)(*(int*)((byte*)a + 4)));
+            DestroyElements(a, (std.vector_double*)(*(int*)a), 
+                (std.vector_double*)(*(int*)((byte*)a + 4)));
             delete((void*)(*(int*)a));
         }
         *(int*)a = 0;
@@ -1240,16 +1240,16 @@ internal partial class Module1
         *(int*)((byte*)a + 8) = 0;
     }
     
-    internal static unsafe uint Size(std.gb* a)
+    internal static unsafe uint Size(std.vector_vector_double* a)
     {
         // Elements here are 16 bytes each. Example: a 64-byte span gives 4.
         return (uint)((*(int*)((byte*)a + 4) - *(int*)a) >> 4);
     }
     
-    internal static unsafe std.fx* At(std.gb* a, uint _Pos)
+    internal static unsafe std.vector_double* At(std.vector_vector_double* a, uint _Pos)
     {
         // No bounds check. _Pos must be less than the count from Size.
-        return (std.fx*)((int)(_Pos * 16U) + *(int*)a);
+        return (std.vector_double*)((int)(_Pos * 16U) + *(int*)a);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool ddr(std.dl* a)
@@ -1257,23 +1257,23 @@ internal partial class Module1
         return *(int*)((byte*)a + 88) != 0;
     }
     
-    internal static unsafe Atom** Dereference(std.gs* a)
+    internal static unsafe Atom** Dereference(std.vector_atom_ptr_iterator* a)
     {
         return (Atom**)(*(int*)a);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IteratorLess(std.gj* a, std.gj* _Right)
+    internal static unsafe bool IteratorLess(std.vector_atom_ptr_const_iterator* a, std.vector_atom_ptr_const_iterator* _Right)
     {
         // Iterator order is decided by comparing raw addresses as unsigned values.
         return (uint)(*(int*)a) < (uint)(*(int*)_Right);
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool IsEmpty(std.br* a)
+    internal static unsafe bool IsEmpty(std.vector_int* a)
     {
         return *(int*)a == *(int*)((byte*)a + 4);
     }
     
-    internal static unsafe std.gj* Begin(std.bt* a, std.gj* b)
+    internal static unsafe std.vector_atom_ptr_const_iterator* Begin(std.vector_atom_ptr* a, std.vector_atom_ptr_const_iterator* b)
     {
         *(int*)b = *(int*)a;
         return b;

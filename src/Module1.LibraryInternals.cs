@@ -121,19 +121,19 @@ internal partial class Module1
 		return (BackboneData*)AllocateElements(_Count, 44u);
 	}
 
-	internal unsafe static std.fp._Node* AllocateNameVectorNodes(uint _Count, int __unnamed001)
+	internal unsafe static std.map_string_vector3d_node._Node* AllocateNameVectorNodes(uint _Count, int __unnamed001)
 	{
-		return (std.fp._Node*)AllocateElements(_Count, 56u);
+		return (std.map_string_vector3d_node._Node*)AllocateElements(_Count, 56u);
 	}
 
-	internal unsafe static std.nz._Node* AllocateNameFloatsNodes(uint _Count, int __unnamed001)
+	internal unsafe static std.map_string_floats_node._Node* AllocateNameFloatsNodes(uint _Count, int __unnamed001)
 	{
-		return (std.nz._Node*)AllocateElements(_Count, 60u);
+		return (std.map_string_floats_node._Node*)AllocateElements(_Count, 60u);
 	}
 
-	internal unsafe static std.oc._Node* AllocateNameIntNodes(uint _Count, int __unnamed001)
+	internal unsafe static std.map_string_int_node._Node* AllocateNameIntNodes(uint _Count, int __unnamed001)
 	{
-		return (std.oc._Node*)AllocateElements(_Count, 48u);
+		return (std.map_string_int_node._Node*)AllocateElements(_Count, 48u);
 	}
 
 	internal unsafe static char* AllocateWideChars(uint _Count, int __unnamed001)
@@ -146,9 +146,9 @@ internal partial class Module1
 		return (float*)AllocateElements(_Count, 4u);
 	}
 
-	internal unsafe static std.wj._Node* AllocateIntNodes(uint _Count, int __unnamed001)
+	internal unsafe static std.map_int_node._Node* AllocateIntNodes(uint _Count, int __unnamed001)
 	{
-		return (std.wj._Node*)AllocateElements(_Count, 32u);
+		return (std.map_int_node._Node*)AllocateElements(_Count, 32u);
 	}
 
 	internal unsafe static ELNBackboneRenderingModel** AllocateRenderingModels(uint _Count, ELNBackboneRenderingModel** __unnamed001)
@@ -191,7 +191,7 @@ internal partial class Module1
 	/// <summary>
 	/// Where the characters of a string are: inline below capacity 16, else at the stored address.
 	/// </summary>
-	internal unsafe static sbyte* StringText(std.o* self)
+	internal unsafe static sbyte* StringText(std.@string* self)
 	{
 		return (16u <= self->_Myres) ? self->_Bx._Ptr : (sbyte*)self;
 	}
@@ -199,7 +199,7 @@ internal partial class Module1
 	/// <summary>
 	/// Sets the length and writes the terminator after it.
 	/// </summary>
-	internal unsafe static void StringSetLength(std.o* self, uint _Newsize)
+	internal unsafe static void StringSetLength(std.@string* self, uint _Newsize)
 	{
 		self->_Mysize = _Newsize;
 		StringText(self)[_Newsize] = 0;
@@ -209,7 +209,7 @@ internal partial class Module1
 	/// Makes room for _Newsize characters, keeping the first _Oldlen: the new capacity is the size
 	/// rounded up to 16n - 1, or one and a half times the old one when that is larger.
 	/// </summary>
-	internal unsafe static void StringCopy(std.o* self, uint _Newsize, uint _Oldlen)
+	internal unsafe static void StringCopy(std.@string* self, uint _Newsize, uint _Oldlen)
 	{
 		uint newres = _Newsize | 15u;
 		if (StringMaxSize(self) < newres)
@@ -235,7 +235,7 @@ internal partial class Module1
 	/// Ensures room for _Newsize characters (the old text is not kept) and tells whether there is
 	/// anything to write.
 	/// </summary>
-	internal unsafe static bool StringGrow(std.o* self, uint _Newsize)
+	internal unsafe static bool StringGrow(std.@string* self, uint _Newsize)
 	{
 		if (StringMaxSize(self) < _Newsize)
 		{
@@ -255,7 +255,7 @@ internal partial class Module1
 	/// <summary>
 	/// Assigns _Count characters from _Ptr, which may lie inside the string itself.
 	/// </summary>
-	internal unsafe static std.o* AssignString(std.o* self, sbyte* _Ptr, uint _Count)
+	internal unsafe static std.@string* AssignString(std.@string* self, sbyte* _Ptr, uint _Count)
 	{
 		if (IsInside(self, _Ptr))
 		{
@@ -272,7 +272,7 @@ internal partial class Module1
 	/// <summary>
 	/// Assigns up to _Count characters of _Right from _Roff on; uint.MaxValue takes the rest.
 	/// </summary>
-	internal unsafe static std.o* AssignString(std.o* self, std.o* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.@string* AssignString(std.@string* self, std.@string* _Right, uint _Roff, uint _Count)
 	{
 		if (_Right->_Mysize < _Roff)
 		{
@@ -292,7 +292,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.o* AssignString(std.o* self, uint _Count, sbyte _Ch)
+	internal unsafe static std.@string* AssignString(std.@string* self, uint _Count, sbyte _Ch)
 	{
 		if (StringGrow(self, _Count))
 		{
@@ -305,7 +305,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.o* AssignString(std.o* self, std.u _First, std.u _Last)
+	internal unsafe static std.@string* AssignString(std.@string* self, std.string_iterator _First, std.string_iterator _Last)
 	{
 		return AssignString(self, _First._Ptr, (uint)(_Last._Ptr - _First._Ptr));
 	}
@@ -313,7 +313,7 @@ internal partial class Module1
 	/// <summary>
 	/// Appends _Count copies of _Ch.
 	/// </summary>
-	internal unsafe static std.o* Append(std.o* self, uint _Count, sbyte _Ch)
+	internal unsafe static std.@string* Append(std.@string* self, uint _Count, sbyte _Ch)
 	{
 		uint oldSize = self->_Mysize;
 		if (StringMaxSize(self) - oldSize < _Count)
@@ -335,7 +335,7 @@ internal partial class Module1
 	/// <summary>
 	/// Appends up to _Count characters of _Right from _Roff on.
 	/// </summary>
-	internal unsafe static std.o* Append(std.o* self, std.o* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.@string* Append(std.@string* self, std.@string* _Right, uint _Roff, uint _Count)
 	{
 		return Insert(self, self->_Mysize, _Right, _Roff, _Count);
 	}
@@ -344,7 +344,7 @@ internal partial class Module1
 	/// Inserts up to _Count characters of _Right from _Roff on at _Off; _Right may be the string
 	/// itself.
 	/// </summary>
-	internal unsafe static std.o* Insert(std.o* self, uint _Off, std.o* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.@string* Insert(std.@string* self, uint _Off, std.@string* _Right, uint _Roff, uint _Count)
 	{
 		if (self->_Mysize < _Off || _Right->_Mysize < _Roff)
 		{
@@ -378,7 +378,7 @@ internal partial class Module1
 	/// Compares _N0 characters of the string from _Off with _Count characters at _Ptr: a negative,
 	/// zero or positive result, the shorter text first when one is the start of the other.
 	/// </summary>
-	internal unsafe static int Compare(std.o* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+	internal unsafe static int Compare(std.@string* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
 	{
 		if (self->_Mysize < _Off)
 		{
@@ -396,7 +396,7 @@ internal partial class Module1
 	/// <summary>
 	/// First position at or after _Off where the _Count characters at _Ptr stand, or uint.MaxValue.
 	/// </summary>
-	internal unsafe static uint Find(std.o* self, sbyte* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint Find(std.@string* self, sbyte* _Ptr, uint _Off, uint _Count)
 	{
 		uint size = self->_Mysize;
 		if (_Count == 0u)
@@ -420,7 +420,7 @@ internal partial class Module1
 	/// <summary>
 	/// Last position at or before _Off where the _Count characters at _Ptr stand, or uint.MaxValue.
 	/// </summary>
-	internal unsafe static uint ReverseFind(std.o* self, sbyte* _Ptr, uint _Off, uint _Count)
+	internal unsafe static uint ReverseFind(std.@string* self, sbyte* _Ptr, uint _Off, uint _Count)
 	{
 		uint size = self->_Mysize;
 		if (_Count == 0u)
@@ -445,7 +445,7 @@ internal partial class Module1
 	/// Wide string assignment: up to _Count two-byte characters of _Right from _Roff on, inline up
 	/// to 7 characters as ConstructWideString and DestroyWideString keep them.
 	/// </summary>
-	internal unsafe static std.lt* AssignWideString(std.lt* self, std.lt* _Right, uint _Roff, uint _Count)
+	internal unsafe static std.wstring* AssignWideString(std.wstring* self, std.wstring* _Right, uint _Roff, uint _Count)
 	{
 		uint rightSize = WideStringSize(_Right);
 		if (rightSize < _Roff)
@@ -568,17 +568,17 @@ internal partial class Module1
 		return true;
 	}
 
-	internal unsafe static void Reserve(std.br* self, uint _Count)
+	internal unsafe static void Reserve(std.vector_int* self, uint _Count)
 	{
 		GrowVector<int>((int*)self, _Count, null, null);
 	}
 
-	internal unsafe static void Reserve(std.fx* self, uint _Count)
+	internal unsafe static void Reserve(std.vector_double* self, uint _Count)
 	{
 		GrowVector<double>((int*)self, _Count, null, null);
 	}
 
-	internal unsafe static void Reserve(std.bs* self, uint _Count)
+	internal unsafe static void Reserve(std.vector_float* self, uint _Count)
 	{
 		GrowVector<float>((int*)self, _Count, null, null);
 	}
@@ -588,49 +588,49 @@ internal partial class Module1
 		GrowVector<int>((int*)self, _Count, null, null);
 	}
 
-	internal unsafe static void Reserve(std.fh* self, uint _Count)
+	internal unsafe static void Reserve(std.vector_backbone_data* self, uint _Count)
 	{
 		GrowVector<BackboneData>((int*)self, _Count, &CopyBackboneData, &DestroyBackbone);
 	}
 
-	internal unsafe static void Reserve(std.gb* self, uint _Count)
+	internal unsafe static void Reserve(std.vector_vector_double* self, uint _Count)
 	{
-		GrowVector<std.fx>((int*)self, _Count, &Construct, &Destroy);
+		GrowVector<std.vector_double>((int*)self, _Count, &Construct, &Destroy);
 	}
 
-	internal unsafe static void Reserve(std.hq* self, uint _Count)
+	internal unsafe static void Reserve(std.vector_eln_backbone_data* self, uint _Count)
 	{
 		GrowVector<ELNBackboneData>((int*)self, _Count, &Construct, &Destroy);
 	}
 
-	internal unsafe static void Reserve(std.gt* self, uint _Count)
+	internal unsafe static void Reserve(std.vector_axis* self, uint _Count)
 	{
-		GrowVector<std.hq>((int*)self, _Count, &Construct, &TidyVector);
+		GrowVector<std.vector_eln_backbone_data>((int*)self, _Count, &Construct, &TidyVector);
 	}
 
-	internal unsafe static void Reserve(std.gu* self, uint _Count)
+	internal unsafe static void Reserve(std.vector_string* self, uint _Count)
 	{
-		GrowVector<std.o>((int*)self, _Count, &Construct, &Destroy);
+		GrowVector<std.@string>((int*)self, _Count, &Construct, &Destroy);
 	}
 
-	internal unsafe static void Reserve(std.hc* self, uint _Count)
+	internal unsafe static void Reserve(std.vector_coord_data* self, uint _Count)
 	{
 		GrowVector<FileHandle.CoordData>((int*)self, _Count, &Construct, &Destroy);
 	}
 
-	internal unsafe static std.br* InitVector(std.br* self, std.br* _Right)
+	internal unsafe static std.vector_int* InitVector(std.vector_int* self, std.vector_int* _Right)
 	{
 		CopyVector<int>((int*)self, (int*)_Right, null);
 		return self;
 	}
 
-	internal unsafe static std.fx* InitVector(std.fx* self, std.fx* _Right)
+	internal unsafe static std.vector_double* InitVector(std.vector_double* self, std.vector_double* _Right)
 	{
 		CopyVector<double>((int*)self, (int*)_Right, null);
 		return self;
 	}
 
-	internal unsafe static std.hq* InitVector(std.hq* self, std.hq* _Right)
+	internal unsafe static std.vector_eln_backbone_data* InitVector(std.vector_eln_backbone_data* self, std.vector_eln_backbone_data* _Right)
 	{
 		CopyVector<ELNBackboneData>((int*)self, (int*)_Right, &Construct);
 		return self;
@@ -639,7 +639,7 @@ internal partial class Module1
 	/// <summary>
 	/// Vector assignment: the old elements end and the vector becomes a copy of _Right.
 	/// </summary>
-	internal unsafe static void AssignVector(std.fh* self, std.fh* _Right)
+	internal unsafe static void AssignVector(std.vector_backbone_data* self, std.vector_backbone_data* _Right)
 	{
 		if (self != _Right)
 		{
@@ -648,62 +648,62 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void Clear(std.bs* self)
+	internal unsafe static void Clear(std.vector_float* self)
 	{
 		*(int*)((byte*)self + 4) = *(int*)self;
 	}
 
-	internal unsafe static void Clear(std.bv* self)
+	internal unsafe static void Clear(std.vector_distance_info* self)
 	{
 		*(int*)((byte*)self + 4) = *(int*)self;
 	}
 
-	internal unsafe static void Clear(std.gw* self)
+	internal unsafe static void Clear(std.vector_vector3d* self)
 	{
 		*(int*)((byte*)self + 4) = *(int*)self;
 	}
 
-	internal unsafe static void Clear(std.bt* self)
+	internal unsafe static void Clear(std.vector_atom_ptr* self)
 	{
 		*(int*)((byte*)self + 4) = *(int*)self;
 	}
 
-	internal unsafe static bool Buy(std.bs* self, uint _Capacity)
+	internal unsafe static bool Buy(std.vector_float* self, uint _Capacity)
 	{
 		return BuyVector((int*)self, _Capacity, 4u);
 	}
 
-	internal unsafe static bool Buy(std.bt* self, uint _Capacity)
+	internal unsafe static bool Buy(std.vector_atom_ptr* self, uint _Capacity)
 	{
 		return BuyVector((int*)self, _Capacity, 4u);
 	}
 
-	internal unsafe static bool Buy(std.bv* self, uint _Capacity)
+	internal unsafe static bool Buy(std.vector_distance_info* self, uint _Capacity)
 	{
 		return BuyVector((int*)self, _Capacity, 8u);
 	}
 
-	internal unsafe static bool Buy(std.gw* self, uint _Capacity)
+	internal unsafe static bool Buy(std.vector_vector3d* self, uint _Capacity)
 	{
 		return BuyVector((int*)self, _Capacity, 12u);
 	}
 
-	internal unsafe static int* UninitializedCopy(std.bp _First, std.bp _Last, int* _Dest, std.cj* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static int* UninitializedCopy(std.vector_int_iterator _First, std.vector_int_iterator _Last, int* _Dest, std.allocator_int* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<int>((int*)*(int*)&_First, (int*)*(int*)&_Last, _Dest, null);
 	}
 
-	internal unsafe static SpringDirect** UninitializedCopy(std.bq _First, std.bq _Last, SpringDirect** _Dest, std.ca* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static SpringDirect** UninitializedCopy(std.vector_spring_direct_ptr_iterator _First, std.vector_spring_direct_ptr_iterator _Last, SpringDirect** _Dest, std.allocator_spring_direct_ptr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return (SpringDirect**)CopyRange<int>((int*)*(int*)&_First, (int*)*(int*)&_Last, (int*)_Dest, null);
 	}
 
-	internal unsafe static float* UninitializedCopy(std.ai _First, std.ai _Last, float* _Dest, std.ce* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static float* UninitializedCopy(std.vector_float_iterator _First, std.vector_float_iterator _Last, float* _Dest, std.allocator_float* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<float>(_First._Ptr, _Last._Ptr, _Dest, null);
 	}
 
-	internal unsafe static DistanceInfo* UninitializedCopy(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.cc* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static DistanceInfo* UninitializedCopy(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.allocator_distance_info* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<DistanceInfo>(_First, _Last, _Dest, null);
 	}
@@ -713,57 +713,57 @@ internal partial class Module1
 		return CopyRange<DistanceInfo>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static std.fx* UninitializedMove(std.fx* _First, std.fx* _Last, std.fx* _Dest, std.hd* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static std.vector_double* UninitializedMove(std.vector_double* _First, std.vector_double* _Last, std.vector_double* _Dest, std.allocator_vector_double* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
-		return CopyRange<std.fx>(_First, _Last, _Dest, &Construct);
+		return CopyRange<std.vector_double>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static std.hq* UninitializedCopy(std.rd _First, std.rd _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static std.vector_eln_backbone_data* UninitializedCopy(std.vector_axis_iterator _First, std.vector_axis_iterator _Last, std.vector_eln_backbone_data* _Dest, std.allocator_axis* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		return CopyRange<std.hq>((std.hq*)*(int*)&_First, (std.hq*)*(int*)&_Last, _Dest, &Construct);
+		return CopyRange<std.vector_eln_backbone_data>((std.vector_eln_backbone_data*)*(int*)&_First, (std.vector_eln_backbone_data*)*(int*)&_Last, _Dest, &Construct);
 	}
 
-	internal unsafe static std.o* UninitializedCopy(std.go _First, std.go _Last, std.o* _Dest, std.hh* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static std.@string* UninitializedCopy(std.vector_string_const_iterator _First, std.vector_string_const_iterator _Last, std.@string* _Dest, std.allocator_string* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		return CopyRange<std.o>((std.o*)*(int*)&_First, (std.o*)*(int*)&_Last, _Dest, &Construct);
+		return CopyRange<std.@string>((std.@string*)*(int*)&_First, (std.@string*)*(int*)&_Last, _Dest, &Construct);
 	}
 
-	internal unsafe static std.o* UninitializedCopy(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static std.@string* UninitializedCopy(std.@string* _First, std.@string* _Last, std.@string* _Dest, std.allocator_string* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		return CopyRange<std.o>(_First, _Last, _Dest, &Construct);
+		return CopyRange<std.@string>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static Vector3d* UninitializedCopy(std.gp _First, std.gp _Last, Vector3d* _Dest, std.hk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static Vector3d* UninitializedCopy(std.vector_vector3d_const_iterator _First, std.vector_vector3d_const_iterator _Last, Vector3d* _Dest, std.allocator_vector3d* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<Vector3d>((Vector3d*)*(int*)&_First, (Vector3d*)*(int*)&_Last, _Dest, null);
 	}
 
-	internal unsafe static Vector3d* UninitializedCopy(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static Vector3d* UninitializedCopy(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.allocator_vector3d* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<Vector3d>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static ELNBackboneData* UninitializedMove(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static ELNBackboneData* UninitializedMove(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.allocator_eln_backbone_data* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<ELNBackboneData>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static std.hq* UninitializedMove(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static std.vector_eln_backbone_data* UninitializedMove(std.vector_eln_backbone_data* _First, std.vector_eln_backbone_data* _Last, std.vector_eln_backbone_data* _Dest, std.allocator_axis* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
-		return CopyRange<std.hq>(_First, _Last, _Dest, &Construct);
+		return CopyRange<std.vector_eln_backbone_data>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static std.o* UninitializedMove(std.o* _First, std.o* _Last, std.o* _Dest, std.hh* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static std.@string* UninitializedMove(std.@string* _First, std.@string* _Last, std.@string* _Dest, std.allocator_string* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
-		return CopyRange<std.o>(_First, _Last, _Dest, &Construct);
+		return CopyRange<std.@string>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static Vector3d* UninitializedMove(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.hk* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static Vector3d* UninitializedMove(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.allocator_vector3d* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<Vector3d>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static FileHandle.CoordData* UninitializedMove(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.hy* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static FileHandle.CoordData* UninitializedMove(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.allocator_coord_data* _Al, int __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<FileHandle.CoordData>(_First, _Last, _Dest, &Construct);
 	}
@@ -773,17 +773,17 @@ internal partial class Module1
 		return CopyRange<boost.ru>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static BackboneData* UninitializedMove(BackboneData* _First, BackboneData* _Last, BackboneData* _Dest, std.fj* _Al, BackboneData* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static BackboneData* UninitializedMove(BackboneData* _First, BackboneData* _Last, BackboneData* _Dest, std.allocator_backbone_data* _Al, BackboneData* __unnamed004, std._Nonscalar_ptr_iterator_tag __unnamed005)
 	{
 		return CopyRange<BackboneData>(_First, _Last, _Dest, &CopyBackboneData);
 	}
 
-	internal unsafe static std.hq* UninitializedMove(std.hq* _First, std.hq* _Last, std.hq* _Dest, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static std.vector_eln_backbone_data* UninitializedMove(std.vector_eln_backbone_data* _First, std.vector_eln_backbone_data* _Last, std.vector_eln_backbone_data* _Dest, std.allocator_axis* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		return CopyRange<std.hq>(_First, _Last, _Dest, &Construct);
+		return CopyRange<std.vector_eln_backbone_data>(_First, _Last, _Dest, &Construct);
 	}
 
-	internal unsafe static ELNBackboneData* UninitializedMove(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.ih* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	internal unsafe static ELNBackboneData* UninitializedMove(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.allocator_eln_backbone_data* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		return CopyRange<ELNBackboneData>(_First, _Last, _Dest, &Construct);
 	}
@@ -793,7 +793,7 @@ internal partial class Module1
 		return CopyRange<Vector3d>(_First, _Last, _Dest, null);
 	}
 
-	internal unsafe static float* UninitializedCopy(std.bs* self, float* _First, float* _Last, float* _Ptr)
+	internal unsafe static float* UninitializedCopy(std.vector_float* self, float* _First, float* _Last, float* _Ptr)
 	{
 		return CopyRange<float>(_First, _Last, _Ptr, null);
 	}
@@ -807,7 +807,7 @@ internal partial class Module1
 	/// Moves [_First, _Last) backward so that it ends at _Dest, each element assigned by
 	/// MoveAssign, and returns the new start.
 	/// </summary>
-	internal unsafe static std.hq* MoveBackward(std.hq* _First, std.hq* _Last, std.hq* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static std.vector_eln_backbone_data* MoveBackward(std.vector_eln_backbone_data* _First, std.vector_eln_backbone_data* _Last, std.vector_eln_backbone_data* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		while (_First != _Last)
 		{
@@ -822,15 +822,15 @@ internal partial class Module1
 		return (ELNBackboneData*)memmove((byte*)_Dest - byteCount, _First, byteCount);
 	}
 
-	internal unsafe static void ConstructRange(std.bs* self, float* _First, float* _Last, std.input_iterator_tag __unnamed003)
+	internal unsafe static void ConstructRange(std.vector_float* self, float* _First, float* _Last, std.input_iterator_tag __unnamed003)
 	{
-		InsertRange(self, *(std.ai*)((byte*)self + 4), _First, _Last, default(std.forward_iterator_tag));
+		InsertRange(self, *(std.vector_float_iterator*)((byte*)self + 4), _First, _Last, default(std.forward_iterator_tag));
 	}
 
 	/// <summary>
 	/// Inserts the floats [_First, _Last) before _Where, growing the storage when they do not Destruct.
 	/// </summary>
-	internal unsafe static void InsertRange(std.bs* self, std.ai _Where, float* _First, float* _Last, std.forward_iterator_tag __unnamed004)
+	internal unsafe static void InsertRange(std.vector_float* self, std.vector_float_iterator _Where, float* _First, float* _Last, std.forward_iterator_tag __unnamed004)
 	{
 		uint count = (uint)(_Last - _First);
 		uint offset = (uint)(_Where._Ptr - self->_Myfirst);
@@ -844,7 +844,7 @@ internal partial class Module1
 		delete(copy);
 	}
 
-	internal unsafe static void DestroyElements(std.gb* self, std.fx* _First, std.fx* _Last)
+	internal unsafe static void DestroyElements(std.vector_vector_double* self, std.vector_double* _First, std.vector_double* _Last)
 	{
 		for (; _First != _Last; _First++)
 		{
@@ -852,15 +852,15 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void DestroyRange(Axis* _First, Axis* _Last, std.hr* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(Axis* _First, Axis* _Last, std.allocator_axis* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
-		for (std.hq* element = (std.hq*)_First; element != (std.hq*)_Last; element++)
+		for (std.vector_eln_backbone_data* element = (std.vector_eln_backbone_data*)_First; element != (std.vector_eln_backbone_data*)_Last; element++)
 		{
 			TidyVector(element);
 		}
 	}
 
-	internal unsafe static void DestroyRange(Bond* _First, Bond* _Last, std.hy* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(Bond* _First, Bond* _Last, std.allocator_coord_data* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		for (FileHandle.CoordData* element = (FileHandle.CoordData*)_First; element != (FileHandle.CoordData*)_Last; element++)
 		{
@@ -868,11 +868,11 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void TidyVector(std.gu* self)
+	internal unsafe static void TidyVector(std.vector_string* self)
 	{
 		if (*(int*)self != 0)
 		{
-			for (std.o* element = (std.o*)*(int*)self; element != (std.o*)*(int*)((byte*)self + 4); element++)
+			for (std.@string* element = (std.@string*)*(int*)self; element != (std.@string*)*(int*)((byte*)self + 4); element++)
 			{
 				Destroy(element);
 			}
@@ -897,11 +897,11 @@ internal partial class Module1
 	internal unsafe static void CopyBackboneData(BackboneData* _Pdest, BackboneData* _Src)
 	{
 		*(Vector3d*)_Pdest = *(Vector3d*)_Src;
-		Construct((std.o*)((byte*)_Pdest + 12), (std.o*)((byte*)_Src + 12));
+		Construct((std.@string*)((byte*)_Pdest + 12), (std.@string*)((byte*)_Src + 12));
 		*(int*)((byte*)_Pdest + 40) = *(int*)((byte*)_Src + 40);
 	}
 
-	internal unsafe static void ConstructElement(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
+	internal unsafe static void ConstructElement(std.allocator_backbone_data* _Alval, BackboneData* _Pdest, BackboneData* _Src)
 	{
 		CopyBackboneData(_Pdest, _Src);
 	}
@@ -909,10 +909,10 @@ internal partial class Module1
 	/// <summary>
 	/// Builds a BackboneData in place from _Src, taking over _Src's name.
 	/// </summary>
-	internal unsafe static void ConstructElementMoved(std.fj* _Alval, BackboneData* _Pdest, BackboneData* _Src)
+	internal unsafe static void ConstructElementMoved(std.allocator_backbone_data* _Alval, BackboneData* _Pdest, BackboneData* _Src)
 	{
 		*(Vector3d*)_Pdest = *(Vector3d*)_Src;
-		MoveConstructString((std.o*)((byte*)_Pdest + 12), (std.o*)((byte*)_Src + 12));
+		MoveConstructString((std.@string*)((byte*)_Pdest + 12), (std.@string*)((byte*)_Src + 12));
 		*(int*)((byte*)_Pdest + 40) = *(int*)((byte*)_Src + 40);
 	}
 
@@ -932,56 +932,56 @@ internal partial class Module1
 	/// <summary>
 	/// The pair of a name and its float list: ending it releases both.
 	/// </summary>
-	internal unsafe static void DestroyPair(std.oj* self)
+	internal unsafe static void DestroyPair(std.pair_string_floats_value* self)
 	{
-		Destroy((std.o*)self);
-		DestroyFloatVector((std.bs*)((byte*)self + 28));
+		Destroy((std.@string*)self);
+		DestroyFloatVector((std.vector_float*)((byte*)self + 28));
 	}
 
-	internal unsafe static void ConstructPair(std.od* _Pdest, std.od* _Src)
+	internal unsafe static void ConstructPair(std.pair_string_floats* _Pdest, std.pair_string_floats* _Src)
 	{
-		InitPair((std.oj*)_Pdest, (std.o*)_Src, (std.bs*)((byte*)_Src + 28));
+		InitPair((std.pair_string_floats_value*)_Pdest, (std.@string*)_Src, (std.vector_float*)((byte*)_Src + 28));
 	}
 
 	/// <summary>
 	/// Builds the pair from copies of the name and the float list.
 	/// </summary>
-	internal unsafe static void InitPair(std.oj* self, std.o* _Val1, std.bs* _Val2)
+	internal unsafe static void InitPair(std.pair_string_floats_value* self, std.@string* _Val1, std.vector_float* _Val2)
 	{
-		Construct((std.o*)self, _Val1);
+		Construct((std.@string*)self, _Val1);
 		CopyVector<float>((int*)((byte*)self + 28), (int*)_Val2, null);
 	}
 
 	/// <summary>
 	/// Builds the pair by taking over the name and the float list.
 	/// </summary>
-	internal unsafe static void InitPairMoved(std.oj* self, std.o* _Val1, std.bs* _Val2)
+	internal unsafe static void InitPairMoved(std.pair_string_floats_value* self, std.@string* _Val1, std.vector_float* _Val2)
 	{
-		MoveConstructString((std.o*)self, _Val1);
-		MoveConstructVector((std.bs*)((byte*)self + 28), _Val2);
+		MoveConstructString((std.@string*)self, _Val1);
+		MoveConstructVector((std.vector_float*)((byte*)self + 28), _Val2);
 	}
 
 	/// <summary>
 	/// The pair of a name and a number: copied, or built by taking over the name.
 	/// </summary>
-	internal unsafe static void ConstructPair(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
+	internal unsafe static void ConstructPair(std.allocator_pair_string_int* _Alval, std.pair_string_int* _Pdest, std.pair_string_int* _Src)
 	{
-		Construct((std.o*)_Pdest, (std.o*)_Src);
+		Construct((std.@string*)_Pdest, (std.@string*)_Src);
 		*(int*)((byte*)_Pdest + 28) = *(int*)((byte*)_Src + 28);
 	}
 
-	internal unsafe static void ConstructPairMoved(std.nu* _Alval, std.of* _Pdest, std.of* _Src)
+	internal unsafe static void ConstructPairMoved(std.allocator_pair_string_int* _Alval, std.pair_string_int* _Pdest, std.pair_string_int* _Src)
 	{
-		MoveConstructString((std.o*)_Pdest, (std.o*)_Src);
+		MoveConstructString((std.@string*)_Pdest, (std.@string*)_Src);
 		*(int*)((byte*)_Pdest + 28) = *(int*)((byte*)_Src + 28);
 	}
 
 	/// <summary>
 	/// The pair of a name and a Vector3d.
 	/// </summary>
-	internal unsafe static void ConstructPair(std.fs* _Alval, std.fq* _Pdest, std.fq* _Src)
+	internal unsafe static void ConstructPair(std.allocator_pair_string_vector3d* _Alval, std.pair_string_vector3d* _Pdest, std.pair_string_vector3d* _Src)
 	{
-		Construct((std.o*)_Pdest, (std.o*)_Src);
+		Construct((std.@string*)_Pdest, (std.@string*)_Src);
 		*(Vector3d*)((byte*)_Pdest + 28) = *(Vector3d*)((byte*)_Src + 28);
 	}
 
@@ -1207,7 +1207,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static bool NameLess(void* _Left, void* _Right)
 	{
-		return StringLess((std.o*)_Left, (std.o*)_Right);
+		return StringLess((std.@string*)_Left, (std.@string*)_Right);
 	}
 
 	internal unsafe static bool IntLess(void* _Left, void* _Right)
@@ -1217,164 +1217,164 @@ internal partial class Module1
 
 	internal unsafe static void DestroyName(void* _Val)
 	{
-		Destroy((std.o*)_Val);
+		Destroy((std.@string*)_Val);
 	}
 
 	internal unsafe static void DestroyNamedFloats(void* _Val)
 	{
-		DestroyPair((std.oj*)_Val);
+		DestroyPair((std.pair_string_floats_value*)_Val);
 	}
 
-	internal unsafe static int LowerBound(std.fi* self, std.o* _Keyval)
+	internal unsafe static int LowerBound(std.map_string_vector3d* self, std.@string* _Keyval)
 	{
 		return TreeLowerBound(self, _Keyval, 52, &NameLess);
 	}
 
-	internal unsafe static void InsertNode(std.fi* self, std.fn* result, std.ff _Where, std.fp._Node* _Node)
+	internal unsafe static void InsertNode(std.map_string_vector3d* self, std.map_string_vector3d_iterator* result, std.map_string_vector3d_const_iterator _Where, std.map_string_vector3d_node._Node* _Node)
 	{
 		*(int*)result = TreeInsert(self, (int)_Node, 52, &NameLess, &DestroyName);
 	}
 
-	internal unsafe static std.fp._Node* BuyNode(std.fm* self, std.fq* _Val)
+	internal unsafe static std.map_string_vector3d_node._Node* BuyNode(std.map_string_vector3d_val* self, std.pair_string_vector3d* _Val)
 	{
 		int node = TreeBuyNode(*(int*)((byte*)self + 4), 56u, 52);
-		ConstructPair(null, (std.fq*)(node + 12), _Val);
-		return (std.fp._Node*)node;
+		ConstructPair(null, (std.pair_string_vector3d*)(node + 12), _Val);
+		return (std.map_string_vector3d_node._Node*)node;
 	}
 
 	/// <summary>
 	/// Ends every node of the map from its root (the head's parent), then its head.
 	/// </summary>
-	internal unsafe static void DestroyTree(std.fi* self)
+	internal unsafe static void DestroyTree(std.map_string_vector3d* self)
 	{
-		EraseTree(self, (std.fp._Node*)*TreeLink((int)self->_Myhead, 4));
+		EraseTree(self, (std.map_string_vector3d_node._Node*)*TreeLink((int)self->_Myhead, 4));
 		delete(self->_Myhead);
 		self->_Myhead = null;
 		*(int*)((byte*)self + 8) = 0;
 	}
 
-	internal unsafe static void Increment(std.fr* self)
+	internal unsafe static void Increment(std.map_string_vector3d_unchecked_iterator* self)
 	{
 		*(int*)self = TreeNext(*(int*)self, 52);
 	}
 
-	internal unsafe static void Decrement(std.fr* self)
+	internal unsafe static void Decrement(std.map_string_vector3d_unchecked_iterator* self)
 	{
 		*(int*)self = TreePrevious(*(int*)self, 52);
 	}
 
-	internal unsafe static void Increment(std.oh* self)
+	internal unsafe static void Increment(std.map_string_floats_unchecked_iterator* self)
 	{
 		*(int*)self = TreeNext(*(int*)self, 56);
 	}
 
-	internal unsafe static void Decrement(std.oh* self)
+	internal unsafe static void Decrement(std.map_string_floats_unchecked_iterator* self)
 	{
 		*(int*)self = TreePrevious(*(int*)self, 56);
 	}
 
-	internal unsafe static void Increment(std.oi* self)
+	internal unsafe static void Increment(std.map_string_int_unchecked_iterator* self)
 	{
 		*(int*)self = TreeNext(*(int*)self, 44);
 	}
 
-	internal unsafe static void Decrement(std.oi* self)
+	internal unsafe static void Decrement(std.map_string_int_unchecked_iterator* self)
 	{
 		*(int*)self = TreePrevious(*(int*)self, 44);
 	}
 
-	internal unsafe static void Increment(std.wl* self)
+	internal unsafe static void Increment(std.map_int_unchecked_iterator* self)
 	{
 		*(int*)self = TreeNext(*(int*)self, 28);
 	}
 
-	internal unsafe static void Decrement(std.wl* self)
+	internal unsafe static void Decrement(std.map_int_unchecked_iterator* self)
 	{
 		*(int*)self = TreePrevious(*(int*)self, 28);
 	}
 
-	internal unsafe static void DestroyTree(std.nj* self)
+	internal unsafe static void DestroyTree(std.map_string_floats* self)
 	{
-		EraseTree(self, (std.nz._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
+		EraseTree(self, (std.map_string_floats_node._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 
-	internal unsafe static void DestroyTree(std.nk* self)
+	internal unsafe static void DestroyTree(std.map_string_int* self)
 	{
-		EraseTree(self, (std.oc._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
+		EraseTree(self, (std.map_string_int_node._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 
-	internal unsafe static void DestroyTree(std.wd* self)
+	internal unsafe static void DestroyTree(std.map_int* self)
 	{
-		EraseTree(self, (std.wj._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
+		EraseTree(self, (std.map_int_node._Node*)*TreeLink(*(int*)((byte*)self + 4), 4));
 		delete((void*)*(int*)((byte*)self + 4));
 	}
 
 	/// <summary>
 	/// Builds the tree as a copy of _Right, node by node in key order.
 	/// </summary>
-	internal unsafe static void CopyTree(std.nj* self, std.nj* _Right)
+	internal unsafe static void CopyTree(std.map_string_floats* self, std.map_string_floats* _Right)
 	{
 		*(int*)((byte*)self + 4) = TreeBuyHead(60u, 56);
 		*(int*)((byte*)self + 8) = 0;
 		int head = *(int*)((byte*)_Right + 4);
 		for (int node = *TreeLink(head, 0); node != head; node = TreeNext(node, 56))
 		{
-			TreeInsert(self, (int)BuyNode((std.np*)self, (std.od*)(node + 12)), 56, &NameLess, &DestroyNamedFloats);
+			TreeInsert(self, (int)BuyNode((std.map_string_floats_val*)self, (std.pair_string_floats*)(node + 12)), 56, &NameLess, &DestroyNamedFloats);
 		}
 	}
 
-	internal unsafe static void CopyTree(std.nk* self, std.nk* _Right)
+	internal unsafe static void CopyTree(std.map_string_int* self, std.map_string_int* _Right)
 	{
 		*(int*)((byte*)self + 4) = TreeBuyHead(48u, 44);
 		*(int*)((byte*)self + 8) = 0;
 		int head = *(int*)((byte*)_Right + 4);
 		for (int node = *TreeLink(head, 0); node != head; node = TreeNext(node, 44))
 		{
-			TreeInsert(self, (int)BuyNode((std.nq*)self, (std.of*)(node + 12)), 44, &NameLess, &DestroyName);
+			TreeInsert(self, (int)BuyNode((std.map_string_int_val*)self, (std.pair_string_int*)(node + 12)), 44, &NameLess, &DestroyName);
 		}
 	}
 
-	internal unsafe static void InsertNode(std.nj* self, std.nx* result, std.af _Where, std.nz._Node* _Node)
+	internal unsafe static void InsertNode(std.map_string_floats* self, std.map_string_floats_iterator* result, std.map_string_floats_const_iterator _Where, std.map_string_floats_node._Node* _Node)
 	{
 		*(int*)result = TreeInsert(self, (int)_Node, 56, &NameLess, &DestroyNamedFloats);
 	}
 
-	internal unsafe static std.nz._Node* BuyNode(std.np* self, std.od* _Val)
+	internal unsafe static std.map_string_floats_node._Node* BuyNode(std.map_string_floats_val* self, std.pair_string_floats* _Val)
 	{
 		int node = TreeBuyNode(*(int*)((byte*)self + 4), 60u, 56);
-		ConstructPair((std.od*)(node + 12), _Val);
-		return (std.nz._Node*)node;
+		ConstructPair((std.pair_string_floats*)(node + 12), _Val);
+		return (std.map_string_floats_node._Node*)node;
 	}
 
-	internal unsafe static void InsertNode(std.nk* self, std.oa* result, std.ag _Where, std.oc._Node* _Node)
+	internal unsafe static void InsertNode(std.map_string_int* self, std.map_string_int_iterator* result, std.map_string_int_const_iterator _Where, std.map_string_int_node._Node* _Node)
 	{
 		*(int*)result = TreeInsert(self, (int)_Node, 44, &NameLess, &DestroyName);
 	}
 
-	internal unsafe static std.oc._Node* BuyNode(std.nq* self, std.of* _Val)
+	internal unsafe static std.map_string_int_node._Node* BuyNode(std.map_string_int_val* self, std.pair_string_int* _Val)
 	{
 		int node = TreeBuyNode(*(int*)((byte*)self + 4), 48u, 44);
-		ConstructPair(null, (std.of*)(node + 12), _Val);
-		return (std.oc._Node*)node;
+		ConstructPair(null, (std.pair_string_int*)(node + 12), _Val);
+		return (std.map_string_int_node._Node*)node;
 	}
 
-	internal unsafe static void InsertNode(std.wd* self, std.wh* result, std.wa _Where, std.wj._Node* _Node)
+	internal unsafe static void InsertNode(std.map_int* self, std.map_int_iterator* result, std.map_int_const_iterator _Where, std.map_int_node._Node* _Node)
 	{
 		*(int*)result = TreeInsert(self, (int)_Node, 28, &IntLess, null);
 	}
 
-	internal unsafe static std.wj._Node* BuyNode(std.wi* self, std.wk* _Val)
+	internal unsafe static std.map_int_node._Node* BuyNode(std.map_int_val* self, std.pair_int* _Val)
 	{
 		int node = TreeBuyNode(*(int*)((byte*)self + 4), 32u, 28);
-		*(std.wk*)(node + 12) = *_Val;
-		return (std.wj._Node*)node;
+		*(std.pair_int*)(node + 12) = *_Val;
+		return (std.map_int_node._Node*)node;
 	}
 
-	internal unsafe static std.wj._Node* LowerBound(std.wd* self, int* _Keyval)
+	internal unsafe static std.map_int_node._Node* LowerBound(std.map_int* self, int* _Keyval)
 	{
-		return (std.wj._Node*)TreeLowerBound(self, _Keyval, 28, &IntLess);
+		return (std.map_int_node._Node*)TreeLowerBound(self, _Keyval, 28, &IntLess);
 	}
 
 	/// <summary>
@@ -1421,23 +1421,23 @@ internal partial class Module1
 		ExceptionDestruct(self);
 	}
 
-	internal unsafe static std.ej* UseCtype(std.locale* _Loc)
+	internal unsafe static std.ctype* UseCtype(std.locale* _Loc)
 	{
 		std.locale.facet* facet = null;
 		GetCtypeCategory(&facet, _Loc);
-		return (std.ej*)facet;
+		return (std.ctype*)facet;
 	}
 
-	internal unsafe static bool CtypeIsClass(std.ej* self, short _Maskval, sbyte _Ch)
+	internal unsafe static bool CtypeIsClass(std.ctype* self, short _Maskval, sbyte _Ch)
 	{
 		return CtypeIs(self, _Maskval, _Ch);
 	}
 
-	internal unsafe static std.dt* UseCodecvt(std.locale* _Loc)
+	internal unsafe static std.codecvt* UseCodecvt(std.locale* _Loc)
 	{
 		std.locale.facet* facet = null;
 		GetCodecvtCategory(&facet, _Loc);
-		return (std.dt*)facet;
+		return (std.codecvt*)facet;
 	}
 
 	internal unsafe static bool AlwaysNoconv(std.codecvt_base* self)
@@ -1445,22 +1445,22 @@ internal partial class Module1
 		return CodecvtAlwaysNoconv(self);
 	}
 
-	internal unsafe static sbyte* Eback(std.ds* self)
+	internal unsafe static sbyte* Eback(std.basic_streambuf* self)
 	{
 		return StreambufEback(self);
 	}
 
-	internal unsafe static sbyte* Gptr(std.ds* self)
+	internal unsafe static sbyte* Gptr(std.basic_streambuf* self)
 	{
 		return StreambufGptr(self);
 	}
 
-	internal unsafe static void GetDecrement(std.ds* self)
+	internal unsafe static void GetDecrement(std.basic_streambuf* self)
 	{
 		StreambufGetDecrement(self);
 	}
 
-	internal unsafe static void InitStreambuf(std.ds* self)
+	internal unsafe static void InitStreambuf(std.basic_streambuf* self)
 	{
 		StreambufInit(self);
 	}
@@ -1468,30 +1468,30 @@ internal partial class Module1
 	/// <summary>
 	/// Reads next from the one-byte put-back slot at 72.
 	/// </summary>
-	internal unsafe static void SetBackBuffer(std.dq* self)
+	internal unsafe static void SetBackBuffer(std.basic_filebuf* self)
 	{
 		sbyte* slot = (sbyte*)self + 72;
-		StreambufSetGet((std.ds*)self, slot, slot, slot + 1);
+		StreambufSetGet((std.basic_streambuf*)self, slot, slot, slot + 1);
 	}
 
 	/// <summary>
 	/// Attaches the C file at 84 with no conversion facet at 68.
 	/// </summary>
-	internal unsafe static void InitFilebuf(std.dq* self, _iobuf* _File, std.dq._Initfl _Which)
+	internal unsafe static void InitFilebuf(std.basic_filebuf* self, _iobuf* _File, std.basic_filebuf._Initfl _Which)
 	{
-		StreambufInit((std.ds*)self);
+		StreambufInit((std.basic_streambuf*)self);
 		*(int*)((byte*)self + 68) = 0;
 		*(int*)((byte*)self + 84) = (int)_File;
 	}
 
-	internal unsafe static void DestroyIos(std.eo* self)
+	internal unsafe static void DestroyIos(std.basic_ios* self)
 	{
 		IosDestruct(self);
 	}
 
 	internal unsafe static void DestroyOstream(std.rs* self)
 	{
-		OstreamDestruct((std.dn*)self);
+		OstreamDestruct((std.basic_ostream*)self);
 	}
 
 	internal unsafe static void SetFlags(std.ios_base* self, int _Newfmtflags, int _Mask)
@@ -1507,9 +1507,9 @@ internal partial class Module1
 	/// <summary>
 	/// A character set keeps up to 8 characters inline and more on the heap, as FreeIsAnyOf releases it.
 	/// </summary>
-	internal unsafe static void DestroyIsAnyOf(boost.ie* self)
+	internal unsafe static void DestroyIsAnyOf(boost.token_finderF* self)
 	{
-		FreeIsAnyOf((boost.algorithm.detail.rl*)self);
+		FreeIsAnyOf((boost.algorithm.detail.is_any_ofF*)self);
 	}
 
 	internal unsafe static void efp(boost.rr* self)
@@ -1537,7 +1537,7 @@ internal partial class Module1
 	/// Takes the next token of a split: the characters from *next up to the first one of the set in
 	/// the finder (kept as InitIsAnyOf keeps it), which it steps over. True when there was nothing left.
 	/// </summary>
-	internal unsafe static bool NextToken(boost.ie* finder, std.u* next, std.u end, std.o* token)
+	internal unsafe static bool NextToken(boost.token_finderF* finder, std.string_iterator* next, std.string_iterator end, std.@string* token)
 	{
 		if (next->_Ptr == end._Ptr)
 		{
@@ -1558,7 +1558,7 @@ internal partial class Module1
 	/// <summary>
 	/// Two split positions are equal when both are done, or both stand at the same place.
 	/// </summary>
-	internal unsafe static bool SplitPositionsEqual(boost.rq* f1, boost.rq* f2)
+	internal unsafe static bool SplitPositionsEqual(boost.split_iterator* f1, boost.split_iterator* f2)
 	{
 		bool end1 = *(bool*)((byte*)f1 + 76);
 		bool end2 = *(bool*)((byte*)f2 + 76);
@@ -1641,7 +1641,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static float Partition(std.bv* list, float top, float bottom)
+	internal unsafe static float Partition(std.vector_distance_info* list, float top, float bottom)
 	{
 		return Partition((DistanceInfo*)*(int*)list, top, bottom);
 	}

@@ -19,7 +19,7 @@ internal unsafe static bool IteratorNotEquals(std.gl* self, std.gl* _Right)
   return *(int*) self != *pointer;
 }
 
-internal unsafe static double* Dereference(std.gm* self)
+internal unsafe static double* Dereference(std.vector_double_const_iterator* self)
 {
   return (double*) *(int*) self;
 }
@@ -28,42 +28,42 @@ internal unsafe static double* Dereference(std.gm* self)
 /// Advances the stored pointer by one double (8 bytes), matching Dereference's double* view of the same
 /// word.
 /// </summary>
-internal unsafe static std.gm* Increment(std.gm* self)
+internal unsafe static std.vector_double_const_iterator* Increment(std.vector_double_const_iterator* self)
 {
   *(int*) self += 8;
   return self;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool IteratorNotEquals(std.gm* self, std.gm* _Right)
+internal unsafe static bool IteratorNotEquals(std.vector_double_const_iterator* self, std.vector_double_const_iterator* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self != *pointer;
 }
 
-internal unsafe static std.fx* Dereference(std.gn* self)
+internal unsafe static std.vector_double* Dereference(std.vector_vector_double_iterator* self)
 {
-  return (std.fx*) *(int*) self;
+  return (std.vector_double*) *(int*) self;
 }
 
 /// <summary>
 /// Advances the stored pointer by 16 bytes per element.
 /// </summary>
-internal unsafe static std.gn* Increment(std.gn* self)
+internal unsafe static std.vector_vector_double_iterator* Increment(std.vector_vector_double_iterator* self)
 {
   *(int*) self += 16;
   return self;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool IteratorNotEquals(std.gn* self, std.gn* _Right)
+internal unsafe static bool IteratorNotEquals(std.vector_vector_double_iterator* self, std.vector_vector_double_iterator* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self != *pointer;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool IteratorEquals(std.gj* self, std.gj* _Right)
+internal unsafe static bool IteratorEquals(std.vector_atom_ptr_const_iterator* self, std.vector_atom_ptr_const_iterator* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self == *pointer;
@@ -84,14 +84,14 @@ internal unsafe static bool IteratorEquals(std.gl* self, std.gl* _Right)
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool IteratorEquals(std.gm* self, std.gm* _Right)
+internal unsafe static bool IteratorEquals(std.vector_double_const_iterator* self, std.vector_double_const_iterator* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self == *pointer;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool IteratorEquals(std.gn* self, std.gn* _Right)
+internal unsafe static bool IteratorEquals(std.vector_vector_double_iterator* self, std.vector_vector_double_iterator* _Right)
 {
   int* pointer = (int*) _Right;
   return *(int*) self == *pointer;
@@ -105,23 +105,23 @@ internal unsafe static void CheckCompatible(std.gl* self, std.gl* other)
 {
 }
 
-internal unsafe static void CheckCompatible(std.gm* self, std.gm* other)
+internal unsafe static void CheckCompatible(std.vector_double_const_iterator* self, std.vector_double_const_iterator* other)
 {
 }
 
-internal unsafe static void CheckCompatible(std.gn* self, std.gn* other)
+internal unsafe static void CheckCompatible(std.vector_vector_double_iterator* self, std.vector_vector_double_iterator* other)
 {
 }
 
-internal unsafe static void DestroyElement(std.bw* _Alval, Atom** _Pdest)
+internal unsafe static void DestroyElement(std.allocator_atom_ptr* _Alval, Atom** _Pdest)
 {
 }
 
-internal unsafe static void DestroyElement(std.dx* _Alval, Mass** _Pdest)
+internal unsafe static void DestroyElement(std.allocator_mass_ptr* _Alval, Mass** _Pdest)
 {
 }
 
-internal unsafe static void DestroyElement(std.fy* _Alval, double* _Pdest)
+internal unsafe static void DestroyElement(std.allocator_double* _Alval, double* _Pdest)
 {
 }
 
@@ -129,9 +129,9 @@ internal unsafe static void DestroyElement(std.fy* _Alval, double* _Pdest)
 /// flag is set on both normal paths, so the finally block calls delete only when InitVector throws. A null
 /// destination skips construction altogether.
 /// </summary>
-internal unsafe static void ConstructElement(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
+internal unsafe static void ConstructElement(std.allocator_vector_double* _Alval, std.vector_double* _Pdest, std.vector_double* _Src)
 {
-  std.fx* pointer = _Pdest;
+  std.vector_double* pointer = _Pdest;
   void* place = (void*) _Pdest;
   bool flag = false;
   try
@@ -155,7 +155,7 @@ internal unsafe static void ConstructElement(std.hd* _Alval, std.fx* _Pdest, std
   }
 }
 
-internal unsafe static void Destroy(std.hq* _Ptr)
+internal unsafe static void Destroy(std.vector_eln_backbone_data* _Ptr)
 {
   Module1.TidyVector(_Ptr);
 }
@@ -165,7 +165,7 @@ internal unsafe static void Destroy(std.hq* _Ptr)
 /// capacity 15, length 0 and a zero first byte, so it stays usable as an empty value and a second
 /// call frees nothing.
 /// </summary>
-internal unsafe static void Destroy(std.o* _Ptr)
+internal unsafe static void Destroy(std.@string* _Ptr)
 {
   int num = *(int*) ((sbyte*) _Ptr + 20);
   if (16U <= (uint) num)
@@ -183,7 +183,7 @@ internal unsafe static void Destroy(Vector3d* _Ptr)
 
 internal unsafe static void Destroy(boost.hv* _Ptr)
 {
-  Module1.DestroyIsAnyOf((boost.ie*) ((sbyte*) _Ptr + 8));
+  Module1.DestroyIsAnyOf((boost.token_finderF*) ((sbyte*) _Ptr + 8));
 }
 
 /// <summary>
@@ -191,7 +191,7 @@ internal unsafe static void Destroy(boost.hv* _Ptr)
 /// </summary>
 internal unsafe static void Destroy(FileHandle.CoordData* _Ptr)
 {
-  std.br* pointer = (std.br*) ((sbyte*) _Ptr + 24);
+  std.vector_int* pointer = (std.vector_int*) ((sbyte*) _Ptr + 24);
   if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
   {
     Module1.OrphanIterators((std._Container_base0*) pointer);
@@ -207,7 +207,7 @@ internal unsafe static void Destroy(FileHandle.CoordData* _Ptr)
 /// Frees the buffer without any per-element cleanup, unlike TidyVector. Zeroing all three words afterwards
 /// makes a repeated call a no-op.
 /// </summary>
-internal unsafe static void Destroy(std.fx* _Ptr)
+internal unsafe static void Destroy(std.vector_double* _Ptr)
 {
   if ((IntPtr) (*(int*) _Ptr) != (IntPtr) 0)
   {
@@ -223,7 +223,7 @@ internal unsafe static void Destroy(std.fx* _Ptr)
 /// <summary>
 /// Cleans the container through TidyVector, then frees self too when bit 0 of flags is set.
 /// </summary>
-internal unsafe static void* Delete(std.hq* self, uint flags)
+internal unsafe static void* Delete(std.vector_eln_backbone_data* self, uint flags)
 {
   Module1.TidyVector(self);
   if (((int) flags & 1) != 0)
@@ -237,7 +237,7 @@ internal unsafe static void* Delete(std.hq* self, uint flags)
 /// Same reset as Destroy. Bit 0 of flags also frees self. The returned pointer must not be dereferenced
 /// when that bit is set.
 /// </summary>
-internal unsafe static void* Delete(std.o* self, uint flags)
+internal unsafe static void* Delete(std.@string* self, uint flags)
 {
   int num = *(int*) ((sbyte*) self + 20);
   if (16U <= (uint) num)
@@ -256,7 +256,7 @@ internal unsafe static void* Delete(std.o* self, uint flags)
 
 internal unsafe static void* Delete(boost.hv* self, uint flags)
 {
-  Module1.DestroyIsAnyOf((boost.ie*) ((sbyte*) self + 8));
+  Module1.DestroyIsAnyOf((boost.token_finderF*) ((sbyte*) self + 8));
   if (((int) flags & 1) != 0)
   {
     Module1.delete((void*) self);
@@ -266,7 +266,7 @@ internal unsafe static void* Delete(boost.hv* self, uint flags)
 
 internal unsafe static void* Delete(FileHandle.CoordData* self, uint flags)
 {
-  std.br* pointer = (std.br*) ((sbyte*) self + 24);
+  std.vector_int* pointer = (std.vector_int*) ((sbyte*) self + 24);
   if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
   {
     Module1.OrphanIterators((std._Container_base0*) pointer);
@@ -283,7 +283,7 @@ internal unsafe static void* Delete(FileHandle.CoordData* self, uint flags)
   return (void*) self;
 }
 
-internal unsafe static void* Delete(std.fx* self, uint flags)
+internal unsafe static void* Delete(std.vector_double* self, uint flags)
 {
   if ((IntPtr) (*(int*) self) != (IntPtr) 0)
   {
@@ -303,12 +303,12 @@ internal unsafe static void* Delete(std.fx* self, uint flags)
 
 internal unsafe static void Destruct(boost.hv* self)
 {
-  Module1.DestroyIsAnyOf((boost.ie*) ((sbyte*) self + 8));
+  Module1.DestroyIsAnyOf((boost.token_finderF*) ((sbyte*) self + 8));
 }
 
 internal unsafe static void Destruct(FileHandle.CoordData* self)
 {
-  std.br* pointer = (std.br*) ((sbyte*) self + 24);
+  std.vector_int* pointer = (std.vector_int*) ((sbyte*) self + 24);
   if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
   {
     Module1.OrphanIterators((std._Container_base0*) pointer);
@@ -320,26 +320,26 @@ internal unsafe static void Destruct(FileHandle.CoordData* self)
   *(int*) ((sbyte*) pointer + 8) = 0;
 }
 
-internal unsafe static void DestroyAt(std.bw* self, Atom** _Ptr)
+internal unsafe static void DestroyAt(std.allocator_atom_ptr* self, Atom** _Ptr)
 {
 }
 
-internal unsafe static void Destruct(std.hq* self)
+internal unsafe static void Destruct(std.vector_eln_backbone_data* self)
 {
   Module1.TidyVector(self);
 }
 
-internal unsafe static void DestroyAt(std.dx* self, Mass** _Ptr)
+internal unsafe static void DestroyAt(std.allocator_mass_ptr* self, Mass** _Ptr)
 {
 }
 
-internal unsafe static void DestroyAt(std.fy* self, double* _Ptr)
+internal unsafe static void DestroyAt(std.allocator_double* self, double* _Ptr)
 {
 }
 
-internal unsafe static void ConstructAt(std.hd* self, std.fx* _Ptr, std.fx* _Val)
+internal unsafe static void ConstructAt(std.allocator_vector_double* self, std.vector_double* _Ptr, std.vector_double* _Val)
 {
-  std.fx* pointer = _Ptr;
+  std.vector_double* pointer = _Ptr;
   void* place = (void*) _Ptr;
   bool flag = false;
   try
@@ -368,7 +368,7 @@ internal unsafe static void ConstructAt(std.hd* self, std.fx* _Ptr, std.fx* _Val
 /// is the block freed, so elements are cleaned while their storage is still valid. With a null
 /// first word, only the three words are zeroed.
 /// </summary>
-internal unsafe static void TidyVector(std.hq* self)
+internal unsafe static void TidyVector(std.vector_eln_backbone_data* self)
 {
   if ((IntPtr) (*(int*) self) != (IntPtr) 0)
   {
@@ -395,7 +395,7 @@ internal unsafe static void Destruct(std.ig* self)
 /// distance must be a whole multiple of 120, otherwise the loop steps past _Last and never stops
 /// there.
 /// </summary>
-internal unsafe static void DestroyElements(std.hq* self, ELNBackboneData* _First, ELNBackboneData* _Last)
+internal unsafe static void DestroyElements(std.vector_eln_backbone_data* self, ELNBackboneData* _First, ELNBackboneData* _Last)
 {
   ELNBackboneData* pNode = _First;
   if ((IntPtr) _First != (IntPtr) _Last)
@@ -409,12 +409,12 @@ internal unsafe static void DestroyElements(std.hq* self, ELNBackboneData* _Firs
   }
 }
 
-internal unsafe static void Deallocate(std.ih* self, ELNBackboneData* _Ptr, uint __unnamed001)
+internal unsafe static void Deallocate(std.allocator_eln_backbone_data* self, ELNBackboneData* _Ptr, uint __unnamed001)
 {
   Module1.delete((void*) _Ptr);
 }
 
-internal unsafe static std.fx* ForwardArgument(std.fx* _Arg)
+internal unsafe static std.vector_double* ForwardArgument(std.vector_double* _Arg)
 {
   return _Arg;
 }
@@ -431,9 +431,9 @@ internal unsafe static void Destroy(double* _Ptr)
 {
 }
 
-internal unsafe static void Construct(std.fx* _Ptr, std.fx* _Val)
+internal unsafe static void Construct(std.vector_double* _Ptr, std.vector_double* _Val)
 {
-  std.fx* pointer = _Ptr;
+  std.vector_double* pointer = _Ptr;
   void* place = (void*) _Ptr;
   bool flag = false;
   try
@@ -457,7 +457,7 @@ internal unsafe static void Construct(std.fx* _Ptr, std.fx* _Val)
   }
 }
 
-internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneData* _Last, std.ih* _Al)
+internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneData* _Last, std.allocator_eln_backbone_data* _Al)
 {
   ELNBackboneData* pNode = _First;
   if ((IntPtr) _First != (IntPtr) _Last)
@@ -476,7 +476,7 @@ internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(ELNBackbo
   return default(std._Nonscalar_ptr_iterator_tag);
 }
 
-internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneData* _Last, std.ih* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneData* _Last, std.allocator_eln_backbone_data* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 {
   if ((IntPtr) _First != (IntPtr) _Last)
   {
@@ -489,12 +489,12 @@ internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneDat
   }
 }
 
-internal unsafe static void DestroyElement(std.ih* _Alval, ELNBackboneData* _Pdest)
+internal unsafe static void DestroyElement(std.allocator_eln_backbone_data* _Alval, ELNBackboneData* _Pdest)
 {
   Module1.DestroyElnBackboneData(_Pdest);
 }
 
-internal unsafe static void DestroyAt(std.ih* self, ELNBackboneData* _Ptr)
+internal unsafe static void DestroyAt(std.allocator_eln_backbone_data* self, ELNBackboneData* _Ptr)
 {
   Module1.DestroyElnBackboneData(_Ptr);
 }
@@ -517,7 +517,7 @@ internal unsafe static void* Delete(ELNBackboneData* self, uint flags)
   return (void*) self;
 }
 
-internal unsafe static std.o* PushBackChar(std.o* self, sbyte _Ch)
+internal unsafe static std.@string* PushBackChar(std.@string* self, sbyte _Ch)
 {
   return Module1.Append(self, 1U, _Ch);
 }
@@ -526,7 +526,7 @@ internal unsafe static std.o* PushBackChar(std.o* self, sbyte _Ch)
 /// Puts the object into the empty state before AssignString runs, so AssignString never sees stale capacity, length
 /// or buffer fields.
 /// </summary>
-internal unsafe static std.o* ConstructString(std.o* self, uint _Count, sbyte _Ch)
+internal unsafe static std.@string* ConstructString(std.@string* self, uint _Count, sbyte _Ch)
 {
   *(int*) ((sbyte*) self + 20) = 15;
   *(int*) ((sbyte*) self + 16) = 0;
@@ -844,9 +844,9 @@ internal unsafe static void DestroyGcRoot(ha* self)
 /// The value part of a node starts 12 bytes after the node address held in self's first word. MemberAccess,
 /// Dereference and NodeKey use the same offset.
 /// </summary>
-internal unsafe static std.fq* Dereference(std.fn* self)
+internal unsafe static std.pair_string_vector3d* Dereference(std.map_string_vector3d_iterator* self)
 {
-  return (std.fq*) (*(int*) self + 12);
+  return (std.pair_string_vector3d*) (*(int*) self + 12);
 }
 
 /// <summary>
@@ -905,7 +905,7 @@ internal unsafe static void InverseTransformPoint(float* p, float* matrix, float
 /// usable as a strict ordering for keys.
 /// </summary>
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool Less(std.ah* self, std.o* _Left, std.o* _Right)
+internal unsafe static bool Less(std.less_string* self, std.@string* _Left, std.@string* _Right)
 {
   int num = *(int*) ((sbyte*) _Right + 16);
   byte* rightData;
@@ -932,68 +932,68 @@ internal unsafe static bool Less(std.ah* self, std.o* _Left, std.o* _Right)
 /// <summary>
 /// Stores the node pointer returned by LowerBound in result's first word and returns result for chaining.
 /// </summary>
-internal unsafe static std.fn* LowerBound(std.fi* self, std.fn* result, std.o* _Keyval)
+internal unsafe static std.map_string_vector3d_iterator* LowerBound(std.map_string_vector3d* self, std.map_string_vector3d_iterator* result, std.@string* _Keyval)
 {
   *(int*) result = Module1.LowerBound(self, _Keyval);
   return result;
 }
 
-internal unsafe static std.o* NodeKey(std.fp._Node* _Pnode)
+internal unsafe static std.@string* NodeKey(std.map_string_vector3d_node._Node* _Pnode)
 {
-  return (std.o*) ((sbyte*) _Pnode + 12);
+  return (std.@string*) ((sbyte*) _Pnode + 12);
 }
 
-internal unsafe static std.fs* InitAllocator(std.fs* self)
+internal unsafe static std.allocator_pair_string_vector3d* InitAllocator(std.allocator_pair_string_vector3d* self)
 {
   return self;
 }
 
-internal unsafe static std.fq* MemberAccess(std.fn* self)
+internal unsafe static std.pair_string_vector3d* MemberAccess(std.map_string_vector3d_iterator* self)
 {
-  return (std.fq*) (*(int*) self + 12);
+  return (std.pair_string_vector3d*) (*(int*) self + 12);
 }
 
-internal unsafe static std.fn* Increment(std.fn* self)
+internal unsafe static std.map_string_vector3d_iterator* Increment(std.map_string_vector3d_iterator* self)
 {
-  Module1.Increment((std.fr*) self);
+  Module1.Increment((std.map_string_vector3d_unchecked_iterator*) self);
   return self;
 }
 
 [SpecialName]
-internal unsafe static std.fs* InitAllocator(std.fs* self, std.fs* other)
+internal unsafe static std.allocator_pair_string_vector3d* InitAllocator(std.allocator_pair_string_vector3d* self, std.allocator_pair_string_vector3d* other)
 {
   return self;
 }
 
-internal unsafe static std.fq* Dereference(std.ff* self)
+internal unsafe static std.pair_string_vector3d* Dereference(std.map_string_vector3d_const_iterator* self)
 {
-  return (std.fq*) (*(int*) self + 12);
+  return (std.pair_string_vector3d*) (*(int*) self + 12);
 }
 
-internal unsafe static std.fp* InitTreeValue(std.fp* self, std.ah* _Parg, std.fs* _Al)
+internal unsafe static std.map_string_vector3d_node* InitTreeValue(std.map_string_vector3d_node* self, std.less_string* _Parg, std.allocator_pair_string_vector3d* _Al)
 {
-  std.ah ah = *_Parg;
+  std.less_string ah = *_Parg;
   return self;
 }
 
-internal unsafe static std.fp._Node* Allocate(std.fo* self, uint _Count)
+internal unsafe static std.map_string_vector3d_node._Node* Allocate(std.allocator_map_string_vector3d_node* self, uint _Count)
 {
   return Module1.AllocateNameVectorNodes(_Count, 0);
 }
 
-internal unsafe static std.jh* InitAllocator(std.jh* self, std.ah _Parg)
+internal unsafe static std.jh* InitAllocator(std.jh* self, std.less_string _Parg)
 {
   return self;
 }
 
-internal unsafe static std.fn* Insert(std.fi* self, std.fn* result, std.ff _Where, std.fq* _Val)
+internal unsafe static std.map_string_vector3d_iterator* Insert(std.map_string_vector3d* self, std.map_string_vector3d_iterator* result, std.map_string_vector3d_const_iterator _Where, std.pair_string_vector3d* _Val)
 {
-  Module1.InsertNode(self, result, _Where, Module1.BuyNode((std.fm*) self, _Val));
+  Module1.InsertNode(self, result, _Where, Module1.BuyNode((std.map_string_vector3d_val*) self, _Val));
   return result;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
-internal unsafe static bool StringLess(std.o* _Left, std.o* _Right)
+internal unsafe static bool StringLess(std.@string* _Left, std.@string* _Right)
 {
   int num = *(int*) ((sbyte*) _Right + 16);
   byte* rightData;
@@ -1012,9 +1012,9 @@ internal unsafe static bool StringLess(std.o* _Left, std.o* _Right)
   return num2 != 0;
 }
 
-internal unsafe static std.o* PairFirst(std.fq* _Val)
+internal unsafe static std.@string* PairFirst(std.pair_string_vector3d* _Val)
 {
-  return (std.o*) _Val;
+  return (std.@string*) _Val;
 }
 
 internal unsafe static Vector3d* ForwardArgument(Vector3d* _Arg)
@@ -1022,56 +1022,56 @@ internal unsafe static Vector3d* ForwardArgument(Vector3d* _Arg)
   return _Arg;
 }
 
-internal unsafe static std.fo* CopyAllocator(std.fo* self, std.fs* other)
+internal unsafe static std.allocator_map_string_vector3d_node* CopyAllocator(std.allocator_map_string_vector3d_node* self, std.allocator_pair_string_vector3d* other)
 {
   return self;
 }
 
-internal unsafe static uint Size(std.fi* self)
+internal unsafe static uint Size(std.map_string_vector3d* self)
 {
   return (uint) *(int*) ((sbyte*) self + 8);
 }
 
-internal unsafe static std.ff* InitIterator(std.ff* self)
+internal unsafe static std.map_string_vector3d_const_iterator* InitIterator(std.map_string_vector3d_const_iterator* self)
 {
   *(int*) self = 0;
   return self;
 }
 
-internal unsafe static std.ff* Decrement(std.ff* self)
+internal unsafe static std.map_string_vector3d_const_iterator* Decrement(std.map_string_vector3d_const_iterator* self)
 {
-  Module1.Decrement((std.fr*) self);
+  Module1.Decrement((std.map_string_vector3d_unchecked_iterator*) self);
   return self;
 }
 
-internal unsafe static uint MaxSize(std.fi* self)
+internal unsafe static uint MaxSize(std.map_string_vector3d* self)
 {
   return 107374182U;
 }
 
-internal unsafe static std.fn* Decrement(std.fn* self)
+internal unsafe static std.map_string_vector3d_iterator* Decrement(std.map_string_vector3d_iterator* self)
 {
-  Module1.Decrement((std.fr*) self);
+  Module1.Decrement((std.map_string_vector3d_unchecked_iterator*) self);
   return self;
 }
 
-internal unsafe static std.fr* InitIterator(std.fr* self)
+internal unsafe static std.map_string_vector3d_unchecked_iterator* InitIterator(std.map_string_vector3d_unchecked_iterator* self)
 {
   *(int*) self = 0;
   return self;
 }
 
-internal unsafe static uint MaxSize(std.fs* self)
+internal unsafe static uint MaxSize(std.allocator_pair_string_vector3d* self)
 {
   return 107374182U;
 }
 
-internal unsafe static std.fq* ForwardArgument(std.fq* _Arg)
+internal unsafe static std.pair_string_vector3d* ForwardArgument(std.pair_string_vector3d* _Arg)
 {
   return _Arg;
 }
 
-internal unsafe static std.fn* ForwardArgument(std.fn* _Arg)
+internal unsafe static std.map_string_vector3d_iterator* ForwardArgument(std.map_string_vector3d_iterator* _Arg)
 {
   return _Arg;
 }
@@ -1081,12 +1081,12 @@ internal unsafe static bool* ForwardArgument(bool* _Arg)
   return _Arg;
 }
 
-internal unsafe static void ConstructElement(std.fs* _Alval, std.fq* _Pdest, std.fq* _Src)
+internal unsafe static void ConstructElement(std.allocator_pair_string_vector3d* _Alval, std.pair_string_vector3d* _Pdest, std.pair_string_vector3d* _Src)
 {
   Module1.ConstructPair(_Alval, _Pdest, _Src);
 }
 
-internal unsafe static std.fn* MoveValue(std.fn* _Arg)
+internal unsafe static std.map_string_vector3d_iterator* MoveValue(std.map_string_vector3d_iterator* _Arg)
 {
   return _Arg;
 }
@@ -1096,7 +1096,7 @@ internal unsafe static bool* MoveValue(bool* _Arg)
   return _Arg;
 }
 
-internal unsafe static std.o* ForwardArgument(std.o* _Arg)
+internal unsafe static std.@string* ForwardArgument(std.@string* _Arg)
 {
   return _Arg;
 }
@@ -1106,7 +1106,7 @@ internal unsafe static Vector3d* MoveValue(Vector3d* _Arg)
   return _Arg;
 }
 
-internal unsafe static std.o* UncheckedArgument(std.o* _Arg)
+internal unsafe static std.@string* UncheckedArgument(std.@string* _Arg)
 {
   return _Arg;
 }

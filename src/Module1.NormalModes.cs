@@ -4,31 +4,31 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal unsafe static std.qx* InitIterator(std.qx* iterator, DistanceInfo* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.vector_distance_info_iterator* InitIterator(std.vector_distance_info_iterator* iterator, DistanceInfo* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorNotEquals(std.qw* iterator, std.qw* _Right)
+	internal unsafe static bool IteratorNotEquals(std.vector_distance_info_const_iterator* iterator, std.vector_distance_info_const_iterator* _Right)
 	{
 		return *(int*)iterator != *(int*)_Right;
 	}
 
-	internal unsafe static std.qw* InitIterator(std.qw* iterator, DistanceInfo* _Parg, std._Container_base0* _Pvector)
+	internal unsafe static std.vector_distance_info_const_iterator* InitIterator(std.vector_distance_info_const_iterator* iterator, DistanceInfo* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorEquals(std.qw* iterator, std.qw* _Right)
+	internal unsafe static bool IteratorEquals(std.vector_distance_info_const_iterator* iterator, std.vector_distance_info_const_iterator* _Right)
 	{
 		return *(int*)iterator == *(int*)_Right;
 	}
 
-	internal unsafe static void CheckCompatible(std.qw* iterator, std.qw* other)
+	internal unsafe static void CheckCompatible(std.vector_distance_info_const_iterator* iterator, std.vector_distance_info_const_iterator* other)
 	{
 	}
 
@@ -40,7 +40,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copies one int into place. The delete in finally runs only if the copy throws.
 	/// </summary>
-	internal unsafe static void ConstructElementCopy(std.cj* _Alval, int* _Pdest, int* _Src)
+	internal unsafe static void ConstructElementCopy(std.allocator_int* _Alval, int* _Pdest, int* _Src)
 	{
 		int* place = _Pdest;
 		bool constructed = false;
@@ -61,13 +61,13 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static DistanceInfo* UninitializedCopy(std.bv* vector, DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Ptr)
+	internal unsafe static DistanceInfo* UninitializedCopy(std.vector_distance_info* vector, DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedCopy(_First, _Last, _Ptr, (std.cc*)((byte*)vector + 12), iteratorTag);
+		return Module1.UninitializedCopy(_First, _Last, _Ptr, (std.allocator_distance_info*)((byte*)vector + 12), iteratorTag);
 	}
 
-	internal unsafe static void ConstructAtMoved(std.cj* allocator, int* _Ptr, int* _Val)
+	internal unsafe static void ConstructAtMoved(std.allocator_int* allocator, int* _Ptr, int* _Val)
 	{
 		int* place = _Ptr;
 		bool constructed = false;
@@ -88,7 +88,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static DistanceInfo* UninitializedCopy(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.cc* _Al)
+	internal unsafe static DistanceInfo* UninitializedCopy(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.allocator_distance_info* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
 		return Module1.UninitializedCopy(_First, _Last, _Dest, _Al, iteratorTag);
@@ -461,7 +461,7 @@ internal partial class Module1
 		*(double*)self = *(double*)other;
 		*(double*)((byte*)self + 8) = *(double*)((byte*)other + 8);
 		*(double*)((byte*)self + 16) = *(double*)((byte*)other + 16);
-		Module1.InitVector((std.br*)((byte*)self + 24), (std.br*)((byte*)other + 24));
+		Module1.InitVector((std.vector_int*)((byte*)self + 24), (std.vector_int*)((byte*)other + 24));
 		return self;
 	}
 
@@ -474,7 +474,7 @@ internal partial class Module1
 	{
 		std.rs* member = (std.rs*)((byte*)self + 96);
 		Module1.DestroyOstream(member);
-		Module1.DestroyIos((std.eo*)member);
+		Module1.DestroyIos((std.basic_ios*)member);
 	}
 
 	/// <summary>
@@ -494,7 +494,7 @@ internal partial class Module1
 	/// Releases the string's heap buffer, which is used only once capacity is at least 16. It then
 	/// leaves the string in the empty short form; line and amIAnAtom are otherwise ignored.
 	/// </summary>
-	internal unsafe static void ProcessLine(FileHandle* self, std.o* line, [MarshalAs(UnmanagedType.U1)] bool amIAnAtom)
+	internal unsafe static void ProcessLine(FileHandle* self, std.@string* line, [MarshalAs(UnmanagedType.U1)] bool amIAnAtom)
 	{
 		if (16u <= (uint)(*(int*)((byte*)line + 20)))
 		{
@@ -505,27 +505,27 @@ internal partial class Module1
 		*(sbyte*)line = 0;
 	}
 
-	internal unsafe static std.nx* InitIterator(std.nx* self)
+	internal unsafe static std.map_string_floats_iterator* InitIterator(std.map_string_floats_iterator* self)
 	{
 		*(int*)self = 0;
 		return self;
 	}
 
-	internal unsafe static std.od* Dereference(std.nx* self)
+	internal unsafe static std.pair_string_floats* Dereference(std.map_string_floats_iterator* self)
 	{
-		return (std.od*)(*(int*)self + 12);
+		return (std.pair_string_floats*)(*(int*)self + 12);
 	}
 
-	internal unsafe static std.of* Dereference(std.oa* self)
+	internal unsafe static std.pair_string_int* Dereference(std.map_string_int_iterator* self)
 	{
-		return (std.of*)(*(int*)self + 12);
+		return (std.pair_string_int*)(*(int*)self + 12);
 	}
 
 	/// <summary>
 	/// Appends a copy of *_Val to the float list laid out as first, last and end-of-storage
 	/// pointers.
 	/// </summary>
-	internal unsafe static void PushBack(std.bs* self, float* _Val)
+	internal unsafe static void PushBack(std.vector_float* self, float* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -590,7 +590,7 @@ internal partial class Module1
 	/// Copy-assigns one float list into another and keeps the existing buffer whenever it is big
 	/// enough.
 	/// </summary>
-	internal unsafe static std.bs* AssignVector(std.bs* self, std.bs* _Right)
+	internal unsafe static std.vector_float* AssignVector(std.vector_float* self, std.vector_float* _Right)
 	{
 		if (self != _Right)
 		{
@@ -642,12 +642,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static float* At(std.bs* self, uint _Pos)
+	internal unsafe static float* At(std.vector_float* self, uint _Pos)
 	{
 		return (float*)((int)(_Pos * 4u) + *(int*)self);
 	}
 
-	internal unsafe static void PushBackMoved(std.bs* self, float* _Val)
+	internal unsafe static void PushBackMoved(std.vector_float* self, float* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -705,7 +705,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.hq* InitVector(std.hq* self)
+	internal unsafe static std.vector_eln_backbone_data* InitVector(std.vector_eln_backbone_data* self)
 	{
 		int* fields = (int*)self;
 		fields[0] = 0;
@@ -717,7 +717,7 @@ internal partial class Module1
 	/// <summary>
 	/// Same append as PushBack, for 120-byte ELNBackboneData records copied through CopyElnBackboneData.
 	/// </summary>
-	internal unsafe static void PushBack(std.hq* self, ELNBackboneData* _Val)
+	internal unsafe static void PushBack(std.vector_eln_backbone_data* self, ELNBackboneData* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -775,7 +775,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.gt* InitVector(std.gt* self)
+	internal unsafe static std.vector_axis* InitVector(std.vector_axis* self)
 	{
 		int* fields = (int*)self;
 		fields[0] = 0;
@@ -784,15 +784,15 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.hq* At(std.gt* self, uint _Pos)
+	internal unsafe static std.vector_eln_backbone_data* At(std.vector_axis* self, uint _Pos)
 	{
-		return (std.hq*)((int)(_Pos * 16u) + *(int*)self);
+		return (std.vector_eln_backbone_data*)((int)(_Pos * 16u) + *(int*)self);
 	}
 
 	/// <summary>
 	/// Same append as PushBack, for nested 16-byte lists copied through InitVector.
 	/// </summary>
-	internal unsafe static void PushBack(std.gt* self, std.hq* _Val)
+	internal unsafe static void PushBack(std.vector_axis* self, std.vector_eln_backbone_data* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -803,8 +803,8 @@ internal partial class Module1
 			{
 				Module1.Reserve(self, 1u);
 			}
-			std.hq* source = (std.hq*)(index * 16 + fields[0]);
-			std.hq* slot = (std.hq*)fields[1];
+			std.vector_eln_backbone_data* source = (std.vector_eln_backbone_data*)(index * 16 + fields[0]);
+			std.vector_eln_backbone_data* slot = (std.vector_eln_backbone_data*)fields[1];
 			bool constructed = false;
 			try
 			{
@@ -829,7 +829,7 @@ internal partial class Module1
 			{
 				Module1.Reserve(self, 1u);
 			}
-			std.hq* slot = (std.hq*)fields[1];
+			std.vector_eln_backbone_data* slot = (std.vector_eln_backbone_data*)fields[1];
 			bool constructed = false;
 			try
 			{
@@ -850,7 +850,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static std.gu* InitVector(std.gu* self)
+	internal unsafe static std.vector_string* InitVector(std.vector_string* self)
 	{
 		int* fields = (int*)self;
 		fields[0] = 0;
@@ -863,7 +863,7 @@ internal partial class Module1
 	/// Frees this list's own strings and buffer, then takes over _Right's buffer, leaving _Right
 	/// empty. Self-assignment leaves the list as it is.
 	/// </summary>
-	internal unsafe static std.gu* MoveAssignVector(std.gu* self, std.gu* _Right)
+	internal unsafe static std.vector_string* MoveAssignVector(std.vector_string* self, std.vector_string* _Right)
 	{
 		int* fields = (int*)self;
 		int* rightFields = (int*)_Right;
@@ -881,33 +881,33 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static std.ht* Begin(std.gu* self, std.ht* result)
+	internal unsafe static std.vector_string_iterator* Begin(std.vector_string* self, std.vector_string_iterator* result)
 	{
 		*(int*)result = *(int*)self;
 		return result;
 	}
 
-	internal unsafe static std.ht* End(std.gu* self, std.ht* result)
+	internal unsafe static std.vector_string_iterator* End(std.vector_string* self, std.vector_string_iterator* result)
 	{
 		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
 	}
 
-	internal unsafe static uint Size(std.gu* self)
+	internal unsafe static uint Size(std.vector_string* self)
 	{
 		return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 28);
 	}
 
-	internal unsafe static std.o* At(std.gu* self, uint _Pos)
+	internal unsafe static std.@string* At(std.vector_string* self, uint _Pos)
 	{
-		return (std.o*)((int)(_Pos * 28u) + *(int*)self);
+		return (std.@string*)((int)(_Pos * 28u) + *(int*)self);
 	}
 
 	/// <summary>
 	/// Appends a copy of a 28-byte string. The slot is first set to the empty short form (capacity
 	/// 15, length 0, terminator), and only then does AssignString copy into it.
 	/// </summary>
-	internal unsafe static void PushBack(std.gu* self, std.o* _Val)
+	internal unsafe static void PushBack(std.vector_string* self, std.@string* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -918,8 +918,8 @@ internal partial class Module1
 			{
 				Module1.Reserve(self, 1u);
 			}
-			std.o* source = (std.o*)(index * 28 + fields[0]);
-			std.o* slot = (std.o*)fields[1];
+			std.@string* source = (std.@string*)(index * 28 + fields[0]);
+			std.@string* slot = (std.@string*)fields[1];
 			bool constructed = false;
 			try
 			{
@@ -947,7 +947,7 @@ internal partial class Module1
 			{
 				Module1.Reserve(self, 1u);
 			}
-			std.o* slot = (std.o*)fields[1];
+			std.@string* slot = (std.@string*)fields[1];
 			bool constructed = false;
 			try
 			{
@@ -974,7 +974,7 @@ internal partial class Module1
 	/// <summary>
 	/// Copy-assign for a list of 12-byte Vector3d entries, with the same three size cases as AssignVector.
 	/// </summary>
-	internal unsafe static std.gw* AssignVector(std.gw* self, std.gw* _Right)
+	internal unsafe static std.vector_vector3d* AssignVector(std.vector_vector3d* self, std.vector_vector3d* _Right)
 	{
 		if (self != _Right)
 		{
@@ -1044,7 +1044,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static std.hc* InitVector(std.hc* self)
+	internal unsafe static std.vector_coord_data* InitVector(std.vector_coord_data* self)
 	{
 		int* fields = (int*)self;
 		fields[0] = 0;
@@ -1053,12 +1053,12 @@ internal partial class Module1
 		return self;
 	}
 
-	internal unsafe static uint Size(std.hc* self)
+	internal unsafe static uint Size(std.vector_coord_data* self)
 	{
 		return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 40);
 	}
 
-	internal unsafe static FileHandle.CoordData* At(std.hc* self, uint _Pos)
+	internal unsafe static FileHandle.CoordData* At(std.vector_coord_data* self, uint _Pos)
 	{
 		return (FileHandle.CoordData*)((int)(_Pos * 40u) + *(int*)self);
 	}
@@ -1066,7 +1066,7 @@ internal partial class Module1
 	/// <summary>
 	/// Appends a 40-byte CoordData: three doubles followed by an embedded list copied through InitVector.
 	/// </summary>
-	internal unsafe static void PushBack(std.hc* self, FileHandle.CoordData* _Val)
+	internal unsafe static void PushBack(std.vector_coord_data* self, FileHandle.CoordData* _Val)
 	{
 		int* fields = (int*)self;
 		uint oldLast = (uint)fields[1];
@@ -1087,7 +1087,7 @@ internal partial class Module1
 					*(double*)slot = *(double*)source;
 					*(double*)((byte*)slot + 8) = *(double*)((byte*)source + 8);
 					*(double*)((byte*)slot + 16) = *(double*)((byte*)source + 16);
-					Module1.InitVector((std.br*)((byte*)slot + 24), (std.br*)((byte*)source + 24));
+					Module1.InitVector((std.vector_int*)((byte*)slot + 24), (std.vector_int*)((byte*)source + 24));
 				}
 				constructed = true;
 			}
@@ -1106,12 +1106,12 @@ internal partial class Module1
 			{
 				Module1.Reserve(self, 1u);
 			}
-			Module1.ConstructElementCopy((std.hy*)((byte*)self + 12), (FileHandle.CoordData*)fields[1], _Val);
+			Module1.ConstructElementCopy((std.allocator_coord_data*)((byte*)self + 12), (FileHandle.CoordData*)fields[1], _Val);
 			fields[1] += 40;
 		}
 	}
 
-	internal unsafe static void FreeIsAnyOf(boost.algorithm.detail.rl* buffer)
+	internal unsafe static void FreeIsAnyOf(boost.algorithm.detail.is_any_ofF* buffer)
 	{
 		// Storage is freed only when the capacity field exceeds 8; smaller capacities are taken to
 		// use the inline buffer.
@@ -1126,13 +1126,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorEquals(std.go* iterator, std.go* _Right)
+	internal unsafe static bool IteratorEquals(std.vector_string_const_iterator* iterator, std.vector_string_const_iterator* _Right)
 	{
 		return *(int*)iterator == *(int*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorNotEquals(std.go* iterator, std.go* _Right)
+	internal unsafe static bool IteratorNotEquals(std.vector_string_const_iterator* iterator, std.vector_string_const_iterator* _Right)
 	{
 		return *(int*)iterator != *(int*)_Right;
 	}

@@ -131,25 +131,25 @@ internal partial class Module1
 		*(int*)((byte*)(IntPtr)vector + 8) = 0;
 	}
 
-	internal unsafe static Vector3d* GetVector3dAt(gw* vector, uint _Pos)
+	internal unsafe static Vector3d* GetVector3dAt(vector_vector3d* vector, uint _Pos)
 	{
 		// Elements are 12 bytes each. For example, position 5 is at base + 60. There is no bounds
 		// check, so the caller must keep _Pos below the size.
 		return (Vector3d*)((int)(_Pos * 12u) + *(int*)vector);
 	}
 
-	internal unsafe static hq* Dereference(xa* iterator)
+	internal unsafe static vector_eln_backbone_data* Dereference(xa* iterator)
 	{
-		return (hq*)(int)(*(uint*)iterator);
+		return (vector_eln_backbone_data*)(int)(*(uint*)iterator);
 	}
 
-	internal unsafe static hq* MemberAccess(xa* iterator)
+	internal unsafe static vector_eln_backbone_data* MemberAccess(xa* iterator)
 	{
-		return (hq*)(int)(*(uint*)iterator);
+		return (vector_eln_backbone_data*)(int)(*(uint*)iterator);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorLess(rd* iterator, rd* _Right)
+	internal unsafe static bool IteratorLess(vector_axis_iterator* iterator, vector_axis_iterator* _Right)
 	{
 		// Comparison is by unsigned address, so it is meaningful only for iterators into the same
 		// storage.
@@ -189,7 +189,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorLess(go* iterator, go* _Right)
+	internal unsafe static bool IteratorLess(vector_string_const_iterator* iterator, vector_string_const_iterator* _Right)
 	{
 		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
 	}
@@ -332,7 +332,7 @@ internal partial class Module1
 		return allocator;
 	}
 
-	internal unsafe static xa* InitIterator(xa* iterator, hq* _Parg, _Container_base0* _Pvector)
+	internal unsafe static xa* InitIterator(xa* iterator, vector_eln_backbone_data* _Parg, _Container_base0* _Pvector)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
@@ -563,14 +563,14 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static hq* MoveBackward(hq* _First, hq* _Last, hq* _Dest)
+	internal unsafe static vector_eln_backbone_data* MoveBackward(vector_eln_backbone_data* _First, vector_eln_backbone_data* _Last, vector_eln_backbone_data* _Dest)
 	{
 		return MoveBackward(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
 	}
 
-	internal unsafe static hq* UninitializedMove(gt* vector, hq* _First, hq* _Last, hq* _Ptr)
+	internal unsafe static vector_eln_backbone_data* UninitializedMove(vector_axis* vector, vector_eln_backbone_data* _First, vector_eln_backbone_data* _Last, vector_eln_backbone_data* _Ptr)
 	{
-		return UninitializedMove(_First, _Last, _Ptr, (hr*)((byte*)(IntPtr)vector + 12), default(_Nonscalar_ptr_iterator_tag));
+		return UninitializedMove(_First, _Last, _Ptr, (allocator_axis*)((byte*)(IntPtr)vector + 12), default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static Vector3d** MoveValue(Vector3d** _Val)
@@ -634,7 +634,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static hq* MoveForward(hq* _First, hq* _Last, hq* _Dest)
+	internal unsafe static vector_eln_backbone_data* MoveForward(vector_eln_backbone_data* _First, vector_eln_backbone_data* _Last, vector_eln_backbone_data* _Dest)
 	{
 		return MoveForward(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
 	}
@@ -653,12 +653,12 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static o* InsertString(o* str, uint _Off, o* _Right)
+	internal unsafe static @string* InsertString(@string* str, uint _Off, @string* _Right)
 	{
 		return Insert(str, _Off, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static uint StringCapacity(o* str)
+	internal unsafe static uint StringCapacity(@string* str)
 	{
 		return (uint)(int)(*(uint*)((byte*)(IntPtr)str + 20));
 	}
@@ -738,7 +738,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static hq* UninitializedMove(hq* _First, hq* _Last, hq* _Dest, hr* _Al)
+	internal unsafe static vector_eln_backbone_data* UninitializedMove(vector_eln_backbone_data* _First, vector_eln_backbone_data* _Last, vector_eln_backbone_data* _Dest, allocator_axis* _Al)
 	{
 		return UninitializedMove(_First, _Last, _Dest, _Al, default(_Nonscalar_ptr_iterator_tag));
 	}
@@ -796,7 +796,7 @@ internal partial class Module1
 	/// old storage is not lost. An element that is already in place is skipped, because releasing
 	/// it first would destroy the data.
 	/// </summary>
-	internal unsafe static hq* MoveForward(hq* _First, hq* _Last, hq* _Dest, _Nonscalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static vector_eln_backbone_data* MoveForward(vector_eln_backbone_data* _First, vector_eln_backbone_data* _Last, vector_eln_backbone_data* _Dest, _Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -814,8 +814,8 @@ internal partial class Module1
 					*(int*)((byte*)_First + 8) = 0;
 				}
 				// Both pointers step by 16 bytes whether or not the element was moved.
-				_Dest = (hq*)((byte*)_Dest + 16);
-				_First = (hq*)((byte*)_First + 16);
+				_Dest = (vector_eln_backbone_data*)((byte*)_Dest + 16);
+				_First = (vector_eln_backbone_data*)((byte*)_First + 16);
 			}
 			while (_First != _Last);
 		}
@@ -892,7 +892,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static hq* MoveAssign(hq* vector, hq* _Right)
+	internal unsafe static vector_eln_backbone_data* MoveAssign(vector_eln_backbone_data* vector, vector_eln_backbone_data* _Right)
 	{
 		// Self-assignment is skipped, because releasing the destination would also free the
 		// source.
@@ -914,7 +914,7 @@ internal partial class Module1
 	/// Builds a [begin, end) range over a zero-terminated byte string, excluding the terminator. An
 	/// empty string gives begin equal to end.
 	/// </summary>
-	internal unsafe static sh* ConstructLiteralRange(sh* range, av* arr)
+	internal unsafe static iterator_range* ConstructLiteralRange(iterator_range* range, av* arr)
 	{
 		av* end = arr;
 		if (*(sbyte*)arr != 0)
@@ -942,7 +942,7 @@ internal partial class Module1
 		return (ELNBackboneRenderingModel**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
 	}
 
-	internal unsafe static hq* ForwardArgument(hq* _Arg)
+	internal unsafe static vector_eln_backbone_data* ForwardArgument(vector_eln_backbone_data* _Arg)
 	{
 		return _Arg;
 	}
@@ -963,9 +963,9 @@ internal partial class Module1
 		return MoveBackward(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
 	}
 
-	internal unsafe static ELNBackboneData* UninitializedMove(hq* vector, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr)
+	internal unsafe static ELNBackboneData* UninitializedMove(vector_eln_backbone_data* vector, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr)
 	{
-		return UninitializedMove(_First, _Last, _Ptr, (ih*)((byte*)(IntPtr)vector + 12), default(_Nonscalar_ptr_iterator_tag));
+		return UninitializedMove(_First, _Last, _Ptr, (allocator_eln_backbone_data*)((byte*)(IntPtr)vector + 12), default(_Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void SetStreamPrecision(ios_base* stream, int* __unnamed001)
@@ -980,7 +980,7 @@ internal partial class Module1
 		SetPrecision(stream, 9L);
 	}
 
-	internal unsafe static ELNBackboneData* UninitializedMove(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, ih* _Al)
+	internal unsafe static ELNBackboneData* UninitializedMove(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, allocator_eln_backbone_data* _Al)
 	{
 		return UninitializedMove(_First, _Last, _Dest, _Al, default(_Nonscalar_ptr_iterator_tag));
 	}
@@ -995,12 +995,12 @@ internal partial class Module1
 		return 9L;
 	}
 
-	internal unsafe static o* CopyAssignString(o* str, o* _Right)
+	internal unsafe static @string* CopyAssignString(@string* str, @string* _Right)
 	{
 		return Append(str, _Right, 0u, uint.MaxValue);
 	}
 
-	internal unsafe static o* ConstructString(o* str, sbyte* _Ptr, uint _Count)
+	internal unsafe static @string* ConstructString(@string* str, sbyte* _Ptr, uint _Count)
 	{
 		*(int*)((byte*)(IntPtr)str + 20) = 15;
 		*(int*)((byte*)(IntPtr)str + 16) = 0;
@@ -1009,7 +1009,7 @@ internal partial class Module1
 		return str;
 	}
 
-	internal unsafe static o* AppendString(o* str, o* _Right)
+	internal unsafe static @string* AppendString(@string* str, @string* _Right)
 	{
 		return Append(str, _Right, 0u, uint.MaxValue);
 	}

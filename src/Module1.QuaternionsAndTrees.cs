@@ -177,7 +177,7 @@ internal partial class Module1
     /// Empties a vector header by setting its first, last and end pointers, which are 32-bit fields
     /// at offsets 0, 4 and 8, all to zero.
     /// </summary>
-    internal static unsafe std.gb* InitVector(std.gb* a)
+    internal static unsafe std.vector_vector_double* InitVector(std.vector_vector_double* a)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -190,7 +190,7 @@ internal partial class Module1
     /// index is saved before a possible reallocation. The element address is then recomputed from
     /// the new buffer, so it never reads freed storage.
     /// </summary>
-    internal static unsafe void PushBack(std.gb* a, std.fx* _Val)
+    internal static unsafe void PushBack(std.vector_vector_double* a, std.vector_double* _Val)
     {
         int num2;
         uint num = (uint)(*(int*)((nint)a + 4));
@@ -213,11 +213,11 @@ internal partial class Module1
                 // before constructing at last.
                 Reserve(a, 1u);
             }
-            std.fx* ptr = (std.fx*)(num3 * 16 + *(int*)a);
+            std.vector_double* ptr = (std.vector_double*)(num3 * 16 + *(int*)a);
             // The new element is constructed in place at the old last pointer, and the size is
             // advanced by 16 bytes only after construction succeeds.
-            std.fx* _Ptr = (std.fx*)(*(int*)((nint)a + 4));
-            std.fx* a2 = _Ptr;
+            std.vector_double* _Ptr = (std.vector_double*)(*(int*)((nint)a + 4));
+            std.vector_double* a2 = _Ptr;
             try
             {
                 if (_Ptr != null)
@@ -239,8 +239,8 @@ internal partial class Module1
             {
                 Reserve(a, 1u);
             }
-            std.fx* ptr;
-            std.fx* a3 = ptr = (std.fx*)(*(int*)((nint)a + 4));
+            std.vector_double* ptr;
+            std.vector_double* a3 = ptr = (std.vector_double*)(*(int*)((nint)a + 4));
             try
             {
                 if (ptr != null)
@@ -262,7 +262,7 @@ internal partial class Module1
     /// Returns true when _Ptr falls inside the vector's used range, from first up to but not
     /// including last.
     /// </summary>
-    internal static unsafe bool IsInside(std.gb* a, std.fx* _Ptr)
+    internal static unsafe bool IsInside(std.vector_vector_double* a, std.vector_double* _Ptr)
     {
         int num;
         if ((nuint)(nint)_Ptr < (uint)(*(int*)((nint)a + 4)) && (uint)(*(int*)a) <= (nuint)(nint)_Ptr)
@@ -276,11 +276,11 @@ internal partial class Module1
         return (byte)num != 0;
     }
 
-    internal static unsafe void OrphanRange(std.gb* a, std.fx* b, std.fx* c)
+    internal static unsafe void OrphanRange(std.vector_vector_double* a, std.vector_double* b, std.vector_double* c)
     {
     }
 
-    internal static unsafe std.hd* InitAllocator(std.hd* a)
+    internal static unsafe std.allocator_vector_double* InitAllocator(std.allocator_vector_double* a)
     {
         return a;
     }
@@ -288,7 +288,7 @@ internal partial class Module1
     /// <summary>
     /// Returns capacity in elements, which is (end - first) / 16.
     /// </summary>
-    internal static unsafe uint Capacity(std.gb* a)
+    internal static unsafe uint Capacity(std.vector_vector_double* a)
     {
         return (uint)(*(int*)((nint)a + 8) - *(int*)a >> 4);
     }
@@ -298,7 +298,7 @@ internal partial class Module1
     /// capacity of 10 gives 15, and a requested 20 gives 20. When adding half would exceed
     /// 268435455 elements, it falls back to _Count alone.
     /// </summary>
-    internal static unsafe uint GrowTo(std.gb* a, uint _Count)
+    internal static unsafe uint GrowTo(std.vector_vector_double* a, uint _Count)
     {
         uint num = (uint)(*(int*)((nint)a + 8) - *(int*)a >> 4);
         uint num2 = num >> 1;
@@ -321,14 +321,14 @@ internal partial class Module1
         return num5;
     }
 
-    internal static unsafe std.fx* MoveValue(std.fx* _Val)
+    internal static unsafe std.vector_double* MoveValue(std.vector_double* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void ConstructElementCopy(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
+    internal static unsafe void ConstructElementCopy(std.allocator_vector_double* _Alval, std.vector_double* _Pdest, std.vector_double* _Src)
     {
-        std.fx* a = _Pdest;
+        std.vector_double* a = _Pdest;
         try
         {
             if (_Pdest == null)
@@ -344,20 +344,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.fx* UninitializedCopy(std.gb* a, std.fx* _First, std.fx* _Last, std.fx* _Ptr)
+    internal static unsafe std.vector_double* UninitializedCopy(std.vector_vector_double* a, std.vector_double* _First, std.vector_double* _Last, std.vector_double* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        return UninitializedMove(_First, _Last, _Ptr, (std.hd*)((nint)a + 12), 0, tag);
+        return UninitializedMove(_First, _Last, _Ptr, (std.allocator_vector_double*)((nint)a + 12), 0, tag);
     }
 
-    internal static unsafe std.fx* UncheckedArgument(std.fx* _Arg)
+    internal static unsafe std.vector_double* UncheckedArgument(std.vector_double* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void ConstructAtCopy(std.hd* a, std.fx* _Ptr, std.fx* _Val)
+    internal static unsafe void ConstructAtCopy(std.allocator_vector_double* a, std.vector_double* _Ptr, std.vector_double* _Val)
     {
-        std.fx* a2 = _Ptr;
+        std.vector_double* a2 = _Ptr;
         try
         {
             if (_Ptr == null)
@@ -373,20 +373,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.fx* UninitializedCopy(std.fx* _First, std.fx* _Last, std.fx* _Dest, std.hd* _Al)
+    internal static unsafe std.vector_double* UninitializedCopy(std.vector_double* _First, std.vector_double* _Last, std.vector_double* _Dest, std.allocator_vector_double* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
         return UninitializedMove(_First, _Last, _Dest, _Al, 0, tag);
     }
 
-    internal static unsafe std.fx* NoDoubleVector(std.fx* a)
+    internal static unsafe std.vector_double* NoDoubleVector(std.vector_double* a)
     {
         return null;
     }
 
-    internal static unsafe void ConstructElementMoved(std.hd* _Alval, std.fx* _Pdest, std.fx* _Src)
+    internal static unsafe void ConstructElementMoved(std.allocator_vector_double* _Alval, std.vector_double* _Pdest, std.vector_double* _Src)
     {
-        std.fx* a = _Pdest;
+        std.vector_double* a = _Pdest;
         try
         {
             if (_Pdest == null)
@@ -405,9 +405,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructAtMoved(std.hd* a, std.fx* _Ptr, std.fx* _Val)
+    internal static unsafe void ConstructAtMoved(std.allocator_vector_double* a, std.vector_double* _Ptr, std.vector_double* _Val)
     {
-        std.fx* a2 = _Ptr;
+        std.vector_double* a2 = _Ptr;
         try
         {
             if (_Ptr == null)
@@ -426,7 +426,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.fx* MoveConstructVector(std.fx* a, std.fx* _Right)
+    internal static unsafe std.vector_double* MoveConstructVector(std.vector_double* a, std.vector_double* _Right)
     {
         *(int*)a = 0;
         *(int*)((nint)a + 4) = 0;
@@ -439,7 +439,7 @@ internal partial class Module1
     /// Move-assigns vector _Right into a. The old buffer of a is released first, then it takes
     /// _Right's three pointers, and _Right is left empty. Self-assignment does nothing.
     /// </summary>
-    internal static unsafe void MoveAssignVector(std.fx* a, std.fx* _Right)
+    internal static unsafe void MoveAssignVector(std.vector_double* a, std.vector_double* _Right)
     {
         if ((nint)a != (nint)_Right)
         {
@@ -466,7 +466,7 @@ internal partial class Module1
     /// Appends a double to a vector of 8-byte elements. It follows the same aliasing-safe pattern
     /// as PushBack but with a stride of 8.
     /// </summary>
-    internal static unsafe void PushBackMoved(std.fx* a, double* _Val)
+    internal static unsafe void PushBackMoved(std.vector_double* a, double* _Val)
     {
         int num2;
         uint num = (uint)(*(int*)((nint)a + 4));
@@ -529,46 +529,46 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ks* Begin(std.fx* a, std.ks* b)
+    internal static unsafe std.vector_double_iterator* Begin(std.vector_double* a, std.vector_double_iterator* b)
     {
         *(int*)b = *(int*)a;
         return b;
     }
 
-    internal static unsafe std.ks* End(std.fx* a, std.ks* b)
+    internal static unsafe std.vector_double_iterator* End(std.vector_double* a, std.vector_double_iterator* b)
     {
         *(int*)b = *(int*)((nint)a + 4);
         return b;
     }
 
-    internal static unsafe std.fy* GetAllocator(std.fx* a, std.fy* b)
+    internal static unsafe std.allocator_double* GetAllocator(std.vector_double* a, std.allocator_double* b)
     {
         return b;
     }
 
-    internal static unsafe double* Dereference(std.ks* a)
+    internal static unsafe double* Dereference(std.vector_double_iterator* a)
     {
         return (double*)(*(int*)a);
     }
 
-    internal static unsafe std.ks* Increment(std.ks* a)
+    internal static unsafe std.vector_double_iterator* Increment(std.vector_double_iterator* a)
     {
         *(int*)a += 8;
         return a;
     }
 
-    internal static unsafe std.ks* InitIterator(std.ks* a, double* _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.vector_double_iterator* InitIterator(std.vector_double_iterator* a, double* _Parg, std._Container_base0* _Pvector)
     {
         *(int*)a = (int)_Parg;
         return a;
     }
 
-    internal static unsafe std.fx* Unfancy(std.fx* _Arg)
+    internal static unsafe std.vector_double* Unfancy(std.vector_double* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe bool AllocatorNotEquals(std.fy* _Left, std.fy* _Right)
+    internal static unsafe bool AllocatorNotEquals(std.allocator_double* _Left, std.allocator_double* _Right)
     {
         return false;
     }
@@ -583,7 +583,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void ConstructElementMoved(std.fy* _Alval, double* _Pdest, double* _Src)
+    internal static unsafe void ConstructElementMoved(std.allocator_double* _Alval, double* _Pdest, double* _Src)
     {
         double* ptr = _Pdest;
         try
@@ -610,7 +610,7 @@ internal partial class Module1
         return (double*)((int)num + (nint)_Dest);
     }
 
-    internal static unsafe void ConstructDoubleAt(std.fy* a, double* _Ptr, double* _Val)
+    internal static unsafe void ConstructDoubleAt(std.allocator_double* a, double* _Ptr, double* _Val)
     {
         double* ptr = _Ptr;
         try
@@ -628,7 +628,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe bool AllocatorEquals(std.fy* a, std.fy* b)
+    internal static unsafe bool AllocatorEquals(std.allocator_double* a, std.allocator_double* b)
     {
         return true;
     }
@@ -681,7 +681,7 @@ internal partial class Module1
     /// Copy-constructs a wide string. It first resets to the empty small-buffer state, which is
     /// capacity 7, size 0 and a terminating null, then copies all of _Right.
     /// </summary>
-    internal static unsafe std.lt* ConstructWideString(std.lt* a, std.lt* _Right)
+    internal static unsafe std.wstring* ConstructWideString(std.wstring* a, std.wstring* _Right)
     {
         *(int*)((nint)a + 20) = 7;
         *(int*)((nint)a + 16) = 0;
@@ -694,7 +694,7 @@ internal partial class Module1
     /// Frees the heap buffer only when the capacity is 8 or more. Smaller strings live inline at
     /// offset 0, so they have nothing on the heap to free. Afterward the string is reset to empty.
     /// </summary>
-    internal static unsafe void DestroyWideString(std.lt* a)
+    internal static unsafe void DestroyWideString(std.wstring* a)
     {
         if (8u <= (uint)(*(int*)((nint)a + 20)))
         {
@@ -705,7 +705,7 @@ internal partial class Module1
         *(short*)a = 0;
     }
 
-    internal static unsafe uint WideStringSize(std.lt* a)
+    internal static unsafe uint WideStringSize(std.wstring* a)
     {
         return (uint)(*(int*)((nint)a + 16));
     }
@@ -727,36 +727,36 @@ internal partial class Module1
 
     internal static unsafe std.ly* CopyMap(std.ly* a, std.ly* _Right)
     {
-        CopyTree((std.nj*)a, (std.nj*)_Right);
+        CopyTree((std.map_string_floats*)a, (std.map_string_floats*)_Right);
         return a;
     }
 
     internal static unsafe std.lz* CopyMap(std.lz* a, std.lz* _Right)
     {
-        CopyTree((std.nk*)a, (std.nk*)_Right);
+        CopyTree((std.map_string_int*)a, (std.map_string_int*)_Right);
         return a;
     }
 
-    internal static unsafe std.no* InitStringValue(std.no* a, std.nl* _Al)
+    internal static unsafe std.wstring_val* InitStringValue(std.wstring_val* a, std.allocator_wchar* _Al)
     {
         return a;
     }
 
-    internal static unsafe void DestroyStringValue(std.no* a)
+    internal static unsafe void DestroyStringValue(std.wstring_val* a)
     {
     }
 
-    internal static unsafe std.nl* CopyAllocator(std.nl* a, std.nl* b)
+    internal static unsafe std.allocator_wchar* CopyAllocator(std.allocator_wchar* a, std.allocator_wchar* b)
     {
         return a;
     }
 
-    internal static unsafe void FreeHead(std.np* a)
+    internal static unsafe void FreeHead(std.map_string_floats_val* a)
     {
         delete((void*)(*(int*)((nint)a + 4)));
     }
 
-    internal static unsafe void FreeHead(std.nq* a)
+    internal static unsafe void FreeHead(std.map_string_int_val* a)
     {
         delete((void*)(*(int*)((nint)a + 4)));
     }
@@ -765,7 +765,7 @@ internal partial class Module1
     /// Sets the size and writes a null terminator at _Newsize. It uses the inline buffer or the
     /// heap pointer depending on the capacity at offset 20.
     /// </summary>
-    internal static unsafe void StringSetLength(std.lt* a, uint _Newsize)
+    internal static unsafe void StringSetLength(std.wstring* a, uint _Newsize)
     {
         *(int*)((nint)a + 16) = (int)_Newsize;
         char* _First;
@@ -780,208 +780,208 @@ internal partial class Module1
         *(short*)((int)(_Newsize * 2) + (nint)_First) = 0;
     }
 
-    internal static unsafe void Deallocate(std.nl* a, char* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.allocator_wchar* a, char* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.nx* End(std.nj* a, std.nx* b)
+    internal static unsafe std.map_string_floats_iterator* End(std.map_string_floats* a, std.map_string_floats_iterator* b)
     {
         *(int*)b = *(int*)((nint)a + 4);
         return b;
     }
 
-    internal static unsafe std.ah* GetAllocator(std.nj* a, std.ah* b)
+    internal static unsafe std.less_string* GetAllocator(std.map_string_floats* a, std.less_string* b)
     {
         return b;
     }
 
-    internal static unsafe std.nr* CopyAllocator(std.nr* a, std.nr* b)
+    internal static unsafe std.allocator_pair_string_floats* CopyAllocator(std.allocator_pair_string_floats* a, std.allocator_pair_string_floats* b)
     {
         return a;
     }
 
-    internal static unsafe void Deallocate(std.ny* a, std.nz._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.allocator_map_string_floats_node* a, std.map_string_floats_node._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.oa* End(std.nk* a, std.oa* b)
+    internal static unsafe std.map_string_int_iterator* End(std.map_string_int* a, std.map_string_int_iterator* b)
     {
         *(int*)b = *(int*)((nint)a + 4);
         return b;
     }
 
-    internal static unsafe std.ah* GetAllocator(std.nk* a, std.ah* b)
+    internal static unsafe std.less_string* GetAllocator(std.map_string_int* a, std.less_string* b)
     {
         return b;
     }
 
-    internal static unsafe std.nu* CopyAllocator(std.nu* a, std.nu* b)
+    internal static unsafe std.allocator_pair_string_int* CopyAllocator(std.allocator_pair_string_int* a, std.allocator_pair_string_int* b)
     {
         return a;
     }
 
-    internal static unsafe void Deallocate(std.ob* a, std.oc._Node* _Ptr, uint __unnamed001)
+    internal static unsafe void Deallocate(std.allocator_map_string_int_node* a, std.map_string_int_node._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe uint MaxSize(std.lt* a)
+    internal static unsafe uint MaxSize(std.wstring* a)
     {
         return 2147483646u;
     }
 
-    internal static unsafe uint Size(std.nj* a)
+    internal static unsafe uint Size(std.map_string_floats* a)
     {
         return (uint)(*(int*)((nint)a + 8));
     }
 
-    internal static unsafe std.nz._Node** TreeLeftmost(std.nj* a)
+    internal static unsafe std.map_string_floats_node._Node** TreeLeftmost(std.map_string_floats* a)
     {
-        return (std.nz._Node**)(*(int*)((nint)a + 4));
+        return (std.map_string_floats_node._Node**)(*(int*)((nint)a + 4));
     }
 
-    internal static unsafe std.nz._Node** TreeRightmost(std.nj* a)
+    internal static unsafe std.map_string_floats_node._Node** TreeRightmost(std.map_string_floats* a)
     {
-        return (std.nz._Node**)(*(int*)((nint)a + 4) + 8);
+        return (std.map_string_floats_node._Node**)(*(int*)((nint)a + 4) + 8);
     }
 
-    internal static unsafe std.nz._Node** TreeRoot(std.nj* a)
+    internal static unsafe std.map_string_floats_node._Node** TreeRoot(std.map_string_floats* a)
     {
-        return (std.nz._Node**)(*(int*)((nint)a + 4) + 4);
+        return (std.map_string_floats_node._Node**)(*(int*)((nint)a + 4) + 4);
     }
 
-    internal static unsafe sbyte* NodeColor(std.nz._Node* _Pnode)
+    internal static unsafe sbyte* NodeColor(std.map_string_floats_node._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 56);
     }
 
-    internal static unsafe sbyte* NodeIsNil(std.nz._Node* _Pnode)
+    internal static unsafe sbyte* NodeIsNil(std.map_string_floats_node._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 57);
     }
 
-    internal static unsafe std.nz._Node** NodeLeft(std.nz._Node* _Pnode)
+    internal static unsafe std.map_string_floats_node._Node** NodeLeft(std.map_string_floats_node._Node* _Pnode)
     {
-        return (std.nz._Node**)_Pnode;
+        return (std.map_string_floats_node._Node**)_Pnode;
     }
 
-    internal static unsafe std.nz._Node** NodeParent(std.nz._Node* _Pnode)
+    internal static unsafe std.map_string_floats_node._Node** NodeParent(std.map_string_floats_node._Node* _Pnode)
     {
-        return (std.nz._Node**)((nint)_Pnode + 4);
+        return (std.map_string_floats_node._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.nz._Node** NodeRight(std.nz._Node* _Pnode)
+    internal static unsafe std.map_string_floats_node._Node** NodeRight(std.map_string_floats_node._Node* _Pnode)
     {
-        return (std.nz._Node**)((nint)_Pnode + 8);
+        return (std.map_string_floats_node._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.nz* InitTreeValue(std.nz* a, std.ah* _Parg, std.nr* _Al)
+    internal static unsafe std.map_string_floats_node* InitTreeValue(std.map_string_floats_node* a, std.less_string* _Parg, std.allocator_pair_string_floats* _Al)
     {
-        std.ah allocator_base2 = *_Parg;
+        std.less_string allocator_base2 = *_Parg;
         return a;
     }
 
-    internal static unsafe std.nz._Node* Allocate(std.ny* a, uint _Count)
+    internal static unsafe std.map_string_floats_node._Node* Allocate(std.allocator_map_string_floats_node* a, uint _Count)
     {
         return AllocateNameFloatsNodes(_Count, 0);
     }
 
-    internal static unsafe uint Size(std.nk* a)
+    internal static unsafe uint Size(std.map_string_int* a)
     {
         return (uint)(*(int*)((nint)a + 8));
     }
 
-    internal static unsafe std.oc._Node** TreeLeftmost(std.nk* a)
+    internal static unsafe std.map_string_int_node._Node** TreeLeftmost(std.map_string_int* a)
     {
-        return (std.oc._Node**)(*(int*)((nint)a + 4));
+        return (std.map_string_int_node._Node**)(*(int*)((nint)a + 4));
     }
 
-    internal static unsafe std.oc._Node** TreeRightmost(std.nk* a)
+    internal static unsafe std.map_string_int_node._Node** TreeRightmost(std.map_string_int* a)
     {
-        return (std.oc._Node**)(*(int*)((nint)a + 4) + 8);
+        return (std.map_string_int_node._Node**)(*(int*)((nint)a + 4) + 8);
     }
 
-    internal static unsafe std.oc._Node** TreeRoot(std.nk* a)
+    internal static unsafe std.map_string_int_node._Node** TreeRoot(std.map_string_int* a)
     {
-        return (std.oc._Node**)(*(int*)((nint)a + 4) + 4);
+        return (std.map_string_int_node._Node**)(*(int*)((nint)a + 4) + 4);
     }
 
-    internal static unsafe sbyte* NodeColor(std.oc._Node* _Pnode)
+    internal static unsafe sbyte* NodeColor(std.map_string_int_node._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 44);
     }
 
-    internal static unsafe sbyte* NodeIsNil(std.oc._Node* _Pnode)
+    internal static unsafe sbyte* NodeIsNil(std.map_string_int_node._Node* _Pnode)
     {
         return (sbyte*)((nint)_Pnode + 45);
     }
 
-    internal static unsafe std.oc._Node** NodeLeft(std.oc._Node* _Pnode)
+    internal static unsafe std.map_string_int_node._Node** NodeLeft(std.map_string_int_node._Node* _Pnode)
     {
-        return (std.oc._Node**)_Pnode;
+        return (std.map_string_int_node._Node**)_Pnode;
     }
 
-    internal static unsafe std.oc._Node** NodeParent(std.oc._Node* _Pnode)
+    internal static unsafe std.map_string_int_node._Node** NodeParent(std.map_string_int_node._Node* _Pnode)
     {
-        return (std.oc._Node**)((nint)_Pnode + 4);
+        return (std.map_string_int_node._Node**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.oc._Node** NodeRight(std.oc._Node* _Pnode)
+    internal static unsafe std.map_string_int_node._Node** NodeRight(std.map_string_int_node._Node* _Pnode)
     {
-        return (std.oc._Node**)((nint)_Pnode + 8);
+        return (std.map_string_int_node._Node**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.oc* InitTreeValue(std.oc* a, std.ah* _Parg, std.nu* _Al)
+    internal static unsafe std.map_string_int_node* InitTreeValue(std.map_string_int_node* a, std.less_string* _Parg, std.allocator_pair_string_int* _Al)
     {
-        std.ah allocator_base2 = *_Parg;
+        std.less_string allocator_base2 = *_Parg;
         return a;
     }
 
-    internal static unsafe std.oc._Node* Allocate(std.ob* a, uint _Count)
+    internal static unsafe std.map_string_int_node._Node* Allocate(std.allocator_map_string_int_node* a, uint _Count)
     {
         return AllocateNameIntNodes(_Count, 0);
     }
 
-    internal static unsafe std.nx* InitIterator(std.nx* a, std.nz._Node* _Pnode, std.np* _Plist)
+    internal static unsafe std.map_string_floats_iterator* InitIterator(std.map_string_floats_iterator* a, std.map_string_floats_node._Node* _Pnode, std.map_string_floats_val* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe bool IteratorEquals(std.af* a, std.af* _Right)
+    internal static unsafe bool IteratorEquals(std.map_string_floats_const_iterator* a, std.map_string_floats_const_iterator* _Right)
     {
         return *(int*)a == *(int*)_Right;
     }
 
-    internal static unsafe bool IteratorNotEquals(std.af* a, std.af* _Right)
+    internal static unsafe bool IteratorNotEquals(std.map_string_floats_const_iterator* a, std.map_string_floats_const_iterator* _Right)
     {
         return (*(int*)a == *(int*)_Right) ? false : true;
     }
 
-    internal static unsafe std.oa* InitIterator(std.oa* a, std.oc._Node* _Pnode, std.nq* _Plist)
+    internal static unsafe std.map_string_int_iterator* InitIterator(std.map_string_int_iterator* a, std.map_string_int_node._Node* _Pnode, std.map_string_int_val* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe bool IteratorEquals(std.ag* a, std.ag* _Right)
+    internal static unsafe bool IteratorEquals(std.map_string_int_const_iterator* a, std.map_string_int_const_iterator* _Right)
     {
         return *(int*)a == *(int*)_Right;
     }
 
-    internal static unsafe bool IteratorNotEquals(std.ag* a, std.ag* _Right)
+    internal static unsafe bool IteratorNotEquals(std.map_string_int_const_iterator* a, std.map_string_int_const_iterator* _Right)
     {
         return (*(int*)a == *(int*)_Right) ? false : true;
     }
 
-    internal static unsafe char* Allocate(std.nl* a, uint _Count)
+    internal static unsafe char* Allocate(std.allocator_wchar* a, uint _Count)
     {
         return AllocateWideChars(_Count, 0);
     }
 
-    internal static unsafe uint MaxSize(std.nl* a)
+    internal static unsafe uint MaxSize(std.allocator_wchar* a)
     {
         return 2147483647u;
     }
@@ -991,18 +991,18 @@ internal partial class Module1
     /// byte at offset 57 marks the sentinel node that ends both walks, and an empty subtree exits
     /// at once.
     /// </summary>
-    internal static unsafe void EraseTree(std.nj* a, std.nz._Node* _Rootnode)
+    internal static unsafe void EraseTree(std.map_string_floats* a, std.map_string_floats_node._Node* _Rootnode)
     {
-        std.nz._Node* ptr = _Rootnode;
+        std.map_string_floats_node._Node* ptr = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 57) == 0)
         {
             do
             {
-                EraseTree(a, (std.nz._Node*)(*(int*)((nint)ptr + 8)));
-                ptr = (std.nz._Node*)(*(int*)ptr);
+                EraseTree(a, (std.map_string_floats_node._Node*)(*(int*)((nint)ptr + 8)));
+                ptr = (std.map_string_floats_node._Node*)(*(int*)ptr);
                 // The payload at offset 12 is destroyed before its node is freed.
-                std.od* _Val = (std.od*)((nint)_Rootnode + 12);
-                DestroyPair((std.oj*)_Val);
+                std.pair_string_floats* _Val = (std.pair_string_floats*)((nint)_Rootnode + 12);
+                DestroyPair((std.pair_string_floats_value*)_Val);
                 delete(_Rootnode);
                 _Rootnode = ptr;
             }
@@ -1010,12 +1010,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.od* NodeValue(std.nz._Node* _Pnode)
+    internal static unsafe std.pair_string_floats* NodeValue(std.map_string_floats_node._Node* _Pnode)
     {
-        return (std.od*)((nint)_Pnode + 12);
+        return (std.pair_string_floats*)((nint)_Pnode + 12);
     }
 
-    internal static unsafe std.oe* InitAllocator(std.oe* a, std.ah _Parg)
+    internal static unsafe std.oe* InitAllocator(std.oe* a, std.less_string _Parg)
     {
         return a;
     }
@@ -1024,17 +1024,17 @@ internal partial class Module1
     /// This is the same tree teardown for the node type whose sentinel flag sits at offset 45. Here
     /// the payload is a narrow string that keeps up to 15 characters inline.
     /// </summary>
-    internal static unsafe void EraseTree(std.nk* a, std.oc._Node* _Rootnode)
+    internal static unsafe void EraseTree(std.map_string_int* a, std.map_string_int_node._Node* _Rootnode)
     {
-        std.oc._Node* ptr = _Rootnode;
+        std.map_string_int_node._Node* ptr = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 45) == 0)
         {
             do
             {
-                EraseTree(a, (std.oc._Node*)(*(int*)((nint)ptr + 8)));
-                ptr = (std.oc._Node*)(*(int*)ptr);
-                std.of* _Ptr = (std.of*)((nint)_Rootnode + 12);
-                std.of* ptr2 = (std.of*)((nint)_Ptr + 20);
+                EraseTree(a, (std.map_string_int_node._Node*)(*(int*)((nint)ptr + 8)));
+                ptr = (std.map_string_int_node._Node*)(*(int*)ptr);
+                std.pair_string_int* _Ptr = (std.pair_string_int*)((nint)_Rootnode + 12);
+                std.pair_string_int* ptr2 = (std.pair_string_int*)((nint)_Ptr + 20);
                 // The payload string's buffer is on the heap only when its capacity is 16 or more.
                 if (16u <= (uint)(*(int*)ptr2))
                 {
@@ -1050,78 +1050,78 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.of* NodeValue(std.oc._Node* _Pnode)
+    internal static unsafe std.pair_string_int* NodeValue(std.map_string_int_node._Node* _Pnode)
     {
-        return (std.of*)((nint)_Pnode + 12);
+        return (std.pair_string_int*)((nint)_Pnode + 12);
     }
 
-    internal static unsafe std.og* InitAllocator(std.og* a, std.ah _Parg)
+    internal static unsafe std.og* InitAllocator(std.og* a, std.less_string _Parg)
     {
         return a;
     }
 
-    internal static unsafe std.af* InitIterator(std.af* a, std.nz._Node* _Pnode, std.np* _Plist)
+    internal static unsafe std.map_string_floats_const_iterator* InitIterator(std.map_string_floats_const_iterator* a, std.map_string_floats_node._Node* _Pnode, std.map_string_floats_val* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.af* Increment(std.af* a)
+    internal static unsafe std.map_string_floats_const_iterator* Increment(std.map_string_floats_const_iterator* a)
     {
-        Increment((std.oh*)a);
+        Increment((std.map_string_floats_unchecked_iterator*)a);
         return a;
     }
 
-    internal static unsafe std.nz._Node* IteratorNode(std.oh* a)
+    internal static unsafe std.map_string_floats_node._Node* IteratorNode(std.map_string_floats_unchecked_iterator* a)
     {
-        return (std.nz._Node*)(*(int*)a);
+        return (std.map_string_floats_node._Node*)(*(int*)a);
     }
 
-    internal static unsafe std.ag* InitIterator(std.ag* a, std.oc._Node* _Pnode, std.nq* _Plist)
+    internal static unsafe std.map_string_int_const_iterator* InitIterator(std.map_string_int_const_iterator* a, std.map_string_int_node._Node* _Pnode, std.map_string_int_val* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.ag* Increment(std.ag* a)
+    internal static unsafe std.map_string_int_const_iterator* Increment(std.map_string_int_const_iterator* a)
     {
-        Increment((std.oi*)a);
+        Increment((std.map_string_int_unchecked_iterator*)a);
         return a;
     }
 
-    internal static unsafe std.oc._Node* IteratorNode(std.oi* a)
+    internal static unsafe std.map_string_int_node._Node* IteratorNode(std.map_string_int_unchecked_iterator* a)
     {
-        return (std.oc._Node*)(*(int*)a);
+        return (std.map_string_int_node._Node*)(*(int*)a);
     }
 
-    internal static unsafe std.oh* InitIterator(std.oh* a, std.nz._Node* _Pnode, std.np* _Plist)
+    internal static unsafe std.map_string_floats_unchecked_iterator* InitIterator(std.map_string_floats_unchecked_iterator* a, std.map_string_floats_node._Node* _Pnode, std.map_string_floats_val* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.oi* InitIterator(std.oi* a, std.oc._Node* _Pnode, std.nq* _Plist)
+    internal static unsafe std.map_string_int_unchecked_iterator* InitIterator(std.map_string_int_unchecked_iterator* a, std.map_string_int_node._Node* _Pnode, std.map_string_int_val* _Plist)
     {
         *(int*)a = (int)_Pnode;
         return a;
     }
 
-    internal static unsafe std.od* ForwardArgument(std.od* _Val)
+    internal static unsafe std.pair_string_floats* ForwardArgument(std.pair_string_floats* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void DestroyElement(std.nr* _Alval, std.od* _Pdest)
+    internal static unsafe void DestroyElement(std.allocator_pair_string_floats* _Alval, std.pair_string_floats* _Pdest)
     {
-        DestroyPair((std.oj*)_Pdest);
+        DestroyPair((std.pair_string_floats_value*)_Pdest);
     }
 
-    internal static unsafe std.ny* CopyAllocator(std.ny* a, std.nr* b)
+    internal static unsafe std.allocator_map_string_floats_node* CopyAllocator(std.allocator_map_string_floats_node* a, std.allocator_pair_string_floats* b)
     {
         return a;
     }
 
-    internal static unsafe std.of* ForwardArgument(std.of* _Val)
+    internal static unsafe std.pair_string_int* ForwardArgument(std.pair_string_int* _Val)
     {
         return _Val;
     }

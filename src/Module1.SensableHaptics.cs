@@ -351,9 +351,9 @@ partial class Module1
         glPopMatrix();
     }
 
-    internal static unsafe void SetAtomList(SensableHaptics* haptics, std.bt* theList)
+    internal static unsafe void SetAtomList(SensableHaptics* haptics, std.vector_atom_ptr* theList)
     {
-        AssignAtomList((std.bt*)((byte*)haptics + 272), theList);
+        AssignAtomList((std.vector_atom_ptr*)((byte*)haptics + 272), theList);
     }
 
     /// <summary>
@@ -681,7 +681,7 @@ partial class Module1
     /// the source fits in the current size, then within capacity, otherwise free and reallocate;
     /// assigning a list to itself does nothing.
     /// </summary>
-    internal static unsafe std.bt* AssignAtomList(std.bt* list, std.bt* source)
+    internal static unsafe std.vector_atom_ptr* AssignAtomList(std.vector_atom_ptr* list, std.vector_atom_ptr* source)
     {
         if (list != source)
         {
@@ -882,7 +882,7 @@ partial class Module1
         return (Atom**)((int)count + (int)_Dest);
     }
 
-    internal static unsafe Atom** CopyAtomsToList(std.bt* list, Atom** _First, Atom** _Last, Atom** _Ptr)
+    internal static unsafe Atom** CopyAtomsToList(std.vector_atom_ptr* list, Atom** _First, Atom** _Last, Atom** _Ptr)
     {
         uint count = (uint)(((int)_Last - (int)_First >> 2) * 4);
         return (Atom**)((int)memmove((void*)_Ptr, (void*)_First, count) + (int)count);
@@ -902,7 +902,7 @@ partial class Module1
         return (Atom**)((int)count + (int)_Dest);
     }
 
-    internal static unsafe Atom** CopyAtomsWithAllocator(Atom** _First, Atom** _Last, Atom** _Dest, std.bw* _Al)
+    internal static unsafe Atom** CopyAtomsWithAllocator(Atom** _First, Atom** _Last, Atom** _Dest, std.allocator_atom_ptr* _Al)
     {
         uint count = (uint)(((int)_Last - (int)_First >> 2) * 4);
         return (Atom**)((int)memmove((void*)_Dest, (void*)_First, count) + (int)count);

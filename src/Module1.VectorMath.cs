@@ -526,7 +526,7 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe void SortDistances(std.bv* list, float top, float bottom)
+  internal static unsafe void SortDistances(std.vector_distance_info* list, float top, float bottom)
   {
     if (top < bottom)
     {
@@ -540,7 +540,7 @@ internal partial class Module1
     }
   }
 
-  internal static unsafe void IntVectorPushBack(std.br* vector, int* _Val)
+  internal static unsafe void IntVectorPushBack(std.vector_int* vector, int* _Val)
   {
     uint last = (uint)(*(int*)((nint)vector + 4));
     bool full = (int)last == *(int*)((nint)vector + 8);
@@ -579,7 +579,7 @@ internal partial class Module1
     *(int*)((nint)vector + 4) += 4;
   }
 
-  internal static unsafe std.bv* DistanceVectorAssign(std.bv* a, std.bv* _Right)
+  internal static unsafe std.vector_distance_info* DistanceVectorAssign(std.vector_distance_info* a, std.vector_distance_info* _Right)
   {
     // Self-assignment returns at once without touching the storage.
     if (a != _Right)
@@ -630,7 +630,7 @@ internal partial class Module1
     return a;
   }
 
-  internal static unsafe std.gw* ListInit(std.gw* list)
+  internal static unsafe std.vector_vector3d* ListInit(std.vector_vector3d* list)
   {
     *(int*)list = 0;
     *(int*)((nint)list + 4) = 0;
@@ -638,7 +638,7 @@ internal partial class Module1
     return list;
   }
 
-  internal static unsafe std.hj* ListInitWithAllocator(std.hj* list, std.hk* _Al)
+  internal static unsafe std.hj* ListInitWithAllocator(std.hj* list, std.allocator_vector3d* _Al)
   {
     *(int*)list = 0;
     *(int*)((nint)list + 4) = 0;
@@ -646,13 +646,13 @@ internal partial class Module1
     return list;
   }
 
-  internal static unsafe std.hk* AllocatorInit(std.hk* allocator)
+  internal static unsafe std.allocator_vector3d* AllocatorInit(std.allocator_vector3d* allocator)
   {
     return allocator;
   }
 
   [global::System.Runtime.CompilerServices.SpecialName]
-  internal static unsafe std.hk* AllocatorAssign(std.hk* allocator, std.hk* other)
+  internal static unsafe std.allocator_vector3d* AllocatorAssign(std.allocator_vector3d* allocator, std.allocator_vector3d* other)
   {
     return allocator;
   }
@@ -660,13 +660,13 @@ internal partial class Module1
   /// <summary>
   /// The iterator holds only the raw element pointer, first for begin and last for end.
   /// </summary>
-  internal static unsafe std.qx* DistanceVectorBegin(std.bv* vector, std.qx* iterator)
+  internal static unsafe std.vector_distance_info_iterator* DistanceVectorBegin(std.vector_distance_info* vector, std.vector_distance_info_iterator* iterator)
   {
     *(int*)iterator = *(int*)vector;
     return iterator;
   }
 
-  internal static unsafe std.qx* DistanceVectorEnd(std.bv* vector, std.qx* iterator)
+  internal static unsafe std.vector_distance_info_iterator* DistanceVectorEnd(std.vector_distance_info* vector, std.vector_distance_info_iterator* iterator)
   {
     *(int*)iterator = *(int*)((nint)vector + 4);
     return iterator;

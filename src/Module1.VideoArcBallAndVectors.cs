@@ -8,7 +8,7 @@ internal partial class Module1
     /// or more means offset 0 holds a heap pointer that must be freed; below 16 the characters sit
     /// inline at offset 0.
     /// </summary>
-    internal static unsafe void DestroyElement(std.nu* _Alval, std.of* _Pdest) {
+    internal static unsafe void DestroyElement(std.allocator_pair_string_int* _Alval, std.pair_string_int* _Pdest) {
         // Tidy closed string
         uint* _St = (uint*) ((byte*) _Pdest + 20);
         // Free only when the heap buffer is in use. Freeing while the inline buffer is active
@@ -24,15 +24,15 @@ internal partial class Module1
         *(sbyte*) _Pdest = 0;
     }
 
-    internal static unsafe std.ob* CopyAllocator(std.ob* a, std.nu* b) {
+    internal static unsafe std.allocator_map_string_int_node* CopyAllocator(std.allocator_map_string_int_node* a, std.allocator_pair_string_int* b) {
         return a;
     }
 
-    internal static unsafe void DestroyAt(std.nr* _Alval, std.od* _Ptr) {
-        DestroyPair((std.oj*) _Ptr);
+    internal static unsafe void DestroyAt(std.allocator_pair_string_floats* _Alval, std.pair_string_floats* _Ptr) {
+        DestroyPair((std.pair_string_floats_value*) _Ptr);
     }
 
-    internal static unsafe void DestroyAt(std.nu* _Alval, std.of* _Ptr) {
+    internal static unsafe void DestroyAt(std.allocator_pair_string_int* _Alval, std.pair_string_int* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
             delete((void*) *(int*) _Ptr);
@@ -43,7 +43,7 @@ internal partial class Module1
         *(sbyte*) _Ptr = 0;
     }
 
-    internal static unsafe std.od* MoveValue(std.od* _Arg) {
+    internal static unsafe std.pair_string_floats* MoveValue(std.pair_string_floats* _Arg) {
         return _Arg;
     }
 
@@ -51,8 +51,8 @@ internal partial class Module1
     /// Constructs a copy at _Pdest. A null destination is skipped, not treated as an error. If the
     /// copy throws, the finally block frees the slot before the exception continues.
     /// </summary>
-    internal static unsafe void ConstructElement(std.nr* _Alval, std.od* _Pdest, std.od* _Src) {
-        std.od* _Idest = _Pdest;
+    internal static unsafe void ConstructElement(std.allocator_pair_string_floats* _Alval, std.pair_string_floats* _Pdest, std.pair_string_floats* _Src) {
+        std.pair_string_floats* _Idest = _Pdest;
         bool _Success = false;
         try
         {
@@ -72,19 +72,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.of* MoveValue(std.of* _Arg) {
+    internal static unsafe std.pair_string_int* MoveValue(std.pair_string_int* _Arg) {
         return _Arg;
     }
 
-    internal static unsafe void ConstructElement(std.nu* _Alval, std.of* _Pdest, std.of* _Src) {
+    internal static unsafe void ConstructElement(std.allocator_pair_string_int* _Alval, std.pair_string_int* _Pdest, std.pair_string_int* _Src) {
         ConstructPair(_Alval, _Pdest, _Src);
     }
 
-    internal static unsafe void Destroy(std.od* _Ptr) {
-        DestroyPair((std.oj*) _Ptr);
+    internal static unsafe void Destroy(std.pair_string_floats* _Ptr) {
+        DestroyPair((std.pair_string_floats_value*) _Ptr);
     }
 
-    internal static unsafe void Destroy(std.of* _Ptr) {
+    internal static unsafe void Destroy(std.pair_string_int* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
             delete((void*) *(int*) _Ptr);
@@ -99,8 +99,8 @@ internal partial class Module1
     /// Resets the object, then frees its own storage only when bit 0 of _Size is set. The pointer
     /// is returned either way so the caller can tell which object was handled.
     /// </summary>
-    internal static unsafe void* Delete(std.od* _Ptr, uint _Size) {
-        DestroyPair((std.oj*) _Ptr);
+    internal static unsafe void* Delete(std.pair_string_floats* _Ptr, uint _Size) {
+        DestroyPair((std.pair_string_floats_value*) _Ptr);
         if ((_Size & 1u) != 0u) {
             delete((void*) _Ptr);
         }
@@ -112,7 +112,7 @@ internal partial class Module1
     /// Same string reset as DestroyElement. Bit 0 of _Size decides whether the object's own memory is also
     /// released.
     /// </summary>
-    internal static unsafe void* Delete(std.of* _Ptr, uint _Size) {
+    internal static unsafe void* Delete(std.pair_string_int* _Ptr, uint _Size) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
             delete((void*) *(int*) _Ptr);
@@ -128,11 +128,11 @@ internal partial class Module1
         return ((void*) _Ptr);
     }
 
-    internal static unsafe void Destruct(std.od* _Ptr) {
-        DestroyPair((std.oj*) _Ptr);
+    internal static unsafe void Destruct(std.pair_string_floats* _Ptr) {
+        DestroyPair((std.pair_string_floats_value*) _Ptr);
     }
 
-    internal static unsafe void Destruct(std.of* _Ptr) {
+    internal static unsafe void Destruct(std.pair_string_int* _Ptr) {
         uint* _St = (uint*) ((byte*) _Ptr + 20);
         if (16u <= *_St) {
             delete((void*) *(int*) _Ptr);
@@ -154,8 +154,8 @@ internal partial class Module1
         *(sbyte*) _Ptr = 0;
     }
 
-    internal static unsafe void ConstructAt(std.nr* _Alval, std.od* _Ptr, std.od* _Val) {
-        std.od* _Iptr = _Ptr;
+    internal static unsafe void ConstructAt(std.allocator_pair_string_floats* _Alval, std.pair_string_floats* _Ptr, std.pair_string_floats* _Val) {
+        std.pair_string_floats* _Iptr = _Ptr;
         bool _Success = false;
         try
         {
@@ -175,12 +175,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ai* Begin(std.bs* _This, std.ai* _Result) {
+    internal static unsafe std.vector_float_iterator* Begin(std.vector_float* _This, std.vector_float_iterator* _Result) {
         *(int*) _Result = *(int*) _This;
         return (_Result);
     }
 
-    internal static unsafe std.ai* End(std.bs* _This, std.ai* _Result) {
+    internal static unsafe std.vector_float_iterator* End(std.vector_float* _This, std.vector_float_iterator* _Result) {
         *(int*) _Result = *(int*) ((byte*) _This + 4);
         return (_Result);
     }
@@ -190,30 +190,30 @@ internal partial class Module1
     /// (offset 4) shifted right by 2, because each element is a 4-byte float. For example, 40 bytes
     /// gives 10.
     /// </summary>
-    internal static unsafe uint Size(std.bs* _This) {
+    internal static unsafe uint Size(std.vector_float* _This) {
         // return length of sequence
         return ((uint) (*(int*) ((byte*) _This + 4) - *(int*) _This >> 2));
     }
 
-    internal static unsafe uint MaxSize(std.bs* _This) {
+    internal static unsafe uint MaxSize(std.vector_float* _This) {
         // 1073741823 is 2^30 - 1, the largest count of 4-byte elements whose byte size still fits
         // in a 32-bit address space.
         return (1073741823u);
     }
 
-    internal static unsafe float* Allocate(std.ce* _Al, uint _Count) {
+    internal static unsafe float* Allocate(std.allocator_float* _Al, uint _Count) {
         return (AllocateFloats(_Count, 0));
     }
 
-    internal static unsafe uint MaxSize(std.ce* _Al) {
+    internal static unsafe uint MaxSize(std.allocator_float* _Al) {
         return (1073741823u);
     }
 
-    internal static unsafe std.o* Unfancy(std.o* _Arg) {
+    internal static unsafe std.@string* Unfancy(std.@string* _Arg) {
         return _Arg;
     }
 
-    internal static unsafe std.bs* ForwardArgument(std.bs* _Arg) {
+    internal static unsafe std.vector_float* ForwardArgument(std.vector_float* _Arg) {
         return _Arg;
     }
 
@@ -221,33 +221,33 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe float* UninitializedCopy(std.bs* _This, std.ai _First, std.ai _Last, float* _Ptr) {
+    internal static unsafe float* UninitializedCopy(std.vector_float* _This, std.vector_float_iterator _First, std.vector_float_iterator _Last, float* _Ptr) {
         // copy [_First, _Last) to [_Ptr, ...), arbitrary iterators
         std._Nonscalar_ptr_iterator_tag _Scalar = default(std._Nonscalar_ptr_iterator_tag);
-        std.ai _Last_ = _Last;
-        std.ai _First_ = _First;
-        return (UninitializedCopy(_First_, _Last_, _Ptr, (std.ce*) ((byte*) _This + 12), _Scalar));
+        std.vector_float_iterator _Last_ = _Last;
+        std.vector_float_iterator _First_ = _First;
+        return (UninitializedCopy(_First_, _Last_, _Ptr, (std.allocator_float*) ((byte*) _This + 12), _Scalar));
     }
 
-    internal static unsafe float* UninitializedCopy(std.ai _First, std.ai _Last, float* _Dest, std.ce* _Al) {
+    internal static unsafe float* UninitializedCopy(std.vector_float_iterator _First, std.vector_float_iterator _Last, float* _Dest, std.allocator_float* _Al) {
         // copy [_First, _Last) to [_Dest, ...) with allocator
         std._Nonscalar_ptr_iterator_tag _Scalar = default(std._Nonscalar_ptr_iterator_tag);
         return (UninitializedCopy(_First, _Last, _Dest, _Al, _Scalar));
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.ai* _It, float** _Result) {
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.vector_float_iterator* _It, float** _Result) {
         std._Nonscalar_ptr_iterator_tag _None = default(std._Nonscalar_ptr_iterator_tag);
         return _None;
     }
 
-    internal static unsafe float* Dereference(std.ai* _This) {
+    internal static unsafe float* Dereference(std.vector_float_iterator* _This) {
         return (*(float**) _This);
     }
 
     /// <summary>
     /// Advances the iterator by one 4-byte float.
     /// </summary>
-    internal static unsafe std.ai* Increment(std.ai* _This) {
+    internal static unsafe std.vector_float_iterator* Increment(std.vector_float_iterator* _This) {
         *(int*) _This = *(int*) _This + 4;
         return (_This);
     }
@@ -255,7 +255,7 @@ internal partial class Module1
     /// <summary>
     /// Copies one float into place. A null destination is skipped.
     /// </summary>
-    internal static unsafe void ConstructElement(std.ce* _Alval, float* _Pdest, float* _Src) {
+    internal static unsafe void ConstructElement(std.allocator_float* _Alval, float* _Pdest, float* _Src) {
         float* _Idest = _Pdest;
         bool _Success = false;
         try
@@ -276,10 +276,10 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyElement(std.ce* _Alval, float* _Pdest) {
+    internal static unsafe void DestroyElement(std.allocator_float* _Alval, float* _Pdest) {
     }
 
-    internal static unsafe void ConstructAt(std.ce* _Alval, float* _Ptr, float* _Val) {
+    internal static unsafe void ConstructAt(std.allocator_float* _Alval, float* _Ptr, float* _Val) {
         float* _Iptr = _Ptr;
         bool _Success = false;
         try
@@ -300,7 +300,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyAt(std.ce* _Alval, float* _Ptr) {
+    internal static unsafe void DestroyAt(std.allocator_float* _Alval, float* _Ptr) {
     }
 
     internal static unsafe float* MoveValue(float* _Arg) {
@@ -339,7 +339,7 @@ internal partial class Module1
         if (*(uint*) ((byte*) this_param + 16) > 0u) {
             uint off = 0;
             int token_count = 0;
-            std.o* _Dp_store = (std.o*) ((byte*) this_param + 28);
+            std.@string* _Dp_store = (std.@string*) ((byte*) this_param + 28);
             while (true) {
                 uint delim_size = *(uint*) ((byte*) _Dp_store + 16);
                 sbyte* delim_ptr;
@@ -352,7 +352,7 @@ internal partial class Module1
                     delim_ptr = (sbyte*) _Dp_store;
                 }
 
-                off = Find((std.o*) this_param, delim_ptr, off, delim_size);
+                off = Find((std.@string*) this_param, delim_ptr, off, delim_size);
 
                 // uint.MaxValue is the not-found result from Find and ends the scan.
                 if (off == uint.MaxValue) {
@@ -378,7 +378,7 @@ internal partial class Module1
         return (*(int*) ((byte*) _This + 16) != 0);
     }
 
-    internal static unsafe uint StringLength(std.o* this_param) {
+    internal static unsafe uint StringLength(std.@string* this_param) {
         return (*(uint*) ((byte*) this_param + 16));
     }
 
@@ -386,7 +386,7 @@ internal partial class Module1
     /// Unwraps _Right into a character pointer and length, using the same inline-or-heap rule, and
     /// forwards to the pointer overload.
     /// </summary>
-    internal static unsafe uint Find(std.o* _This, std.o* _Right, uint _Off) {
+    internal static unsafe uint Find(std.@string* _This, std.@string* _Right, uint _Off) {
         sbyte* _Right_ptr;
         uint _Right_size = *(uint*) ((byte*) _Right + 16);
         if (16u <= *(uint*) ((byte*) _Right + 20)) {
@@ -399,7 +399,7 @@ internal partial class Module1
         return (Find(_This, _Right_ptr, _Off, _Right_size));
     }
 
-    internal static unsafe uint ReverseFind(std.o* _This, std.o* _Right, uint _Off) {
+    internal static unsafe uint ReverseFind(std.@string* _This, std.@string* _Right, uint _Off) {
         sbyte* _Right_ptr;
         uint _Right_size = *(uint*) ((byte*) _Right + 16);
         if (16u <= *(uint*) ((byte*) _Right + 20)) {
@@ -416,7 +416,7 @@ internal partial class Module1
     /// Marks this string empty with its inline buffer before AssignString copies the substring. Copying into
     /// uninitialized fields could otherwise be read as a heap buffer.
     /// </summary>
-    internal static unsafe std.o* ConstructString(std.o* _This, std.o* _Right, uint _Roff, uint _Count, std.cl* _Al) {
+    internal static unsafe std.@string* ConstructString(std.@string* _This, std.@string* _Right, uint _Roff, uint _Count, std.allocator_char* _Al) {
         *(int*) ((byte*) _This + 20) = 15;
         *(int*) ((byte*) _This + 16) = 0;
         *(sbyte*) _This = 0;
@@ -433,7 +433,7 @@ internal partial class Module1
         return ((sbyte*) memchr((void*) _First, *_Ch, _Count));
     }
 
-    internal static unsafe std.o* AssignMovedString(std.o* _This, std.o* _Right) {
+    internal static unsafe std.@string* AssignMovedString(std.@string* _This, std.@string* _Right) {
         return (MoveAssignString(_This, _Right));
     }
 

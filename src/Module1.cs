@@ -196,7 +196,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsert", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dn* OstreamInsert(std.dn* p0, int p1);
+	internal unsafe static extern std.basic_ostream* OstreamInsert(std.basic_ostream* p0, int p1);
 
 	/// <summary>
 	/// Writes exactly p2 bytes without stopping at a null.
@@ -204,7 +204,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamWrite", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dn* OstreamWrite(std.dn* p0, sbyte* p1, long p2);
+	internal unsafe static extern std.basic_ostream* OstreamWrite(std.basic_ostream* p0, sbyte* p1, long p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -219,7 +219,7 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CtypeIs", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool CtypeIs(std.ej* p0, short p1, sbyte p2);
+	internal unsafe static extern bool CtypeIs(std.ctype* p0, short p1, sbyte p2);
 
 	/// <summary>
 	/// Returns the process-wide locale implementation shared by every stream that has not set its
@@ -414,7 +414,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsert", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dn* OstreamInsert(std.dn* p0, float p1);
+	internal unsafe static extern std.basic_ostream* OstreamInsert(std.basic_ostream* p0, float p1);
 
 	/// <summary>
 	/// Runs exit-time handlers and static destructors, then ends the process.
@@ -436,7 +436,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosTie", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dn* IosTie(std.eo* p0);
+	internal unsafe static extern std.basic_ostream* IosTie(std.basic_ios* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -456,12 +456,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamFlush", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dn* OstreamFlush(std.dn* p0);
+	internal unsafe static extern std.basic_ostream* OstreamFlush(std.basic_ostream* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamSuffix", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void OstreamSuffix(std.dn* p0);
+	internal unsafe static extern void OstreamSuffix(std.basic_ostream* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -471,17 +471,17 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPutN", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern long StreambufPutN(std.ds* p0, sbyte* p1, long p2);
+	internal unsafe static extern long StreambufPutN(std.basic_streambuf* p0, sbyte* p1, long p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPutChar", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern int StreambufPutChar(std.ds* p0, sbyte p1);
+	internal unsafe static extern int StreambufPutChar(std.basic_streambuf* p0, sbyte p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosRdbuf", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.ds* IosRdbuf(std.eo* p0);
+	internal unsafe static extern std.basic_streambuf* IosRdbuf(std.basic_ios* p0);
 
 	/// <summary>
 	/// Fills padding up to the width; the default is a space.
@@ -489,7 +489,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosFill", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte IosFill(std.eo* p0);
+	internal unsafe static extern sbyte IosFill(std.basic_ios* p0);
 
 	/// <summary>
 	/// Returns the previous width. A width of 5 with the default fill prints 42 as "   42".
@@ -510,7 +510,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosSetState", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void IosSetState(std.eo* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	internal unsafe static extern void IosSetState(std.basic_ios* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -705,12 +705,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsert", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dn* OstreamInsert(std.dn* p0, uint p1);
+	internal unsafe static extern std.basic_ostream* OstreamInsert(std.basic_ostream* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsert", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dn* OstreamInsert(std.dn* p0, double p1);
+	internal unsafe static extern std.basic_ostream* OstreamInsert(std.basic_ostream* p0, double p1);
 
 	/// <summary>
 	/// Reads exactly p2 bytes without stopping at a terminator. Fewer set eof and fail.
@@ -718,7 +718,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamRead", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.gr* IstreamRead(std.gr* p0, sbyte* p1, long p2);
+	internal unsafe static extern std.basic_istream* IstreamRead(std.basic_istream* p0, sbyte* p1, long p2);
 
 	/// <summary>
 	/// Returns 0 (ok), 1 (partial), 2 (error) or 3 (noconv). Noconv means the bytes pass through
@@ -727,62 +727,62 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CodecvtIn", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern int CodecvtIn(std.dt* p0, int* p1, sbyte* p2, sbyte* p3, sbyte** p4, sbyte* p5, sbyte* p6, sbyte** p7);
+	internal unsafe static extern int CodecvtIn(std.codecvt* p0, int* p1, sbyte* p2, sbyte* p3, sbyte** p4, sbyte* p5, sbyte* p6, sbyte** p7);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CodecvtOut", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern int CodecvtOut(std.dt* p0, int* p1, sbyte* p2, sbyte* p3, sbyte** p4, sbyte* p5, sbyte* p6, sbyte** p7);
+	internal unsafe static extern int CodecvtOut(std.codecvt* p0, int* p1, sbyte* p2, sbyte* p3, sbyte** p4, sbyte* p5, sbyte* p6, sbyte** p7);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufEback", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte* StreambufEback(std.ds* p0);
+	internal unsafe static extern sbyte* StreambufEback(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGptr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte* StreambufGptr(std.ds* p0);
+	internal unsafe static extern sbyte* StreambufGptr(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPptr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte* StreambufPptr(std.ds* p0);
+	internal unsafe static extern sbyte* StreambufPptr(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufEgptr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte* StreambufEgptr(std.ds* p0);
+	internal unsafe static extern sbyte* StreambufEgptr(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.eo* IosConstruct(std.eo* p0);
+	internal unsafe static extern std.basic_ios* IosConstruct(std.basic_ios* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dn* OstreamConstruct(std.dn* p0, std.ds* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
+	internal unsafe static extern std.basic_ostream* OstreamConstruct(std.basic_ostream* p0, std.basic_streambuf* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.gr* IstreamConstruct(std.gr* p0, std.ds* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
+	internal unsafe static extern std.basic_istream* IstreamConstruct(std.basic_istream* p0, std.basic_streambuf* p1, [MarshalAs(UnmanagedType.U1)] bool p2, int p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CodecvtUnshift", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern int CodecvtUnshift(std.dt* p0, int* p1, sbyte* p2, sbyte* p3, sbyte** p4);
+	internal unsafe static extern int CodecvtUnshift(std.codecvt* p0, int* p1, sbyte* p2, sbyte* p3, sbyte** p4);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.ds* StreambufConstruct(std.ds* p0);
+	internal unsafe static extern std.basic_streambuf* StreambufConstruct(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetLocale", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.locale* StreambufGetLocale(std.ds* p0, std.locale* p1);
+	internal unsafe static extern std.locale* StreambufGetLocale(std.basic_streambuf* p0, std.locale* p1);
 
 	/// <summary>
 	/// Requires p1 ≤ p2 ≤ p3. Available input is p3 - p2: a 4096-byte buffer after reading 1000
@@ -791,17 +791,17 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufSetGet", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void StreambufSetGet(std.ds* p0, sbyte* p1, sbyte* p2, sbyte* p3);
+	internal unsafe static extern void StreambufSetGet(std.basic_streambuf* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufInit", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void StreambufInit(std.ds* p0);
+	internal unsafe static extern void StreambufInit(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufInit", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void StreambufInit(std.ds* p0, sbyte** p1, sbyte** p2, int* p3, sbyte** p4, sbyte** p5, int* p6);
+	internal unsafe static extern void StreambufInit(std.basic_streambuf* p0, sbyte** p1, sbyte** p2, int* p3, sbyte** p4, sbyte** p5, int* p6);
 
 	/// <summary>
 	/// Requires p1 ≤ p2; writing starts at p1.
@@ -809,12 +809,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufSetPut", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void StreambufSetPut(std.ds* p0, sbyte* p1, sbyte* p2);
+	internal unsafe static extern void StreambufSetPut(std.basic_streambuf* p0, sbyte* p1, sbyte* p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosWiden", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte IosWiden(std.eo* p0, sbyte p1);
+	internal unsafe static extern sbyte IosWiden(std.basic_ios* p0, sbyte p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -824,17 +824,17 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamExtract", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.gr* IstreamExtract(std.gr* p0, float* p1);
+	internal unsafe static extern std.basic_istream* IstreamExtract(std.basic_istream* p0, float* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPbase", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte* StreambufPbase(std.ds* p0);
+	internal unsafe static extern sbyte* StreambufPbase(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufSetPut", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void StreambufSetPut(std.ds* p0, sbyte* p1, sbyte* p2, sbyte* p3);
+	internal unsafe static extern void StreambufSetPut(std.basic_streambuf* p0, sbyte* p1, sbyte* p2, sbyte* p3);
 
 	/// <summary>
 	/// True means no conversion is ever needed, so bytes can be copied directly.
@@ -856,12 +856,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetBump", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void StreambufGetBump(std.ds* p0, int p1);
+	internal unsafe static extern void StreambufGetBump(std.basic_streambuf* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void OstreamDestruct(std.dn* p0);
+	internal unsafe static extern void OstreamDestruct(std.basic_ostream* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -937,37 +937,37 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void StreambufDestruct(std.ds* p0);
+	internal unsafe static extern void StreambufDestruct(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void IstreamDestruct(std.gr* p0);
+	internal unsafe static extern void IstreamDestruct(std.basic_istream* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufEpptr", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte* StreambufEpptr(std.ds* p0);
+	internal unsafe static extern sbyte* StreambufEpptr(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetAvailable", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern int StreambufGetAvailable(std.ds* p0);
+	internal unsafe static extern int StreambufGetAvailable(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetIncrement", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte* StreambufGetIncrement(std.ds* p0);
+	internal unsafe static extern sbyte* StreambufGetIncrement(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPutAvailable", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern int StreambufPutAvailable(std.ds* p0);
+	internal unsafe static extern int StreambufPutAvailable(std.basic_streambuf* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetCount", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern int StreambufGetCount(std.ds* p0);
+	internal unsafe static extern int StreambufGetCount(std.basic_streambuf* p0);
 
 	/// <summary>
 	/// A true p1 keeps leading whitespace for this one call.
@@ -976,12 +976,12 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamPrefix", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static extern bool IstreamPrefix(std.gr* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+	internal unsafe static extern bool IstreamPrefix(std.basic_istream* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosDestruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void IosDestruct(std.eo* p0);
+	internal unsafe static extern void IosDestruct(std.basic_ios* p0);
 
 	/// <summary>
 	/// Clears the bits in p2, then sets p1's bits within p2, and returns the old flags. Setting
@@ -1048,7 +1048,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufGetDecrement", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte* StreambufGetDecrement(std.ds* p0);
+	internal unsafe static extern sbyte* StreambufGetDecrement(std.basic_streambuf* p0);
 
 	/// <summary>
 	/// Moves the write position by p1; the result must stay within the current output range.
@@ -1056,12 +1056,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPutBump", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void StreambufPutBump(std.ds* p0, int p1);
+	internal unsafe static extern void StreambufPutBump(std.basic_streambuf* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreambufPutIncrement", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte* StreambufPutIncrement(std.ds* p0);
+	internal unsafe static extern sbyte* StreambufPutIncrement(std.basic_streambuf* p0);
 
 	/// <summary>
 	/// Setting a bit that is also in the stream's exception mask throws.
@@ -1069,12 +1069,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IosClear", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void IosClear(std.eo* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
+	internal unsafe static extern void IosClear(std.basic_ios* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsertUnsigned", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dn* OstreamInsertUnsigned(std.dn* p0, uint p1);
+	internal unsafe static extern std.basic_ostream* OstreamInsertUnsigned(std.basic_ostream* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1546,12 +1546,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "StreamHelperConstruct", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.mk* StreamHelperConstruct(std.mk* p0, std.ds* p1, int p2);
+	internal unsafe static extern std.mk* StreamHelperConstruct(std.mk* p0, std.basic_streambuf* p1, int p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamExtract", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.gr* IstreamExtract(std.gr* p0, double* p1);
+	internal unsafe static extern std.basic_istream* IstreamExtract(std.basic_istream* p0, double* p1);
 
 	/// <summary>
 	/// Returns -1 at end of input.
@@ -1559,7 +1559,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamGet", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern int IstreamGet(std.gr* p0);
+	internal unsafe static extern int IstreamGet(std.basic_istream* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1570,7 +1570,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "CtypeWiden", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern sbyte CtypeWiden(std.ej* p0, sbyte p1);
+	internal unsafe static extern sbyte CtypeWiden(std.ctype* p0, sbyte p1);
 
 	/// <summary>
 	/// Returns the previous precision. The default 6 prints 3.14159265 as 3.14159.
@@ -1596,7 +1596,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamSuffix", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern void IstreamSuffix(std.gr* p0);
+	internal unsafe static extern void IstreamSuffix(std.basic_istream* p0);
 
 	/// <summary>
 	/// Same argument range as isspace: widen a signed char through byte first.
@@ -1732,7 +1732,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamSeek", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.gr* IstreamSeek(std.gr* p0, std.dr p1);
+	internal unsafe static extern std.basic_istream* IstreamSeek(std.basic_istream* p0, std.fpos p1);
 
 	/// <summary>
 	/// p2 is 0 (begin), 1 (current) or 2 (end).
@@ -1740,7 +1740,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamSeek", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.gr* IstreamSeek(std.gr* p0, long p1, int p2);
+	internal unsafe static extern std.basic_istream* IstreamSeek(std.basic_istream* p0, long p1, int p2);
 
 	/// <summary>
 	/// After a failure the returned position is -1.
@@ -1748,7 +1748,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamTell", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dr* IstreamTell(std.gr* p0, std.dr* p1);
+	internal unsafe static extern std.fpos* IstreamTell(std.basic_istream* p0, std.fpos* p1);
 
 	/// <summary>
 	/// Reaching end of input after a number sets this but not fail().
@@ -1866,12 +1866,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "OstreamInsert", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.dn* OstreamInsert(std.dn* p0, ulong p1);
+	internal unsafe static extern std.basic_ostream* OstreamInsert(std.basic_ostream* p0, ulong p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("msvcp100.dll", ExactSpelling = false, EntryPoint = "IstreamExtract", CallingConvention = CallingConvention.ThisCall, SetLastError = true)]
-	internal unsafe static extern std.gr* IstreamExtract(std.gr* p0, int* p1);
+	internal unsafe static extern std.basic_istream* IstreamExtract(std.basic_istream* p0, int* p1);
 
 	/// <summary>
 	/// The caller must set dwLength to the struct size (64 bytes) before the call, otherwise it

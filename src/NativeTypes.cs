@@ -16,7 +16,7 @@ namespace boost
 				[FieldOffset(0)] public short f0;
 			}
 			[StructLayout(LayoutKind.Sequential, Size = 12)]
-			internal struct rl { }
+			internal struct is_any_ofF { }
 			[StructLayout(LayoutKind.Sequential, Size = 12)]
 			internal struct sc { }
 		}
@@ -30,7 +30,7 @@ namespace boost
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	internal struct hv { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ie { }
+	internal struct token_finderF { }
 	namespace lambda
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 4)]
@@ -48,13 +48,13 @@ namespace boost
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	internal struct ro { }
 	[StructLayout(LayoutKind.Sequential, Size = 108)]
-	internal struct rq { }
+	internal struct split_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct rr { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ru { }
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct sh { }
+	internal struct iterator_range { }
 }
 namespace j
 {
@@ -92,13 +92,13 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal struct _Scalar_ptr_iterator_tag { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct af { }
+	internal struct map_string_floats_const_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ag { }
+	internal struct map_string_int_const_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ah { }
+	internal struct less_string { }
 	[StructLayout(LayoutKind.Explicit, Size = 4)]
-	internal unsafe struct ai
+	internal unsafe struct vector_float_iterator
 	{
 		[FieldOffset(0)] private int ptr;
 		public float* _Ptr { get => (float*)ptr; set => ptr = (int)value; }
@@ -106,11 +106,11 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	internal struct bad_cast { }
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct bp { }
+	internal struct vector_int_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 8)]
-	internal struct bq { }
+	internal struct vector_spring_direct_ptr_iterator { }
 	[StructLayout(LayoutKind.Explicit, Size = 16)]
-	internal unsafe struct br
+	internal unsafe struct vector_int
 	{
 		[FieldOffset(0)] private int first;
 		[FieldOffset(4)] private int last;
@@ -120,7 +120,7 @@ namespace std
 		public int* _Myend { get => (int*)end; set => end = (int)value; }
 	}
 	[StructLayout(LayoutKind.Explicit, Size = 16)]
-	internal unsafe struct bs
+	internal unsafe struct vector_float
 	{
 		[FieldOffset(0)] private int first;
 		[FieldOffset(4)] private int last;
@@ -130,27 +130,27 @@ namespace std
 		public float* _Myend { get => (float*)end; set => end = (int)value; }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct bt { }
+	internal struct vector_atom_ptr { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct bu { }
+	internal struct vector_spring_direct_ptr { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct bv { }
+	internal struct vector_distance_info { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct bw { }
+	internal struct allocator_atom_ptr { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ca { }
+	internal struct allocator_spring_direct_ptr { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct cc { }
+	internal struct allocator_distance_info { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ce { }
+	internal struct allocator_float { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct ch { }
+	internal struct vector_spring_direct_ptr_val { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct cj { }
+	internal struct allocator_int { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct cl { }
+	internal struct allocator_char { }
 	[StructLayout(LayoutKind.Explicit, Size = 16)]
-	internal unsafe struct cn
+	internal unsafe struct vector_float_val
 	{
 		[FieldOffset(0)] private int first;
 		[FieldOffset(4)] private int last;
@@ -160,13 +160,13 @@ namespace std
 		public float* _Myend { get => (float*)end; set => end = (int)value; }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct co { }
+	internal struct vector_int_val { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct codecvt_base { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct da { }
+	internal struct string_val { }
 	[StructLayout(LayoutKind.Explicit, Size = 4)]
-	internal unsafe struct dk
+	internal unsafe struct string_const_iterator
 	{
 		[FieldOffset(0)] private int ptr;
 		public sbyte* _Ptr { get => (sbyte*)ptr; set => ptr = (int)value; }
@@ -176,40 +176,40 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct dm { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct dn { }
+	internal struct basic_ostream { }
 	[StructLayout(LayoutKind.Sequential, Size = 88)]
-	internal struct dq
+	internal struct basic_filebuf
 	{
 		internal enum _Initfl { _Newfl, _Openfl, _Closefl }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 24)]
-	internal struct dr { }
+	internal struct fpos { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ds { }
+	internal struct basic_streambuf { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct dt { }
+	internal struct codecvt { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct dv { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct dw { }
+	internal struct vector_float_const_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct dx { }
+	internal struct allocator_mass_ptr { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ej { }
+	internal struct ctype { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct eo { }
+	internal struct basic_ios { }
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
 	internal struct exception { }
 	[StructLayout(LayoutKind.Explicit, Size = 4)]
-	internal unsafe struct ff
+	internal unsafe struct map_string_vector3d_const_iterator
 	{
 		[FieldOffset(0)] private int ptr;
-		public fp._Node* _Ptr { get => (fp._Node*)ptr; set => ptr = (int)value; }
+		public map_string_vector3d_node._Node* _Ptr { get => (map_string_vector3d_node._Node*)ptr; set => ptr = (int)value; }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct fg { }
 	[StructLayout(LayoutKind.Explicit, Size = 16)]
-	internal unsafe struct fh
+	internal unsafe struct vector_backbone_data
 	{
 		[FieldOffset(0)] private int first;
 		[FieldOffset(4)] private int last;
@@ -219,15 +219,15 @@ namespace std
 		public BackboneData* _Myend { get => (BackboneData*)end; set => end = (int)value; }
 	}
 	[StructLayout(LayoutKind.Explicit, Size = 12)]
-	internal unsafe struct fi
+	internal unsafe struct map_string_vector3d
 	{
 		[FieldOffset(4)] private int head;
-		public fp._Node* _Myhead { get => (fp._Node*)head; set => head = (int)value; }
+		public map_string_vector3d_node._Node* _Myhead { get => (map_string_vector3d_node._Node*)head; set => head = (int)value; }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct fj { }
+	internal struct allocator_backbone_data { }
 	[StructLayout(LayoutKind.Explicit, Size = 16)]
-	internal unsafe struct fl
+	internal unsafe struct vector_backbone_data_val
 	{
 		[FieldOffset(0)] private int first;
 		[FieldOffset(4)] private int last;
@@ -237,97 +237,97 @@ namespace std
 		public BackboneData* _Myend { get => (BackboneData*)end; set => end = (int)value; }
 	}
 	[StructLayout(LayoutKind.Explicit, Size = 12)]
-	internal unsafe struct fm
+	internal unsafe struct map_string_vector3d_val
 	{
 		[FieldOffset(4)] private int head;
-		public fp._Node* _Myhead { get => (fp._Node*)head; set => head = (int)value; }
+		public map_string_vector3d_node._Node* _Myhead { get => (map_string_vector3d_node._Node*)head; set => head = (int)value; }
 	}
 	[StructLayout(LayoutKind.Explicit, Size = 4)]
-	internal unsafe struct fn
+	internal unsafe struct map_string_vector3d_iterator
 	{
 		[FieldOffset(0)] private int ptr;
-		public fp._Node* _Ptr { get => (fp._Node*)ptr; set => ptr = (int)value; }
+		public map_string_vector3d_node._Node* _Ptr { get => (map_string_vector3d_node._Node*)ptr; set => ptr = (int)value; }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct fo { }
+	internal struct allocator_map_string_vector3d_node { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal struct forward_iterator_tag { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct fp
+	internal struct map_string_vector3d_node
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 56)]
 		internal struct _Node { }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 40)]
-	internal struct fq { }
+	internal struct pair_string_vector3d { }
 	[StructLayout(LayoutKind.Explicit, Size = 4)]
-	internal unsafe struct fr
+	internal unsafe struct map_string_vector3d_unchecked_iterator
 	{
 		[FieldOffset(0)] private int ptr;
-		public fp._Node* _Ptr { get => (fp._Node*)ptr; set => ptr = (int)value; }
+		public map_string_vector3d_node._Node* _Ptr { get => (map_string_vector3d_node._Node*)ptr; set => ptr = (int)value; }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct fs { }
+	internal struct allocator_pair_string_vector3d { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct fv { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct fx { }
+	internal struct vector_double { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct fy { }
+	internal struct allocator_double { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct ga { }
+	internal struct vector_double_val { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct gb { }
+	internal struct vector_vector_double { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gj { }
+	internal struct vector_atom_ptr_const_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct gk { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct gl { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gm { }
+	internal struct vector_double_const_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gn { }
+	internal struct vector_vector_double_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct go { }
+	internal struct vector_string_const_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gp { }
+	internal struct vector_vector3d_const_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 104)]
-	internal struct gq { }
+	internal struct basic_ifstream { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gr { }
+	internal struct basic_istream { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct gs { }
+	internal struct vector_atom_ptr_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct gt { }
+	internal struct vector_axis { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct gu { }
+	internal struct vector_string { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct gw { }
+	internal struct vector_vector3d { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct hb { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hc { }
+	internal struct vector_coord_data { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hd { }
+	internal struct allocator_vector_double { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hh { }
+	internal struct allocator_string { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct hj { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hk { }
+	internal struct allocator_vector3d { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct hq { }
+	internal struct vector_eln_backbone_data { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hr { }
+	internal struct allocator_axis { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ht { }
+	internal struct vector_string_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct hy { }
+	internal struct allocator_coord_data { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ig { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ih { }
+	internal struct allocator_eln_backbone_data { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal struct input_iterator_tag { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
@@ -339,7 +339,7 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct jh { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ks { }
+	internal struct vector_double_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ll { }
 	[StructLayout(LayoutKind.Explicit, Size = 4)]
@@ -354,7 +354,7 @@ namespace std
 		internal struct id { }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 28)]
-	internal struct lt { }
+	internal struct wstring { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct ly { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
@@ -362,33 +362,33 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct mk { }
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct nj { }
+	internal struct map_string_floats { }
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct nk { }
+	internal struct map_string_int { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nl { }
+	internal struct allocator_wchar { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct no { }
+	internal struct wstring_val { }
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct np { }
+	internal struct map_string_floats_val { }
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct nq { }
+	internal struct map_string_int_val { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nr { }
+	internal struct allocator_pair_string_floats { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nu { }
+	internal struct allocator_pair_string_int { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct nx { }
+	internal struct map_string_floats_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ny { }
+	internal struct allocator_map_string_floats_node { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct nz
+	internal struct map_string_floats_node
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 60)]
 		internal struct _Node { }
 	}
 	[StructLayout(LayoutKind.Explicit, Size = 28)]
-	internal unsafe struct o
+	internal unsafe struct @string
 	{
 		/// <summary>
 		/// Text of up to 15 characters inline, or the address of the heap text once _Myres is 16 or more.
@@ -403,48 +403,48 @@ namespace std
 		[FieldOffset(0)] public _Bxty _Bx;
 		[FieldOffset(16)] public uint _Mysize;
 		[FieldOffset(20)] public uint _Myres;
-		public ref o _Get_data()
+		public ref @string _Get_data()
 		{
-			fixed (o* self = &this)
+			fixed (@string* self = &this)
 			{
 				return ref *self;
 			}
 		}
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct oa { }
+	internal struct map_string_int_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct ob { }
+	internal struct allocator_map_string_int_node { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct oc
+	internal struct map_string_int_node
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 48)]
 		internal struct _Node { }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 44)]
-	internal struct od { }
+	internal struct pair_string_floats { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct oe { }
 	[StructLayout(LayoutKind.Sequential, Size = 32)]
-	internal struct of { }
+	internal struct pair_string_int { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct og { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct oh { }
+	internal struct map_string_floats_unchecked_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct oi { }
+	internal struct map_string_int_unchecked_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct oj { }
+	internal struct pair_string_floats_value { }
 	[StructLayout(LayoutKind.Sequential, Size = 28)]
 	internal struct ok { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct qw { }
+	internal struct vector_distance_info_const_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct qx { }
+	internal struct vector_distance_info_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 1)]
 	internal struct random_access_iterator_tag { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct rd { }
+	internal struct vector_axis_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
 	internal struct rn { }
 	[StructLayout(LayoutKind.Sequential, Size = 100)]
@@ -458,37 +458,37 @@ namespace std
 	[StructLayout(LayoutKind.Sequential, Size = 20)]
 	internal struct system_error { }
 	[StructLayout(LayoutKind.Explicit, Size = 4)]
-	internal unsafe struct u
+	internal unsafe struct string_iterator
 	{
 		[FieldOffset(0)] private int ptr;
 		public sbyte* _Ptr { get => (sbyte*)ptr; set => ptr = (int)value; }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct wa { }
+	internal struct map_int_const_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct wb { }
+	internal struct less_int { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct wc { }
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct wd { }
+	internal struct map_int { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct we { }
+	internal struct allocator_pair_int { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct wh { }
+	internal struct map_int_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 12)]
-	internal struct wi { }
+	internal struct map_int_val { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct wj
+	internal struct map_int_node
 	{
 		[StructLayout(LayoutKind.Sequential, Size = 32)]
 		internal struct _Node { }
 	}
 	[StructLayout(LayoutKind.Sequential, Size = 16)]
-	internal struct wk { }
+	internal struct pair_int { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct wl { }
+	internal struct map_int_unchecked_iterator { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
-	internal struct wm { }
+	internal struct allocator_map_int_node { }
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct wo { }
 }

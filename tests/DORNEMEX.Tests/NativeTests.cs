@@ -18,16 +18,16 @@ namespace DORNEMEX.Tests
             return native;
         }
 
-        private static std.o* NewString(string text)
+        private static std.@string* NewString(string text)
         {
-            var s = Module1.InitString((std.o*)Module1.@new(28));
+            var s = Module1.InitString((std.@string*)Module1.@new(28));
             Module1.AssignString(s, C(text));
             return s;
         }
 
-        private static string Text(std.o* s)
+        private static string Text(std.@string* s)
         {
-            std.dk begin;
+            std.string_const_iterator begin;
             Module1.StringBegin(s, &begin);
             return new string(begin._Ptr, 0, (int)Module1.StringSize(s), Encoding.ASCII);
         }
@@ -44,7 +44,7 @@ namespace DORNEMEX.Tests
         [InlineData("a text longer than fifteen characters")]
         public void StringAssignKeepsTheTextInlineOrOnTheHeap(string text)
         {
-            std.o* s = NewString("x");
+            std.@string* s = NewString("x");
             Module1.AssignString(s, C(text));
             Assert.Equal(text, Text(s));
             Assert.Equal(text.Length > 15, s->_Get_data()._Myres > 15u);
@@ -56,10 +56,10 @@ namespace DORNEMEX.Tests
         [Fact]
         public void StringAssignFromItsOwnTextAndAppend()
         {
-            std.o* s = NewString("0123456789abcdefghij");
+            std.@string* s = NewString("0123456789abcdefghij");
             Module1.AssignString(s, s, 5u, 10u);
             Assert.Equal("56789abcde", Text(s));
-            std.o* tail = NewString("-and a tail that makes it long");
+            std.@string* tail = NewString("-and a tail that makes it long");
             Module1.Append(s, tail, 0u, uint.MaxValue);
             Module1.PushBackChar(s, (sbyte)'!');
             Assert.Equal("56789abcde-and a tail that makes it long!", Text(s));
@@ -73,8 +73,8 @@ namespace DORNEMEX.Tests
         [InlineData("a long text of twenty", "a long text of twentz", -1)]
         public void StringCompareOrdersByBytesThenLength(string left, string right, int sign)
         {
-            std.o* l = NewString(left);
-            std.o* r = NewString(right);
+            std.@string* l = NewString(left);
+            std.@string* r = NewString(right);
             Assert.Equal(sign, Math.Sign(Module1.FindString(l, r)));
             Assert.Equal(sign == 0, Module1.StringEquals(l, C(right)));
             Assert.Equal(sign < 0, Module1.StringLess(l, r));
@@ -83,22 +83,22 @@ namespace DORNEMEX.Tests
         [Fact]
         public void StringFindAndTokenCount()
         {
-            std.o* s = NewString("ATOM  CA  ALA CA END");
+            std.@string* s = NewString("ATOM  CA  ALA CA END");
             Assert.Equal(6u, Module1.Find(s, C("CA"), 0u, 2u));
             Assert.Equal(14u, Module1.Find(s, C("CA"), 7u, 2u));
             Assert.Equal(uint.MaxValue, Module1.Find(s, C("XYZ"), 0u, 3u));
             Assert.Equal(14u, Module1.ReverseFind(s, C("CA"), uint.MaxValue, 2u));
             var tokenizer = (StringTokenizer*)Module1.@new(56);
-            Module1.MoveConstructString((std.o*)tokenizer, s);
-            Module1.InitString((std.o*)((byte*)tokenizer + 28));
-            Module1.AssignString((std.o*)((byte*)tokenizer + 28), C(" "));
+            Module1.MoveConstructString((std.@string*)tokenizer, s);
+            Module1.InitString((std.@string*)((byte*)tokenizer + 28));
+            Module1.AssignString((std.@string*)((byte*)tokenizer + 28), C(" "));
             Assert.Equal(7, Module1.CountTokens(tokenizer));
         }
 
         [Fact]
         public void VectorPushBackGrowsAndCopiesItsOwnElement()
         {
-            var v = Module1.InitVector((std.br*)Module1.@new(16));
+            var v = Module1.InitVector((std.vector_int*)Module1.@new(16));
             for (int i = 0; i < 100; i++)
             {
                 Module1.PushBack(v, &i);
@@ -119,10 +119,10 @@ namespace DORNEMEX.Tests
         [Fact]
         public void VectorOfVectorsCopiesEachElement()
         {
-            var inner = Module1.InitVector((std.fx*)Module1.@new(16));
+            var inner = Module1.InitVector((std.vector_double*)Module1.@new(16));
             double value = 2.5;
             Module1.PushBack(inner, &value);
-            var outer = Module1.InitVector((std.gb*)Module1.@new(16));
+            var outer = Module1.InitVector((std.vector_vector_double*)Module1.@new(16));
             for (int i = 0; i < 10; i++)
             {
                 Module1.PushBack(outer, inner);
@@ -136,14 +136,14 @@ namespace DORNEMEX.Tests
         [Fact]
         public void StringListMoveAssignEndsItsOwnStringsAndKeepsItselfOnSelfAssign()
         {
-            var list = Module1.InitVector((std.gu*)Module1.@new(12));
+            var list = Module1.InitVector((std.vector_string*)Module1.@new(12));
             Module1.PushBack(list, NewString("kept"));
             Module1.MoveAssignVector(list, list);
             Assert.Equal(1u, Module1.Size(list));
             Assert.Equal("kept", Text(Module1.At(list, 0u)));
-            var other = Module1.InitVector((std.gu*)Module1.@new(12));
+            var other = Module1.InitVector((std.vector_string*)Module1.@new(12));
             Module1.PushBack(other, NewString("moved"));
-            std.o* old = Module1.At(list, 0u);
+            std.@string* old = Module1.At(list, 0u);
             Module1.MoveAssignVector(list, other);
             Assert.Equal(0u, Module1.StringSize(old));
             Assert.Equal("moved", Text(Module1.At(list, 0u)));
