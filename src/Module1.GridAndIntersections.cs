@@ -881,7 +881,7 @@ internal partial class Module1
     /// it.
     /// </summary>
     [SecuritySafeCritical, DebuggerStepThrough]
-    internal static unsafe vz* CreateGcRoot(vz* a)
+    internal static unsafe gcroot_GLChecks* CreateGcRoot(gcroot_GLChecks* a)
     {
         System.IntPtr value = (nint)GCHandle.Alloc(null);
         *((int*)a) = (int)value.ToPointer();
@@ -892,7 +892,7 @@ internal partial class Module1
     /// Frees the handle and zeroes the stored word so it is not freed twice.
     /// </summary>
     [SecurityCritical, DebuggerStepThrough]
-    internal static unsafe void DestroyGcRoot(vz* a)
+    internal static unsafe void DestroyGcRoot(gcroot_GLChecks* a)
     {
         System.IntPtr value = new System.IntPtr(*((int*)a));
         GCHandle gchandle = (GCHandle)value;
@@ -902,7 +902,7 @@ internal partial class Module1
     }
 
     [SecurityCritical, DebuggerStepThrough]
-    internal static unsafe vz* AssignGcRoot(vz* a, GLChecks t)
+    internal static unsafe gcroot_GLChecks* AssignGcRoot(gcroot_GLChecks* a, GLChecks t)
     {
         System.IntPtr value = new System.IntPtr(*((int*)a));
         GCHandle gchandle = (GCHandle)value;

@@ -1178,7 +1178,7 @@ internal partial class Module1
     }
     [global::System.Security.SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe gx* AssignGcRoot(gx* a, 
+    internal static unsafe gcroot_ProgressBar* AssignGcRoot(gcroot_ProgressBar* a, 
          global::System.Windows.Forms.ProgressBar t)
     {
         // Replaces the target of the GCHandle stored in the first word. The handle must already be
@@ -1190,7 +1190,7 @@ internal partial class Module1
     }
     [global::System.Security.SecurityCritical]
     [global::System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe gy* AssignGcRoot(gy* a, 
+    internal static unsafe gcroot_TabPage* AssignGcRoot(gcroot_TabPage* a, 
          global::System.Windows.Forms.TabPage t)
     {
         global::System.IntPtr target = new global::System.IntPtr(*(int*)a);

@@ -583,7 +583,7 @@ internal partial class Module1
 		GrowVector<float>((int*)self, _Count, null, null);
 	}
 
-	internal unsafe static void Reserve(xb* self, uint _Count)
+	internal unsafe static void Reserve(vector_vector3d_ptr* self, uint _Count)
 	{
 		GrowVector<int>((int*)self, _Count, null, null);
 	}

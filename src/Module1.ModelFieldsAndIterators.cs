@@ -747,7 +747,7 @@ internal unsafe static uint processGrid(void* param)
 /// </summary>
 [DebuggerStepThrough]
 [SecurityCritical]
-internal unsafe static gv* AssignGcRoot(gv* self, Label t)
+internal unsafe static gcroot_Label* AssignGcRoot(gcroot_Label* self, Label t)
 {
   IntPtr ns = new IntPtr(*(int*) self);
   GCHandle gcHandle = (GCHandle) ns;
@@ -762,7 +762,7 @@ internal unsafe static gv* AssignGcRoot(gv* self, Label t)
 /// </summary>
 [SecuritySafeCritical]
 [DebuggerStepThrough]
-internal unsafe static gx* CreateGcRoot(gx* self)
+internal unsafe static gcroot_ProgressBar* CreateGcRoot(gcroot_ProgressBar* self)
 {
   IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
   *(int*) self = (int) ns.ToPointer();
@@ -775,7 +775,7 @@ internal unsafe static gx* CreateGcRoot(gx* self)
 /// </summary>
 [SecurityCritical]
 [DebuggerStepThrough]
-internal unsafe static void DestroyGcRoot(gx* self)
+internal unsafe static void DestroyGcRoot(gcroot_ProgressBar* self)
 {
   IntPtr ns = new IntPtr(*(int*) self);
   GCHandle gcHandle = (GCHandle) ns;
@@ -785,7 +785,7 @@ internal unsafe static void DestroyGcRoot(gx* self)
 
 [SecuritySafeCritical]
 [DebuggerStepThrough]
-internal unsafe static gy* CreateGcRoot(gy* self)
+internal unsafe static gcroot_TabPage* CreateGcRoot(gcroot_TabPage* self)
 {
   IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
   *(int*) self = (int) ns.ToPointer();
@@ -794,7 +794,7 @@ internal unsafe static gy* CreateGcRoot(gy* self)
 
 [SecurityCritical]
 [DebuggerStepThrough]
-internal unsafe static void DestroyGcRoot(gy* self)
+internal unsafe static void DestroyGcRoot(gcroot_TabPage* self)
 {
   IntPtr ns = new IntPtr(*(int*) self);
   GCHandle gcHandle = (GCHandle) ns;

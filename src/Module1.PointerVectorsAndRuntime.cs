@@ -10,7 +10,7 @@ using std;
 
 internal partial class Module1
 {
-	internal unsafe static void PushBackVector3dPointer(xb* vector, Vector3d** _Val)
+	internal unsafe static void PushBackVector3dPointer(vector_vector3d_ptr* vector, Vector3d** _Val)
 	{
 		// The list is three 32-bit words: offset 0 is the first element, offset 4 is one past the
 		// last element and offset 8 is the end of storage. Size and capacity are the byte
@@ -86,7 +86,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal unsafe static gv* CreateGcRoot(gv* root)
+	internal unsafe static gcroot_Label* CreateGcRoot(gcroot_Label* root)
 	{
 		// The handle is allocated with a null target and stored as a raw 32-bit int in the first
 		// word of the root. Each root must later be freed exactly once by DestroyGcRoot.
@@ -97,7 +97,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal unsafe static void DestroyGcRoot(gv* root)
+	internal unsafe static void DestroyGcRoot(gcroot_Label* root)
 	{
 		// The handle is rebuilt from the stored int. The word is zeroed after Free so the root no
 		// longer holds a freed handle.
@@ -107,7 +107,7 @@ internal partial class Module1
 		*(int*)root = 0;
 	}
 
-	internal unsafe static xc* InitVector(xc* vector)
+	internal unsafe static vector_atom_ptr_ptr* InitVector(vector_atom_ptr_ptr* vector)
 	{
 		*(int*)vector = 0;
 		*(int*)((byte*)(IntPtr)vector + 4) = 0;
@@ -119,7 +119,7 @@ internal partial class Module1
 	/// Frees the storage only when the first word is nonzero, then resets all three words. An empty
 	/// list is left as three zeros, so calling this twice does nothing the second time.
 	/// </summary>
-	internal unsafe static void TidyVector(xc* vector)
+	internal unsafe static void TidyVector(vector_atom_ptr_ptr* vector)
 	{
 		if (*(int*)vector != 0)
 		{
@@ -138,12 +138,12 @@ internal partial class Module1
 		return (Vector3d*)((int)(_Pos * 12u) + *(int*)vector);
 	}
 
-	internal unsafe static vector_eln_backbone_data* Dereference(xa* iterator)
+	internal unsafe static vector_eln_backbone_data* Dereference(vector_axis_unchecked_iterator* iterator)
 	{
 		return (vector_eln_backbone_data*)(int)(*(uint*)iterator);
 	}
 
-	internal unsafe static vector_eln_backbone_data* MemberAccess(xa* iterator)
+	internal unsafe static vector_eln_backbone_data* MemberAccess(vector_axis_unchecked_iterator* iterator)
 	{
 		return (vector_eln_backbone_data*)(int)(*(uint*)iterator);
 	}
@@ -156,7 +156,7 @@ internal partial class Module1
 		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static ELNBackboneData* Dereference(sy* iterator)
+	internal unsafe static ELNBackboneData* Dereference(vector_eln_backbone_data_iterator* iterator)
 	{
 		return (ELNBackboneData*)(int)(*(uint*)iterator);
 	}
@@ -194,26 +194,26 @@ internal partial class Module1
 		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
 	}
 
-	internal unsafe static ELNBackboneRenderingModel** Dereference(wz* iterator)
+	internal unsafe static ELNBackboneRenderingModel** Dereference(vector_rendering_model_ptr_iterator* iterator)
 	{
 		return (ELNBackboneRenderingModel**)(int)(*(uint*)iterator);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IteratorLess(xd* iterator, xd* _Right)
+	internal unsafe static bool IteratorLess(vector_rendering_model_ptr_const_iterator* iterator, vector_rendering_model_ptr_const_iterator* _Right)
 	{
 		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsInside(wy* vector, ELNBackboneRenderingModel** _Ptr)
+	internal unsafe static bool IsInside(vector_rendering_model_ptr* vector, ELNBackboneRenderingModel** _Ptr)
 	{
 		// The range check is half-open [first, last), using unsigned addresses. A pointer into
 		// reserved but unused capacity counts as outside.
 		return (uint)_Ptr < *(uint*)((byte*)vector + 4) && *(uint*)vector <= (uint)_Ptr;
 	}
 
-	internal unsafe static void TidyVector(wy* vector)
+	internal unsafe static void TidyVector(vector_rendering_model_ptr* vector)
 	{
 		if (*(int*)vector != 0)
 		{
@@ -225,11 +225,11 @@ internal partial class Module1
 		*(int*)((byte*)(IntPtr)vector + 8) = 0;
 	}
 
-	internal unsafe static void DestroyRange(wy* vector, ELNBackboneRenderingModel** first, ELNBackboneRenderingModel** last)
+	internal unsafe static void DestroyRange(vector_rendering_model_ptr* vector, ELNBackboneRenderingModel** first, ELNBackboneRenderingModel** last)
 	{
 	}
 
-	internal unsafe static xk* InitVectorValue(xk* value, xe* _Al)
+	internal unsafe static vector_rendering_model_ptr_val* InitVectorValue(vector_rendering_model_ptr_val* value, allocator_rendering_model_ptr* _Al)
 	{
 		*(int*)value = 0;
 		*(int*)((byte*)(IntPtr)value + 4) = 0;
@@ -237,28 +237,28 @@ internal partial class Module1
 		return value;
 	}
 
-	internal unsafe static void DestroyVectorValue(xk* value)
+	internal unsafe static void DestroyVectorValue(vector_rendering_model_ptr_val* value)
 	{
 	}
 
-	internal unsafe static xe* InitAllocator(xe* allocator)
+	internal unsafe static allocator_rendering_model_ptr* InitAllocator(allocator_rendering_model_ptr* allocator)
 	{
 		return allocator;
 	}
 
 	[SpecialName]
-	internal unsafe static xe* CopyAllocator(xe* allocator, xe* other)
+	internal unsafe static allocator_rendering_model_ptr* CopyAllocator(allocator_rendering_model_ptr* allocator, allocator_rendering_model_ptr* other)
 	{
 		return allocator;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsInside(xb* vector, Vector3d** _Ptr)
+	internal unsafe static bool IsInside(vector_vector3d_ptr* vector, Vector3d** _Ptr)
 	{
 		return (uint)_Ptr < *(uint*)((byte*)vector + 4) && *(uint*)vector <= (uint)_Ptr;
 	}
 
-	internal unsafe static void TidyVector(xb* vector)
+	internal unsafe static void TidyVector(vector_vector3d_ptr* vector)
 	{
 		if (*(int*)vector != 0)
 		{
@@ -270,11 +270,11 @@ internal partial class Module1
 		*(int*)((byte*)(IntPtr)vector + 8) = 0;
 	}
 
-	internal unsafe static void DestroyRange(xb* vector, Vector3d** first, Vector3d** last)
+	internal unsafe static void DestroyRange(vector_vector3d_ptr* vector, Vector3d** first, Vector3d** last)
 	{
 	}
 
-	internal unsafe static xl* InitVectorValue(xl* value, xg* _Al)
+	internal unsafe static vector_vector3d_ptr_val* InitVectorValue(vector_vector3d_ptr_val* value, allocator_vector3d_ptr* _Al)
 	{
 		*(int*)value = 0;
 		*(int*)((byte*)(IntPtr)value + 4) = 0;
@@ -282,22 +282,22 @@ internal partial class Module1
 		return value;
 	}
 
-	internal unsafe static void DestroyVectorValue(xl* value)
+	internal unsafe static void DestroyVectorValue(vector_vector3d_ptr_val* value)
 	{
 	}
 
-	internal unsafe static xg* InitAllocator(xg* allocator)
+	internal unsafe static allocator_vector3d_ptr* InitAllocator(allocator_vector3d_ptr* allocator)
 	{
 		return allocator;
 	}
 
 	[SpecialName]
-	internal unsafe static xg* CopyAllocator(xg* allocator, xg* other)
+	internal unsafe static allocator_vector3d_ptr* CopyAllocator(allocator_vector3d_ptr* allocator, allocator_vector3d_ptr* other)
 	{
 		return allocator;
 	}
 
-	internal unsafe static void DestroyVector(xc* vector)
+	internal unsafe static void DestroyVector(vector_atom_ptr_ptr* vector)
 	{
 		if (*(int*)vector != 0)
 		{
@@ -309,7 +309,7 @@ internal partial class Module1
 		*(int*)((byte*)(IntPtr)vector + 8) = 0;
 	}
 
-	internal unsafe static xm* InitVectorValue(xm* value, xi* _Al)
+	internal unsafe static vector_atom_ptr_ptr_val* InitVectorValue(vector_atom_ptr_ptr_val* value, allocator_atom_ptr_ptr* _Al)
 	{
 		*(int*)value = 0;
 		*(int*)((byte*)(IntPtr)value + 4) = 0;
@@ -317,63 +317,63 @@ internal partial class Module1
 		return value;
 	}
 
-	internal unsafe static void DestroyVectorValue(xm* value)
+	internal unsafe static void DestroyVectorValue(vector_atom_ptr_ptr_val* value)
 	{
 	}
 
-	internal unsafe static xi* InitAllocator(xi* allocator)
+	internal unsafe static allocator_atom_ptr_ptr* InitAllocator(allocator_atom_ptr_ptr* allocator)
 	{
 		return allocator;
 	}
 
 	[SpecialName]
-	internal unsafe static xi* CopyAllocator(xi* allocator, xi* other)
+	internal unsafe static allocator_atom_ptr_ptr* CopyAllocator(allocator_atom_ptr_ptr* allocator, allocator_atom_ptr_ptr* other)
 	{
 		return allocator;
 	}
 
-	internal unsafe static xa* InitIterator(xa* iterator, vector_eln_backbone_data* _Parg, _Container_base0* _Pvector)
+	internal unsafe static vector_axis_unchecked_iterator* InitIterator(vector_axis_unchecked_iterator* iterator, vector_eln_backbone_data* _Parg, _Container_base0* _Pvector)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
 	}
 
-	internal unsafe static xa* Increment(xa* iterator)
+	internal unsafe static vector_axis_unchecked_iterator* Increment(vector_axis_unchecked_iterator* iterator)
 	{
 		*(int*)iterator += 16;
 		return iterator;
 	}
 
-	internal unsafe static sy* Advance(sy* iterator, int _Off)
+	internal unsafe static vector_eln_backbone_data_iterator* Advance(vector_eln_backbone_data_iterator* iterator, int _Off)
 	{
 		*(uint*)iterator += (uint)(int)(120 * _Off);
 		return iterator;
 	}
 
-	internal unsafe static sy* Retreat(sy* iterator, int _Off)
+	internal unsafe static vector_eln_backbone_data_iterator* Retreat(vector_eln_backbone_data_iterator* iterator, int _Off)
 	{
 		*(uint*)iterator += (uint)(int)(-120 * _Off);
 		return iterator;
 	}
 
-	internal unsafe static wz* InitIterator(wz* iterator, ELNBackboneRenderingModel** _Parg, _Container_base0* _Pvector)
+	internal unsafe static vector_rendering_model_ptr_iterator* InitIterator(vector_rendering_model_ptr_iterator* iterator, ELNBackboneRenderingModel** _Parg, _Container_base0* _Pvector)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
 	}
 
-	internal unsafe static wz* Increment(wz* iterator)
+	internal unsafe static vector_rendering_model_ptr_iterator* Increment(vector_rendering_model_ptr_iterator* iterator)
 	{
 		*(int*)iterator += 4;
 		return iterator;
 	}
 
-	internal unsafe static ELNBackboneRenderingModel** Dereference(xd* iterator)
+	internal unsafe static ELNBackboneRenderingModel** Dereference(vector_rendering_model_ptr_const_iterator* iterator)
 	{
 		return (ELNBackboneRenderingModel**)(int)(*(uint*)iterator);
 	}
 
-	internal unsafe static void CheckCompatible(xd* iterator, xd* other)
+	internal unsafe static void CheckCompatible(vector_rendering_model_ptr_const_iterator* iterator, vector_rendering_model_ptr_const_iterator* other)
 	{
 	}
 
@@ -383,24 +383,24 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal unsafe static uint Capacity(wy* vector)
+	internal unsafe static uint Capacity(vector_rendering_model_ptr* vector)
 	{
 		// Capacity counts 4-byte pointer slots. For example, a span of 40 bytes gives 10.
 		return (uint)((int)(*(uint*)((byte*)(IntPtr)vector + 8) - *(uint*)vector) >> 2);
 	}
 
-	internal unsafe static uint Size(wy* vector)
+	internal unsafe static uint Size(vector_rendering_model_ptr* vector)
 	{
 		return (uint)((int)(*(uint*)((byte*)(IntPtr)vector + 4) - *(uint*)vector) >> 2);
 	}
 
-	internal unsafe static uint MaxSize(wy* vector)
+	internal unsafe static uint MaxSize(vector_rendering_model_ptr* vector)
 	{
 		// 0x3FFFFFFF pointer slots, so the byte count of 4 bytes each still fits in 32 bits.
 		return 1073741823u;
 	}
 
-	internal unsafe static void DestroyElements(wy* vector, ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last)
+	internal unsafe static void DestroyElements(vector_rendering_model_ptr* vector, ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last)
 	{
 	}
 
@@ -409,7 +409,7 @@ internal partial class Module1
 	/// 0x3FFFFFFF limit, the result drops to 0 and the requested count is used instead. A result
 	/// below _Count is raised to _Count.
 	/// </summary>
-	internal unsafe static uint GrowTo(wy* vector, uint _Count)
+	internal unsafe static uint GrowTo(vector_rendering_model_ptr* vector, uint _Count)
 	{
 		uint capacity = (uint)((int)(*(uint*)((byte*)(IntPtr)vector + 8) - *(uint*)vector) >> 2);
 		uint half = capacity >> 1;
@@ -422,26 +422,26 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void Deallocate(xe* allocator, ELNBackboneRenderingModel** _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(allocator_rendering_model_ptr* allocator, ELNBackboneRenderingModel** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static uint Capacity(xb* vector)
+	internal unsafe static uint Capacity(vector_vector3d_ptr* vector)
 	{
 		return (uint)((int)(*(uint*)((byte*)(IntPtr)vector + 8) - *(uint*)vector) >> 2);
 	}
 
-	internal unsafe static uint MaxSize(xb* vector)
+	internal unsafe static uint MaxSize(vector_vector3d_ptr* vector)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static void DestroyElements(xb* vector, Vector3d** _First, Vector3d** _Last)
+	internal unsafe static void DestroyElements(vector_vector3d_ptr* vector, Vector3d** _First, Vector3d** _Last)
 	{
 	}
 
-	internal unsafe static uint GrowTo(xb* vector, uint _Count)
+	internal unsafe static uint GrowTo(vector_vector3d_ptr* vector, uint _Count)
 	{
 		uint capacity = (uint)((int)(*(uint*)((byte*)(IntPtr)vector + 8) - *(uint*)vector) >> 2);
 		uint half = capacity >> 1;
@@ -454,16 +454,16 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void Deallocate(xg* allocator, Vector3d** _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(allocator_vector3d_ptr* allocator, Vector3d** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
 
-	internal unsafe static void DestroyElements(xc* vector, Atom*** _First, Atom*** _Last)
+	internal unsafe static void DestroyElements(vector_atom_ptr_ptr* vector, Atom*** _First, Atom*** _Last)
 	{
 	}
 
-	internal unsafe static void Deallocate(xi* allocator, Atom*** _Ptr, uint __unnamed001)
+	internal unsafe static void Deallocate(allocator_atom_ptr_ptr* allocator, Atom*** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -474,34 +474,34 @@ internal partial class Module1
 		return iterator;
 	}
 
-	internal unsafe static xd* InitIterator(xd* iterator, ELNBackboneRenderingModel** _Parg, _Container_base0* _Pvector)
+	internal unsafe static vector_rendering_model_ptr_const_iterator* InitIterator(vector_rendering_model_ptr_const_iterator* iterator, ELNBackboneRenderingModel** _Parg, _Container_base0* _Pvector)
 	{
 		*(int*)iterator = (int)_Parg;
 		return iterator;
 	}
 
-	internal unsafe static xd* Increment(xd* iterator)
+	internal unsafe static vector_rendering_model_ptr_const_iterator* Increment(vector_rendering_model_ptr_const_iterator* iterator)
 	{
 		*(int*)iterator += 4;
 		return iterator;
 	}
 
-	internal unsafe static ELNBackboneRenderingModel** Allocate(xe* allocator, uint _Count)
+	internal unsafe static ELNBackboneRenderingModel** Allocate(allocator_rendering_model_ptr* allocator, uint _Count)
 	{
 		return AllocateRenderingModels(_Count, null);
 	}
 
-	internal unsafe static uint MaxSize(xe* allocator)
+	internal unsafe static uint MaxSize(allocator_rendering_model_ptr* allocator)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static Vector3d** Allocate(xg* allocator, uint _Count)
+	internal unsafe static Vector3d** Allocate(allocator_vector3d_ptr* allocator, uint _Count)
 	{
 		return AllocateVector3dPointers(_Count, null);
 	}
 
-	internal unsafe static uint MaxSize(xg* allocator)
+	internal unsafe static uint MaxSize(allocator_vector3d_ptr* allocator)
 	{
 		return 1073741823u;
 	}
@@ -520,7 +520,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void ConstructElement(xe* _Alval, ELNBackboneRenderingModel** _Pdest, ELNBackboneRenderingModel** _Src)
+	internal unsafe static void ConstructElement(allocator_rendering_model_ptr* _Alval, ELNBackboneRenderingModel** _Pdest, ELNBackboneRenderingModel** _Src)
 	{
 		ELNBackboneRenderingModel** target = _Pdest;
 		bool constructed = false;
@@ -541,7 +541,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructElementCopy(xe* _Alval, ELNBackboneRenderingModel** _Pdest, ELNBackboneRenderingModel** _Src)
+	internal unsafe static void ConstructElementCopy(allocator_rendering_model_ptr* _Alval, ELNBackboneRenderingModel** _Pdest, ELNBackboneRenderingModel** _Src)
 	{
 		void* place = (void*)_Pdest;
 		ELNBackboneRenderingModel** target = _Pdest;
@@ -578,7 +578,7 @@ internal partial class Module1
 		return _Val;
 	}
 
-	internal unsafe static void ConstructElement(xg* _Alval, Vector3d** _Pdest, Vector3d** _Src)
+	internal unsafe static void ConstructElement(allocator_vector3d_ptr* _Alval, Vector3d** _Pdest, Vector3d** _Src)
 	{
 		Vector3d** target = _Pdest;
 		bool constructed = false;
@@ -599,7 +599,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructElementCopy(xg* _Alval, Vector3d** _Pdest, Vector3d** _Src)
+	internal unsafe static void ConstructElementCopy(allocator_vector3d_ptr* _Alval, Vector3d** _Pdest, Vector3d** _Src)
 	{
 		void* place = (void*)_Pdest;
 		Vector3d** target = _Pdest;
@@ -621,7 +621,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static ELNBackboneRenderingModel** CopyPointerRange(wy* vector, ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, ELNBackboneRenderingModel** _Ptr)
+	internal unsafe static ELNBackboneRenderingModel** CopyPointerRange(vector_rendering_model_ptr* vector, ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, ELNBackboneRenderingModel** _Ptr)
 	{
 		// The shift and multiply round the span down to whole 4-byte pointers. memmove allows the
 		// source and destination to overlap, and the return value is one past the last pointer
@@ -630,7 +630,7 @@ internal partial class Module1
 		return (ELNBackboneRenderingModel**)((int)memmove(_Ptr, _First, byteCount) + (int)byteCount);
 	}
 
-	internal unsafe static void DestroyRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, xe* _Al)
+	internal unsafe static void DestroyRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, allocator_rendering_model_ptr* _Al)
 	{
 	}
 
@@ -639,17 +639,17 @@ internal partial class Module1
 		return MoveForward(_First, _Last, _Dest, default(_Nonscalar_ptr_iterator_tag));
 	}
 
-	internal unsafe static Vector3d** CopyPointerRange(xb* vector, Vector3d** _First, Vector3d** _Last, Vector3d** _Ptr)
+	internal unsafe static Vector3d** CopyPointerRange(vector_vector3d_ptr* vector, Vector3d** _First, Vector3d** _Last, Vector3d** _Ptr)
 	{
 		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
 		return (Vector3d**)((int)memmove(_Ptr, _First, byteCount) + (int)byteCount);
 	}
 
-	internal unsafe static void DestroyRange(Vector3d** _First, Vector3d** _Last, xg* _Al)
+	internal unsafe static void DestroyRange(Vector3d** _First, Vector3d** _Last, allocator_vector3d_ptr* _Al)
 	{
 	}
 
-	internal unsafe static void DestroyRange(Atom*** _First, Atom*** _Last, xi* _Al)
+	internal unsafe static void DestroyRange(Atom*** _First, Atom*** _Last, allocator_atom_ptr_ptr* _Al)
 	{
 	}
 
@@ -663,7 +663,7 @@ internal partial class Module1
 		return (uint)(int)(*(uint*)((byte*)(IntPtr)str + 20));
 	}
 
-	internal unsafe static void ConstructAt(xe* allocator, ELNBackboneRenderingModel** _Ptr, ELNBackboneRenderingModel** _Val)
+	internal unsafe static void ConstructAt(allocator_rendering_model_ptr* allocator, ELNBackboneRenderingModel** _Ptr, ELNBackboneRenderingModel** _Val)
 	{
 		void* place = (void*)_Ptr;
 		ELNBackboneRenderingModel** target = _Ptr;
@@ -685,7 +685,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static void ConstructAt(xg* allocator, Vector3d** _Ptr, Vector3d** _Val)
+	internal unsafe static void ConstructAt(allocator_vector3d_ptr* allocator, Vector3d** _Ptr, Vector3d** _Val)
 	{
 		void* place = (void*)_Ptr;
 		Vector3d** target = _Ptr;
@@ -712,7 +712,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructAtMoved(xe* allocator, ELNBackboneRenderingModel** _Ptr, ELNBackboneRenderingModel** _Val)
+	internal unsafe static void ConstructAtMoved(allocator_rendering_model_ptr* allocator, ELNBackboneRenderingModel** _Ptr, ELNBackboneRenderingModel** _Val)
 	{
 		ELNBackboneRenderingModel** target = _Ptr;
 		bool constructed = false;
@@ -748,7 +748,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static void ConstructAtMoved(xg* allocator, Vector3d** _Ptr, Vector3d** _Val)
+	internal unsafe static void ConstructAtMoved(allocator_vector3d_ptr* allocator, Vector3d** _Ptr, Vector3d** _Val)
 	{
 		Vector3d** target = _Ptr;
 		bool constructed = false;
@@ -774,7 +774,7 @@ internal partial class Module1
 		return _Arg;
 	}
 
-	internal unsafe static ELNBackboneRenderingModel** CopyPointerRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, ELNBackboneRenderingModel** _Dest, xe* _Al)
+	internal unsafe static ELNBackboneRenderingModel** CopyPointerRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, ELNBackboneRenderingModel** _Dest, allocator_rendering_model_ptr* _Al)
 	{
 		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
 		return (ELNBackboneRenderingModel**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
@@ -786,7 +786,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DestroyRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, xe* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, allocator_rendering_model_ptr* _Al, _Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
@@ -822,7 +822,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static Vector3d** CopyPointerRange(Vector3d** _First, Vector3d** _Last, Vector3d** _Dest, xg* _Al)
+	internal unsafe static Vector3d** CopyPointerRange(Vector3d** _First, Vector3d** _Last, Vector3d** _Dest, allocator_vector3d_ptr* _Al)
 	{
 		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
 		return (Vector3d**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
@@ -834,7 +834,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DestroyRange(Vector3d** _First, Vector3d** _Last, xg* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(Vector3d** _First, Vector3d** _Last, allocator_vector3d_ptr* _Al, _Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
@@ -844,7 +844,7 @@ internal partial class Module1
 		return result;
 	}
 
-	internal unsafe static void DestroyRange(Atom*** _First, Atom*** _Last, xi* _Al, _Scalar_ptr_iterator_tag __unnamed003)
+	internal unsafe static void DestroyRange(Atom*** _First, Atom*** _Last, allocator_atom_ptr_ptr* _Al, _Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
@@ -936,7 +936,7 @@ internal partial class Module1
 		return null;
 	}
 
-	internal unsafe static ELNBackboneRenderingModel** CopyPointerRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, ELNBackboneRenderingModel** _Dest, xe* __unnamed003, ELNBackboneRenderingModel** __unnamed004, _Scalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static ELNBackboneRenderingModel** CopyPointerRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, ELNBackboneRenderingModel** _Dest, allocator_rendering_model_ptr* __unnamed003, ELNBackboneRenderingModel** __unnamed004, _Scalar_ptr_iterator_tag __unnamed005)
 	{
 		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
 		return (ELNBackboneRenderingModel**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);
@@ -952,7 +952,7 @@ internal partial class Module1
 		return null;
 	}
 
-	internal unsafe static Vector3d** CopyPointerRange(Vector3d** _First, Vector3d** _Last, Vector3d** _Dest, xg* __unnamed003, Vector3d** __unnamed004, _Scalar_ptr_iterator_tag __unnamed005)
+	internal unsafe static Vector3d** CopyPointerRange(Vector3d** _First, Vector3d** _Last, Vector3d** _Dest, allocator_vector3d_ptr* __unnamed003, Vector3d** __unnamed004, _Scalar_ptr_iterator_tag __unnamed005)
 	{
 		uint byteCount = (uint)((((int)_Last - (int)_First) >> 2) * 4);
 		return (Vector3d**)((int)memmove(_Dest, _First, byteCount) + (int)byteCount);

@@ -571,11 +571,11 @@ internal struct GLUquadric { }
 [StructLayout(LayoutKind.Sequential, Size = 4044)]
 internal struct Grid { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct gv { }
+internal struct gcroot_Label { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct gx { }
+internal struct gcroot_ProgressBar { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct gy { }
+internal struct gcroot_TabPage { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 internal struct gz { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
@@ -631,7 +631,7 @@ internal struct SuperAtom
 	internal struct Node { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct sy { }
+internal struct vector_eln_backbone_data_iterator { }
 [StructLayout(LayoutKind.Sequential, Size = 44)]
 internal struct tagBITMAPINFO { }
 [StructLayout(LayoutKind.Sequential, Size = 40)]
@@ -653,31 +653,31 @@ internal struct Vector4d { }
 [StructLayout(LayoutKind.Sequential, Size = 316)]
 internal struct VidPlayer { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct vz { }
+internal struct gcroot_GLChecks { }
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal struct wy { }
+internal struct vector_rendering_model_ptr { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct wz { }
+internal struct vector_rendering_model_ptr_iterator { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct xa { }
+internal struct vector_axis_unchecked_iterator { }
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal struct xb { }
+internal struct vector_vector3d_ptr { }
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal struct xc { }
+internal struct vector_atom_ptr_ptr { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct xd { }
+internal struct vector_rendering_model_ptr_const_iterator { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct xe { }
+internal struct allocator_rendering_model_ptr { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct xg { }
+internal struct allocator_vector3d_ptr { }
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct xi { }
+internal struct allocator_atom_ptr_ptr { }
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal struct xk { }
+internal struct vector_rendering_model_ptr_val { }
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal struct xl { }
+internal struct vector_vector3d_ptr_val { }
 [StructLayout(LayoutKind.Sequential, Size = 16)]
-internal struct xm { }
+internal struct vector_atom_ptr_ptr_val { }
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 internal struct XYZ { }
 
