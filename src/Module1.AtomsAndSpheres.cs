@@ -173,14 +173,12 @@ internal partial class Module1
 
 	internal unsafe static int* UninitializedCopy(std.vector_int* self, std.vector_int_iterator _First, std.vector_int_iterator _Last, int* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopy(_First, _Last, _Ptr, (std.allocator_int*)((byte*)self + 12), category);
+		return UninitializedCopy(_First, _Last, _Ptr, (std.allocator_int*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static SpringDirect** UninitializedCopy(std.vector_spring_direct_ptr* self, std.vector_spring_direct_ptr_iterator _First, std.vector_spring_direct_ptr_iterator _Last, SpringDirect** _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopy(_First, _Last, _Ptr, (std.allocator_spring_direct_ptr*)((byte*)self + 12), category);
+		return UninitializedCopy(_First, _Last, _Ptr, (std.allocator_spring_direct_ptr*)((byte*)self + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void DestroyRange(SpringDirect** _First, SpringDirect** _Last, std.allocator_spring_direct_ptr* _Al)
@@ -189,20 +187,17 @@ internal partial class Module1
 
 	internal unsafe static int* UninitializedCopy(std.vector_int_iterator _First, std.vector_int_iterator _Last, int* _Dest, std.allocator_int* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopy(_First, _Last, _Dest, _Al, category);
+		return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static SpringDirect** UninitializedCopy(std.vector_spring_direct_ptr_iterator _First, std.vector_spring_direct_ptr_iterator _Last, SpringDirect** _Dest, std.allocator_spring_direct_ptr* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-		return UninitializedCopy(_First, _Last, _Dest, _Al, category);
+		return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(SpringDirect** first, SpringDirect** last)
 	{
-		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
-		return result;
+		return default(std._Scalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyRange(SpringDirect** _First, SpringDirect** _Last, std.allocator_spring_direct_ptr* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
@@ -211,14 +206,12 @@ internal partial class Module1
 
 	internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.vector_int_iterator* iterator, int** pointer)
 	{
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(std.vector_spring_direct_ptr_iterator* iterator, SpringDirect*** pointer)
 	{
-		std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-		return result;
+		return default(std._Nonscalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static int* Dereference(std.vector_int_iterator* self)
@@ -235,7 +228,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IteratorNotEquals(std.vector_int_iterator* self, std.vector_int_iterator* _Right)
 	{
-		return ((!(*(int*)self == *(int*)_Right)) ? 1 : 0) != 0;
+		return *(int*)self != *(int*)_Right;
 	}
 
 	internal unsafe static SpringDirect** Dereference(std.vector_spring_direct_ptr_iterator* self)
@@ -252,19 +245,19 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IteratorNotEquals(std.vector_spring_direct_ptr_iterator* self, std.vector_spring_direct_ptr_iterator* _Right)
 	{
-		return ((!(*(int*)self == *(int*)_Right)) ? 1 : 0) != 0;
+		return *(int*)self != *(int*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IteratorEquals(std.vector_int_iterator* self, std.vector_int_iterator* _Right)
 	{
-		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
+		return *(int*)self == *(int*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IteratorEquals(std.vector_spring_direct_ptr_iterator* self, std.vector_spring_direct_ptr_iterator* _Right)
 	{
-		return ((*(int*)self == *(int*)_Right) ? 1 : 0) != 0;
+		return *(int*)self == *(int*)_Right;
 	}
 
 	internal unsafe static void CheckCompatible(std.vector_int_iterator* self, std.vector_int_iterator* other)
@@ -561,8 +554,7 @@ internal partial class Module1
 
 	internal unsafe static std._Scalar_ptr_iterator_tag PointerCategory(int* first, int* last)
 	{
-		std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
-		return result;
+		return default(std._Scalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyRange(int* _First, int* _Last, std.allocator_int* _Al)

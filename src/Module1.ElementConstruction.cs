@@ -67,7 +67,7 @@ internal partial class Module1
     /// the element-by-element copy path.
     /// </summary>
     internal static unsafe std.vector_eln_backbone_data* UninitializedCopy(std.vector_axis* a, std.vector_axis_iterator _First, std.vector_axis_iterator _Last, std.vector_eln_backbone_data* _Ptr) =>
-        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_axis*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_axis*) ((IntPtr) a + 12), new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.vector_eln_backbone_data* MoveValue(std.vector_eln_backbone_data* _Val) => _Val;
 
@@ -123,7 +123,7 @@ internal partial class Module1
     /// Same forwarding pattern as UninitializedCopy, for string elements and the allocator at offset 12.
     /// </summary>
     internal static unsafe std.@string* UninitializedCopy(std.vector_string* a, std.vector_string_const_iterator _First, std.vector_string_const_iterator _Last, std.@string* _Ptr) =>
-        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_string*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_string*) ((IntPtr) a + 12), new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.vector_string* ForwardArgument(std.vector_string* _Arg) => _Arg;
 
@@ -136,7 +136,7 @@ internal partial class Module1
     {
         std.@string* ptr = _Dest;
         std.@string* ptr2 = _First;
-        if ((IntPtr) _First != (IntPtr) _Last)
+        if (_First != _Last)
         {
             do
             {
@@ -144,13 +144,13 @@ internal partial class Module1
                 ptr = (std.@string*) ((IntPtr) ptr + 28);
                 ptr2 = (std.@string*) ((IntPtr) ptr2 + 28);
             }
-            while ((IntPtr) ptr2 != (IntPtr) _Last);
+            while (ptr2 != _Last);
         }
         return ptr;
     }
 
     internal static unsafe std.@string* UninitializedCopy(std.vector_string* a, std.@string* _First, std.@string* _Last, std.@string* _Ptr) =>
-        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_string*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_string*) ((IntPtr) a + 12), new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.@string* AddressOf(std.@string* _Val) => _Val;
 
@@ -211,12 +211,12 @@ internal partial class Module1
     }
 
     internal static unsafe Vector3d* UninitializedCopy(std.vector_vector3d* a, std.vector_vector3d_const_iterator _First, std.vector_vector3d_const_iterator _Last, Vector3d* _Ptr) =>
-        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_vector3d*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_vector3d*) ((IntPtr) a + 12), new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* UncheckedArgument(Vector3d* _Val) => _Val;
 
     internal static unsafe Vector3d* UninitializedCopy(std.vector_vector3d* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
-        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_vector3d*) ((IntPtr) a + 12), (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Ptr, (std.allocator_vector3d*) ((IntPtr) a + 12), new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* Unfancy(Vector3d* _Val) => _Val;
 
@@ -326,10 +326,10 @@ internal partial class Module1
     /// unchanged.
     /// </summary>
     internal static unsafe ELNBackboneData* MoveToUninitialized(std.vector_eln_backbone_data* a, ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.allocator_eln_backbone_data*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.allocator_eln_backbone_data*) ((IntPtr) a + 12), 0, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.vector_eln_backbone_data* MoveToUninitialized(std.vector_axis* a, std.vector_eln_backbone_data* _First, std.vector_eln_backbone_data* _Last, std.vector_eln_backbone_data* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.allocator_axis*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.allocator_axis*) ((IntPtr) a + 12), 0, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.@string* Move(std.@string* _Val) => _Val;
 
@@ -363,7 +363,7 @@ internal partial class Module1
     }
 
     internal static unsafe std.@string* UninitializedMove(std.vector_string* a, std.@string* _First, std.@string* _Last, std.@string* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.allocator_string*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.allocator_string*) ((IntPtr) a + 12), 0, new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Same loop as CopyRange, but each element is filled with MoveAssignString. It returns one past the last
@@ -373,7 +373,7 @@ internal partial class Module1
     {
         std.@string* ptr = _Dest;
         std.@string* ptr2 = _First;
-        if ((IntPtr) _First != (IntPtr) _Last)
+        if (_First != _Last)
         {
             do
             {
@@ -381,16 +381,16 @@ internal partial class Module1
                 ptr = (std.@string*) ((IntPtr) ptr + 28);
                 ptr2 = (std.@string*) ((IntPtr) ptr2 + 28);
             }
-            while ((IntPtr) ptr2 != (IntPtr) _Last);
+            while (ptr2 != _Last);
         }
         return ptr;
     }
 
     internal static unsafe Vector3d* UninitializedMove(std.vector_vector3d* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.allocator_vector3d*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.allocator_vector3d*) ((IntPtr) a + 12), 0, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe FileHandle.CoordData* UninitializedMove(std.vector_coord_data* a, FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.allocator_coord_data*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.allocator_coord_data*) ((IntPtr) a + 12), 0, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe boost.ru* MoveValue(boost.ru* _Val) => _Val;
 
@@ -399,7 +399,7 @@ internal partial class Module1
     }
 
     internal static unsafe boost.ru* UninitializedMove(std.rn* a, boost.ru* _First, boost.ru* _Last, boost.ru* _Ptr) =>
-        UninitializedMove(_First, _Last, _Ptr, (std.ry*) ((IntPtr) a + 12), 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Ptr, (std.ry*) ((IntPtr) a + 12), 0, new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Releases storage only in the heap case (length over 8), mirroring InitIsAnyOf. A zero address is
@@ -703,7 +703,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.@string* Find(std.@string* _First, std.@string* _Last, std.@string* _Val)
     {
-        if ((IntPtr) _First != (IntPtr) _Last)
+        if (_First != _Last)
         {
             std.@string* ptr1 = (std.@string*) ((IntPtr) _Val + 16);
             std.@string* ptr2 = (std.@string*) ((IntPtr) _Val + 20);
@@ -719,7 +719,7 @@ internal partial class Module1
                     break;
                 _First = (std.@string*) ((IntPtr) _First + 28);
             }
-            while ((IntPtr) _First != (IntPtr) _Last);
+            while (_First != _Last);
         }
         return _First;
     }
@@ -814,7 +814,7 @@ internal partial class Module1
     internal static unsafe ELNBackboneData* MoveValue(ELNBackboneData* _Arg) => _Arg;
 
     internal static unsafe std.vector_eln_backbone_data* UninitializedCopy(std.vector_axis_iterator _First, std.vector_axis_iterator _Last, std.vector_eln_backbone_data* _Dest, std.allocator_axis* _Al) =>
-        UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.vector_eln_backbone_data* Forward(std.vector_eln_backbone_data* _Arg) => _Arg;
 
@@ -844,7 +844,7 @@ internal partial class Module1
     internal static unsafe std.vector_eln_backbone_data* UncheckedArgument(std.vector_eln_backbone_data* _Arg) => _Arg;
 
     internal static unsafe std.@string* UninitializedCopy(std.vector_string_const_iterator _First, std.vector_string_const_iterator _Last, std.@string* _Dest, std.allocator_string* _Al) =>
-        UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Tag-dispatched form of CopyRange. It advances _Dest and _First directly and returns the new _Dest.
@@ -855,7 +855,7 @@ internal partial class Module1
       std.@string* _Dest,
       std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
-        if ((IntPtr) _First != (IntPtr) _Last)
+        if (_First != _Last)
         {
             do
             {
@@ -863,13 +863,13 @@ internal partial class Module1
                 _Dest = (std.@string*) ((IntPtr) _Dest + 28);
                 _First = (std.@string*) ((IntPtr) _First + 28);
             }
-            while ((IntPtr) _First != (IntPtr) _Last);
+            while (_First != _Last);
         }
         return _Dest;
     }
 
     internal static unsafe std.@string* UninitializedCopy(std.@string* _First, std.@string* _Last, std.@string* _Dest, std.allocator_string* _Al) =>
-        UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.@string* Identity(std.@string* _Arg) => _Arg;
 
@@ -900,10 +900,10 @@ internal partial class Module1
     }
 
     internal static unsafe Vector3d* UninitializedCopy(std.vector_vector3d_const_iterator _First, std.vector_vector3d_const_iterator _Last, Vector3d* _Dest, std.allocator_vector3d* _Al) =>
-        UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* UninitializedCopy(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.allocator_vector3d* _Al) =>
-        UninitializedCopy(_First, _Last, _Dest, _Al, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedCopy(_First, _Last, _Dest, _Al, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe Vector3d* Forward(Vector3d* _Arg) => _Arg;
 
@@ -955,13 +955,13 @@ internal partial class Module1
     }
 
     internal static unsafe ELNBackboneData* MoveToUninitialized(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.allocator_eln_backbone_data* _Al) =>
-        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.vector_eln_backbone_data* MoveToUninitialized(std.vector_eln_backbone_data* _First, std.vector_eln_backbone_data* _Last, std.vector_eln_backbone_data* _Dest, std.allocator_axis* _Al) =>
-        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe std.@string* UninitializedMove(std.@string* _First, std.@string* _Last, std.@string* _Dest, std.allocator_string* _Al) =>
-        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Tag-dispatched form of MoveRange, with the same 28-byte stride and empty-range result.
@@ -972,7 +972,7 @@ internal partial class Module1
       std.@string* _Dest,
       std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
-        if ((IntPtr) _First != (IntPtr) _Last)
+        if (_First != _Last)
         {
             do
             {
@@ -980,16 +980,16 @@ internal partial class Module1
                 _Dest = (std.@string*) ((IntPtr) _Dest + 28);
                 _First = (std.@string*) ((IntPtr) _First + 28);
             }
-            while ((IntPtr) _First != (IntPtr) _Last);
+            while (_First != _Last);
         }
         return _Dest;
     }
 
     internal static unsafe Vector3d* UninitializedMove(Vector3d* _First, Vector3d* _Last, Vector3d* _Dest, std.allocator_vector3d* _Al) =>
-        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
 
     internal static unsafe FileHandle.CoordData* UninitializedMove(FileHandle.CoordData* _First, FileHandle.CoordData* _Last, FileHandle.CoordData* _Dest, std.allocator_coord_data* _Al) =>
-        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// Only the iterator category matters; a and b are not read.
@@ -1021,7 +1021,7 @@ internal partial class Module1
     internal static unsafe void AssignRange(std.string_iterator b, std.string_iterator e, std.@string* t) => AssignString(t, b, e);
 
     internal static unsafe boost.ru* UninitializedMove(boost.ru* _First, boost.ru* _Last, boost.ru* _Dest, std.ry* _Al) =>
-        UninitializedMove(_First, _Last, _Dest, _Al, 0, (std._Nonscalar_ptr_iterator_tag) new std._Nonscalar_ptr_iterator_tag());
+        UninitializedMove(_First, _Last, _Dest, _Al, 0, new std._Nonscalar_ptr_iterator_tag());
 
     /// <summary>
     /// In-place copy of a backbone record with no allocator argument. The null and throw handling

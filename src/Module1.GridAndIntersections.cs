@@ -42,7 +42,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEmpty(boost.function_base* a)
     {
-        return (byte)(*((int*)a) == 0 ? 1 : 0) != 0;
+        return *((int*)a) == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -854,7 +854,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEmpty(std.@string* a)
     {
-        return (byte)(*((int*)a + 4) == 0 ? 1 : 0) != 0;
+        return *((int*)a + 4) == 0;
     }
 
     /// <summary>
@@ -1118,7 +1118,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool Less(std.less_int* a, int* _Left, int* _Right)
     {
-        return (byte)(*((int*)_Left) < *((int*)_Right) ? 1 : 0) != 0;
+        return *((int*)_Left) < *((int*)_Right);
     }
 
     internal static unsafe std.pair_int* Dereference(std.map_int_iterator* a)
@@ -1129,7 +1129,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IteratorEquals(std.map_int_const_iterator* a, std.map_int_const_iterator* _Right)
     {
-        return (byte)(*((int*)a) == *((int*)_Right) ? 1 : 0) != 0;
+        return *((int*)a) == *((int*)_Right);
     }
 
     internal static unsafe std.map_int_node._Node* IteratorNode(std.map_int_unchecked_iterator* a)
@@ -1220,7 +1220,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IteratorNotEquals(std.map_int_const_iterator* a, std.map_int_const_iterator* _Right)
     {
-        return (byte)((byte)(*((int*)a) == *((int*)_Right) ? 1 : 0) == 0 ? 1 : 0) != 0;
+        return *((int*)a) != *((int*)_Right);
     }
 
     /// <summary>

@@ -473,8 +473,7 @@ internal partial class Module1
     
     internal static unsafe std._Scalar_ptr_iterator_tag PointerCategory(double* a, double* b)
     {
-        std._Scalar_ptr_iterator_tag __result0 = new std._Scalar_ptr_iterator_tag();
-        return __result0;
+        return new std._Scalar_ptr_iterator_tag();
     }
     
     internal static unsafe void DestroyRange(double* _First, double* _Last, std.allocator_double* _Al, 
@@ -1044,9 +1043,8 @@ internal partial class Module1
         if (*(int*)a != 0)
         {
             OrphanIterators((std._Container_base0*)a);
-            std._Nonscalar_ptr_iterator_tag __formal = new std._Nonscalar_ptr_iterator_tag();
             DestroyRange((Axis*)(*(int*)a), (Axis*)(*(int*)((byte*)a + 4)), 
-                (std.allocator_axis*)((byte*)a + 12), __formal);
+                (std.allocator_axis*)((byte*)a + 12), new std._Nonscalar_ptr_iterator_tag());
             delete((void*)(*(int*)a));
         }
         *(int*)a = 0;
@@ -1214,9 +1212,8 @@ internal partial class Module1
         if (*(int*)a != 0)
         {
             OrphanIterators((std._Container_base0*)a);
-            std._Nonscalar_ptr_iterator_tag __formal = new std._Nonscalar_ptr_iterator_tag();
             DestroyRange((Bond*)(*(int*)a), (Bond*)(*(int*)((byte*)a + 4)), 
-                (std.allocator_coord_data*)((byte*)a + 12), __formal);
+                (std.allocator_coord_data*)((byte*)a + 12), new std._Nonscalar_ptr_iterator_tag());
             delete((void*)(*(int*)a));
         }
         *(int*)a = 0;

@@ -15,8 +15,7 @@ internal partial class Module1
 [return: MarshalAs(UnmanagedType.U1)]
 internal unsafe static bool IteratorNotEquals(std.gl* self, std.gl* _Right)
 {
-  int* pointer = (int*) _Right;
-  return *(int*) self != *pointer;
+  return *(int*) self != *(int*) _Right;
 }
 
 internal unsafe static double* Dereference(std.vector_double_const_iterator* self)
@@ -37,8 +36,7 @@ internal unsafe static std.vector_double_const_iterator* Increment(std.vector_do
 [return: MarshalAs(UnmanagedType.U1)]
 internal unsafe static bool IteratorNotEquals(std.vector_double_const_iterator* self, std.vector_double_const_iterator* _Right)
 {
-  int* pointer = (int*) _Right;
-  return *(int*) self != *pointer;
+  return *(int*) self != *(int*) _Right;
 }
 
 internal unsafe static std.vector_double* Dereference(std.vector_vector_double_iterator* self)
@@ -58,43 +56,37 @@ internal unsafe static std.vector_vector_double_iterator* Increment(std.vector_v
 [return: MarshalAs(UnmanagedType.U1)]
 internal unsafe static bool IteratorNotEquals(std.vector_vector_double_iterator* self, std.vector_vector_double_iterator* _Right)
 {
-  int* pointer = (int*) _Right;
-  return *(int*) self != *pointer;
+  return *(int*) self != *(int*) _Right;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
 internal unsafe static bool IteratorEquals(std.vector_atom_ptr_const_iterator* self, std.vector_atom_ptr_const_iterator* _Right)
 {
-  int* pointer = (int*) _Right;
-  return *(int*) self == *pointer;
+  return *(int*) self == *(int*) _Right;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
 internal unsafe static bool IteratorEquals(std.gk* self, std.gk* _Right)
 {
-  int* pointer = (int*) _Right;
-  return *(int*) self == *pointer;
+  return *(int*) self == *(int*) _Right;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
 internal unsafe static bool IteratorEquals(std.gl* self, std.gl* _Right)
 {
-  int* pointer = (int*) _Right;
-  return *(int*) self == *pointer;
+  return *(int*) self == *(int*) _Right;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
 internal unsafe static bool IteratorEquals(std.vector_double_const_iterator* self, std.vector_double_const_iterator* _Right)
 {
-  int* pointer = (int*) _Right;
-  return *(int*) self == *pointer;
+  return *(int*) self == *(int*) _Right;
 }
 
 [return: MarshalAs(UnmanagedType.U1)]
 internal unsafe static bool IteratorEquals(std.vector_vector_double_iterator* self, std.vector_vector_double_iterator* _Right)
 {
-  int* pointer = (int*) _Right;
-  return *(int*) self == *pointer;
+  return *(int*) self == *(int*) _Right;
 }
 
 internal unsafe static void CheckCompatible(std.gk* self, std.gk* other)
@@ -192,7 +184,7 @@ internal unsafe static void Destroy(boost.hv* _Ptr)
 internal unsafe static void Destroy(FileHandle.CoordData* _Ptr)
 {
   std.vector_int* pointer = (std.vector_int*) ((sbyte*) _Ptr + 24);
-  if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
+  if (*(int*) pointer != 0)
   {
     Module1.OrphanIterators((std._Container_base0*) pointer);
     int num = *(int*) pointer;
@@ -209,7 +201,7 @@ internal unsafe static void Destroy(FileHandle.CoordData* _Ptr)
 /// </summary>
 internal unsafe static void Destroy(std.vector_double* _Ptr)
 {
-  if ((IntPtr) (*(int*) _Ptr) != (IntPtr) 0)
+  if (*(int*) _Ptr != 0)
   {
     Module1.OrphanIterators((std._Container_base0*) _Ptr);
     int num = *(int*) _Ptr;
@@ -267,7 +259,7 @@ internal unsafe static void* Delete(boost.hv* self, uint flags)
 internal unsafe static void* Delete(FileHandle.CoordData* self, uint flags)
 {
   std.vector_int* pointer = (std.vector_int*) ((sbyte*) self + 24);
-  if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
+  if (*(int*) pointer != 0)
   {
     Module1.OrphanIterators((std._Container_base0*) pointer);
     int num = *(int*) pointer;
@@ -285,7 +277,7 @@ internal unsafe static void* Delete(FileHandle.CoordData* self, uint flags)
 
 internal unsafe static void* Delete(std.vector_double* self, uint flags)
 {
-  if ((IntPtr) (*(int*) self) != (IntPtr) 0)
+  if (*(int*) self != 0)
   {
     Module1.OrphanIterators((std._Container_base0*) self);
     int num = *(int*) self;
@@ -309,7 +301,7 @@ internal unsafe static void Destruct(boost.hv* self)
 internal unsafe static void Destruct(FileHandle.CoordData* self)
 {
   std.vector_int* pointer = (std.vector_int*) ((sbyte*) self + 24);
-  if ((IntPtr) (*(int*) pointer) != (IntPtr) 0)
+  if (*(int*) pointer != 0)
   {
     Module1.OrphanIterators((std._Container_base0*) pointer);
     int num = *(int*) pointer;
@@ -370,11 +362,11 @@ internal unsafe static void ConstructAt(std.allocator_vector_double* self, std.v
 /// </summary>
 internal unsafe static void TidyVector(std.vector_eln_backbone_data* self)
 {
-  if ((IntPtr) (*(int*) self) != (IntPtr) 0)
+  if (*(int*) self != 0)
   {
     Module1.OrphanIterators((std._Container_base0*) self);
     ELNBackboneData* elnBackboneDataPtr = (ELNBackboneData*) *(int*) ((sbyte*) self + 4);
-    for (ELNBackboneData* pNode = (ELNBackboneData*) *(int*) self; (IntPtr) pNode != (IntPtr) elnBackboneDataPtr; pNode = (ELNBackboneData*) ((sbyte*) pNode + 120))
+    for (ELNBackboneData* pNode = (ELNBackboneData*) *(int*) self; pNode != elnBackboneDataPtr; pNode = (ELNBackboneData*) ((sbyte*) pNode + 120))
     {
       Module1.DestroyElnBackboneData(pNode);
     }
@@ -398,14 +390,14 @@ internal unsafe static void Destruct(std.ig* self)
 internal unsafe static void DestroyElements(std.vector_eln_backbone_data* self, ELNBackboneData* _First, ELNBackboneData* _Last)
 {
   ELNBackboneData* pNode = _First;
-  if ((IntPtr) _First != (IntPtr) _Last)
+  if (_First != _Last)
   {
     do
     {
       Module1.DestroyElnBackboneData(pNode);
       pNode = (ELNBackboneData*) ((sbyte*) pNode + 120);
     }
-    while ((IntPtr) pNode != (IntPtr) _Last);
+    while (pNode != _Last);
   }
 }
 
@@ -460,14 +452,14 @@ internal unsafe static void Construct(std.vector_double* _Ptr, std.vector_double
 internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneData* _Last, std.allocator_eln_backbone_data* _Al)
 {
   ELNBackboneData* pNode = _First;
-  if ((IntPtr) _First != (IntPtr) _Last)
+  if (_First != _Last)
   {
     do
     {
       Module1.DestroyElnBackboneData(pNode);
       pNode = (ELNBackboneData*) ((sbyte*) pNode + 120);
     }
-    while ((IntPtr) pNode != (IntPtr) _Last);
+    while (pNode != _Last);
   }
 }
 
@@ -478,14 +470,14 @@ internal unsafe static std._Nonscalar_ptr_iterator_tag PointerCategory(ELNBackbo
 
 internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneData* _Last, std.allocator_eln_backbone_data* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 {
-  if ((IntPtr) _First != (IntPtr) _Last)
+  if (_First != _Last)
   {
     do
     {
       Module1.DestroyElnBackboneData(_First);
       _First = (ELNBackboneData*) ((sbyte*) _First + 120);
     }
-    while ((IntPtr) _First != (IntPtr) _Last);
+    while (_First != _Last);
   }
 }
 

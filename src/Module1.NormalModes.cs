@@ -63,8 +63,7 @@ internal partial class Module1
 
 	internal unsafe static DistanceInfo* UninitializedCopy(std.vector_distance_info* vector, DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Ptr)
 	{
-		std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedCopy(_First, _Last, _Ptr, (std.allocator_distance_info*)((byte*)vector + 12), iteratorTag);
+		return Module1.UninitializedCopy(_First, _Last, _Ptr, (std.allocator_distance_info*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void ConstructAtMoved(std.allocator_int* allocator, int* _Ptr, int* _Val)
@@ -90,8 +89,7 @@ internal partial class Module1
 
 	internal unsafe static DistanceInfo* UninitializedCopy(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.allocator_distance_info* _Al)
 	{
-		std._Nonscalar_ptr_iterator_tag iteratorTag = default(std._Nonscalar_ptr_iterator_tag);
-		return Module1.UninitializedCopy(_First, _Last, _Dest, _Al, iteratorTag);
+		return Module1.UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static DistanceInfo* ForwardArgument(DistanceInfo* _Arg)

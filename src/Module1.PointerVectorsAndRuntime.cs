@@ -153,7 +153,7 @@ internal partial class Module1
 	{
 		// Comparison is by unsigned address, so it is meaningful only for iterators into the same
 		// storage.
-		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
+		return *(uint*)iterator < *(uint*)_Right;
 	}
 
 	internal unsafe static ELNBackboneData* Dereference(vector_eln_backbone_data_iterator* iterator)
@@ -164,7 +164,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IteratorLess(rj* iterator, rj* _Right)
 	{
-		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
+		return *(uint*)iterator < *(uint*)_Right;
 	}
 
 	/// <summary>
@@ -191,7 +191,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IteratorLess(vector_string_const_iterator* iterator, vector_string_const_iterator* _Right)
 	{
-		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
+		return *(uint*)iterator < *(uint*)_Right;
 	}
 
 	internal unsafe static ELNBackboneRenderingModel** Dereference(vector_rendering_model_ptr_iterator* iterator)
@@ -202,7 +202,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IteratorLess(vector_rendering_model_ptr_const_iterator* iterator, vector_rendering_model_ptr_const_iterator* _Right)
 	{
-		return (byte)(((uint)(int)(*(uint*)iterator) < (uint)(int)(*(uint*)_Right)) ? 1 : 0) != 0;
+		return *(uint*)iterator < *(uint*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -782,8 +782,7 @@ internal partial class Module1
 
 	internal unsafe static _Scalar_ptr_iterator_tag PointerCategory(ELNBackboneRenderingModel** first, ELNBackboneRenderingModel** last)
 	{
-		_Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyRange(ELNBackboneRenderingModel** _First, ELNBackboneRenderingModel** _Last, allocator_rendering_model_ptr* _Al, _Scalar_ptr_iterator_tag __unnamed003)
@@ -830,8 +829,7 @@ internal partial class Module1
 
 	internal unsafe static _Scalar_ptr_iterator_tag PointerCategory(Vector3d** first, Vector3d** last)
 	{
-		_Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyRange(Vector3d** _First, Vector3d** _Last, allocator_vector3d_ptr* _Al, _Scalar_ptr_iterator_tag __unnamed003)
@@ -840,8 +838,7 @@ internal partial class Module1
 
 	internal unsafe static _Scalar_ptr_iterator_tag PointerCategory(Atom*** first, Atom*** last)
 	{
-		_Scalar_ptr_iterator_tag result = default(_Scalar_ptr_iterator_tag);
-		return result;
+		return default(_Scalar_ptr_iterator_tag);
 	}
 
 	internal unsafe static void DestroyRange(Atom*** _First, Atom*** _Last, allocator_atom_ptr_ptr* _Al, _Scalar_ptr_iterator_tag __unnamed003)

@@ -346,8 +346,7 @@ internal partial class Module1
 
     internal static unsafe std.vector_double* UninitializedCopy(std.vector_vector_double* a, std.vector_double* _First, std.vector_double* _Last, std.vector_double* _Ptr)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        return UninitializedMove(_First, _Last, _Ptr, (std.allocator_vector_double*)((nint)a + 12), 0, tag);
+        return UninitializedMove(_First, _Last, _Ptr, (std.allocator_vector_double*)((nint)a + 12), 0, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe std.vector_double* UncheckedArgument(std.vector_double* _Arg)
@@ -375,8 +374,7 @@ internal partial class Module1
 
     internal static unsafe std.vector_double* UninitializedCopy(std.vector_double* _First, std.vector_double* _Last, std.vector_double* _Dest, std.allocator_vector_double* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag tag = default(std._Nonscalar_ptr_iterator_tag);
-        return UninitializedMove(_First, _Last, _Dest, _Al, 0, tag);
+        return UninitializedMove(_First, _Last, _Dest, _Al, 0, default(std._Nonscalar_ptr_iterator_tag));
     }
 
     internal static unsafe std.vector_double* NoDoubleVector(std.vector_double* a)

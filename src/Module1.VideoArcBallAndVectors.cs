@@ -223,21 +223,16 @@ internal partial class Module1
 
     internal static unsafe float* UninitializedCopy(std.vector_float* _This, std.vector_float_iterator _First, std.vector_float_iterator _Last, float* _Ptr) {
         // copy [_First, _Last) to [_Ptr, ...), arbitrary iterators
-        std._Nonscalar_ptr_iterator_tag _Scalar = default(std._Nonscalar_ptr_iterator_tag);
-        std.vector_float_iterator _Last_ = _Last;
-        std.vector_float_iterator _First_ = _First;
-        return (UninitializedCopy(_First_, _Last_, _Ptr, (std.allocator_float*) ((byte*) _This + 12), _Scalar));
+        return (UninitializedCopy(_First, _Last, _Ptr, (std.allocator_float*) ((byte*) _This + 12), default(std._Nonscalar_ptr_iterator_tag)));
     }
 
     internal static unsafe float* UninitializedCopy(std.vector_float_iterator _First, std.vector_float_iterator _Last, float* _Dest, std.allocator_float* _Al) {
         // copy [_First, _Last) to [_Dest, ...) with allocator
-        std._Nonscalar_ptr_iterator_tag _Scalar = default(std._Nonscalar_ptr_iterator_tag);
-        return (UninitializedCopy(_First, _Last, _Dest, _Al, _Scalar));
+        return (UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag)));
     }
 
     internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.vector_float_iterator* _It, float** _Result) {
-        std._Nonscalar_ptr_iterator_tag _None = default(std._Nonscalar_ptr_iterator_tag);
-        return _None;
+        return default(std._Nonscalar_ptr_iterator_tag);
     }
 
     internal static unsafe float* Dereference(std.vector_float_iterator* _This) {
