@@ -920,15 +920,15 @@ internal partial class Module1
 
 	internal unsafe static void ResetSphereVertex(SuperAtom* self)
 	{
-		Module1.sphereLowerLatitude = 0f;
-		Module1.sphereUpperLatitude = 0f;
-		Module1.sphereLongitude = 0f;
-		Module1.sphereNormalX = 0f;
-		Module1.sphereNormalY = 0f;
-		Module1.sphereNormalZ = 0f;
-		Module1.sphereVertexX = 0f;
-		Module1.sphereVertexY = 0f;
-		Module1.sphereVertexZ = 0f;
+		sphereLowerLatitude = 0f;
+		sphereUpperLatitude = 0f;
+		sphereLongitude = 0f;
+		sphereNormalX = 0f;
+		sphereNormalY = 0f;
+		sphereNormalZ = 0f;
+		sphereVertexX = 0f;
+		sphereVertexY = 0f;
+		sphereVertexZ = 0f;
 	}
 
 	/// <summary>
@@ -938,57 +938,57 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void BuildDisplayLists()
 	{
-		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 18);
-		Module1.sphereList18 = glGenLists(1);
-		glNewList(Module1.sphereList18, 4864u);
-		Module1.DrawSphereMesh();
+		FillSphereMesh(0f, 0f, 0f, 6f, 18);
+		sphereList18 = glGenLists(1);
+		glNewList(sphereList18, 4864u);
+		DrawSphereMesh();
 		glEndList();
-		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 16);
-		Module1.sphereList16 = glGenLists(1);
-		glNewList(Module1.sphereList16, 4864u);
-		Module1.DrawSphereMesh();
+		FillSphereMesh(0f, 0f, 0f, 6f, 16);
+		sphereList16 = glGenLists(1);
+		glNewList(sphereList16, 4864u);
+		DrawSphereMesh();
 		glEndList();
-		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 14);
-		Module1.sphereList14 = glGenLists(1);
-		glNewList(Module1.sphereList14, 4864u);
-		Module1.DrawSphereMesh();
+		FillSphereMesh(0f, 0f, 0f, 6f, 14);
+		sphereList14 = glGenLists(1);
+		glNewList(sphereList14, 4864u);
+		DrawSphereMesh();
 		glEndList();
-		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 12);
-		Module1.sphereList12 = glGenLists(1);
-		glNewList(Module1.sphereList12, 4864u);
-		Module1.DrawSphereMesh();
+		FillSphereMesh(0f, 0f, 0f, 6f, 12);
+		sphereList12 = glGenLists(1);
+		glNewList(sphereList12, 4864u);
+		DrawSphereMesh();
 		glEndList();
-		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 10);
-		Module1.sphereList10 = glGenLists(1);
-		glNewList(Module1.sphereList10, 4864u);
-		Module1.DrawSphereMesh();
+		FillSphereMesh(0f, 0f, 0f, 6f, 10);
+		sphereList10 = glGenLists(1);
+		glNewList(sphereList10, 4864u);
+		DrawSphereMesh();
 		glEndList();
-		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 8);
-		Module1.sphereList8 = glGenLists(1);
-		glNewList(Module1.sphereList8, 4864u);
-		Module1.DrawSphereMesh();
+		FillSphereMesh(0f, 0f, 0f, 6f, 8);
+		sphereList8 = glGenLists(1);
+		glNewList(sphereList8, 4864u);
+		DrawSphereMesh();
 		glEndList();
-		Module1.FillSphereMesh(0f, 0f, 0f, 6f, 6);
-		Module1.sphereList6 = glGenLists(1);
-		glNewList(Module1.sphereList6, 4864u);
-		Module1.DrawSphereMesh();
+		FillSphereMesh(0f, 0f, 0f, 6f, 6);
+		sphereList6 = glGenLists(1);
+		glNewList(sphereList6, 4864u);
+		DrawSphereMesh();
 		glEndList();
-		Module1.FillSphereMesh(0f, 0f, 0f, 1f, 66);
-		Module1.unitSphereList = glGenLists(1);
-		glNewList(Module1.unitSphereList, 4864u);
-		Module1.DrawSphereMesh();
+		FillSphereMesh(0f, 0f, 0f, 1f, 66);
+		unitSphereList = glGenLists(1);
+		glNewList(unitSphereList, 4864u);
+		DrawSphereMesh();
 		glEndList();
-		Module1.quadric = gluNewQuadric();
-		Module1.arrowHeadList = glGenLists(1);
-		glNewList(Module1.arrowHeadList, 4864u);
+		quadric = gluNewQuadric();
+		arrowHeadList = glGenLists(1);
+		glNewList(arrowHeadList, 4864u);
 		// A disk of radius 2.5 capped by a cone of height 2, which forms an arrow head.
-		gluDisk(Module1.quadric, 0.0, 2.5, 20, 20);
-		gluCylinder(Module1.quadric, 2.5, 0.0, 2.0, 20, 20);
+		gluDisk(quadric, 0.0, 2.5, 20, 20);
+		gluCylinder(quadric, 2.5, 0.0, 2.0, 20, 20);
 		glEndList();
-		Module1.cylinderList = glGenLists(1);
-		glNewList(Module1.cylinderList, 4864u);
+		cylinderList = glGenLists(1);
+		glNewList(cylinderList, 4864u);
 		// A 0.8-radius cylinder of length 1, used as a shaft that can be scaled.
-		gluCylinder(Module1.quadric, 0.8, 0.8, 1.0, 20, 20);
+		gluCylinder(quadric, 0.8, 0.8, 1.0, 20, 20);
 		glEndList();
 	}
 
@@ -1001,9 +1001,9 @@ internal partial class Module1
 	{
 		glEnableClientState(32885u);
 		glEnableClientState(32884u);
-		glNormalPointer(5126u, 0, (void*)Module1.sphereNormals);
-		glVertexPointer(3, 5126u, 0, (void*)Module1.sphereVertices);
-		glDrawElements(5u, Module1.sphereIndexCount, 5125u, (void*)Module1.sphereIndices);
+		glNormalPointer(5126u, 0, (void*)sphereNormals);
+		glVertexPointer(3, 5126u, 0, (void*)sphereVertices);
+		glDrawElements(5u, sphereIndexCount, 5125u, (void*)sphereIndices);
 		glDisableClientState(32884u);
 		glDisableClientState(32885u);
 	}
@@ -1056,9 +1056,9 @@ internal partial class Module1
 			float segments = (float)p;
 			do
 			{
-				Module1.sphereLowerLatitude = (float)((float)stack * 6.2831854820251465 / segments - 1.5707963705062866);
+				sphereLowerLatitude = (float)((float)stack * 6.2831854820251465 / segments - 1.5707963705062866);
 				int nextStack = stack + 1;
-				Module1.sphereUpperLatitude = (float)((float)nextStack * 6.2831854820251465 / segments - 1.5707963705062866);
+				sphereUpperLatitude = (float)((float)nextStack * 6.2831854820251465 / segments - 1.5707963705062866);
 				glBegin(5u);
 				int slice = 0;
 				// A slice count of p+1 repeats the first column, so each strip closes without a
@@ -1067,25 +1067,25 @@ internal partial class Module1
 				{
 					do
 					{
-						Module1.sphereLongitude = (float)((float)slice * 6.2831854820251465 / segments);
-						float cosLower = (float)System.Math.Cos((double)Module1.sphereLowerLatitude);
-						Module1.sphereNormalX = (float)((double)(float)System.Math.Cos((double)Module1.sphereLongitude) * (double)cosLower);
-						Module1.sphereNormalY = (float)System.Math.Sin((double)Module1.sphereLowerLatitude);
-						Module1.sphereNormalZ = (float)((double)(float)System.Math.Sin((double)Module1.sphereLongitude) * (double)cosLower);
-						Module1.sphereVertexX = (float)((double)Module1.sphereNormalX * (double)r + cx);
-						Module1.sphereVertexY = (float)((double)Module1.sphereNormalY * (double)r + cy);
-						Module1.sphereVertexZ = (float)((double)Module1.sphereNormalZ * (double)r + cz);
-						glNormal3f(Module1.sphereNormalX, Module1.sphereNormalY, Module1.sphereNormalZ);
-						glVertex3f(Module1.sphereVertexX, Module1.sphereVertexY, Module1.sphereVertexZ);
-						float cosUpper = (float)System.Math.Cos((double)Module1.sphereUpperLatitude);
-						Module1.sphereNormalX = (float)((double)(float)System.Math.Cos((double)Module1.sphereLongitude) * (double)cosUpper);
-						Module1.sphereNormalY = (float)System.Math.Sin((double)Module1.sphereUpperLatitude);
-						Module1.sphereNormalZ = (float)((double)(float)System.Math.Sin((double)Module1.sphereLongitude) * (double)cosUpper);
-						Module1.sphereVertexX = (float)((double)Module1.sphereNormalX * (double)r + cx);
-						Module1.sphereVertexY = (float)((double)Module1.sphereNormalY * (double)r + cy);
-						Module1.sphereVertexZ = (float)((double)Module1.sphereNormalZ * (double)r + cz);
-						glNormal3f(Module1.sphereNormalX, Module1.sphereNormalY, Module1.sphereNormalZ);
-						glVertex3f(Module1.sphereVertexX, Module1.sphereVertexY, Module1.sphereVertexZ);
+						sphereLongitude = (float)((float)slice * 6.2831854820251465 / segments);
+						float cosLower = (float)System.Math.Cos((double)sphereLowerLatitude);
+						sphereNormalX = (float)((double)(float)System.Math.Cos((double)sphereLongitude) * (double)cosLower);
+						sphereNormalY = (float)System.Math.Sin((double)sphereLowerLatitude);
+						sphereNormalZ = (float)((double)(float)System.Math.Sin((double)sphereLongitude) * (double)cosLower);
+						sphereVertexX = (float)((double)sphereNormalX * (double)r + cx);
+						sphereVertexY = (float)((double)sphereNormalY * (double)r + cy);
+						sphereVertexZ = (float)((double)sphereNormalZ * (double)r + cz);
+						glNormal3f(sphereNormalX, sphereNormalY, sphereNormalZ);
+						glVertex3f(sphereVertexX, sphereVertexY, sphereVertexZ);
+						float cosUpper = (float)System.Math.Cos((double)sphereUpperLatitude);
+						sphereNormalX = (float)((double)(float)System.Math.Cos((double)sphereLongitude) * (double)cosUpper);
+						sphereNormalY = (float)System.Math.Sin((double)sphereUpperLatitude);
+						sphereNormalZ = (float)((double)(float)System.Math.Sin((double)sphereLongitude) * (double)cosUpper);
+						sphereVertexX = (float)((double)sphereNormalX * (double)r + cx);
+						sphereVertexY = (float)((double)sphereNormalY * (double)r + cy);
+						sphereVertexZ = (float)((double)sphereNormalZ * (double)r + cz);
+						glNormal3f(sphereNormalX, sphereNormalY, sphereNormalZ);
+						glVertex3f(sphereVertexX, sphereVertexY, sphereVertexZ);
 						slice++;
 					}
 					while (slice <= p);

@@ -29,22 +29,22 @@ internal partial class Module1
     /// </summary>
     internal static float sin(float _X)
     {
-        return (float)global::System.Math.Sin((double)(_X));
+        return (float)System.Math.Sin((double)(_X));
     }
     
     internal static float cos(float _X)
     {
-        return (float)global::System.Math.Cos((double)(_X));
+        return (float)System.Math.Cos((double)(_X));
     }
     
     internal static float asinf(float _X)
     {
-        return (float)global::System.Math.Asin((double)(_X));
+        return (float)System.Math.Asin((double)(_X));
     }
     
     internal static float asin(float _X)
     {
-        return (float)global::System.Math.Asin((double)(_X));
+        return (float)System.Math.Asin((double)(_X));
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool IsInside(std.@string* a, sbyte* _Ptr)
@@ -283,7 +283,7 @@ internal partial class Module1
         return a;
     }
     
-    [global::System.Runtime.CompilerServices.SpecialName]
+    [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.allocator_double* InitAllocator(std.allocator_double* a, std.allocator_double* b)
     {
         return a;
@@ -617,13 +617,13 @@ internal partial class Module1
     }
     
     internal static unsafe void SetStatusBarProgressBar(Haptics* a, 
-         global::System.Windows.Forms.ProgressBar statusBarProgressBar)
+         System.Windows.Forms.ProgressBar statusBarProgressBar)
     {
         // The int at offset 8 is a GCHandle that must already be allocated. A zero handle fails
         // the conversion. Only the handle's target is replaced, so no new handle is created.
-        global::System.IntPtr target = new global::System.IntPtr(*(int*)((byte*)a + 8));
-        global::System.Runtime.InteropServices.GCHandle __target = ((global::System.Runtime.InteropServices.GCHandle)(target));
-        __target.Target = ((global::System.Object)(statusBarProgressBar));
+        System.IntPtr target = new System.IntPtr(*(int*)((byte*)a + 8));
+        System.Runtime.InteropServices.GCHandle __target = ((System.Runtime.InteropServices.GCHandle)(target));
+        __target.Target = ((System.Object)(statusBarProgressBar));
     }
     
     internal static unsafe void SetAutoFocus(Haptics* a, int r)
@@ -950,12 +950,12 @@ internal partial class Module1
     }
     
     internal static unsafe void SetTabPage(Haptics* a, 
-         global::System.Windows.Forms.TabPage newT)
+         System.Windows.Forms.TabPage newT)
     {
         // Same pattern as SetStatusBarProgressBar, using the handle stored at offset 20.
-        global::System.IntPtr target = new global::System.IntPtr(*(int*)((byte*)a + 20));
-        global::System.Runtime.InteropServices.GCHandle __target = ((global::System.Runtime.InteropServices.GCHandle)(target));
-        __target.Target = ((global::System.Object)(newT));
+        System.IntPtr target = new System.IntPtr(*(int*)((byte*)a + 20));
+        System.Runtime.InteropServices.GCHandle __target = ((System.Runtime.InteropServices.GCHandle)(target));
+        __target.Target = ((System.Object)(newT));
     }
     
     internal static unsafe int dbv(Haptics* a)
@@ -982,7 +982,7 @@ internal partial class Module1
     /// <summary>
     /// Copies the four leading words directly and then copies the sub-object at offset 16 with AssignVector.
     /// </summary>
-    [global::System.Runtime.CompilerServices.SpecialName]
+    [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe Backbone* CopyBackbone(Backbone* a, Backbone* b)
     {
         *(int*)a = *(int*)b;
@@ -1001,15 +1001,15 @@ internal partial class Module1
     /// <summary>
     /// Windows Forms needs a single-threaded apartment on the UI thread.
     /// </summary>
-    [global::System.STAThread]
+    [System.STAThread]
     internal static int Main(string[] args)
     {
-        global::System.Windows.Forms.Application.EnableVisualStyles();
+        System.Windows.Forms.Application.EnableVisualStyles();
         // Must run before any window is created, or Windows Forms throws.
-        global::System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(
+        System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(
             false);
         // Blocks until the main form closes. Only then does the method return 0.
-        global::System.Windows.Forms.Application.Run(new global::DORNEMEX.Form1());
+        System.Windows.Forms.Application.Run(new global::DORNEMEX.Form1());
         return 0;
     }
     
@@ -1174,26 +1174,26 @@ internal partial class Module1
         *(int*)((byte*)a + 4) = 0;
         *(int*)((byte*)a + 8) = 0;
     }
-    [global::System.Security.SecurityCritical]
-    [global::System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe gcroot_ProgressBar* AssignGcRoot(gcroot_ProgressBar* a, 
-         global::System.Windows.Forms.ProgressBar t)
+         System.Windows.Forms.ProgressBar t)
     {
         // Replaces the target of the GCHandle stored in the first word. The handle must already be
         // allocated.
-        global::System.IntPtr target = new global::System.IntPtr(*(int*)a);
-        global::System.Runtime.InteropServices.GCHandle __target = ((global::System.Runtime.InteropServices.GCHandle)(target));
-        __target.Target = ((global::System.Object)(t));
+        System.IntPtr target = new System.IntPtr(*(int*)a);
+        System.Runtime.InteropServices.GCHandle __target = ((System.Runtime.InteropServices.GCHandle)(target));
+        __target.Target = ((System.Object)(t));
         return a;
     }
-    [global::System.Security.SecurityCritical]
-    [global::System.Diagnostics.DebuggerStepThrough]
+    [System.Security.SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe gcroot_TabPage* AssignGcRoot(gcroot_TabPage* a, 
-         global::System.Windows.Forms.TabPage t)
+         System.Windows.Forms.TabPage t)
     {
-        global::System.IntPtr target = new global::System.IntPtr(*(int*)a);
-        global::System.Runtime.InteropServices.GCHandle __target = ((global::System.Runtime.InteropServices.GCHandle)(target));
-        __target.Target = ((global::System.Object)(t));
+        System.IntPtr target = new System.IntPtr(*(int*)a);
+        System.Runtime.InteropServices.GCHandle __target = ((System.Runtime.InteropServices.GCHandle)(target));
+        __target.Target = ((System.Object)(t));
         return a;
     }
     

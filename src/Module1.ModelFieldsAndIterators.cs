@@ -134,7 +134,7 @@ internal unsafe static void ConstructElement(std.allocator_vector_double* _Alval
     }
     else
     {
-      Module1.InitVector(_Pdest, _Src);
+      InitVector(_Pdest, _Src);
       flag = true;
     }
   }
@@ -142,14 +142,14 @@ internal unsafe static void ConstructElement(std.allocator_vector_double* _Alval
   {
     if (!flag)
     {
-      Module1.delete((void*) pointer, place);
+      delete((void*) pointer, place);
     }
   }
 }
 
 internal unsafe static void Destroy(std.vector_eln_backbone_data* _Ptr)
 {
-  Module1.TidyVector(_Ptr);
+  TidyVector(_Ptr);
 }
 
 /// <summary>
@@ -162,7 +162,7 @@ internal unsafe static void Destroy(std.@string* _Ptr)
   int num = *(int*) ((sbyte*) _Ptr + 20);
   if (16U <= (uint) num)
   {
-    Module1.delete((void*) *(int*) _Ptr);
+    delete((void*) *(int*) _Ptr);
   }
   *(int*) ((sbyte*) _Ptr + 20) = 15;
   *(int*) ((sbyte*) _Ptr + 16) = 0;
@@ -175,7 +175,7 @@ internal unsafe static void Destroy(Vector3d* _Ptr)
 
 internal unsafe static void Destroy(boost.hv* _Ptr)
 {
-  Module1.DestroyIsAnyOf((boost.token_finderF*) ((sbyte*) _Ptr + 8));
+  DestroyIsAnyOf((boost.token_finderF*) ((sbyte*) _Ptr + 8));
 }
 
 /// <summary>
@@ -186,9 +186,9 @@ internal unsafe static void Destroy(FileHandle.CoordData* _Ptr)
   std.vector_int* pointer = (std.vector_int*) ((sbyte*) _Ptr + 24);
   if (*(int*) pointer != 0)
   {
-    Module1.OrphanIterators((std._Container_base0*) pointer);
+    OrphanIterators((std._Container_base0*) pointer);
     int num = *(int*) pointer;
-    Module1.delete((void*) num);
+    delete((void*) num);
   }
   *(int*) pointer = 0;
   *(int*) ((sbyte*) pointer + 4) = 0;
@@ -203,9 +203,9 @@ internal unsafe static void Destroy(std.vector_double* _Ptr)
 {
   if (*(int*) _Ptr != 0)
   {
-    Module1.OrphanIterators((std._Container_base0*) _Ptr);
+    OrphanIterators((std._Container_base0*) _Ptr);
     int num = *(int*) _Ptr;
-    Module1.delete((void*) num);
+    delete((void*) num);
   }
   *(int*) _Ptr = 0;
   *(int*) ((sbyte*) _Ptr + 4) = 0;
@@ -217,10 +217,10 @@ internal unsafe static void Destroy(std.vector_double* _Ptr)
 /// </summary>
 internal unsafe static void* Delete(std.vector_eln_backbone_data* self, uint flags)
 {
-  Module1.TidyVector(self);
+  TidyVector(self);
   if (((int) flags & 1) != 0)
   {
-    Module1.delete((void*) self);
+    delete((void*) self);
   }
   return (void*) self;
 }
@@ -234,24 +234,24 @@ internal unsafe static void* Delete(std.@string* self, uint flags)
   int num = *(int*) ((sbyte*) self + 20);
   if (16U <= (uint) num)
   {
-    Module1.delete((void*) *(int*) self);
+    delete((void*) *(int*) self);
   }
   *(int*) ((sbyte*) self + 20) = 15;
   *(int*) ((sbyte*) self + 16) = 0;
   *(sbyte*) self = (sbyte) 0;
   if (((int) flags & 1) != 0)
   {
-    Module1.delete((void*) self);
+    delete((void*) self);
   }
   return (void*) self;
 }
 
 internal unsafe static void* Delete(boost.hv* self, uint flags)
 {
-  Module1.DestroyIsAnyOf((boost.token_finderF*) ((sbyte*) self + 8));
+  DestroyIsAnyOf((boost.token_finderF*) ((sbyte*) self + 8));
   if (((int) flags & 1) != 0)
   {
-    Module1.delete((void*) self);
+    delete((void*) self);
   }
   return (void*) self;
 }
@@ -261,16 +261,16 @@ internal unsafe static void* Delete(FileHandle.CoordData* self, uint flags)
   std.vector_int* pointer = (std.vector_int*) ((sbyte*) self + 24);
   if (*(int*) pointer != 0)
   {
-    Module1.OrphanIterators((std._Container_base0*) pointer);
+    OrphanIterators((std._Container_base0*) pointer);
     int num = *(int*) pointer;
-    Module1.delete((void*) num);
+    delete((void*) num);
   }
   *(int*) pointer = 0;
   *(int*) ((sbyte*) pointer + 4) = 0;
   *(int*) ((sbyte*) pointer + 8) = 0;
   if (((int) flags & 1) != 0)
   {
-    Module1.delete((void*) self);
+    delete((void*) self);
   }
   return (void*) self;
 }
@@ -279,23 +279,23 @@ internal unsafe static void* Delete(std.vector_double* self, uint flags)
 {
   if (*(int*) self != 0)
   {
-    Module1.OrphanIterators((std._Container_base0*) self);
+    OrphanIterators((std._Container_base0*) self);
     int num = *(int*) self;
-    Module1.delete((void*) num);
+    delete((void*) num);
   }
   *(int*) self = 0;
   *(int*) ((sbyte*) self + 4) = 0;
   *(int*) ((sbyte*) self + 8) = 0;
   if (((int) flags & 1) != 0)
   {
-    Module1.delete((void*) self);
+    delete((void*) self);
   }
   return (void*) self;
 }
 
 internal unsafe static void Destruct(boost.hv* self)
 {
-  Module1.DestroyIsAnyOf((boost.token_finderF*) ((sbyte*) self + 8));
+  DestroyIsAnyOf((boost.token_finderF*) ((sbyte*) self + 8));
 }
 
 internal unsafe static void Destruct(FileHandle.CoordData* self)
@@ -303,9 +303,9 @@ internal unsafe static void Destruct(FileHandle.CoordData* self)
   std.vector_int* pointer = (std.vector_int*) ((sbyte*) self + 24);
   if (*(int*) pointer != 0)
   {
-    Module1.OrphanIterators((std._Container_base0*) pointer);
+    OrphanIterators((std._Container_base0*) pointer);
     int num = *(int*) pointer;
-    Module1.delete((void*) num);
+    delete((void*) num);
   }
   *(int*) pointer = 0;
   *(int*) ((sbyte*) pointer + 4) = 0;
@@ -318,7 +318,7 @@ internal unsafe static void DestroyAt(std.allocator_atom_ptr* self, Atom** _Ptr)
 
 internal unsafe static void Destruct(std.vector_eln_backbone_data* self)
 {
-  Module1.TidyVector(self);
+  TidyVector(self);
 }
 
 internal unsafe static void DestroyAt(std.allocator_mass_ptr* self, Mass** _Ptr)
@@ -342,7 +342,7 @@ internal unsafe static void ConstructAt(std.allocator_vector_double* self, std.v
     }
     else
     {
-      Module1.InitVector(_Ptr, _Val);
+      InitVector(_Ptr, _Val);
       flag = true;
     }
   }
@@ -350,7 +350,7 @@ internal unsafe static void ConstructAt(std.allocator_vector_double* self, std.v
   {
     if (!flag)
     {
-      Module1.delete((void*) pointer, place);
+      delete((void*) pointer, place);
     }
   }
 }
@@ -364,14 +364,14 @@ internal unsafe static void TidyVector(std.vector_eln_backbone_data* self)
 {
   if (*(int*) self != 0)
   {
-    Module1.OrphanIterators((std._Container_base0*) self);
+    OrphanIterators((std._Container_base0*) self);
     ELNBackboneData* elnBackboneDataPtr = (ELNBackboneData*) *(int*) ((sbyte*) self + 4);
     for (ELNBackboneData* pNode = (ELNBackboneData*) *(int*) self; pNode != elnBackboneDataPtr; pNode = (ELNBackboneData*) ((sbyte*) pNode + 120))
     {
-      Module1.DestroyElnBackboneData(pNode);
+      DestroyElnBackboneData(pNode);
     }
     ELNBackboneData* ptr = (ELNBackboneData*) *(int*) self;
-    Module1.delete(ptr);
+    delete(ptr);
   }
   *(int*) self = 0;
   *(int*) ((sbyte*) self + 4) = 0;
@@ -394,7 +394,7 @@ internal unsafe static void DestroyElements(std.vector_eln_backbone_data* self, 
   {
     do
     {
-      Module1.DestroyElnBackboneData(pNode);
+      DestroyElnBackboneData(pNode);
       pNode = (ELNBackboneData*) ((sbyte*) pNode + 120);
     }
     while (pNode != _Last);
@@ -403,7 +403,7 @@ internal unsafe static void DestroyElements(std.vector_eln_backbone_data* self, 
 
 internal unsafe static void Deallocate(std.allocator_eln_backbone_data* self, ELNBackboneData* _Ptr, uint __unnamed001)
 {
-  Module1.delete((void*) _Ptr);
+  delete((void*) _Ptr);
 }
 
 internal unsafe static std.vector_double* ForwardArgument(std.vector_double* _Arg)
@@ -436,7 +436,7 @@ internal unsafe static void Construct(std.vector_double* _Ptr, std.vector_double
     }
     else
     {
-      Module1.InitVector(_Ptr, _Val);
+      InitVector(_Ptr, _Val);
       flag = true;
     }
   }
@@ -444,7 +444,7 @@ internal unsafe static void Construct(std.vector_double* _Ptr, std.vector_double
   {
     if (!flag)
     {
-      Module1.delete((void*) pointer, place);
+      delete((void*) pointer, place);
     }
   }
 }
@@ -456,7 +456,7 @@ internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneDat
   {
     do
     {
-      Module1.DestroyElnBackboneData(pNode);
+      DestroyElnBackboneData(pNode);
       pNode = (ELNBackboneData*) ((sbyte*) pNode + 120);
     }
     while (pNode != _Last);
@@ -474,7 +474,7 @@ internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneDat
   {
     do
     {
-      Module1.DestroyElnBackboneData(_First);
+      DestroyElnBackboneData(_First);
       _First = (ELNBackboneData*) ((sbyte*) _First + 120);
     }
     while (_First != _Last);
@@ -483,17 +483,17 @@ internal unsafe static void DestroyRange(ELNBackboneData* _First, ELNBackboneDat
 
 internal unsafe static void DestroyElement(std.allocator_eln_backbone_data* _Alval, ELNBackboneData* _Pdest)
 {
-  Module1.DestroyElnBackboneData(_Pdest);
+  DestroyElnBackboneData(_Pdest);
 }
 
 internal unsafe static void DestroyAt(std.allocator_eln_backbone_data* self, ELNBackboneData* _Ptr)
 {
-  Module1.DestroyElnBackboneData(_Ptr);
+  DestroyElnBackboneData(_Ptr);
 }
 
 internal unsafe static void Destroy(ELNBackboneData* _Ptr)
 {
-  Module1.DestroyElnBackboneData(_Ptr);
+  DestroyElnBackboneData(_Ptr);
 }
 
 /// <summary>
@@ -501,17 +501,17 @@ internal unsafe static void Destroy(ELNBackboneData* _Ptr)
 /// </summary>
 internal unsafe static void* Delete(ELNBackboneData* self, uint flags)
 {
-  Module1.DestroyElnBackboneData(self);
+  DestroyElnBackboneData(self);
   if (((int) flags & 1) != 0)
   {
-    Module1.delete((void*) self);
+    delete((void*) self);
   }
   return (void*) self;
 }
 
 internal unsafe static std.@string* PushBackChar(std.@string* self, sbyte _Ch)
 {
-  return Module1.Append(self, 1U, _Ch);
+  return Append(self, 1U, _Ch);
 }
 
 /// <summary>
@@ -523,7 +523,7 @@ internal unsafe static std.@string* ConstructString(std.@string* self, uint _Cou
   *(int*) ((sbyte*) self + 20) = 15;
   *(int*) ((sbyte*) self + 16) = 0;
   *(sbyte*) self = (sbyte) 0;
-  Module1.AssignString(self, _Count, _Ch);
+  AssignString(self, _Count, _Ch);
   return self;
 }
 
@@ -534,7 +534,7 @@ internal unsafe static sbyte ToChar(int* _Meta)
 
 internal unsafe static std.ios_base* Decimal(std.ios_base* _Iosbase)
 {
-  Module1.SetFlags(_Iosbase, 512, 3584);
+  SetFlags(_Iosbase, 512, 3584);
   return _Iosbase;
 }
 
@@ -915,7 +915,7 @@ internal unsafe static bool Less(std.less_string* self, std.@string* _Left, std.
   uint _First = (uint) ns.ToInt32();
   IntPtr ns1 = new IntPtr(*(int*) ((sbyte*) _Left + 16));
   uint _count = (uint) ns1.ToInt32();
-  int num1 = Module1.Compare(_Left, _First, _count, (sbyte*) rightData, (uint) num);
+  int num1 = Compare(_Left, _First, _count, (sbyte*) rightData, (uint) num);
   // Only a negative result from Compare counts as "less"; zero and positive both map to false.
   int num2 = num1 < 0 ? 1 : 0;
   return num2 != 0;
@@ -926,7 +926,7 @@ internal unsafe static bool Less(std.less_string* self, std.@string* _Left, std.
 /// </summary>
 internal unsafe static std.map_string_vector3d_iterator* LowerBound(std.map_string_vector3d* self, std.map_string_vector3d_iterator* result, std.@string* _Keyval)
 {
-  *(int*) result = Module1.LowerBound(self, _Keyval);
+  *(int*) result = LowerBound(self, _Keyval);
   return result;
 }
 
@@ -947,7 +947,7 @@ internal unsafe static std.pair_string_vector3d* MemberAccess(std.map_string_vec
 
 internal unsafe static std.map_string_vector3d_iterator* Increment(std.map_string_vector3d_iterator* self)
 {
-  Module1.Increment((std.map_string_vector3d_unchecked_iterator*) self);
+  Increment((std.map_string_vector3d_unchecked_iterator*) self);
   return self;
 }
 
@@ -970,7 +970,7 @@ internal unsafe static std.map_string_vector3d_node* InitTreeValue(std.map_strin
 
 internal unsafe static std.map_string_vector3d_node._Node* Allocate(std.allocator_map_string_vector3d_node* self, uint _Count)
 {
-  return Module1.AllocateNameVectorNodes(_Count, 0);
+  return AllocateNameVectorNodes(_Count, 0);
 }
 
 internal unsafe static std.jh* InitAllocator(std.jh* self, std.less_string _Parg)
@@ -980,7 +980,7 @@ internal unsafe static std.jh* InitAllocator(std.jh* self, std.less_string _Parg
 
 internal unsafe static std.map_string_vector3d_iterator* Insert(std.map_string_vector3d* self, std.map_string_vector3d_iterator* result, std.map_string_vector3d_const_iterator _Where, std.pair_string_vector3d* _Val)
 {
-  Module1.InsertNode(self, result, _Where, Module1.BuyNode((std.map_string_vector3d_val*) self, _Val));
+  InsertNode(self, result, _Where, BuyNode((std.map_string_vector3d_val*) self, _Val));
   return result;
 }
 
@@ -999,7 +999,7 @@ internal unsafe static bool StringLess(std.@string* _Left, std.@string* _Right)
   }
   IntPtr ns = new IntPtr(0);
   uint _First = (uint) ns.ToInt32();
-  int num1 = Module1.Compare(_Left, _First, *(uint*) ((sbyte*) _Left + 16), (sbyte*) rightData, (uint) num);
+  int num1 = Compare(_Left, _First, *(uint*) ((sbyte*) _Left + 16), (sbyte*) rightData, (uint) num);
   int num2 = num1 < 0 ? 1 : 0;
   return num2 != 0;
 }
@@ -1032,7 +1032,7 @@ internal unsafe static std.map_string_vector3d_const_iterator* InitIterator(std.
 
 internal unsafe static std.map_string_vector3d_const_iterator* Decrement(std.map_string_vector3d_const_iterator* self)
 {
-  Module1.Decrement((std.map_string_vector3d_unchecked_iterator*) self);
+  Decrement((std.map_string_vector3d_unchecked_iterator*) self);
   return self;
 }
 
@@ -1043,7 +1043,7 @@ internal unsafe static uint MaxSize(std.map_string_vector3d* self)
 
 internal unsafe static std.map_string_vector3d_iterator* Decrement(std.map_string_vector3d_iterator* self)
 {
-  Module1.Decrement((std.map_string_vector3d_unchecked_iterator*) self);
+  Decrement((std.map_string_vector3d_unchecked_iterator*) self);
   return self;
 }
 
@@ -1075,7 +1075,7 @@ internal unsafe static bool* ForwardArgument(bool* _Arg)
 
 internal unsafe static void ConstructElement(std.allocator_pair_string_vector3d* _Alval, std.pair_string_vector3d* _Pdest, std.pair_string_vector3d* _Src)
 {
-  Module1.ConstructPair(_Alval, _Pdest, _Src);
+  ConstructPair(_Alval, _Pdest, _Src);
 }
 
 internal unsafe static std.map_string_vector3d_iterator* MoveValue(std.map_string_vector3d_iterator* _Arg)

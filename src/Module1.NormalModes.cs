@@ -63,7 +63,7 @@ internal partial class Module1
 
 	internal unsafe static DistanceInfo* UninitializedCopy(std.vector_distance_info* vector, DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Ptr)
 	{
-		return Module1.UninitializedCopy(_First, _Last, _Ptr, (std.allocator_distance_info*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopy(_First, _Last, _Ptr, (std.allocator_distance_info*)((byte*)vector + 12), default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static void ConstructAtMoved(std.allocator_int* allocator, int* _Ptr, int* _Val)
@@ -89,7 +89,7 @@ internal partial class Module1
 
 	internal unsafe static DistanceInfo* UninitializedCopy(DistanceInfo* _First, DistanceInfo* _Last, DistanceInfo* _Dest, std.allocator_distance_info* _Al)
 	{
-		return Module1.UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
+		return UninitializedCopy(_First, _Last, _Dest, _Al, default(std._Nonscalar_ptr_iterator_tag));
 	}
 
 	internal unsafe static DistanceInfo* ForwardArgument(DistanceInfo* _Arg)
@@ -149,15 +149,15 @@ internal partial class Module1
 		{
 			// The ratio is stored in the shared static pythagorasRatio and not in a local, so any other reader
 			// of pythagorasRatio sees it change.
-			Module1.pythagorasRatio = absB / absA;
-			result = Math.Sqrt(Module1.pythagorasRatio * Module1.pythagorasRatio + 1.0) * absA;
+			pythagorasRatio = absB / absA;
+			result = Math.Sqrt(pythagorasRatio * pythagorasRatio + 1.0) * absA;
 		}
 		else
 		{
 			if (absB != 0.0)
 			{
-				Module1.pythagorasRatio = absA / absB;
-				result = Math.Sqrt(Module1.pythagorasRatio * Module1.pythagorasRatio + 1.0) * absB;
+				pythagorasRatio = absA / absB;
+				result = Math.Sqrt(pythagorasRatio * pythagorasRatio + 1.0) * absB;
 			}
 			else
 			{
@@ -459,20 +459,20 @@ internal partial class Module1
 		*(double*)self = *(double*)other;
 		*(double*)((byte*)self + 8) = *(double*)((byte*)other + 8);
 		*(double*)((byte*)self + 16) = *(double*)((byte*)other + 16);
-		Module1.InitVector((std.vector_int*)((byte*)self + 24), (std.vector_int*)((byte*)other + 24));
+		InitVector((std.vector_int*)((byte*)self + 24), (std.vector_int*)((byte*)other + 24));
 		return self;
 	}
 
 	internal unsafe static void efl(boost.ro* self)
 	{
-		Module1.efp((boost.rr*)((byte*)self + 8));
+		efp((boost.rr*)((byte*)self + 8));
 	}
 
 	internal unsafe static void Destruct(std.rs* self)
 	{
 		std.rs* member = (std.rs*)((byte*)self + 96);
-		Module1.DestroyOstream(member);
-		Module1.DestroyIos((std.basic_ios*)member);
+		DestroyOstream(member);
+		DestroyIos((std.basic_ios*)member);
 	}
 
 	/// <summary>
@@ -496,7 +496,7 @@ internal partial class Module1
 	{
 		if (16u <= (uint)(*(int*)((byte*)line + 20)))
 		{
-			Module1.delete((void*)(*(int*)line));
+			delete((void*)(*(int*)line));
 		}
 		*(int*)((byte*)line + 20) = 15;
 		*(int*)((byte*)line + 16) = 0;
@@ -534,7 +534,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) >> 2;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			float* source = (float*)(index * 4 + fields[0]);
 			float* slot = (float*)fields[1];
@@ -551,7 +551,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			// last advances whether or not the slot was null, so size always grows by exactly one.
@@ -561,7 +561,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			float* slot = (float*)fields[1];
 			bool constructed = false;
@@ -577,7 +577,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			fields[1] += 4;
@@ -592,7 +592,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			Module1.OrphanIterators((std._Container_base0*)self);
+			OrphanIterators((std._Container_base0*)self);
 			int* fields = (int*)self;
 			int* rightFields = (int*)_Right;
 			int rightLast = rightFields[1];
@@ -600,7 +600,7 @@ internal partial class Module1
 			int count = (rightLast - rightFirst) >> 2;
 			if (count == 0)
 			{
-				Module1.Clear(self);
+				Clear(self);
 			}
 			else
 			{
@@ -612,27 +612,27 @@ internal partial class Module1
 				// needed count is allocated.
 				if ((uint)count <= (uint)size)
 				{
-					Module1.memmove((void*)first, (void*)rightFirst, (uint)(((rightLast - rightFirst) >> 2) << 2));
+					memmove((void*)first, (void*)rightFirst, (uint)(((rightLast - rightFirst) >> 2) << 2));
 					fields[1] = ((rightFields[1] - rightFields[0]) >> 2) * 4 + fields[0];
 				}
 				else if ((uint)count <= (uint)((fields[2] - first) >> 2))
 				{
 					float* middle = (float*)(size * 4 + rightFirst);
-					Module1.CopyRange((float*)rightFirst, middle, (float*)first);
+					CopyRange((float*)rightFirst, middle, (float*)first);
 					float* destination = (float*)fields[1];
 					uint byteCount = (uint)(((rightFields[1] - (int)middle) >> 2) * 4);
-					fields[1] = (int)Module1.memmove((void*)destination, (void*)middle, byteCount) + (int)byteCount;
+					fields[1] = (int)memmove((void*)destination, (void*)middle, byteCount) + (int)byteCount;
 				}
 				else
 				{
 					if (first != 0)
 					{
-						Module1.delete((void*)first);
+						delete((void*)first);
 					}
 					uint capacity = (uint)((rightFields[1] - rightFields[0]) >> 2);
-					if (Module1.Buy(self, capacity))
+					if (Buy(self, capacity))
 					{
-						fields[1] = (int)Module1.UninitializedCopy(self, (float*)rightFields[0], (float*)rightFields[1], (float*)fields[0]);
+						fields[1] = (int)UninitializedCopy(self, (float*)rightFields[0], (float*)rightFields[1], (float*)fields[0]);
 					}
 				}
 			}
@@ -654,7 +654,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) >> 2;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			float* source = (float*)(index * 4 + fields[0]);
 			float* slot = (float*)fields[1];
@@ -671,7 +671,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			fields[1] += 4;
@@ -680,7 +680,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			float* slot = (float*)fields[1];
 			bool constructed = false;
@@ -696,7 +696,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			fields[1] += 4;
@@ -724,7 +724,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) / 120;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			ELNBackboneData* source = (ELNBackboneData*)(index * 120 + fields[0]);
 			ELNBackboneData* slot = (ELNBackboneData*)fields[1];
@@ -733,7 +733,7 @@ internal partial class Module1
 			{
 				if (slot != null)
 				{
-					Module1.CopyElnBackboneData(slot, source);
+					CopyElnBackboneData(slot, source);
 				}
 				constructed = true;
 			}
@@ -741,7 +741,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			fields[1] += 120;
@@ -750,7 +750,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			ELNBackboneData* slot = (ELNBackboneData*)fields[1];
 			bool constructed = false;
@@ -758,7 +758,7 @@ internal partial class Module1
 			{
 				if (slot != null)
 				{
-					Module1.CopyElnBackboneData(slot, _Val);
+					CopyElnBackboneData(slot, _Val);
 				}
 				constructed = true;
 			}
@@ -766,7 +766,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			fields[1] += 120;
@@ -799,7 +799,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) >> 4;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			std.vector_eln_backbone_data* source = (std.vector_eln_backbone_data*)(index * 16 + fields[0]);
 			std.vector_eln_backbone_data* slot = (std.vector_eln_backbone_data*)fields[1];
@@ -808,7 +808,7 @@ internal partial class Module1
 			{
 				if (slot != null)
 				{
-					Module1.InitVector(slot, source);
+					InitVector(slot, source);
 				}
 				constructed = true;
 			}
@@ -816,7 +816,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			fields[1] += 16;
@@ -825,7 +825,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			std.vector_eln_backbone_data* slot = (std.vector_eln_backbone_data*)fields[1];
 			bool constructed = false;
@@ -833,7 +833,7 @@ internal partial class Module1
 			{
 				if (slot != null)
 				{
-					Module1.InitVector(slot, _Val);
+					InitVector(slot, _Val);
 				}
 				constructed = true;
 			}
@@ -841,7 +841,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			fields[1] += 16;
@@ -867,8 +867,8 @@ internal partial class Module1
 		int* rightFields = (int*)_Right;
 		if (self != _Right)
 		{
-			Module1.TidyVector(self);
-			Module1.SwapIterators((std._Container_base0*)self, (std._Container_base0*)_Right);
+			TidyVector(self);
+			SwapIterators((std._Container_base0*)self, (std._Container_base0*)_Right);
 			fields[0] = rightFields[0];
 			fields[1] = rightFields[1];
 			fields[2] = rightFields[2];
@@ -914,7 +914,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) / 28;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			std.@string* source = (std.@string*)(index * 28 + fields[0]);
 			std.@string* slot = (std.@string*)fields[1];
@@ -926,7 +926,7 @@ internal partial class Module1
 					*(int*)((byte*)slot + 20) = 15;
 					*(int*)((byte*)slot + 16) = 0;
 					*(sbyte*)slot = 0;
-					Module1.AssignString(slot, source, 0u, uint.MaxValue);
+					AssignString(slot, source, 0u, uint.MaxValue);
 				}
 				constructed = true;
 			}
@@ -934,7 +934,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			fields[1] += 28;
@@ -943,7 +943,7 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			std.@string* slot = (std.@string*)fields[1];
 			bool constructed = false;
@@ -954,7 +954,7 @@ internal partial class Module1
 					*(int*)((byte*)slot + 20) = 15;
 					*(int*)((byte*)slot + 16) = 0;
 					*(sbyte*)slot = 0;
-					Module1.AssignString(slot, _Val, 0u, uint.MaxValue);
+					AssignString(slot, _Val, 0u, uint.MaxValue);
 				}
 				constructed = true;
 			}
@@ -962,7 +962,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			fields[1] += 28;
@@ -976,7 +976,7 @@ internal partial class Module1
 	{
 		if (self != _Right)
 		{
-			Module1.OrphanIterators((std._Container_base0*)self);
+			OrphanIterators((std._Container_base0*)self);
 			int* fields = (int*)self;
 			int* rightFields = (int*)_Right;
 			int rightLast = rightFields[1];
@@ -984,7 +984,7 @@ internal partial class Module1
 			int count = (rightLast - rightFirst) / 12;
 			if (count == 0)
 			{
-				Module1.Clear(self);
+				Clear(self);
 			}
 			else
 			{
@@ -992,25 +992,25 @@ internal partial class Module1
 				int size = (fields[1] - first) / 12;
 				if ((uint)count <= (uint)size)
 				{
-					Module1.CopyRange((Vector3d*)rightFirst, (Vector3d*)rightLast, (Vector3d*)first);
+					CopyRange((Vector3d*)rightFirst, (Vector3d*)rightLast, (Vector3d*)first);
 					fields[1] = (rightFields[1] - rightFields[0]) / 12 * 12 + fields[0];
 				}
 				else if ((uint)count <= (uint)((fields[2] - first) / 12))
 				{
 					Vector3d* middle = (Vector3d*)(size * 12 + rightFirst);
-					Module1.CopyRange((Vector3d*)rightFirst, middle, (Vector3d*)first);
-					fields[1] = (int)Module1.UninitializedCopy(self, middle, (Vector3d*)rightFields[1], (Vector3d*)fields[1]);
+					CopyRange((Vector3d*)rightFirst, middle, (Vector3d*)first);
+					fields[1] = (int)UninitializedCopy(self, middle, (Vector3d*)rightFields[1], (Vector3d*)fields[1]);
 				}
 				else
 				{
 					if (first != 0)
 					{
-						Module1.delete((void*)first);
+						delete((void*)first);
 					}
 					uint capacity = (uint)((rightFields[1] - rightFields[0]) / 12);
-					if (Module1.Buy(self, capacity))
+					if (Buy(self, capacity))
 					{
-						fields[1] = (int)Module1.UninitializedCopy(self, (Vector3d*)rightFields[0], (Vector3d*)rightFields[1], (Vector3d*)fields[0]);
+						fields[1] = (int)UninitializedCopy(self, (Vector3d*)rightFields[0], (Vector3d*)rightFields[1], (Vector3d*)fields[0]);
 					}
 				}
 			}
@@ -1073,7 +1073,7 @@ internal partial class Module1
 			int index = ((int)_Val - fields[0]) / 40;
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
 			FileHandle.CoordData* source = (FileHandle.CoordData*)(index * 40 + fields[0]);
 			FileHandle.CoordData* slot = (FileHandle.CoordData*)fields[1];
@@ -1085,7 +1085,7 @@ internal partial class Module1
 					*(double*)slot = *(double*)source;
 					*(double*)((byte*)slot + 8) = *(double*)((byte*)source + 8);
 					*(double*)((byte*)slot + 16) = *(double*)((byte*)source + 16);
-					Module1.InitVector((std.vector_int*)((byte*)slot + 24), (std.vector_int*)((byte*)source + 24));
+					InitVector((std.vector_int*)((byte*)slot + 24), (std.vector_int*)((byte*)source + 24));
 				}
 				constructed = true;
 			}
@@ -1093,7 +1093,7 @@ internal partial class Module1
 			{
 				if (!constructed)
 				{
-					Module1.delete((void*)slot, (void*)slot);
+					delete((void*)slot, (void*)slot);
 				}
 			}
 			fields[1] += 40;
@@ -1102,9 +1102,9 @@ internal partial class Module1
 		{
 			if ((int)oldLast == fields[2])
 			{
-				Module1.Reserve(self, 1u);
+				Reserve(self, 1u);
 			}
-			Module1.ConstructElementCopy((std.allocator_coord_data*)((byte*)self + 12), (FileHandle.CoordData*)fields[1], _Val);
+			ConstructElementCopy((std.allocator_coord_data*)((byte*)self + 12), (FileHandle.CoordData*)fields[1], _Val);
 			fields[1] += 40;
 		}
 	}
@@ -1118,7 +1118,7 @@ internal partial class Module1
 			uint storage = (uint)(*(int*)buffer);
 			if (storage != 0u)
 			{
-				Module1.DeallocateBytes(storage);
+				DeallocateBytes(storage);
 			}
 		}
 	}

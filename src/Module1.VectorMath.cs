@@ -5,7 +5,7 @@ internal partial class Module1
     double dy = (double)*(float*)((nint)toDo + 4) - *(float*)((nint)vector + 4);
     double dx = (double)*(float*)toDo - *(float*)vector;
     double dz = (double)*(float*)((nint)toDo + 8) - *(float*)((nint)vector + 8);
-    return (float)global::System.Math.Sqrt((float)(dx * dx + dy * dy + dz * dz));
+    return (float)System.Math.Sqrt((float)(dx * dx + dy * dy + dz * dz));
   }
 
   /// <summary>
@@ -45,7 +45,7 @@ internal partial class Module1
   {
     // The comparison is strict, so a difference exactly equal to threshold fails, and a threshold
     // of zero never matches.
-    if (global::System.Math.Abs((float)((double)*(float*)vector1 - *(float*)vector2)) < threshold && global::System.Math.Abs((float)((double)*(float*)((nint)vector1 + 4) - *(float*)((nint)vector2 + 4))) < threshold && global::System.Math.Abs((float)((double)*(float*)((nint)vector1 + 8) - *(float*)((nint)vector2 + 8))) < threshold)
+    if (System.Math.Abs((float)((double)*(float*)vector1 - *(float*)vector2)) < threshold && System.Math.Abs((float)((double)*(float*)((nint)vector1 + 4) - *(float*)((nint)vector2 + 4))) < threshold && System.Math.Abs((float)((double)*(float*)((nint)vector1 + 8) - *(float*)((nint)vector2 + 8))) < threshold)
       return true;
     return false;
   }
@@ -65,7 +65,7 @@ internal partial class Module1
     double y = *(float*)((nint)vector + 4);
     double x = *(float*)vector;
     double z = *(float*)((nint)vector + 8);
-    float length = (float)global::System.Math.Sqrt((float)(x * x + y * y + z * z));
+    float length = (float)System.Math.Sqrt((float)(x * x + y * y + z * z));
     if (length != 0f)
     {
       *(float*)vector = (float)((double)*(float*)vector / length);
@@ -79,7 +79,7 @@ internal partial class Module1
     double y = *(float*)((nint)vector + 4);
     double x = *(float*)vector;
     double z = *(float*)((nint)vector + 8);
-    return (float)global::System.Math.Sqrt((float)(x * x + y * y + z * z));
+    return (float)System.Math.Sqrt((float)(x * x + y * y + z * z));
   }
 
   internal static unsafe float Vector3dLengthSquared(Vector3d* vector)
@@ -97,15 +97,15 @@ internal partial class Module1
     double firstY = *(float*)((nint)first + 4);
     double firstX = *(float*)first;
     double firstZ = *(float*)((nint)first + 8);
-    float firstLength = (float)global::System.Math.Sqrt((float)(firstX * firstX + firstY * firstY + firstZ * firstZ));
+    float firstLength = (float)System.Math.Sqrt((float)(firstX * firstX + firstY * firstY + firstZ * firstZ));
     double secondY = *(float*)((nint)second + 4);
     double secondX = *(float*)second;
     double secondZ = *(float*)((nint)second + 8);
-    float secondLength = (float)global::System.Math.Sqrt((float)(secondY * secondY + secondX * secondX + secondZ * secondZ));
+    float secondLength = (float)System.Math.Sqrt((float)(secondY * secondY + secondX * secondX + secondZ * secondZ));
     float InitAllocator = (float)((double)*(float*)((nint)second + 4) * *(float*)((nint)first + 4) + (double)*(float*)first * *(float*)second + (double)*(float*)((nint)second + 8) * *(float*)((nint)first + 8));
     // Either vector being zero length divides by zero and yields NaN. Float rounding can push the
     // ratio just past plus or minus one, which also gives NaN.
-    return (float)global::System.Math.Acos((float)((double)InitAllocator / (float)((double)secondLength * firstLength)));
+    return (float)System.Math.Acos((float)((double)InitAllocator / (float)((double)secondLength * firstLength)));
   }
 
   internal static unsafe float Vector3dDot(Vector3d* first, Vector3d* second)
@@ -131,16 +131,16 @@ internal partial class Module1
     double x = *(float*)vector;
     double xSquared = x * x;
     double z = *(float*)((nint)vector + 8);
-    float radius = (float)global::System.Math.Sqrt((float)(y * y + xSquared + z * z));
+    float radius = (float)System.Math.Sqrt((float)(y * y + xSquared + z * z));
     *(float*)result = radius;
-    float planar = (float)global::System.Math.Sqrt((float)(y * y + xSquared));
-    *(float*)((nint)result + 4) = (float)global::System.Math.Acos((float)((double)*(float*)((nint)vector + 8) / radius));
+    float planar = (float)System.Math.Sqrt((float)(y * y + xSquared));
+    *(float*)((nint)result + 4) = (float)System.Math.Acos((float)((double)*(float*)((nint)vector + 8) / radius));
     // Asin only covers -90..90 degrees, so negative x reflects the angle as pi minus it. For
     // example, (-1,0,0) gives pi.
     if (*(float*)vector >= 0f)
-      *(float*)((nint)result + 8) = (float)global::System.Math.Asin((float)((double)*(float*)((nint)vector + 4) / planar));
+      *(float*)((nint)result + 8) = (float)System.Math.Asin((float)((double)*(float*)((nint)vector + 4) / planar));
     else
-      *(float*)((nint)result + 8) = (float)(3.141592653589793 - (float)global::System.Math.Asin((float)((double)*(float*)((nint)vector + 4) / planar)));
+      *(float*)((nint)result + 8) = (float)(3.141592653589793 - (float)System.Math.Asin((float)((double)*(float*)((nint)vector + 4) / planar)));
     return result;
   }
 
@@ -171,12 +171,12 @@ internal partial class Module1
 
   internal static float fabsf(float _X)
   {
-    return (float)global::System.Math.Abs((double)_X);
+    return (float)System.Math.Abs((double)_X);
   }
 
   internal static float fabs(float _X)
   {
-    return (float)global::System.Math.Abs((double)_X);
+    return (float)System.Math.Abs((double)_X);
   }
 
   /// <summary>
@@ -272,7 +272,7 @@ internal partial class Module1
 
   internal static unsafe bool Vector4dNearlyEquals(Vector4d* vector1, Vector4d* vector2, float threshold)
   {
-    if (global::System.Math.Abs((float)((double)*(float*)vector1 - *(float*)vector2)) < threshold && global::System.Math.Abs((float)((double)*(float*)((nint)vector1 + 4) - *(float*)((nint)vector2 + 4))) < threshold && global::System.Math.Abs((float)((double)*(float*)((nint)vector1 + 8) - *(float*)((nint)vector2 + 8))) < threshold && global::System.Math.Abs((float)((double)*(float*)((nint)vector1 + 12) - *(float*)((nint)vector2 + 12))) < threshold)
+    if (System.Math.Abs((float)((double)*(float*)vector1 - *(float*)vector2)) < threshold && System.Math.Abs((float)((double)*(float*)((nint)vector1 + 4) - *(float*)((nint)vector2 + 4))) < threshold && System.Math.Abs((float)((double)*(float*)((nint)vector1 + 8) - *(float*)((nint)vector2 + 8))) < threshold && System.Math.Abs((float)((double)*(float*)((nint)vector1 + 12) - *(float*)((nint)vector2 + 12))) < threshold)
       return true;
     return false;
   }
@@ -283,7 +283,7 @@ internal partial class Module1
     double x = *(float*)vector;
     double z = *(float*)((nint)vector + 8);
     double w = *(float*)((nint)vector + 12);
-    float length = (float)global::System.Math.Sqrt((float)(x * x + y * y + z * z + w * w));
+    float length = (float)System.Math.Sqrt((float)(x * x + y * y + z * z + w * w));
     if (length != 0f)
     {
       *(float*)vector = (float)((double)*(float*)vector / length);
@@ -299,7 +299,7 @@ internal partial class Module1
     double x = *(float*)vector;
     double z = *(float*)((nint)vector + 8);
     double w = *(float*)((nint)vector + 12);
-    return (float)global::System.Math.Sqrt((float)(x * x + y * y + z * z + w * w));
+    return (float)System.Math.Sqrt((float)(x * x + y * y + z * z + w * w));
   }
 
   internal static unsafe float Vector4dDot(Vector4d* first, Vector4d* second)
@@ -381,7 +381,7 @@ internal partial class Module1
     double dx = x;
     double dy = y;
     double dz = z;
-    float length = (float)global::System.Math.Sqrt((float)(dy * dy + dx * dx + dz * dz));
+    float length = (float)System.Math.Sqrt((float)(dy * dy + dx * dx + dz * dz));
     // An axis shorter than 1e-6 cannot be normalized, so the matrix is left untouched rather than
     // filled with NaN.
     if (!(length < 1E-06))
@@ -389,8 +389,8 @@ internal partial class Module1
       x = (float)((double)x / length);
       y = (float)((double)y / length);
       z = (float)((double)z / length);
-      float cos = (float)global::System.Math.Cos((double)theta);
-      float sin = (float)global::System.Math.Sin((double)theta);
+      float cos = (float)System.Math.Cos((double)theta);
+      float sin = (float)System.Math.Sin((double)theta);
       float oneMinusCos = (float)(1.0 - cos);
       double xFactor = (double)oneMinusCos * x;
       *(float*)matrix = (float)(x * xFactor + cos);
@@ -426,7 +426,7 @@ internal partial class Module1
     {
       float* values = (float*)((nint)matrix + row * 16);
       float sum = (float)((double)PowInt(values[1], 2) + (double)PowInt(values[0], 2) + PowInt(values[2], 2) + PowInt(values[3], 2));
-      if (global::System.Math.Abs(sum) < 0.9)
+      if (System.Math.Abs(sum) < 0.9)
       {
         MatrixSetIdentity(matrix);
         return false;
@@ -450,7 +450,7 @@ internal partial class Module1
 
   internal static float abs(float _X)
   {
-    return (float)global::System.Math.Abs((double)_X);
+    return (float)System.Math.Abs((double)_X);
   }
 
   /// <summary>
@@ -651,7 +651,7 @@ internal partial class Module1
     return allocator;
   }
 
-  [global::System.Runtime.CompilerServices.SpecialName]
+  [System.Runtime.CompilerServices.SpecialName]
   internal static unsafe std.allocator_vector3d* AllocatorAssign(std.allocator_vector3d* allocator, std.allocator_vector3d* other)
   {
     return allocator;
