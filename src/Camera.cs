@@ -72,22 +72,21 @@ internal class Camera : IDisposable
     /// </summary>
     public unsafe void idle()
     {
-        int* numPtr1 = this.keys;
         // Only one movement runs per call. The first held key in this order wins, so two keys held
         // together never move diagonally.
-        if (numPtr1[0x57] == 1)
+        if (this.keys[0x57] == 1)
         {
             this.move_forward();
         }
-        else if (numPtr1[0x41] == 1)
+        else if (this.keys[0x41] == 1)
         {
             this.strafe_left();
         }
-        else if (numPtr1[0x53] == 1)
+        else if (this.keys[0x53] == 1)
         {
             this.move_backward();
         }
-        else if (numPtr1[0x44] == 1)
+        else if (this.keys[0x44] == 1)
         {
             this.strafe_right();
         }
@@ -99,9 +98,9 @@ internal class Camera : IDisposable
 
     public void orientXZ(float angle)
     {
-        double num = angle * 0.017453292519943295;
-        this.atX = (float)Math.Sin(num);
-        this.atZ = (float)Math.Cos(num);
+        double radians = angle * 0.017453292519943295;
+        this.atX = (float)Math.Sin(radians);
+        this.atZ = (float)Math.Cos(radians);
     }
 
     public void orientXY(float R, float phi)
@@ -110,20 +109,15 @@ internal class Camera : IDisposable
         // and 45 degrees, 0.785 rad gives about 51.8 degrees of pitch.
         phi *= 0.017453292f;
         phi = (float)Math.Asin(phi / R);
-        float num = 0f;
-        float num2 = 0f;
         // Both arguments are scaled by the same factor, so the yaw taken from atX and atZ is
         // unchanged.
-        double num4 = Math.Atan2(this.atZ * 0.017453292519943295, this.atX * 0.017453292519943295);
-        num2 = (float)Math.Cos((double)phi);
-        num = num2;
-        float num5 = num;
-        num = num2;
+        double yaw = Math.Atan2(this.atZ * 0.017453292519943295, this.atX * 0.017453292519943295);
+        float cosPhi = (float)Math.Cos(phi);
         // The result has length R: a horizontal part R·cos(phi) split by yaw, and a vertical part
         // R·sin(phi).
-        this.atX = (float)(Math.Cos(num4) * ((double)num5 * R));
-        this.atY = ((float)Math.Sin((double)phi)) * R;
-        this.atZ = (float)(Math.Sin(num4) * ((double)num * R));
+        this.atX = (float)(Math.Cos(yaw) * ((double)cosPhi * R));
+        this.atY = ((float)Math.Sin(phi)) * R;
+        this.atZ = (float)(Math.Sin(yaw) * ((double)cosPhi * R));
     }
 
     public void move_forward()
@@ -170,26 +164,19 @@ internal class Camera : IDisposable
     /// </summary>
     public void pan_left()
     {
-        float num2;
-        float num = this.angle + 0.6f;
-        this.angle = num2 = num;
-        float num3 = num2;
+        this.angle += 0.6f;
         // Only atX and atZ are reset, so the current tilt held in atY is kept.
-        double num4 = num3 * 0.017453292519943295;
-        this.atX = (float)Math.Sin(num4);
-        this.atZ = (float)Math.Cos(num4);
+        double radians = this.angle * 0.017453292519943295;
+        this.atX = (float)Math.Sin(radians);
+        this.atZ = (float)Math.Cos(radians);
     }
 
     public void pan_right()
     {
-
-        float num2;
-        float num = (float)(this.angle - 0.10000000149011612);
-        this.angle = num2 = num;
-        float num3 = num2;
-        double num4 = num3 * 0.017453292519943295;
-        this.atX = (float)Math.Sin(num4);
-        this.atZ = (float)Math.Cos(num4);
+        this.angle = (float)(this.angle - 0.10000000149011612);
+        double radians = this.angle * 0.017453292519943295;
+        this.atX = (float)Math.Sin(radians);
+        this.atZ = (float)Math.Cos(radians);
     }
 
     public void look_up()
@@ -197,8 +184,7 @@ internal class Camera : IDisposable
         // The limit is tested before the step, so the pitch can pass 45 by one 0.1 increment.
         if (this.phiAngle < 45f)
         {
-            float num;
-            this.orientXY(1f, (float)(this.phiAngle = num = (float)(this.phiAngle + 0.10000000149011612)));
+            this.orientXY(1f, this.phiAngle = (float)(this.phiAngle + 0.10000000149011612));
         }
     }
 
@@ -206,8 +192,7 @@ internal class Camera : IDisposable
     {
         if (this.phiAngle > -45f)
         {
-            float num;
-            this.orientXY(1f, (float)(this.phiAngle = num = (float)(this.phiAngle - 0.10000000149011612)));
+            this.orientXY(1f, this.phiAngle = (float)(this.phiAngle - 0.10000000149011612));
         }
     }
     public void mouseScrollUpCallback()
@@ -248,29 +233,26 @@ internal class Camera : IDisposable
     /// </summary>       
     public void motion(int x, int y)
     {
-        float num2;
-        float num5 = y;
         // Ten pixels of travel make one degree. Dragging up raises the pitch.
-        float num = (float)(((double)this.oldMouseY - num5) / 10.0);
+        float pitchStep = (float)(((double)this.oldMouseY - (float)y) / 10.0);
         if (this.mousing)
         {
-            float num7;
             this.angle = (float)((float)(((double)this.oldMouseX - (float)x) / 10.0) + this.angle);
             // Past ±360 the yaw goes back to 0 rather than wrapping. For example, 360.5 becomes 0.
             if ((this.angle > 360f) || (this.angle < -360f))
             {
                 this.angle = 0f;
             }
-            double num6 = (num7 = this.angle) * 0.017453292519943295;
-            this.atX = (float)Math.Sin(num6);
-            this.atZ = (float)Math.Cos(num6);
+            double radians = this.angle * 0.017453292519943295;
+            this.atX = (float)Math.Sin(radians);
+            this.atZ = (float)Math.Cos(radians);
             // Pitch from the mouse is not held to ±45 as it is in look_up and look_down.
-            this.orientXY(1f, (float)(this.phiAngle = num2 = (float)(this.phiAngle + num)));
+            this.orientXY(1f, this.phiAngle = (float)(this.phiAngle + pitchStep));
         }
         // Stored on every call, so the next drag measures from the last motion event and does not
         // jump.
         this.oldMouseX = (float)x;
-        this.oldMouseY = num5;
+        this.oldMouseY = (float)y;
     }
 
     public void look_at()
