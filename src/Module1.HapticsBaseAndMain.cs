@@ -336,7 +336,7 @@ internal partial class Module1
     internal static unsafe void Deallocate(std.allocator_double* a, double* _Ptr, uint 
          __unnamed001)
     {
-        delete((void*)(double*)(_Ptr));
+        delete(_Ptr);
     }
     
     internal static unsafe double* Allocate(std.allocator_double* a, uint _Count)
@@ -356,13 +356,13 @@ internal partial class Module1
     
     internal static unsafe void ConstructElement(std.allocator_double* _Alval, double* _Pdest, double* _Src)
     {
-        double* p = ((double*)(_Pdest));
+        double* p = _Pdest;
         bool flag = false;
         try
         {
             if (_Pdest != null)
             {
-                *((double*)(_Pdest)) = *((double*)(_Src));
+                *_Pdest = *_Src;
             }
             flag = true;
         }
@@ -384,7 +384,7 @@ internal partial class Module1
         {
             if (_Pdest != null)
             {
-                *((double*)(_Pdest)) = *((double*)(_Src));
+                *_Pdest = *_Src;
             }
             flag = true;
         }
@@ -413,14 +413,14 @@ internal partial class Module1
     
     internal static unsafe void ConstructAt(std.allocator_double* a, double* _Ptr, double* _Val)
     {
-        double* p1 = ((double*)(_Ptr));
+        double* p1 = _Ptr;
         double* p = p1;
         bool flag = false;
         try
         {
             if (_Ptr != null)
             {
-                *((double*)(_Ptr)) = *((double*)(_Val));
+                *_Ptr = *_Val;
             }
             flag = true;
         }
@@ -440,13 +440,13 @@ internal partial class Module1
     
     internal static unsafe void ConstructAtMoved(std.allocator_double* a, double* _Ptr, double* _Val)
     {
-        double* p = ((double*)(_Ptr));
+        double* p = _Ptr;
         bool flag = false;
         try
         {
             if (_Ptr != null)
             {
-                *((double*)(_Ptr)) = *((double*)(_Val));
+                *_Ptr = *_Val;
             }
             flag = true;
         }
@@ -484,13 +484,13 @@ internal partial class Module1
     
     internal static unsafe void Construct(double* _Ptr, double* _Val)
     {
-        double* p = ((double*)(_Ptr));
+        double* p = _Ptr;
         bool flag = false;
         try
         {
             if (_Ptr != null)
             {
-                *((double*)(_Ptr)) = *((double*)(_Val));
+                *_Ptr = *_Val;
             }
             flag = true;
         }

@@ -346,13 +346,13 @@ internal partial class Module1
 
 	internal unsafe static vector_eln_backbone_data_iterator* Advance(vector_eln_backbone_data_iterator* iterator, int _Off)
 	{
-		*(uint*)iterator += (uint)(int)(120 * _Off);
+		*(uint*)iterator += (uint)(120 * _Off);
 		return iterator;
 	}
 
 	internal unsafe static vector_eln_backbone_data_iterator* Retreat(vector_eln_backbone_data_iterator* iterator, int _Off)
 	{
-		*(uint*)iterator += (uint)(int)(-120 * _Off);
+		*(uint*)iterator += (uint)(-120 * _Off);
 		return iterator;
 	}
 
@@ -470,7 +470,7 @@ internal partial class Module1
 
 	internal unsafe static rj* Advance(rj* iterator, int _Off)
 	{
-		*(uint*)iterator += (uint)(int)(120 * _Off);
+		*(uint*)iterator += (uint)(120 * _Off);
 		return iterator;
 	}
 
@@ -660,7 +660,7 @@ internal partial class Module1
 
 	internal unsafe static uint StringCapacity(@string* str)
 	{
-		return (uint)(int)(*(uint*)((byte*)(IntPtr)str + 20));
+		return (*(uint*)((byte*)(IntPtr)str + 20));
 	}
 
 	internal unsafe static void ConstructAt(allocator_rendering_model_ptr* allocator, ELNBackboneRenderingModel** _Ptr, ELNBackboneRenderingModel** _Val)
@@ -1078,7 +1078,7 @@ internal partial class Module1
 	{
 		// Builds the GUID from the 16-byte layout: a 32-bit Data1 at 0, 16-bit Data2 and Data3 at
 		// 4 and 6, then eight single bytes from 8 to 15.
-		Guid result = new Guid((uint)(int)(*(uint*)guid), *(ushort*)((byte*)(IntPtr)guid + 4), *(ushort*)((byte*)(IntPtr)guid + 6), *(byte*)((byte*)(IntPtr)guid + 8), *(byte*)((byte*)(IntPtr)guid + 9), *(byte*)((byte*)(IntPtr)guid + 10), *(byte*)((byte*)(IntPtr)guid + 11), *(byte*)((byte*)(IntPtr)guid + 12), *(byte*)((byte*)(IntPtr)guid + 13), *(byte*)((byte*)(IntPtr)guid + 14), *(byte*)((byte*)(IntPtr)guid + 15));
+		Guid result = new Guid((*(uint*)guid), *(ushort*)((byte*)(IntPtr)guid + 4), *(ushort*)((byte*)(IntPtr)guid + 6), *(byte*)((byte*)(IntPtr)guid + 8), *(byte*)((byte*)(IntPtr)guid + 9), *(byte*)((byte*)(IntPtr)guid + 10), *(byte*)((byte*)(IntPtr)guid + 11), *(byte*)((byte*)(IntPtr)guid + 12), *(byte*)((byte*)(IntPtr)guid + 13), *(byte*)((byte*)(IntPtr)guid + 14), *(byte*)((byte*)(IntPtr)guid + 15));
 		return result;
 	}
 }
