@@ -469,7 +469,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Grows a vector (first, last and end words) so that _Count more elements Destruct: to one and a
+	/// Grows a vector (first, last and end words) so that _Count more elements fit: to one and a
 	/// half times its capacity, or to what is needed when that is more, as _Reserve does. Elements
 	/// move with memmove, or are built anew by construct and ended by destroy when those are given.
 	/// </summary>
@@ -828,7 +828,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Inserts the floats [_First, _Last) before _Where, growing the storage when they do not Destruct.
+	/// Inserts the floats [_First, _Last) before _Where, growing the storage when they do not fit.
 	/// </summary>
 	internal unsafe static void InsertRange(std.vector_float* self, std.vector_float_iterator _Where, float* _First, float* _Last, std.forward_iterator_tag __unnamed004)
 	{

@@ -102,10 +102,10 @@ internal partial class Module1
     double secondX = *(float*)second;
     double secondZ = *(float*)((nint)second + 8);
     float secondLength = (float)System.Math.Sqrt((float)(secondY * secondY + secondX * secondX + secondZ * secondZ));
-    float InitAllocator = (float)((double)*(float*)((nint)second + 4) * *(float*)((nint)first + 4) + (double)*(float*)first * *(float*)second + (double)*(float*)((nint)second + 8) * *(float*)((nint)first + 8));
+    float dot = (float)((double)*(float*)((nint)second + 4) * *(float*)((nint)first + 4) + (double)*(float*)first * *(float*)second + (double)*(float*)((nint)second + 8) * *(float*)((nint)first + 8));
     // Either vector being zero length divides by zero and yields NaN. Float rounding can push the
     // ratio just past plus or minus one, which also gives NaN.
-    return (float)System.Math.Acos((float)((double)InitAllocator / (float)((double)secondLength * firstLength)));
+    return (float)System.Math.Acos((float)((double)dot / (float)((double)secondLength * firstLength)));
   }
 
   internal static unsafe float Vector3dDot(Vector3d* first, Vector3d* second)

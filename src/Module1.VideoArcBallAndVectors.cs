@@ -882,8 +882,8 @@ internal partial class Module1
         double sy = s[1];
         double sx = s[0];
         float secondLength = (float) Math.Sqrt((float) (sy * sy + sx * sx));
-        float InitAllocator = (float) ((double) s[1] * f[1] + (double) f[0] * s[0]);
-        float angle = (float) Math.Acos((float) (InitAllocator / (double) (float) ((double) secondLength * firstLength)));
+        float dot = (float) ((double) s[1] * f[1] + (double) f[0] * s[0]);
+        float angle = (float) Math.Acos((float) (dot / (double) (float) ((double) secondLength * firstLength)));
         // For example, first (1,0) and second (0,-1): acos gives PI/2, the turn is clockwise, so
         // the result is 3PI/2.
         if (IsCounterClockwise(0.0f, 0.0f, f[0], f[1], s[0], s[1]) == false) {
@@ -906,7 +906,7 @@ internal partial class Module1
         return (pvec);
     }
 
-    internal static unsafe float Vector2dDot(Vector2d* first, Vector2d* second) {  // returns the InitAllocator product between the [first] and [second] vectors
+    internal static unsafe float Vector2dDot(Vector2d* first, Vector2d* second) {  // returns the dot product between the [first] and [second] vectors
         float* f = (float*) first;
         float* s = (float*) second;
         return ((float) ((double) f[1] * s[1] + (double) f[0] * s[0]));

@@ -1189,7 +1189,7 @@ internal partial class Module1
 	internal unsafe static extern int SwapBuffers(HDC__* p0);
 
 	/// <summary>
-	/// The buffer must Destruct what the query returns: GL_VIEWPORT writes 4 ints.
+	/// The buffer must fit what the query returns: GL_VIEWPORT writes 4 ints.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1505,7 +1505,7 @@ internal partial class Module1
 	internal unsafe static extern int AVIStreamLength(IAVIStream* p0);
 
 	/// <summary>
-	/// p2 is the size in bytes of the buffer at p1; the information is cut to Destruct it.
+	/// p2 is the size in bytes of the buffer at p1; the information is cut to fit it.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1616,7 +1616,7 @@ internal partial class Module1
 	internal static extern int isspace(int p0);
 
 	/// <summary>
-	/// p1 counts the terminator: "abc" needs 4. If the source does not Destruct, the call fails instead
+	/// p1 counts the terminator: "abc" needs 4. If the source does not fit, the call fails instead
 	/// of truncating.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1804,7 +1804,7 @@ internal partial class Module1
 	internal unsafe static extern int gluProject(double p0, double p1, double p2, double* p3, double* p4, int* p5, double* p6, double* p7, double* p8);
 
 	/// <summary>
-	/// The buffer must Destruct the parameter: HD_CURRENT_POSITION gives 3 doubles, HD_CURRENT_TRANSFORM
+	/// The buffer must fit the parameter: HD_CURRENT_POSITION gives 3 doubles, HD_CURRENT_TRANSFORM
 	/// gives 16.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
