@@ -10,25 +10,25 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructElement(std.allocator_eln_backbone_data* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
     {
-        ELNBackboneData* ptr = _Pdest;
-        bool flag = false;
+        ELNBackboneData* target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             CopyElnBackboneData(_Pdest, _Src);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            // The flag stays false only if CopyElnBackboneData throws. Then the matching placement delete runs for
+            // constructed stays false only if CopyElnBackboneData throws. Then the matching placement delete runs for
             // the half-built slot, and the exception keeps propagating.
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Pdest);
+                delete((void*) target, (void*) _Pdest);
             }
         }
     }
@@ -39,25 +39,25 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructElementCopy(std.allocator_eln_backbone_data* _Alval, ELNBackboneData* _Pdest, ELNBackboneData* _Src)
     {
-        ELNBackboneData* ptr;
-        void* pointer = (void*) _Pdest;
-        ptr = _Pdest;
-        bool flag = false;
+        ELNBackboneData* target;
+        void* place = (void*) _Pdest;
+        target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             CopyElnBackboneData(_Pdest, _Src);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
@@ -73,48 +73,48 @@ internal partial class Module1
 
     internal static unsafe void ConstructElement(std.allocator_axis* _Alval, std.vector_eln_backbone_data* _Pdest, std.vector_eln_backbone_data* _Src)
     {
-        std.vector_eln_backbone_data* ptr = _Pdest;
-        bool flag = false;
+        std.vector_eln_backbone_data* target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             InitVector(_Pdest, _Src);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Pdest);
+                delete((void*) target, (void*) _Pdest);
             }
         }
     }
 
     internal static unsafe void ConstructElementCopy(std.allocator_axis* _Alval, std.vector_eln_backbone_data* _Pdest, std.vector_eln_backbone_data* _Src)
     {
-        std.vector_eln_backbone_data* ptr;
-        void* pointer = (void*) _Pdest;
-        ptr = _Pdest;
-        bool flag = false;
+        std.vector_eln_backbone_data* target;
+        void* place = (void*) _Pdest;
+        target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             InitVector(_Pdest, _Src);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
@@ -156,13 +156,13 @@ internal partial class Module1
 
     internal static unsafe void ConstructElement(std.allocator_string* _Alval, std.@string* _Pdest, std.@string* _Src)
     {
-        std.@string* ptr = _Pdest;
-        bool flag = false;
+        std.@string* target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(int*) ((IntPtr) _Pdest + 20) = 15;
@@ -171,41 +171,41 @@ internal partial class Module1
             // Copies all of _Src: start offset 0, and uint.MaxValue as the count means "to the
             // end".
             AssignString(_Pdest, _Src, 0, uint.MaxValue);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Pdest);
+                delete((void*) target, (void*) _Pdest);
             }
         }
     }
 
     internal static unsafe void ConstructElementCopy(std.allocator_string* _Alval, std.@string* _Pdest, std.@string* _Src)
     {
-        std.@string* ptr;
-        void* pointer = (void*) _Pdest;
-        ptr = _Pdest;
-        bool flag = false;
+        std.@string* target;
+        void* place = (void*) _Pdest;
+        target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(int*) ((IntPtr) _Pdest + 20) = 15;
             *(int*) ((IntPtr) _Pdest + 16) = 0;
             *(sbyte*) _Pdest = 0;
             AssignString(_Pdest, _Src, 0, uint.MaxValue);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
@@ -228,54 +228,54 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructElement(std.allocator_coord_data* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
     {
-        FileHandle.CoordData* ptr = _Pdest;
-        bool flag = false;
+        FileHandle.CoordData* target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(double*) _Pdest = *(double*) _Src;
             *(double*) ((IntPtr) _Pdest + 8) = *(double*) ((IntPtr) _Src + 8);
             *(double*) ((IntPtr) _Pdest + 16) = *(double*) ((IntPtr) _Src + 16);
             InitVector((std.vector_int*) ((IntPtr) _Pdest + 24), (std.vector_int*) ((IntPtr) _Src + 24));
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Pdest);
+                delete((void*) target, (void*) _Pdest);
             }
         }
     }
 
     internal static unsafe void ConstructElementCopy(std.allocator_coord_data* _Alval, FileHandle.CoordData* _Pdest, FileHandle.CoordData* _Src)
     {
-        FileHandle.CoordData* ptr;
-        void* pointer = (void*) _Pdest;
-        ptr = _Pdest;
-        bool flag = false;
+        FileHandle.CoordData* target;
+        void* place = (void*) _Pdest;
+        target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(double*) _Pdest = *(double*) _Src;
             *(double*) ((IntPtr) _Pdest + 8) = *(double*) ((IntPtr) _Src + 8);
             *(double*) ((IntPtr) _Pdest + 16) = *(double*) ((IntPtr) _Src + 16);
             InitVector((std.vector_int*) ((IntPtr) _Pdest + 24), (std.vector_int*) ((IntPtr) _Src + 24));
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
@@ -338,26 +338,26 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructElementMoved(std.allocator_string* _Alval, std.@string* _Pdest, std.@string* _Src)
     {
-        std.@string* ptr = _Pdest;
-        bool flag = false;
+        std.@string* target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(int*) ((IntPtr) _Pdest + 20) = 15;
             *(int*) ((IntPtr) _Pdest + 16) = 0;
             *(sbyte*) _Pdest = 0;
             MoveAssignString(_Pdest, _Src);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Pdest);
+                delete((void*) target, (void*) _Pdest);
             }
         }
     }
@@ -458,155 +458,155 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructAtMoved(std.allocator_float* a, float* _Ptr, float* _Val)
     {
-        float* ptr = _Ptr;
-        bool flag = false;
+        float* target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *_Ptr = *_Val;
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Ptr);
+                delete((void*) target, (void*) _Ptr);
             }
         }
     }
 
     internal static unsafe void ConstructAt(std.allocator_eln_backbone_data* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
     {
-        ELNBackboneData* ptr;
-        void* pointer = (void*) _Ptr;
-        ptr = _Ptr;
-        bool flag = false;
+        ELNBackboneData* target;
+        void* place = (void*) _Ptr;
+        target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             CopyElnBackboneData(_Ptr, _Val);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
 
     internal static unsafe void ConstructAt(std.allocator_axis* a, std.vector_eln_backbone_data* _Ptr, std.vector_eln_backbone_data* _Val)
     {
-        std.vector_eln_backbone_data* ptr;
-        void* pointer = (void*) _Ptr;
-        ptr = _Ptr;
-        bool flag = false;
+        std.vector_eln_backbone_data* target;
+        void* place = (void*) _Ptr;
+        target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             InitVector(_Ptr, _Val);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
 
     internal static unsafe void ConstructAt(std.allocator_string* a, std.@string* _Ptr, std.@string* _Val)
     {
-        std.@string* ptr;
-        void* pointer = (void*) _Ptr;
-        ptr = _Ptr;
-        bool flag = false;
+        std.@string* target;
+        void* place = (void*) _Ptr;
+        target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(int*) ((IntPtr) _Ptr + 20) = 15;
             *(int*) ((IntPtr) _Ptr + 16) = 0;
             *(sbyte*) _Ptr = 0;
             AssignString(_Ptr, _Val, 0, uint.MaxValue);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
 
     internal static unsafe void ConstructAtMoved(std.allocator_string* a, std.@string* _Ptr, std.@string* _Val)
     {
-        std.@string* ptr = _Ptr;
-        bool flag = false;
+        std.@string* target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(int*) ((IntPtr) _Ptr + 20) = 15;
             *(int*) ((IntPtr) _Ptr + 16) = 0;
             *(sbyte*) _Ptr = 0;
             MoveAssignString(_Ptr, _Val);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Ptr);
+                delete((void*) target, (void*) _Ptr);
             }
         }
     }
 
     internal static unsafe void ConstructAt(std.allocator_coord_data* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
     {
-        FileHandle.CoordData* ptr;
-        void* pointer = (void*) _Ptr;
-        ptr = _Ptr;
-        bool flag = false;
+        FileHandle.CoordData* target;
+        void* place = (void*) _Ptr;
+        target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(double*) _Ptr = *(double*) _Val;
             *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
             *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
             InitVector((std.vector_int*) ((IntPtr) _Ptr + 24), (std.vector_int*) ((IntPtr) _Val + 24));
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
@@ -765,23 +765,23 @@ internal partial class Module1
 
     internal static unsafe void ConstructFloatAt(std.allocator_float* a, float* _Ptr, float* _Val)
     {
-        float* ptr = _Ptr;
-        bool flag = false;
+        float* target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *_Ptr = *_Val;
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Ptr);
+                delete((void*) target, (void*) _Ptr);
             }
         }
     }
@@ -790,23 +790,23 @@ internal partial class Module1
 
     internal static unsafe void ConstructAtMoved(std.allocator_eln_backbone_data* a, ELNBackboneData* _Ptr, ELNBackboneData* _Val)
     {
-        ELNBackboneData* ptr = _Ptr;
-        bool flag = false;
+        ELNBackboneData* target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             CopyElnBackboneData(_Ptr, _Val);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Ptr);
+                delete((void*) target, (void*) _Ptr);
             }
         }
     }
@@ -820,23 +820,23 @@ internal partial class Module1
 
     internal static unsafe void ConstructAtMoved(std.allocator_axis* a, std.vector_eln_backbone_data* _Ptr, std.vector_eln_backbone_data* _Val)
     {
-        std.vector_eln_backbone_data* ptr = _Ptr;
-        bool flag = false;
+        std.vector_eln_backbone_data* target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             InitVector(_Ptr, _Val);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Ptr);
+                delete((void*) target, (void*) _Ptr);
             }
         }
     }
@@ -875,26 +875,26 @@ internal partial class Module1
 
     internal static unsafe void ConstructAtCopy(std.allocator_string* a, std.@string* _Ptr, std.@string* _Val)
     {
-        std.@string* ptr = _Ptr;
-        bool flag = false;
+        std.@string* target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(int*) ((IntPtr) _Ptr + 20) = 15;
             *(int*) ((IntPtr) _Ptr + 16) = 0;
             *(sbyte*) _Ptr = 0;
             AssignString(_Ptr, _Val, 0, uint.MaxValue);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Ptr);
+                delete((void*) target, (void*) _Ptr);
             }
         }
     }
@@ -913,26 +913,26 @@ internal partial class Module1
 
     internal static unsafe void ConstructAtMoved(std.allocator_coord_data* a, FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
     {
-        FileHandle.CoordData* ptr = _Ptr;
-        bool flag = false;
+        FileHandle.CoordData* target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(double*) _Ptr = *(double*) _Val;
             *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
             *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
             InitVector((std.vector_int*) ((IntPtr) _Ptr + 24), (std.vector_int*) ((IntPtr) _Val + 24));
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, (void*) _Ptr);
+                delete((void*) target, (void*) _Ptr);
             }
         }
     }
@@ -1029,50 +1029,50 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Construct(ELNBackboneData* _Ptr, ELNBackboneData* _Val)
     {
-        ELNBackboneData* ptr;
-        void* pointer = (void*) _Ptr;
-        ptr = _Ptr;
-        bool flag = false;
+        ELNBackboneData* target;
+        void* place = (void*) _Ptr;
+        target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             CopyElnBackboneData(_Ptr, _Val);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
 
     internal static unsafe void Construct(std.vector_eln_backbone_data* _Ptr, std.vector_eln_backbone_data* _Val)
     {
-        std.vector_eln_backbone_data* ptr;
-        void* pointer = (void*) _Ptr;
-        ptr = _Ptr;
-        bool flag = false;
+        std.vector_eln_backbone_data* target;
+        void* place = (void*) _Ptr;
+        target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             InitVector(_Ptr, _Val);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
@@ -1082,28 +1082,28 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Construct(std.@string* _Ptr, std.@string* _Val)
     {
-        std.@string* ptr;
-        void* pointer = (void*) _Ptr;
-        ptr = _Ptr;
-        bool flag = false;
+        std.@string* target;
+        void* place = (void*) _Ptr;
+        target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(int*) ((IntPtr) _Ptr + 20) = 15;
             *(int*) ((IntPtr) _Ptr + 16) = 0;
             *(sbyte*) _Ptr = 0;
             AssignString(_Ptr, _Val, 0, uint.MaxValue);
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }
@@ -1114,28 +1114,28 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Construct(FileHandle.CoordData* _Ptr, FileHandle.CoordData* _Val)
     {
-        FileHandle.CoordData* ptr;
-        void* pointer = (void*) _Ptr;
-        ptr = _Ptr;
-        bool flag = false;
+        FileHandle.CoordData* target;
+        void* place = (void*) _Ptr;
+        target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr == null)
             {
-                flag = true;
+                constructed = true;
                 return;
             }
             *(double*) _Ptr = *(double*) _Val;
             *(double*) ((IntPtr) _Ptr + 8) = *(double*) ((IntPtr) _Val + 8);
             *(double*) ((IntPtr) _Ptr + 16) = *(double*) ((IntPtr) _Val + 16);
             InitVector((std.vector_int*) ((IntPtr) _Ptr + 24), (std.vector_int*) ((IntPtr) _Val + 24));
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*) ptr, pointer);
+                delete((void*) target, place);
             }
         }
     }

@@ -305,21 +305,21 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructElementCopy(std.allocator_pair_string_floats* _Alval, std.pair_string_floats* _Pdest, std.pair_string_floats* _Src)
     {
-        std.pair_string_floats* a = _Pdest;
-        bool b = false;
+        std.pair_string_floats* target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest != null)
             {
                 InitPair((std.pair_string_floats_value*)_Pdest, (std.@string*)_Src, (std.vector_float*)((nint)_Src + 28));
             }
-            b = true;
+            constructed = true;
         }
         finally
         {
-            if (!b)
+            if (!constructed)
             {
-                delete(a, _Pdest);
+                delete(target, _Pdest);
             }
         }
         return;
@@ -346,21 +346,21 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructAtCopy(std.allocator_pair_string_floats* a, std.pair_string_floats* _Ptr, std.pair_string_floats* _Val)
     {
-        std.pair_string_floats* b = _Ptr;
-        bool c = false;
+        std.pair_string_floats* target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 InitPair((std.pair_string_floats_value*)_Ptr, (std.@string*)_Val, (std.vector_float*)((nint)_Val + 28));
             }
-            c = true;
+            constructed = true;
         }
         finally
         {
-            if (!c)
+            if (!constructed)
             {
-                delete(b, _Ptr);
+                delete(target, _Ptr);
             }
         }
         return;

@@ -198,20 +198,20 @@ internal partial class Module1
             double* p = (double*)(i * 8 + *(int*)a);
             double* p1 = (double*)(*(int*)((byte*)a + 4));
             double* p2 = p1;
-            bool flag = false;
+            bool constructed = false;
             try
             {
                 if (p1 != null)
                 {
                     *p1 = *p;
                 }
-                // The flag stays false only if the copy above throws. The finally block then runs
+                // constructed stays false only if the copy above throws. The finally block then runs
                 // the paired delete for the slot, and the end pointer is left unchanged.
-                flag = true;
+                constructed = true;
             }
             finally
             {
-                if (!flag)
+                if (!constructed)
                 {
                     delete((void*)p2, (void*)p1);
                 }
@@ -356,43 +356,43 @@ internal partial class Module1
     
     internal static unsafe void ConstructElement(std.allocator_double* _Alval, double* _Pdest, double* _Src)
     {
-        double* p = _Pdest;
-        bool flag = false;
+        double* target = _Pdest;
+        bool constructed = false;
         try
         {
             if (_Pdest != null)
             {
                 *_Pdest = *_Src;
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*)p, (void*)_Pdest);
+                delete((void*)target, (void*)_Pdest);
             }
         }
     }
     
     internal static unsafe void ConstructElementCopy(std.allocator_double* _Alval, double* _Pdest, double* _Src)
     {
-        double* p1 = _Pdest;
-        double* p = p1;
-        bool flag = false;
+        double* target = _Pdest;
+        double* p = target;
+        bool constructed = false;
         try
         {
             if (_Pdest != null)
             {
                 *_Pdest = *_Src;
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*)p, (void*)p1);
+                delete((void*)p, (void*)target);
             }
         }
     }
@@ -413,22 +413,22 @@ internal partial class Module1
     
     internal static unsafe void ConstructAt(std.allocator_double* a, double* _Ptr, double* _Val)
     {
-        double* p1 = _Ptr;
-        double* p = p1;
-        bool flag = false;
+        double* target = _Ptr;
+        double* p = target;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 *_Ptr = *_Val;
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*)p, (void*)p1);
+                delete((void*)p, (void*)target);
             }
         }
     }
@@ -440,21 +440,21 @@ internal partial class Module1
     
     internal static unsafe void ConstructAtMoved(std.allocator_double* a, double* _Ptr, double* _Val)
     {
-        double* p = _Ptr;
-        bool flag = false;
+        double* target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 *_Ptr = *_Val;
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*)p, (void*)_Ptr);
+                delete((void*)target, (void*)_Ptr);
             }
         }
     }
@@ -484,21 +484,21 @@ internal partial class Module1
     
     internal static unsafe void Construct(double* _Ptr, double* _Val)
     {
-        double* p = _Ptr;
-        bool flag = false;
+        double* target = _Ptr;
+        bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
                 *_Ptr = *_Val;
             }
-            flag = true;
+            constructed = true;
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
-                delete((void*)p, (void*)_Ptr);
+                delete((void*)target, (void*)_Ptr);
             }
         }
     }
