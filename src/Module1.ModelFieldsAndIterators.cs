@@ -118,31 +118,31 @@ internal unsafe static void DestroyElement(std.allocator_double* _Alval, double*
 }
 
 /// <summary>
-/// flag is set on both normal paths, so the finally block calls delete only when InitVector throws. A null
+/// constructed is set on both normal paths, so the finally block calls delete only when InitVector throws. A null
 /// destination skips construction altogether.
 /// </summary>
 internal unsafe static void ConstructElement(std.allocator_vector_double* _Alval, std.vector_double* _Pdest, std.vector_double* _Src)
 {
-  std.vector_double* pointer = _Pdest;
+  std.vector_double* target = _Pdest;
   void* place = (void*) _Pdest;
-  bool flag = false;
+  bool constructed = false;
   try
   {
     if (_Pdest == null)
     {
-      flag = true;
+      constructed = true;
     }
     else
     {
       InitVector(_Pdest, _Src);
-      flag = true;
+      constructed = true;
     }
   }
   finally
   {
-    if (!flag)
+    if (!constructed)
     {
-      delete((void*) pointer, place);
+      delete((void*) target, place);
     }
   }
 }
@@ -331,26 +331,26 @@ internal unsafe static void DestroyAt(std.allocator_double* self, double* _Ptr)
 
 internal unsafe static void ConstructAt(std.allocator_vector_double* self, std.vector_double* _Ptr, std.vector_double* _Val)
 {
-  std.vector_double* pointer = _Ptr;
+  std.vector_double* target = _Ptr;
   void* place = (void*) _Ptr;
-  bool flag = false;
+  bool constructed = false;
   try
   {
     if (_Ptr == null)
     {
-      flag = true;
+      constructed = true;
     }
     else
     {
       InitVector(_Ptr, _Val);
-      flag = true;
+      constructed = true;
     }
   }
   finally
   {
-    if (!flag)
+    if (!constructed)
     {
-      delete((void*) pointer, place);
+      delete((void*) target, place);
     }
   }
 }
@@ -425,26 +425,26 @@ internal unsafe static void Destroy(double* _Ptr)
 
 internal unsafe static void Construct(std.vector_double* _Ptr, std.vector_double* _Val)
 {
-  std.vector_double* pointer = _Ptr;
+  std.vector_double* target = _Ptr;
   void* place = (void*) _Ptr;
-  bool flag = false;
+  bool constructed = false;
   try
   {
     if (_Ptr == null)
     {
-      flag = true;
+      constructed = true;
     }
     else
     {
       InitVector(_Ptr, _Val);
-      flag = true;
+      constructed = true;
     }
   }
   finally
   {
-    if (!flag)
+    if (!constructed)
     {
-      delete((void*) pointer, place);
+      delete((void*) target, place);
     }
   }
 }
