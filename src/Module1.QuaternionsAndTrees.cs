@@ -9,16 +9,16 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void QuaternionFromAxisAngle(Quaternion* a, double x, double y, double z, double degrees)
     {
-        double num;
+        double sinHalf;
         // Converts degrees to radians. For example, 90 degrees gives about 1.5708 rad; halving it
         // gives 0.7854, so w = cos(0.7854) ≈ 0.7071.
-        double num2 = degrees / 180.0 * 3.141592653589793;
-        num2 *= 0.5;
-        num = Math.Sin(num2);
-        *(double*)((nint)a + 8) = Math.Cos(num2);
-        *(double*)((nint)a + 32) = num * x;
-        *(double*)((nint)a + 24) = num * y;
-        *(double*)((nint)a + 16) = num * z;
+        double halfAngle = degrees / 180.0 * 3.141592653589793;
+        halfAngle *= 0.5;
+        sinHalf = Math.Sin(halfAngle);
+        *(double*)((nint)a + 8) = Math.Cos(halfAngle);
+        *(double*)((nint)a + 32) = sinHalf * x;
+        *(double*)((nint)a + 24) = sinHalf * y;
+        *(double*)((nint)a + 16) = sinHalf * z;
     }
 
     /// <summary>
@@ -29,24 +29,24 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void QuaternionFromMatrix(Quaternion* a, double* pMatrix)
     {
-        double num2;
-        double num3;
-        double num4;
-        double num5;
+        double fourZ;
+        double fourY;
+        double fourX;
+        double scale;
         // This is the trace plus one, which equals 4w² for a pure rotation. For the identity
         // matrix it is 4, giving w = 1 and zero axis terms.
-        double num = *pMatrix + *(double*)((nint)pMatrix + 40) + *(double*)((nint)pMatrix + 80) + 1.0;
+        double tracePlusOne = *pMatrix + *(double*)((nint)pMatrix + 40) + *(double*)((nint)pMatrix + 80) + 1.0;
         // The 0.0001 threshold keeps 0.5/sqrt away from division by a near-zero value when the
         // rotation is close to 180 degrees.
-        if (num > 0.0001)
+        if (tracePlusOne > 0.0001)
         {
             // The square root is taken in single precision, so the result carries only float
             // accuracy even though it is stored as double.
-            num5 = 0.5 / (float)Math.Sqrt((float)num);
-            *(double*)((nint)a + 8) = 0.25 / num5;
-            *(double*)((nint)a + 32) = (*(double*)((nint)pMatrix + 48) - *(double*)((nint)pMatrix + 72)) * num5;
-            *(double*)((nint)a + 24) = (*(double*)((nint)pMatrix + 64) - *(double*)((nint)pMatrix + 16)) * num5;
-            *(double*)((nint)a + 16) = (*(double*)((nint)pMatrix + 8) - *(double*)((nint)pMatrix + 32)) * num5;
+            scale = 0.5 / (float)Math.Sqrt((float)tracePlusOne);
+            *(double*)((nint)a + 8) = 0.25 / scale;
+            *(double*)((nint)a + 32) = (*(double*)((nint)pMatrix + 48) - *(double*)((nint)pMatrix + 72)) * scale;
+            *(double*)((nint)a + 24) = (*(double*)((nint)pMatrix + 64) - *(double*)((nint)pMatrix + 16)) * scale;
+            *(double*)((nint)a + 16) = (*(double*)((nint)pMatrix + 8) - *(double*)((nint)pMatrix + 32)) * scale;
             return;
         }
         // The m00 element is the largest diagonal term, so x is the largest component and is
@@ -55,30 +55,30 @@ internal partial class Module1
         {
             // The divisor is 4x. For a 180-degree turn about x (diagonal 1, -1, -1) it is
             // sqrt(4)*2 = 4, which gives x = 1.
-            num4 = (float)Math.Sqrt((float)(*pMatrix + 1.0 - *(double*)((nint)pMatrix + 40) - *(double*)((nint)pMatrix + 80))) * 2.0;
-            *(double*)((nint)a + 8) = (*(double*)((nint)pMatrix + 72) - *(double*)((nint)pMatrix + 48)) / num4;
-            *(double*)((nint)a + 32) = num4 * 0.25;
-            *(double*)((nint)a + 24) = (*(double*)((nint)pMatrix + 32) + *(double*)((nint)pMatrix + 8)) / num4;
-            *(double*)((nint)a + 16) = (*(double*)((nint)pMatrix + 64) + *(double*)((nint)pMatrix + 16)) / num4;
+            fourX = (float)Math.Sqrt((float)(*pMatrix + 1.0 - *(double*)((nint)pMatrix + 40) - *(double*)((nint)pMatrix + 80))) * 2.0;
+            *(double*)((nint)a + 8) = (*(double*)((nint)pMatrix + 72) - *(double*)((nint)pMatrix + 48)) / fourX;
+            *(double*)((nint)a + 32) = fourX * 0.25;
+            *(double*)((nint)a + 24) = (*(double*)((nint)pMatrix + 32) + *(double*)((nint)pMatrix + 8)) / fourX;
+            *(double*)((nint)a + 16) = (*(double*)((nint)pMatrix + 64) + *(double*)((nint)pMatrix + 16)) / fourX;
         }
         else if (*(double*)((nint)pMatrix + 40) > *(double*)((nint)pMatrix + 80))
         {
             // The m11 element is the largest diagonal term, so y is the largest component and is
             // recovered first.
-            num3 = (float)Math.Sqrt((float)(*(double*)((nint)pMatrix + 40) + 1.0 - *pMatrix - *(double*)((nint)pMatrix + 80))) * 2.0;
-            *(double*)((nint)a + 8) = (*(double*)((nint)pMatrix + 64) - *(double*)((nint)pMatrix + 16)) / num3;
-            *(double*)((nint)a + 32) = (*(double*)((nint)pMatrix + 32) + *(double*)((nint)pMatrix + 8)) / num3;
-            *(double*)((nint)a + 24) = num3 * 0.25;
-            *(double*)((nint)a + 16) = (*(double*)((nint)pMatrix + 72) + *(double*)((nint)pMatrix + 48)) / num3;
+            fourY = (float)Math.Sqrt((float)(*(double*)((nint)pMatrix + 40) + 1.0 - *pMatrix - *(double*)((nint)pMatrix + 80))) * 2.0;
+            *(double*)((nint)a + 8) = (*(double*)((nint)pMatrix + 64) - *(double*)((nint)pMatrix + 16)) / fourY;
+            *(double*)((nint)a + 32) = (*(double*)((nint)pMatrix + 32) + *(double*)((nint)pMatrix + 8)) / fourY;
+            *(double*)((nint)a + 24) = fourY * 0.25;
+            *(double*)((nint)a + 16) = (*(double*)((nint)pMatrix + 72) + *(double*)((nint)pMatrix + 48)) / fourY;
         }
         else
         {
             // The m22 element is the largest, or there is a tie, so z is recovered first.
-            num2 = (float)Math.Sqrt((float)(*(double*)((nint)pMatrix + 80) + 1.0 - *pMatrix - *(double*)((nint)pMatrix + 40))) * 2.0;
-            *(double*)((nint)a + 8) = (*(double*)((nint)pMatrix + 32) - *(double*)((nint)pMatrix + 8)) / num2;
-            *(double*)((nint)a + 32) = (*(double*)((nint)pMatrix + 64) + *(double*)((nint)pMatrix + 16)) / num2;
-            *(double*)((nint)a + 24) = (*(double*)((nint)pMatrix + 72) + *(double*)((nint)pMatrix + 48)) / num2;
-            *(double*)((nint)a + 16) = num2 * 0.25;
+            fourZ = (float)Math.Sqrt((float)(*(double*)((nint)pMatrix + 80) + 1.0 - *pMatrix - *(double*)((nint)pMatrix + 40))) * 2.0;
+            *(double*)((nint)a + 8) = (*(double*)((nint)pMatrix + 32) - *(double*)((nint)pMatrix + 8)) / fourZ;
+            *(double*)((nint)a + 32) = (*(double*)((nint)pMatrix + 64) + *(double*)((nint)pMatrix + 16)) / fourZ;
+            *(double*)((nint)a + 24) = (*(double*)((nint)pMatrix + 72) + *(double*)((nint)pMatrix + 48)) / fourZ;
+            *(double*)((nint)a + 16) = fourZ * 0.25;
         }
     }
 
@@ -128,44 +128,44 @@ internal partial class Module1
     /// </summary>
     internal static unsafe double* QuaternionGetMatrix(Quaternion* a)
     {
-        double* ptr = (double*)((nint)a + 40);
+        double* matrix = (double*)((nint)a + 40);
         // A pointer formed as a + 40 is null only in degenerate cases where a itself sits near
         // zero.
-        if (ptr == null)
+        if (matrix == null)
         {
             return null;
         }
-        double num12 = *(double*)((nint)a + 24);
+        double y = *(double*)((nint)a + 24);
         // The squared components are kept so that all three diagonal entries can reuse them
         // without recomputing.
-        double num7 = num12 * num12;
-        double num11 = *(double*)((nint)a + 16);
-        double num6 = num11 * num11;
-        *ptr = 1.0 - (num6 + num7) * 2.0;
-        double num8 = *(double*)((nint)a + 32) * *(double*)((nint)a + 24);
-        double num5 = *(double*)((nint)a + 8) * *(double*)((nint)a + 16);
-        *(double*)((nint)a + 48) = (num5 + num8) * 2.0;
-        double num3 = *(double*)((nint)a + 32) * *(double*)((nint)a + 16);
-        double num2 = *(double*)((nint)a + 8) * *(double*)((nint)a + 24);
-        *(double*)((nint)a + 56) = (num3 - num2) * 2.0;
+        double yy = y * y;
+        double z = *(double*)((nint)a + 16);
+        double zz = z * z;
+        *matrix = 1.0 - (zz + yy) * 2.0;
+        double xy = *(double*)((nint)a + 32) * *(double*)((nint)a + 24);
+        double wz = *(double*)((nint)a + 8) * *(double*)((nint)a + 16);
+        *(double*)((nint)a + 48) = (wz + xy) * 2.0;
+        double xz = *(double*)((nint)a + 32) * *(double*)((nint)a + 16);
+        double wy = *(double*)((nint)a + 8) * *(double*)((nint)a + 24);
+        *(double*)((nint)a + 56) = (xz - wy) * 2.0;
         *(double*)((nint)a + 64) = 0.0;
-        *(double*)((nint)a + 72) = (num8 - num5) * 2.0;
-        double num9 = *(double*)((nint)a + 32);
-        double num = num9 * num9;
-        *(double*)((nint)a + 80) = 1.0 - (num + num6) * 2.0;
-        double num2_ = *(double*)((nint)a + 24) * *(double*)((nint)a + 16);
-        double num1 = *(double*)((nint)a + 32) * *(double*)((nint)a + 8);
-        *(double*)((nint)a + 88) = (num1 + num2_) * 2.0;
+        *(double*)((nint)a + 72) = (xy - wz) * 2.0;
+        double x = *(double*)((nint)a + 32);
+        double xx = x * x;
+        *(double*)((nint)a + 80) = 1.0 - (xx + zz) * 2.0;
+        double yz = *(double*)((nint)a + 24) * *(double*)((nint)a + 16);
+        double wx = *(double*)((nint)a + 32) * *(double*)((nint)a + 8);
+        *(double*)((nint)a + 88) = (wx + yz) * 2.0;
         *(double*)((nint)a + 96) = 0.0;
-        *(double*)((nint)a + 104) = (num2 + num3) * 2.0;
-        *(double*)((nint)a + 112) = (num2_ - num1) * 2.0;
-        *(double*)((nint)a + 120) = 1.0 - (num + num7) * 2.0;
+        *(double*)((nint)a + 104) = (wy + xz) * 2.0;
+        *(double*)((nint)a + 112) = (yz - wx) * 2.0;
+        *(double*)((nint)a + 120) = 1.0 - (xx + yy) * 2.0;
         *(double*)((nint)a + 128) = 0.0;
         *(double*)((nint)a + 136) = 0.0;
         *(double*)((nint)a + 144) = 0.0;
         *(double*)((nint)a + 152) = 0.0;
         *(double*)((nint)a + 160) = 1.0;
-        return (double*)ptr;
+        return matrix;
     }
 
     internal static double abs(double _X)
@@ -192,42 +192,33 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PushBack(std.vector_vector_double* a, std.vector_double* _Val)
     {
-        int num2;
-        uint num = (uint)(*(int*)((nint)a + 4));
-        if ((nuint)(nint)_Val < num && (uint)(*(int*)a) <= (nuint)(nint)_Val)
-        {
-            num2 = 1;
-        }
-        else
-        {
-            num2 = 0;
-        }
-        if ((byte)num2 != 0)
+        uint last = (uint)(*(int*)((nint)a + 4));
+        if ((nuint)(nint)_Val < last && (uint)(*(int*)a) <= (nuint)(nint)_Val)
         {
             // The element index is a byte difference shifted right by 4, because each element is
             // 16 bytes.
-            nint num3 = (nint)_Val - *(int*)a >> 4;
-            if ((int)num == *(int*)((nint)a + 8))
+            nint index = (nint)_Val - *(int*)a >> 4;
+            if ((int)last == *(int*)((nint)a + 8))
             {
                 // The vector is full because last equals end, so capacity is grown by at least one
                 // before constructing at last.
                 Reserve(a, 1u);
             }
-            std.vector_double* ptr = (std.vector_double*)(num3 * 16 + *(int*)a);
+            std.vector_double* source = (std.vector_double*)(index * 16 + *(int*)a);
             // The new element is constructed in place at the old last pointer, and the size is
             // advanced by 16 bytes only after construction succeeds.
             std.vector_double* _Ptr = (std.vector_double*)(*(int*)((nint)a + 4));
-            std.vector_double* a2 = _Ptr;
+            std.vector_double* target = _Ptr;
             try
             {
                 if (_Ptr != null)
                 {
-                    InitVector(_Ptr, ptr);
+                    InitVector(_Ptr, source);
                 }
             }
             catch
             {
-                delete(a2, _Ptr);
+                delete(target, _Ptr);
                 throw;
             }
 
@@ -235,22 +226,22 @@ internal partial class Module1
         }
         else
         {
-            if ((int)num == *(int*)((nint)a + 8))
+            if ((int)last == *(int*)((nint)a + 8))
             {
                 Reserve(a, 1u);
             }
-            std.vector_double* ptr;
-            std.vector_double* a3 = ptr = (std.vector_double*)(*(int*)((nint)a + 4));
+            std.vector_double* slot;
+            std.vector_double* target = slot = (std.vector_double*)(*(int*)((nint)a + 4));
             try
             {
-                if (ptr != null)
+                if (slot != null)
                 {
-                    InitVector(ptr, _Val);
+                    InitVector(slot, _Val);
                 }
             }
             catch
             {
-                delete(a3, ptr);
+                delete(target, slot);
                 throw;
             }
 
@@ -264,16 +255,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe bool IsInside(std.vector_vector_double* a, std.vector_double* _Ptr)
     {
-        int num;
-        if ((nuint)(nint)_Ptr < (uint)(*(int*)((nint)a + 4)) && (uint)(*(int*)a) <= (nuint)(nint)_Ptr)
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-        return (byte)num != 0;
+        return (nuint)(nint)_Ptr < (uint)(*(int*)((nint)a + 4)) && (uint)(*(int*)a) <= (nuint)(nint)_Ptr;
     }
 
     internal static unsafe void OrphanRange(std.vector_vector_double* a, std.vector_double* b, std.vector_double* c)
@@ -300,25 +282,25 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint GrowTo(std.vector_vector_double* a, uint _Count)
     {
-        uint num = (uint)(*(int*)((nint)a + 8) - *(int*)a >> 4);
-        uint num2 = num >> 1;
-        uint num3;
+        uint capacity = (uint)(*(int*)((nint)a + 8) - *(int*)a >> 4);
+        uint half = capacity >> 1;
+        uint grown;
         // This limit is the largest element count of 16-byte elements addressable in 32 bits. The
         // test guards against num2 + num overflowing that bound.
-        if (268435455u - num2 < num)
+        if (268435455u - half < capacity)
         {
-            num3 = 0u;
+            grown = 0u;
         }
         else
         {
-            num3 = num2 + num;
+            grown = half + capacity;
         }
-        uint num5 = num3;
-        if (num3 < _Count)
+        uint result = grown;
+        if (grown < _Count)
         {
-            num5 = _Count;
+            result = _Count;
         }
-        return num5;
+        return result;
     }
 
     internal static unsafe std.vector_double* MoveValue(std.vector_double* _Val)
@@ -466,38 +448,29 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void PushBackMoved(std.vector_double* a, double* _Val)
     {
-        int num2;
-        uint num = (uint)(*(int*)((nint)a + 4));
-        if ((nuint)(nint)_Val < num && (uint)(*(int*)a) <= (nuint)(nint)_Val)
-        {
-            num2 = 1;
-        }
-        else
-        {
-            num2 = 0;
-        }
-        if ((byte)num2 != 0)
+        uint last = (uint)(*(int*)((nint)a + 4));
+        if ((nuint)(nint)_Val < last && (uint)(*(int*)a) <= (nuint)(nint)_Val)
         {
             // The index is saved because Reserve may reallocate and move the element that _Val refers
             // to.
-            nint num3 = (nint)_Val - *(int*)a >> 3;
-            if ((int)num == *(int*)((nint)a + 8))
+            nint index = (nint)_Val - *(int*)a >> 3;
+            if ((int)last == *(int*)((nint)a + 8))
             {
                 Reserve(a, 1u);
             }
-            double* ptr = (double*)(num3 * 8 + *(int*)a);
+            double* source = (double*)(index * 8 + *(int*)a);
             double* _Ptr = (double*)(*(int*)((nint)a + 4));
-            double* ptr2 = _Ptr;
+            double* target = _Ptr;
             try
             {
                 if (_Ptr != null)
                 {
-                    *_Ptr = *ptr;
+                    *_Ptr = *source;
                 }
             }
             catch
             {
-                delete(ptr2, _Ptr);
+                delete(target, _Ptr);
                 throw;
             }
 
@@ -505,22 +478,22 @@ internal partial class Module1
         }
         else
         {
-            if ((int)num == *(int*)((nint)a + 8))
+            if ((int)last == *(int*)((nint)a + 8))
             {
                 Reserve(a, 1u);
             }
-            double* ptr3 = (double*)(*(int*)((nint)a + 4));
-            double* ptr4 = ptr3;
+            double* slot = (double*)(*(int*)((nint)a + 4));
+            double* target = slot;
             try
             {
-                if (ptr3 != null)
+                if (slot != null)
                 {
-                    *ptr3 = *_Val;
+                    *slot = *_Val;
                 }
             }
             catch
             {
-                delete(ptr4, ptr3);
+                delete(target, slot);
                 throw;
             }
             *(int*)((nint)a + 4) = *(int*)((nint)a + 4) + 8;
@@ -583,7 +556,7 @@ internal partial class Module1
 
     internal static unsafe void ConstructElementMoved(std.allocator_double* _Alval, double* _Pdest, double* _Src)
     {
-        double* ptr = _Pdest;
+        double* target = _Pdest;
         try
         {
             if (_Pdest == null)
@@ -594,7 +567,7 @@ internal partial class Module1
         }
         catch
         {
-            delete(ptr, _Pdest);
+            delete(target, _Pdest);
             throw;
         }
     }
@@ -603,14 +576,14 @@ internal partial class Module1
     {
         // The byte count is rounded down to a whole number of doubles. memmove is used so that
         // overlapping source and destination ranges are copied correctly.
-        uint num = (uint)(int)(((nint)_Last - (nint)_First >> 3) * 8);
-        memmove(_Dest, _First, num);
-        return (double*)((int)num + (nint)_Dest);
+        uint byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 3) * 8);
+        memmove(_Dest, _First, byteCount);
+        return (double*)((int)byteCount + (nint)_Dest);
     }
 
     internal static unsafe void ConstructDoubleAt(std.allocator_double* a, double* _Ptr, double* _Val)
     {
-        double* ptr = _Ptr;
+        double* target = _Ptr;
         try
         {
             if (_Ptr == null)
@@ -621,7 +594,7 @@ internal partial class Module1
         }
         catch
         {
-            delete(ptr, _Ptr);
+            delete(target, _Ptr);
             throw;
         }
     }
@@ -633,9 +606,9 @@ internal partial class Module1
 
     internal static unsafe double* CopyRange(double* _First, double* _Last, double* _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
     {
-        uint num = (uint)(int)(((nint)_Last - (nint)_First >> 3) * 8);
-        memmove(_Dest, _First, num);
-        return (double*)((int)num + (nint)_Dest);
+        uint byteCount = (uint)(int)(((nint)_Last - (nint)_First >> 3) * 8);
+        memmove(_Dest, _First, byteCount);
+        return (double*)((int)byteCount + (nint)_Dest);
     }
 
     internal static unsafe std._Exception_ptr* CopyExceptionPtr(std._Exception_ptr* a, std._Exception_ptr* _Rhs)
@@ -991,20 +964,20 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void EraseTree(std.map_string_floats* a, std.map_string_floats_node._Node* _Rootnode)
     {
-        std.map_string_floats_node._Node* ptr = _Rootnode;
+        std.map_string_floats_node._Node* next = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 57) == 0)
         {
             do
             {
-                EraseTree(a, (std.map_string_floats_node._Node*)(*(int*)((nint)ptr + 8)));
-                ptr = (std.map_string_floats_node._Node*)(*(int*)ptr);
+                EraseTree(a, (std.map_string_floats_node._Node*)(*(int*)((nint)next + 8)));
+                next = (std.map_string_floats_node._Node*)(*(int*)next);
                 // The payload at offset 12 is destroyed before its node is freed.
                 std.pair_string_floats* _Val = (std.pair_string_floats*)((nint)_Rootnode + 12);
                 DestroyPair((std.pair_string_floats_value*)_Val);
                 delete(_Rootnode);
-                _Rootnode = ptr;
+                _Rootnode = next;
             }
-            while (*(sbyte*)((nint)ptr + 57) == 0);
+            while (*(sbyte*)((nint)next + 57) == 0);
         }
     }
 
@@ -1024,27 +997,27 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void EraseTree(std.map_string_int* a, std.map_string_int_node._Node* _Rootnode)
     {
-        std.map_string_int_node._Node* ptr = _Rootnode;
+        std.map_string_int_node._Node* next = _Rootnode;
         if (*(sbyte*)((nint)_Rootnode + 45) == 0)
         {
             do
             {
-                EraseTree(a, (std.map_string_int_node._Node*)(*(int*)((nint)ptr + 8)));
-                ptr = (std.map_string_int_node._Node*)(*(int*)ptr);
+                EraseTree(a, (std.map_string_int_node._Node*)(*(int*)((nint)next + 8)));
+                next = (std.map_string_int_node._Node*)(*(int*)next);
                 std.pair_string_int* _Ptr = (std.pair_string_int*)((nint)_Rootnode + 12);
-                std.pair_string_int* ptr2 = (std.pair_string_int*)((nint)_Ptr + 20);
+                std.pair_string_int* capacity = (std.pair_string_int*)((nint)_Ptr + 20);
                 // The payload string's buffer is on the heap only when its capacity is 16 or more.
-                if (16u <= (uint)(*(int*)ptr2))
+                if (16u <= (uint)(*(int*)capacity))
                 {
                     delete((void*)(*(int*)_Ptr));
                 }
-                *(int*)ptr2 = 15;
+                *(int*)capacity = 15;
                 *(int*)((nint)_Ptr + 16) = 0;
                 *(sbyte*)_Ptr = 0;
                 delete(_Rootnode);
-                _Rootnode = ptr;
+                _Rootnode = next;
             }
-            while (*(sbyte*)((nint)ptr + 45) == 0);
+            while (*(sbyte*)((nint)next + 45) == 0);
         }
     }
 
