@@ -134,19 +134,19 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.@string* CopyRange(std.@string* _First, std.@string* _Last, std.@string* _Dest)
     {
-        std.@string* ptr = _Dest;
-        std.@string* ptr2 = _First;
+        std.@string* dest = _Dest;
+        std.@string* source = _First;
         if (_First != _Last)
         {
             do
             {
-                AssignString(ptr, ptr2, 0, uint.MaxValue);
-                ptr = (std.@string*) ((IntPtr) ptr + 28);
-                ptr2 = (std.@string*) ((IntPtr) ptr2 + 28);
+                AssignString(dest, source, 0, uint.MaxValue);
+                dest = (std.@string*) ((IntPtr) dest + 28);
+                source = (std.@string*) ((IntPtr) source + 28);
             }
-            while (ptr2 != _Last);
+            while (source != _Last);
         }
-        return ptr;
+        return dest;
     }
 
     internal static unsafe std.@string* UninitializedCopy(std.vector_string* a, std.@string* _First, std.@string* _Last, std.@string* _Ptr) =>
@@ -317,8 +317,8 @@ internal partial class Module1
     {
         // The byte count is the element count times 4, e.g. 3 floats give 12 bytes, and the result
         // points 12 bytes past _Ptr.
-        uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
-        return (float*) ((IntPtr) memmove(_Ptr, _First, num) + (int) num);
+        uint byteCount = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
+        return (float*) ((IntPtr) memmove(_Ptr, _First, byteCount) + (int) byteCount);
     }
 
     /// <summary>
@@ -371,19 +371,19 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.@string* MoveRange(std.@string* _First, std.@string* _Last, std.@string* _Dest)
     {
-        std.@string* ptr = _Dest;
-        std.@string* ptr2 = _First;
+        std.@string* dest = _Dest;
+        std.@string* source = _First;
         if (_First != _Last)
         {
             do
             {
-                MoveAssignString(ptr, ptr2);
-                ptr = (std.@string*) ((IntPtr) ptr + 28);
-                ptr2 = (std.@string*) ((IntPtr) ptr2 + 28);
+                MoveAssignString(dest, source);
+                dest = (std.@string*) ((IntPtr) dest + 28);
+                source = (std.@string*) ((IntPtr) source + 28);
             }
-            while (ptr2 != _Last);
+            while (source != _Last);
         }
-        return ptr;
+        return dest;
     }
 
     internal static unsafe Vector3d* UninitializedMove(std.vector_vector3d* a, Vector3d* _First, Vector3d* _Last, Vector3d* _Ptr) =>
@@ -410,9 +410,9 @@ internal partial class Module1
         // Lengths of 8 or less were stored inline and must not be freed.
         if ((uint) *(int*) ((IntPtr) a + 8) > 8U)
         {
-            uint num = (uint) *(int*) a;
-            if (num != 0U)
-                DeallocateBytes(num);
+            uint storage = (uint) *(int*) a;
+            if (storage != 0U)
+                DeallocateBytes(storage);
         }
     }
 
@@ -423,9 +423,9 @@ internal partial class Module1
     [SpecialName]
     internal static unsafe boost.algorithm.is_iequal* InitIsIequal(boost.algorithm.is_iequal* a, boost.algorithm.is_iequal* b)
     {
-        int num = *(int*) b;
-        *(int*) a = num;
-        FacetIncref(num);
+        int locale = *(int*) b;
+        *(int*) a = locale;
+        FacetIncref(locale);
         return a;
     }
 
@@ -437,8 +437,8 @@ internal partial class Module1
         // A capacity word (offset 20) of 16 or more means the characters live on the heap and
         // offset 0 holds their address. Below 16 they sit inline at offset 0. Every reader of the
         // string must make this same test.
-        sbyte* numPtr = 16U <= (uint) *(int*) ((IntPtr) a + 20) ? (sbyte*) *(int*) a : (sbyte*) a;
-        *(int*) b = (int) numPtr;
+        sbyte* text = 16U <= (uint) *(int*) ((IntPtr) a + 20) ? (sbyte*) *(int*) a : (sbyte*) a;
+        *(int*) b = (int) text;
         return b;
     }
 
@@ -448,8 +448,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.string_iterator* End(std.@string* a, std.string_iterator* b)
     {
-        sbyte* numPtr = 16U <= (uint) *(int*) ((IntPtr) a + 20) ? (sbyte*) *(int*) a : (sbyte*) a;
-        *(int*) b = *(int*) ((IntPtr) a + 16) + (int) numPtr;
+        sbyte* text = 16U <= (uint) *(int*) ((IntPtr) a + 20) ? (sbyte*) *(int*) a : (sbyte*) a;
+        *(int*) b = *(int*) ((IntPtr) a + 16) + (int) text;
         return b;
     }
 
@@ -647,20 +647,20 @@ internal partial class Module1
     /// </summary>
     internal static unsafe boost.iterator_range* MakeRange(boost.iterator_range* a, j.am* arr)
     {
-        j.am* ptr1 = arr;
+        j.am* end = arr;
         if (*(sbyte*) arr != 0)
         {
             do
             {
-                ptr1 = (j.am*) ((IntPtr) ptr1 + 1);
+                end = (j.am*) ((IntPtr) end + 1);
             }
-            while (*(sbyte*) ptr1 != 0);
+            while (*(sbyte*) end != 0);
         }
-        // num is the length without the terminator. For example, "abc" at address P gives begin P
+        // length is the length without the terminator. For example, "abc" at address P gives begin P
         // and end P+3.
-        int num = (int) ((byte*) ptr1 - (byte*) arr);
+        int length = (int) ((byte*) end - (byte*) arr);
         *(int*) a = (int) arr;
-        *(int*) ((IntPtr) a + 4) = (int) ((long) num + (long) arr);
+        *(int*) ((IntPtr) a + 4) = (int) ((long) length + (long) arr);
         return a;
     }
 
@@ -673,27 +673,27 @@ internal partial class Module1
     {
         *(int*) ((IntPtr) a + 8) = 0;
         *(int*) a = 0;
-        uint num = (uint) (*(int*) ((IntPtr) Range + 4) - *(int*) Range);
-        *(int*) ((IntPtr) a + 8) = (int) num;
-        sbyte* numPtr;
+        uint size = (uint) (*(int*) ((IntPtr) Range + 4) - *(int*) Range);
+        *(int*) ((IntPtr) a + 8) = (int) size;
+        sbyte* storage;
         // Up to 8 bytes are stored inline in a itself. Longer input gets a heap block whose
         // address goes to offset 0. For example, a 5-byte range stays inline and a 12-byte one is
         // allocated.
-        if (num <= 8U)
+        if (size <= 8U)
         {
-            numPtr = (sbyte*) a;
+            storage = (sbyte*) a;
         }
         else
         {
-            void* pointer = AllocateBytes(num);
-            *(int*) a = (int) pointer;
-            numPtr = (sbyte*) pointer;
+            void* block = AllocateBytes(size);
+            *(int*) a = (int) block;
+            storage = (sbyte*) block;
         }
-        sbyte* numPtr2 = (sbyte*) *(int*) Range;
-        // The count is recomputed from the range ends, so it equals num.
-        memmove(numPtr, numPtr2, (uint) (*(int*) ((IntPtr) Range + 4) - (int) numPtr2));
-        sbyte* numPtr3 = numPtr + *(int*) ((IntPtr) a + 8);
-        SortCharacters(numPtr, numPtr3, (int) (numPtr3 - numPtr));
+        sbyte* source = (sbyte*) *(int*) Range;
+        // The count is recomputed from the range ends, so it equals size.
+        memmove(storage, source, (uint) (*(int*) ((IntPtr) Range + 4) - (int) source));
+        sbyte* storageEnd = storage + *(int*) ((IntPtr) a + 8);
+        SortCharacters(storage, storageEnd, (int) (storageEnd - storage));
         return a;
     }
 
@@ -705,17 +705,17 @@ internal partial class Module1
     {
         if (_First != _Last)
         {
-            std.@string* ptr1 = (std.@string*) ((IntPtr) _Val + 16);
-            std.@string* ptr2 = (std.@string*) ((IntPtr) _Val + 20);
+            std.@string* valueSize = (std.@string*) ((IntPtr) _Val + 16);
+            std.@string* valueCapacity = (std.@string*) ((IntPtr) _Val + 20);
             do
             {
                 // _Val's size and storage are read on every pass using the same inline-or-heap
                 // test as Begin.
-                uint num = (uint) *(int*) ptr1;
-                sbyte* numPtr = 16U <= (uint) *(int*) ptr2 ? (sbyte*) *(int*) _Val : (sbyte*) _Val;
+                uint size = (uint) *(int*) valueSize;
+                sbyte* text = 16U <= (uint) *(int*) valueCapacity ? (sbyte*) *(int*) _Val : (sbyte*) _Val;
                 // Compare returns 0 on a full match of _First's whole content against _Val's
                 // characters.
-                if (Compare(_First, 0U, (uint) *(int*) ((IntPtr) _First + 16), numPtr, num) == 0)
+                if (Compare(_First, 0U, (uint) *(int*) ((IntPtr) _First + 16), text, size) == 0)
                     break;
                 _First = (std.@string*) ((IntPtr) _First + 28);
             }
@@ -752,15 +752,15 @@ internal partial class Module1
       float* _Dest,
       std._Scalar_ptr_iterator_tag __unnamed003)
     {
-        uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
-        memmove(_Dest, _First, num);
-        return (float*) ((IntPtr) _Dest + (int) num);
+        uint byteCount = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
+        memmove(_Dest, _First, byteCount);
+        return (float*) ((IntPtr) _Dest + (int) byteCount);
     }
 
     internal static unsafe float* UninitializedCopy(float* _First, float* _Last, float* _Dest, std.allocator_float* _Al)
     {
-        uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
-        return (float*) ((IntPtr) memmove(_Dest, _First, num) + (int) num);
+        uint byteCount = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
+        return (float*) ((IntPtr) memmove(_Dest, _First, byteCount) + (int) byteCount);
     }
 
     internal static unsafe void ConstructFloatAt(std.allocator_float* a, float* _Ptr, float* _Val)
@@ -950,8 +950,8 @@ internal partial class Module1
 
     internal static unsafe float* UninitializedMove(float* _First, float* _Last, float* _Dest, std.allocator_float* _Al)
     {
-        uint num = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
-        return (float*) ((IntPtr) memmove(_Dest, _First, num) + (int) num);
+        uint byteCount = (uint) ((int) (((byte*) _Last - (byte*) _First) >> 2) * 4);
+        return (float*) ((IntPtr) memmove(_Dest, _First, byteCount) + (int) byteCount);
     }
 
     internal static unsafe ELNBackboneData* MoveToUninitialized(ELNBackboneData* _First, ELNBackboneData* _Last, ELNBackboneData* _Dest, std.allocator_eln_backbone_data* _Al) =>
