@@ -278,16 +278,16 @@ internal partial class Module1
 		{
 			throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
 		}
-		uint num = Math.Min(_Count, _Right->_Mysize - _Roff);
+		uint count = Math.Min(_Count, _Right->_Mysize - _Roff);
 		if (self == _Right)
 		{
-			memmove(StringText(self), StringText(self) + _Roff, num);
-			StringSetLength(self, num);
+			memmove(StringText(self), StringText(self) + _Roff, count);
+			StringSetLength(self, count);
 		}
-		else if (StringGrow(self, num))
+		else if (StringGrow(self, count))
 		{
-			memmove(StringText(self), StringText(_Right) + _Roff, num);
-			StringSetLength(self, num);
+			memmove(StringText(self), StringText(_Right) + _Roff, count);
+			StringSetLength(self, count);
 		}
 		return self;
 	}
@@ -350,27 +350,27 @@ internal partial class Module1
 		{
 			throw new ArgumentOutOfRangeException("_Off", "invalid string position");
 		}
-		uint num = Math.Min(_Count, _Right->_Mysize - _Roff);
+		uint count = Math.Min(_Count, _Right->_Mysize - _Roff);
 		uint oldSize = self->_Mysize;
-		if (StringMaxSize(self) - oldSize < num)
+		if (StringMaxSize(self) - oldSize < count)
 		{
 			throw new ArgumentOutOfRangeException("_Count", "string too long");
 		}
-		if (num == 0u)
+		if (count == 0u)
 		{
 			return self;
 		}
-		sbyte* copy = (sbyte*)@new(num);
-		memmove(copy, StringText(_Right) + _Roff, num);
-		if (self->_Myres < oldSize + num)
+		sbyte* copy = (sbyte*)@new(count);
+		memmove(copy, StringText(_Right) + _Roff, count);
+		if (self->_Myres < oldSize + count)
 		{
-			StringCopy(self, oldSize + num, oldSize);
+			StringCopy(self, oldSize + count, oldSize);
 		}
 		sbyte* text = StringText(self);
-		memmove(text + _Off + num, text + _Off, oldSize - _Off);
-		memmove(text + _Off, copy, num);
+		memmove(text + _Off + count, text + _Off, oldSize - _Off);
+		memmove(text + _Off, copy, count);
 		delete(copy);
-		StringSetLength(self, oldSize + num);
+		StringSetLength(self, oldSize + count);
 		return self;
 	}
 
@@ -452,18 +452,18 @@ internal partial class Module1
 		{
 			throw new ArgumentOutOfRangeException("_Roff", "invalid string position");
 		}
-		uint num = Math.Min(_Count, rightSize - _Roff);
+		uint count = Math.Min(_Count, rightSize - _Roff);
 		char* source = (8u <= *(uint*)((byte*)_Right + 20)) ? (char*)(*(int*)_Right) : (char*)_Right;
-		char* copy = AllocateWideChars(num + 1u, 0);
-		memmove(copy, source + _Roff, num * 2u);
+		char* copy = AllocateWideChars(count + 1u, 0);
+		memmove(copy, source + _Roff, count * 2u);
 		DestroyWideString(self);
-		if (7u < num)
+		if (7u < count)
 		{
-			*(int*)self = (int)AllocateWideChars(num + 1u, 0);
-			*(int*)((byte*)self + 20) = (int)num;
+			*(int*)self = (int)AllocateWideChars(count + 1u, 0);
+			*(int*)((byte*)self + 20) = (int)count;
 		}
-		StringSetLength(self, num);
-		memmove((8u <= *(uint*)((byte*)self + 20)) ? (char*)(*(int*)self) : (char*)self, copy, num * 2u);
+		StringSetLength(self, count);
+		memmove((8u <= *(uint*)((byte*)self + 20)) ? (char*)(*(int*)self) : (char*)self, copy, count * 2u);
 		delete(copy);
 		return self;
 	}

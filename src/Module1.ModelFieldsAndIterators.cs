@@ -159,8 +159,8 @@ internal unsafe static void Destroy(std.vector_eln_backbone_data* _Ptr)
 /// </summary>
 internal unsafe static void Destroy(std.@string* _Ptr)
 {
-  int num = *(int*) ((sbyte*) _Ptr + 20);
-  if (16U <= (uint) num)
+  int capacity = *(int*) ((sbyte*) _Ptr + 20);
+  if (16U <= (uint) capacity)
   {
     delete((void*) *(int*) _Ptr);
   }
@@ -187,8 +187,8 @@ internal unsafe static void Destroy(FileHandle.CoordData* _Ptr)
   if (*(int*) pointer != 0)
   {
     OrphanIterators((std._Container_base0*) pointer);
-    int num = *(int*) pointer;
-    delete((void*) num);
+    int buffer = *(int*) pointer;
+    delete((void*) buffer);
   }
   *(int*) pointer = 0;
   *(int*) ((sbyte*) pointer + 4) = 0;
@@ -204,8 +204,8 @@ internal unsafe static void Destroy(std.vector_double* _Ptr)
   if (*(int*) _Ptr != 0)
   {
     OrphanIterators((std._Container_base0*) _Ptr);
-    int num = *(int*) _Ptr;
-    delete((void*) num);
+    int buffer = *(int*) _Ptr;
+    delete((void*) buffer);
   }
   *(int*) _Ptr = 0;
   *(int*) ((sbyte*) _Ptr + 4) = 0;
@@ -231,8 +231,8 @@ internal unsafe static void* Delete(std.vector_eln_backbone_data* self, uint fla
 /// </summary>
 internal unsafe static void* Delete(std.@string* self, uint flags)
 {
-  int num = *(int*) ((sbyte*) self + 20);
-  if (16U <= (uint) num)
+  int capacity = *(int*) ((sbyte*) self + 20);
+  if (16U <= (uint) capacity)
   {
     delete((void*) *(int*) self);
   }
@@ -262,8 +262,8 @@ internal unsafe static void* Delete(FileHandle.CoordData* self, uint flags)
   if (*(int*) pointer != 0)
   {
     OrphanIterators((std._Container_base0*) pointer);
-    int num = *(int*) pointer;
-    delete((void*) num);
+    int buffer = *(int*) pointer;
+    delete((void*) buffer);
   }
   *(int*) pointer = 0;
   *(int*) ((sbyte*) pointer + 4) = 0;
@@ -280,8 +280,8 @@ internal unsafe static void* Delete(std.vector_double* self, uint flags)
   if (*(int*) self != 0)
   {
     OrphanIterators((std._Container_base0*) self);
-    int num = *(int*) self;
-    delete((void*) num);
+    int buffer = *(int*) self;
+    delete((void*) buffer);
   }
   *(int*) self = 0;
   *(int*) ((sbyte*) self + 4) = 0;
@@ -304,8 +304,8 @@ internal unsafe static void Destruct(FileHandle.CoordData* self)
   if (*(int*) pointer != 0)
   {
     OrphanIterators((std._Container_base0*) pointer);
-    int num = *(int*) pointer;
-    delete((void*) num);
+    int buffer = *(int*) pointer;
+    delete((void*) buffer);
   }
   *(int*) pointer = 0;
   *(int*) ((sbyte*) pointer + 4) = 0;
@@ -899,7 +899,7 @@ internal unsafe static void InverseTransformPoint(float* p, float* matrix, float
 [return: MarshalAs(UnmanagedType.U1)]
 internal unsafe static bool Less(std.less_string* self, std.@string* _Left, std.@string* _Right)
 {
-  int num = *(int*) ((sbyte*) _Right + 16);
+  int rightSize = *(int*) ((sbyte*) _Right + 16);
   byte* rightData;
   // A capacity word of 16 or more at offset 20 means the bytes live at the address stored in the
   // first word. Below 16 they are held inside the object itself.
@@ -911,14 +911,8 @@ internal unsafe static bool Less(std.less_string* self, std.@string* _Left, std.
   {
     rightData = (byte*) _Right;
   }
-  IntPtr ns = new IntPtr(0);
-  uint _First = (uint) ns.ToInt32();
-  IntPtr ns1 = new IntPtr(*(int*) ((sbyte*) _Left + 16));
-  uint _count = (uint) ns1.ToInt32();
-  int num1 = Compare(_Left, _First, _count, (sbyte*) rightData, (uint) num);
   // Only a negative result from Compare counts as "less"; zero and positive both map to false.
-  int num2 = num1 < 0 ? 1 : 0;
-  return num2 != 0;
+  return Compare(_Left, 0U, *(uint*) ((sbyte*) _Left + 16), (sbyte*) rightData, (uint) rightSize) < 0;
 }
 
 /// <summary>
@@ -987,7 +981,7 @@ internal unsafe static std.map_string_vector3d_iterator* Insert(std.map_string_v
 [return: MarshalAs(UnmanagedType.U1)]
 internal unsafe static bool StringLess(std.@string* _Left, std.@string* _Right)
 {
-  int num = *(int*) ((sbyte*) _Right + 16);
+  int rightSize = *(int*) ((sbyte*) _Right + 16);
   byte* rightData;
   if (16U <= (uint) *(int*) ((sbyte*) _Right + 20))
   {
@@ -997,11 +991,7 @@ internal unsafe static bool StringLess(std.@string* _Left, std.@string* _Right)
   {
     rightData = (byte*) _Right;
   }
-  IntPtr ns = new IntPtr(0);
-  uint _First = (uint) ns.ToInt32();
-  int num1 = Compare(_Left, _First, *(uint*) ((sbyte*) _Left + 16), (sbyte*) rightData, (uint) num);
-  int num2 = num1 < 0 ? 1 : 0;
-  return num2 != 0;
+  return Compare(_Left, 0U, *(uint*) ((sbyte*) _Left + 16), (sbyte*) rightData, (uint) rightSize) < 0;
 }
 
 internal unsafe static std.@string* PairFirst(std.pair_string_vector3d* _Val)
