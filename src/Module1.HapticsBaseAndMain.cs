@@ -187,7 +187,7 @@ internal partial class Module1
         uint last = (uint)(*(int*)((byte*)a + 4));
         if (!((uint)_Val >= last) && !((uint)(*(int*)a) > (uint)_Val))
         {
-            int i = ((int)_Val - *(int*)a) >> 3;
+            int index = ((int)_Val - *(int*)a) >> 3;
             if ((int)last == *(int*)((byte*)a + 8))
             {
                 Reserve(a, 1U);
@@ -195,15 +195,15 @@ internal partial class Module1
             // Re-derives the source pointer from the index and the current base, because the base
             // read before Reserve may no longer be valid. Example: index 2 on a base of 4000 gives
             // 4016.
-            double* p = (double*)(i * 8 + *(int*)a);
-            double* p1 = (double*)(*(int*)((byte*)a + 4));
-            double* p2 = p1;
+            double* source = (double*)(index * 8 + *(int*)a);
+            double* slot = (double*)(*(int*)((byte*)a + 4));
+            double* target = slot;
             bool constructed = false;
             try
             {
-                if (p1 != null)
+                if (slot != null)
                 {
-                    *p1 = *p;
+                    *slot = *source;
                 }
                 // constructed stays false only if the copy above throws. The finally block then runs
                 // the paired delete for the slot, and the end pointer is left unchanged.
@@ -213,7 +213,7 @@ internal partial class Module1
             {
                 if (!constructed)
                 {
-                    delete((void*)p2, (void*)p1);
+                    delete((void*)target, (void*)slot);
                 }
             }
             *(int*)((byte*)a + 4) = *(int*)((byte*)a + 4) + 8;
@@ -223,22 +223,22 @@ internal partial class Module1
         {
             Reserve(a, 1U);
         }
-        double* p3 = (double*)(*(int*)((byte*)a + 4));
-        double* p4 = p3;
-        bool flag1 = false;
+        double* end = (double*)(*(int*)((byte*)a + 4));
+        double* endTarget = end;
+        bool appended = false;
         try
         {
-            if (p3 != null)
+            if (end != null)
             {
-                *p3 = *_Val;
+                *end = *_Val;
             }
-            flag1 = true;
+            appended = true;
         }
         finally
         {
-            if (!flag1)
+            if (!appended)
             {
-                delete((void*)p4, (void*)p3);
+                delete((void*)endTarget, (void*)end);
             }
         }
         *(int*)((byte*)a + 4) = *(int*)((byte*)a + 4) + 8;

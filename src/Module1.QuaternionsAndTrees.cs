@@ -94,25 +94,22 @@ internal partial class Module1
         {
             // Only y and z are cached here. These two feed the first diagonal element as 1 - 2(y²
             // + z²).
-            double num4 = *(double*)((nint)a + 24);
-            double num3 = *(double*)((nint)a + 16);
-            *pMatrix = 1.0 - (num3 * num3 + num4 * num4) * 2.0;
+            double y = *(double*)((nint)a + 24);
+            double z = *(double*)((nint)a + 16);
+            *pMatrix = 1.0 - (z * z + y * y) * 2.0;
             *(double*)((nint)pMatrix + 8) = (*(double*)((nint)a + 8) * *(double*)((nint)a + 16) + *(double*)((nint)a + 32) * *(double*)((nint)a + 24)) * 2.0;
             *(double*)((nint)pMatrix + 16) = (*(double*)((nint)a + 32) * *(double*)((nint)a + 16) - *(double*)((nint)a + 8) * *(double*)((nint)a + 24)) * 2.0;
             *(double*)((nint)pMatrix + 24) = 0.0;
             *(double*)((nint)pMatrix + 32) = (*(double*)((nint)a + 32) * *(double*)((nint)a + 24) - *(double*)((nint)a + 8) * *(double*)((nint)a + 16)) * 2.0;
-            // The locals are reused for x and z to build the second diagonal element.
-            num3 = *(double*)((nint)a + 32);
-            double num2 = *(double*)((nint)a + 16);
-            *(double*)((nint)pMatrix + 40) = 1.0 - (num3 * num3 + num2 * num2) * 2.0;
+            // x joins z to build the second diagonal element.
+            double x = *(double*)((nint)a + 32);
+            *(double*)((nint)pMatrix + 40) = 1.0 - (x * x + z * z) * 2.0;
             *(double*)((nint)pMatrix + 48) = (*(double*)((nint)a + 24) * *(double*)((nint)a + 16) + *(double*)((nint)a + 32) * *(double*)((nint)a + 8)) * 2.0;
             *(double*)((nint)pMatrix + 56) = 0.0;
             *(double*)((nint)pMatrix + 64) = (*(double*)((nint)a + 8) * *(double*)((nint)a + 24) + *(double*)((nint)a + 32) * *(double*)((nint)a + 16)) * 2.0;
             *(double*)((nint)pMatrix + 72) = (*(double*)((nint)a + 24) * *(double*)((nint)a + 16) - *(double*)((nint)a + 32) * *(double*)((nint)a + 8)) * 2.0;
-            // The locals are reused for x and y to build the third diagonal element.
-            double num = *(double*)((nint)a + 32);
-            num2 = *(double*)((nint)a + 24);
-            *(double*)((nint)pMatrix + 80) = 1.0 - (num * num + num2 * num2) * 2.0;
+            // x and y build the third diagonal element.
+            *(double*)((nint)pMatrix + 80) = 1.0 - (x * x + y * y) * 2.0;
             *(double*)((nint)pMatrix + 88) = 0.0;
             *(double*)((nint)pMatrix + 96) = 0.0;
             *(double*)((nint)pMatrix + 104) = 0.0;
