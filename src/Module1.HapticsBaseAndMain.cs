@@ -11,17 +11,17 @@ internal partial class Module1
     {
         // Counts the bytes before the terminator. An empty C string leaves ii at _Right, which
         // gives a length of 0.
-        sbyte* ii = _Right;
+        sbyte* end = _Right;
         if (*_Right != 0)
         {
             do
             {
-                ii = ii + 1;
+                end = end + 1;
             }
-            while (*ii != 0);
+            while (*end != 0);
         }
-        int n = (int)(ii - _Right);
-        return Compare(_Left, 0U, (uint)(*(int*)((byte*)_Left + 16)), _Right, (uint)(n)) == 0;
+        int length = (int)(end - _Right);
+        return Compare(_Left, 0U, (uint)(*(int*)((byte*)_Left + 16)), _Right, (uint)(length)) == 0;
     }
     
     /// <summary>
@@ -53,30 +53,30 @@ internal partial class Module1
         // including start plus size. A null pointer is always false.
         if (_Ptr != null)
         {
-            sbyte* a1;
-            sbyte* a2;
-            uint n1 = (uint)(*(int*)((byte*)a + 20));
+            sbyte* text;
+            sbyte* begin;
+            uint capacity = (uint)(*(int*)((byte*)a + 20));
             // A capacity of 16 or more means the text is on the heap, so the first 4 bytes are a
             // pointer. Otherwise the object itself holds the text.
-            if (16U <= n1)
+            if (16U <= capacity)
             {
-                a2 = (sbyte*)(*(int*)a);
+                begin = (sbyte*)(*(int*)a);
             }
             else
             {
-                a2 = (sbyte*)a;
+                begin = (sbyte*)a;
             }
-            if ((uint)_Ptr >= (uint)a2)
+            if ((uint)_Ptr >= (uint)begin)
             {
-                if (16U <= n1)
+                if (16U <= capacity)
                 {
-                    a1 = (sbyte*)(*(int*)a);
+                    text = (sbyte*)(*(int*)a);
                 }
                 else
                 {
-                    a1 = (sbyte*)a;
+                    text = (sbyte*)a;
                 }
-                if ((uint)(*(int*)((byte*)a + 16) + (int)a1) > (uint)_Ptr)
+                if ((uint)(*(int*)((byte*)a + 16) + (int)text) > (uint)_Ptr)
                 {
                     return true;
                 }
@@ -87,17 +87,17 @@ internal partial class Module1
     
     internal static unsafe std.@string* AssignString(std.@string* a, sbyte* _Ptr)
     {
-        sbyte* ii = _Ptr;
+        sbyte* end = _Ptr;
         if (*_Ptr != 0)
         {
             do
             {
-                ii = ii + 1;
+                end = end + 1;
             }
-            while (*ii != 0);
+            while (*end != 0);
         }
-        int n = (int)(ii - _Ptr);
-        return AssignString(a, _Ptr, ((uint)(n)));
+        int length = (int)(end - _Ptr);
+        return AssignString(a, _Ptr, ((uint)(length)));
     }
     
     /// <summary>
@@ -109,33 +109,33 @@ internal partial class Module1
         *(int*)((byte*)a + 20) = 15;
         *(int*)((byte*)a + 16) = 0;
         *((sbyte*)a) = 0;
-        sbyte* ii = _Ptr;
+        sbyte* end = _Ptr;
         if (*_Ptr != 0)
         {
             do
             {
-                ii = ii + 1;
+                end = end + 1;
             }
-            while (*ii != 0);
+            while (*end != 0);
         }
-        int n = (int)(ii - _Ptr);
-        AssignString(a, _Ptr, ((uint)(n)));
+        int length = (int)(end - _Ptr);
+        AssignString(a, _Ptr, ((uint)(length)));
         return a;
     }
     
     internal static unsafe std.@string* AssignCString(std.@string* a, sbyte* _Ptr)
     {
-        sbyte* ii = _Ptr;
+        sbyte* end = _Ptr;
         if (*_Ptr != 0)
         {
             do
             {
-                ii = ii + 1;
+                end = end + 1;
             }
-            while (*ii != 0);
+            while (*end != 0);
         }
-        int n = (int)(ii - _Ptr);
-        return AssignString(a, _Ptr, ((uint)(n)));
+        int length = (int)(end - _Ptr);
+        return AssignString(a, _Ptr, ((uint)(length)));
     }
     
     /// <summary>
@@ -312,25 +312,25 @@ internal partial class Module1
     /// </summary>
     internal static unsafe uint GrowTo(std.vector_double* a, uint _Count)
     {
-        uint cch = (uint)((*(int*)((byte*)a + 8) - *(int*)a) >> 3);
-        uint n = cch >> 1;
-        uint a1;
+        uint capacity = (uint)((*(int*)((byte*)a + 8) - *(int*)a) >> 3);
+        uint half = capacity >> 1;
+        uint grown;
         // If adding half the capacity would pass the limit of 0x1FFFFFFF elements, the growth step
         // becomes 0 and _Count alone is returned.
-        if ((uint)(0x1FFFFFFF - n) < cch)
+        if ((uint)(0x1FFFFFFF - half) < capacity)
         {
-            a1 = 0;
+            grown = 0;
         }
         else
         {
-            a1 = n + cch;
+            grown = half + capacity;
         }
-        uint a2 = a1;
-        if (a1 < _Count)
+        uint result = grown;
+        if (grown < _Count)
         {
-            a2 = _Count;
+            result = _Count;
         }
-        return a2;
+        return result;
     }
     
     internal static unsafe void Deallocate(std.allocator_double* a, double* _Ptr, uint 
@@ -403,8 +403,8 @@ internal partial class Module1
         // Byte count is the number of doubles times 8. memmove allows the source and destination
         // ranges to overlap. The result points just past the last double written. Example: 3
         // doubles copy 24 bytes and return _Ptr + 3.
-        uint n = (uint)((int)(_Last - _First) * 8);
-        return (double*)((byte*)memmove((void*)_Ptr, (void*)_First, n) + (int)(n));
+        uint byteCount = (uint)((int)(_Last - _First) * 8);
+        return (double*)((byte*)memmove((void*)_Ptr, (void*)_First, byteCount) + (int)(byteCount));
     }
     
     internal static unsafe void DestroyRange(double* _First, double* _Last, std.allocator_double* _Al)
@@ -467,8 +467,8 @@ internal partial class Module1
     internal static unsafe double* UninitializedMove(double* _First, double* _Last, 
                 double* _Dest, std.allocator_double* _Al)
     {
-        uint n = (uint)((int)(_Last - _First) * 8);
-        return (double*)((byte*)memmove((void*)_Dest, (void*)_First, n) + (int)(n));
+        uint byteCount = (uint)((int)(_Last - _First) * 8);
+        return (double*)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)(byteCount));
     }
     
     internal static unsafe std._Scalar_ptr_iterator_tag PointerCategory(double* a, double* b)
@@ -515,8 +515,8 @@ internal partial class Module1
                 std._Scalar_ptr_iterator_tag 
          __unnamed005)
     {
-        uint n = (uint)((int)(_Last - _First) * 8);
-        return (double*)((byte*)memmove((void*)_Dest, (void*)_First, n) + (int)(n));
+        uint byteCount = (uint)((int)(_Last - _First) * 8);
+        return (double*)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + (int)(byteCount));
     }
     
     internal static unsafe std.allocator_char* ForwardArgument(std.allocator_char* _Arg)
@@ -1017,10 +1017,10 @@ internal partial class Module1
     {
         // Removes the last 4-byte element by moving the end pointer back 4 bytes. An empty list,
         // where first equals last, is left as it is.
-        uint n = (uint)(*(int*)((byte*)a + 4));
-        if (*(int*)a != (int)n)
+        uint last = (uint)(*(int*)((byte*)a + 4));
+        if (*(int*)a != (int)last)
         {
-            *(int*)((byte*)a + 4) = (int)n - 4;
+            *(int*)((byte*)a + 4) = (int)last - 4;
         }
     }
     
@@ -1061,19 +1061,19 @@ internal partial class Module1
     {
         // Locks only when a file is attached at offset 84. UnlockFile must be called on the same object
         // to release the lock.
-        uint n = (uint)(*(int*)((byte*)a + 84));
-        if (n != 0U)
+        uint file = (uint)(*(int*)((byte*)a + 84));
+        if (file != 0U)
         {
-            _lock_file((_iobuf*)n);
+            _lock_file((_iobuf*)file);
         }
     }
     
     internal static unsafe void UnlockFile(std.basic_filebuf* a)
     {
-        uint n = (uint)(*(int*)((byte*)a + 84));
-        if (n != 0U)
+        uint file = (uint)(*(int*)((byte*)a + 84));
+        if (file != 0U)
         {
-            _unlock_file((_iobuf*)n);
+            _unlock_file((_iobuf*)file);
         }
     }
     
@@ -1092,22 +1092,22 @@ internal partial class Module1
                 return -1 != _Meta ? _Meta : 0;
             }
         }
-        uint n = (uint)(*(int*)((byte*)a + 84));
-        if (n != 0U && -1 != _Meta)
+        uint file = (uint)(*(int*)((byte*)a + 84));
+        if (file != 0U && -1 != _Meta)
         {
             // Offset 68 is zero when no conversion facet is in use, as InitCodecvt sets it. Only then is
             // the character pushed back into the C file with ungetc.
-            if (*(int*)((byte*)a + 68) == 0 && ungetc((byte)(_Meta), (_iobuf*)n) != -1)
+            if (*(int*)((byte*)a + 68) == 0 && ungetc((byte)(_Meta), (_iobuf*)file) != -1)
             {
                 return _Meta;
             }
             // Otherwise the character goes into the one-byte slot at offset 72. If the current
             // position already points at that slot, a character is already pushed back there and
             // the call fails with -1.
-            sbyte* p = (sbyte*)a + 72;
-            if ((int)Gptr((std.basic_streambuf*)a) != (int)p)
+            sbyte* slot = (sbyte*)a + 72;
+            if ((int)Gptr((std.basic_streambuf*)a) != (int)slot)
             {
-                *p = (sbyte)(_Meta);
+                *slot = (sbyte)(_Meta);
                 SetBackBuffer(a);
                 return _Meta;
             }
@@ -1120,8 +1120,8 @@ internal partial class Module1
     {
         // Uses mode 0, full buffering, when a buffer or a nonzero count is given, and mode 4, no
         // buffering, otherwise. Returns null when no file is attached or setvbuf fails.
-        uint n = (uint)(*(int*)((byte*)a + 84));
-        if (n != 0U && setvbuf((_iobuf*)n, 
+        uint file = (uint)(*(int*)((byte*)a + 84));
+        if (file != 0U && setvbuf((_iobuf*)file, 
             _Buffer, 
             _Buffer != null || _Count != 0 ? 0 : 4, 
             (uint)(_Count)) == 0)
@@ -1134,15 +1134,15 @@ internal partial class Module1
     
     internal static unsafe void InitCodecvt(std.basic_filebuf* a, std.locale* _Loc)
     {
-        std.codecvt* ptr = UseCodecvt(_Loc);
+        std.codecvt* facet = UseCodecvt(_Loc);
         // If the facet needs no conversion, offset 68 is cleared so later reads and writes pass
         // bytes straight through. Otherwise the facet pointer is kept there.
-        if (AlwaysNoconv((std.codecvt_base*)ptr))
+        if (AlwaysNoconv((std.codecvt_base*)facet))
         {
             *(int*)((byte*)a + 68) = 0;
             return;
         }
-        *(int*)((byte*)a + 68) = (int)ptr;
+        *(int*)((byte*)a + 68) = (int)facet;
         InitStreambuf((std.basic_streambuf*)a);
     }
     
