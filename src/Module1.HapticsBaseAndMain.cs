@@ -621,9 +621,8 @@ internal partial class Module1
     {
         // The int at offset 8 is a GCHandle that must already be allocated. A zero handle fails
         // the conversion. Only the handle's target is replaced, so no new handle is created.
-        System.IntPtr target = new System.IntPtr(*(int*)((byte*)a + 8));
-        System.Runtime.InteropServices.GCHandle __target = ((System.Runtime.InteropServices.GCHandle)(target));
-        __target.Target = ((System.Object)(statusBarProgressBar));
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((byte*)a + 8));
+        handle.Target = statusBarProgressBar;
     }
     
     internal static unsafe void SetAutoFocus(Haptics* a, int r)
@@ -953,9 +952,8 @@ internal partial class Module1
          System.Windows.Forms.TabPage newT)
     {
         // Same pattern as SetStatusBarProgressBar, using the handle stored at offset 20.
-        System.IntPtr target = new System.IntPtr(*(int*)((byte*)a + 20));
-        System.Runtime.InteropServices.GCHandle __target = ((System.Runtime.InteropServices.GCHandle)(target));
-        __target.Target = ((System.Object)(newT));
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)((byte*)a + 20));
+        handle.Target = newT;
     }
     
     internal static unsafe int dbv(Haptics* a)
@@ -1181,9 +1179,8 @@ internal partial class Module1
     {
         // Replaces the target of the GCHandle stored in the first word. The handle must already be
         // allocated.
-        System.IntPtr target = new System.IntPtr(*(int*)a);
-        System.Runtime.InteropServices.GCHandle __target = ((System.Runtime.InteropServices.GCHandle)(target));
-        __target.Target = ((System.Object)(t));
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
+        handle.Target = t;
         return a;
     }
     [System.Security.SecurityCritical]
@@ -1191,9 +1188,8 @@ internal partial class Module1
     internal static unsafe gcroot_TabPage* AssignGcRoot(gcroot_TabPage* a, 
          System.Windows.Forms.TabPage t)
     {
-        System.IntPtr target = new System.IntPtr(*(int*)a);
-        System.Runtime.InteropServices.GCHandle __target = ((System.Runtime.InteropServices.GCHandle)(target));
-        __target.Target = ((System.Object)(t));
+        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)new System.IntPtr(*(int*)a);
+        handle.Target = t;
         return a;
     }
     

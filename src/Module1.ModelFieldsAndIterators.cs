@@ -648,9 +648,8 @@ internal unsafe static void dmq(ElasticNetworkModel* self, [MarshalAs(UnmanagedT
 /// </summary>
 internal unsafe static void SetContactInfoLabel(ElasticNetworkModel* self, Label newCurrentELNContactInfo)
 {
-  IntPtr ns = new IntPtr(*(int*) ((sbyte*) self + 892));
-  GCHandle gcHandle = (GCHandle) ns;
-  gcHandle.Target = (object) newCurrentELNContactInfo;
+  GCHandle gcHandle = (GCHandle) new IntPtr(*(int*) ((sbyte*) self + 892));
+  gcHandle.Target = newCurrentELNContactInfo;
 }
 
 /// <summary>
@@ -741,9 +740,8 @@ internal unsafe static uint processGrid(void* param)
 [SecurityCritical]
 internal unsafe static gcroot_Label* AssignGcRoot(gcroot_Label* self, Label t)
 {
-  IntPtr ns = new IntPtr(*(int*) self);
-  GCHandle gcHandle = (GCHandle) ns;
-  gcHandle.Target = (object) t;
+  GCHandle gcHandle = (GCHandle) new IntPtr(*(int*) self);
+  gcHandle.Target = t;
   return self;
 }
 
@@ -756,8 +754,8 @@ internal unsafe static gcroot_Label* AssignGcRoot(gcroot_Label* self, Label t)
 [DebuggerStepThrough]
 internal unsafe static gcroot_ProgressBar* CreateGcRoot(gcroot_ProgressBar* self)
 {
-  IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
-  *(int*) self = (int) ns.ToPointer();
+  IntPtr handle = (IntPtr) GCHandle.Alloc(null);
+  *(int*) self = (int) handle.ToPointer();
   return self;
 }
 
@@ -769,8 +767,7 @@ internal unsafe static gcroot_ProgressBar* CreateGcRoot(gcroot_ProgressBar* self
 [DebuggerStepThrough]
 internal unsafe static void DestroyGcRoot(gcroot_ProgressBar* self)
 {
-  IntPtr ns = new IntPtr(*(int*) self);
-  GCHandle gcHandle = (GCHandle) ns;
+  GCHandle gcHandle = (GCHandle) new IntPtr(*(int*) self);
   gcHandle.Free();
   *(int*) self = 0;
 }
@@ -779,8 +776,8 @@ internal unsafe static void DestroyGcRoot(gcroot_ProgressBar* self)
 [DebuggerStepThrough]
 internal unsafe static gcroot_TabPage* CreateGcRoot(gcroot_TabPage* self)
 {
-  IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
-  *(int*) self = (int) ns.ToPointer();
+  IntPtr handle = (IntPtr) GCHandle.Alloc(null);
+  *(int*) self = (int) handle.ToPointer();
   return self;
 }
 
@@ -788,8 +785,7 @@ internal unsafe static gcroot_TabPage* CreateGcRoot(gcroot_TabPage* self)
 [DebuggerStepThrough]
 internal unsafe static void DestroyGcRoot(gcroot_TabPage* self)
 {
-  IntPtr ns = new IntPtr(*(int*) self);
-  GCHandle gcHandle = (GCHandle) ns;
+  GCHandle gcHandle = (GCHandle) new IntPtr(*(int*) self);
   gcHandle.Free();
   *(int*) self = 0;
 }
@@ -798,8 +794,8 @@ internal unsafe static void DestroyGcRoot(gcroot_TabPage* self)
 [SecuritySafeCritical]
 internal unsafe static gz* CreateGcRoot(gz* self)
 {
-  IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
-  *(int*) self = (int) ns.ToPointer();
+  IntPtr handle = (IntPtr) GCHandle.Alloc(null);
+  *(int*) self = (int) handle.ToPointer();
   return self;
 }
 
@@ -807,8 +803,7 @@ internal unsafe static gz* CreateGcRoot(gz* self)
 [DebuggerStepThrough]
 internal unsafe static void DestroyGcRoot(gz* self)
 {
-  IntPtr ns = new IntPtr(*(int*) self);
-  GCHandle gcHandle = (GCHandle) ns;
+  GCHandle gcHandle = (GCHandle) new IntPtr(*(int*) self);
   gcHandle.Free();
   *(int*) self = 0;
 }
@@ -817,8 +812,8 @@ internal unsafe static void DestroyGcRoot(gz* self)
 [DebuggerStepThrough]
 internal unsafe static ha* CreateGcRoot(ha* self)
 {
-  IntPtr ns = (IntPtr) GCHandle.Alloc((object) null);
-  *(int*) self = (int) ns.ToPointer();
+  IntPtr handle = (IntPtr) GCHandle.Alloc(null);
+  *(int*) self = (int) handle.ToPointer();
   return self;
 }
 
@@ -826,8 +821,7 @@ internal unsafe static ha* CreateGcRoot(ha* self)
 [SecurityCritical]
 internal unsafe static void DestroyGcRoot(ha* self)
 {
-  IntPtr ns = new IntPtr(*(int*) self);
-  GCHandle gcHandle = (GCHandle) ns;
+  GCHandle gcHandle = (GCHandle) new IntPtr(*(int*) self);
   gcHandle.Free();
   *(int*) self = 0;
 }
